@@ -1,0 +1,1894 @@
+namespace WorkM {
+    partial class Sc_ProcessExchangeBackBill
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Sc_ProcessExchangeBackBill));
+            this.Tool = new System.Windows.Forms.ToolStrip();
+            this.set = new System.Windows.Forms.ToolStripButton();
+            this.dy = new System.Windows.Forms.ToolStripButton();
+            this.yl = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.xz = new System.Windows.Forms.ToolStripButton();
+            this.xg = new System.Windows.Forms.ToolStripButton();
+            this.sc = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.AddRow = new System.Windows.Forms.ToolStripButton();
+            this.DelRow = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.bc = new System.Windows.Forms.ToolStripButton();
+            this.fq = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.sh = new System.Windows.Forms.ToolStripButton();
+            this.qsh = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.sz = new System.Windows.Forms.ToolStripButton();
+            this.syz = new System.Windows.Forms.ToolStripButton();
+            this.xyz = new System.Windows.Forms.ToolStripButton();
+            this.mz = new System.Windows.Forms.ToolStripButton();
+            this.tm = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.redblue = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.qt = new System.Windows.Forms.ToolStripDropDownButton();
+            this.关闭ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.反关闭ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator15 = new System.Windows.Forms.ToolStripSeparator();
+            this.审核ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.反审核ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
+            this.作废ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.撤销作废ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            this.隐藏列设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.复制单据ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
+            this.tc = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
+            this.mrlk = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
+            this.bclk = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
+            this.lblCaption = new System.Windows.Forms.Label();
+            this.P1 = new System.Windows.Forms.Panel();
+            this.txtHICMOEntryID = new System.Windows.Forms.TextBox();
+            this.pic1 = new System.Windows.Forms.PictureBox();
+            this.gbUp = new System.Windows.Forms.GroupBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.txtHOrderProcNO = new System.Windows.Forms.TextBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.txtHModel = new System.Windows.Forms.TextBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.txtHQty = new System.Windows.Forms.TextBox();
+            this.dtpHPlanEndDate = new System.Windows.Forms.DateTimePicker();
+            this.label12 = new System.Windows.Forms.Label();
+            this.dtpHPlanBeginDate = new System.Windows.Forms.DateTimePicker();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.txtHPlanQty = new System.Windows.Forms.TextBox();
+            this.cmdHUnitID = new System.Windows.Forms.Button();
+            this.label26 = new System.Windows.Forms.Label();
+            this.txtHUnitID = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.txtHMaterNumber = new System.Windows.Forms.TextBox();
+            this.cmdHMaterID = new System.Windows.Forms.Button();
+            this.label14 = new System.Windows.Forms.Label();
+            this.txtHMaterID = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtHICMOBillNo = new System.Windows.Forms.TextBox();
+            this.txtHRemark = new System.Windows.Forms.TextBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.txtHWWOrderBillNo = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtHWWOrderEntryID = new System.Windows.Forms.TextBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.dtpHDate = new System.Windows.Forms.DateTimePicker();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.txtHBillNo = new System.Windows.Forms.TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.txtHInnerBillNo = new System.Windows.Forms.TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.cmdHSupID = new System.Windows.Forms.Button();
+            this.txtHExplanation = new System.Windows.Forms.TextBox();
+            this.cmdHWorkShopID = new System.Windows.Forms.Button();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.txtHSupID = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txtHUnitNumber = new System.Windows.Forms.TextBox();
+            this.txtHWorkShopID = new System.Windows.Forms.TextBox();
+            this.txtHBatchNo = new System.Windows.Forms.TextBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.txtHWWOrderInterID = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.txtHDeleteDate = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.txtHDeleteMan = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.txtHUpDateDate = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.txtHUpDater = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.txtHCloseDate = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.txtHCloseMan = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.txtHCheckDate = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.txtHChecker = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.txtHMakeDate = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtHMaker = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.grdPrint = new System.Windows.Forms.DataGridView();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.grdMain = new System.Windows.Forms.DataGridView();
+            this.grdSum = new System.Windows.Forms.DataGridView();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.lblHStockQty = new System.Windows.Forms.Label();
+            this.Tool.SuspendLayout();
+            this.P1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pic1)).BeginInit();
+            this.gbUp.SuspendLayout();
+            this.panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdPrint)).BeginInit();
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdSum)).BeginInit();
+            this.panel6.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // Tool
+            // 
+            this.Tool.AutoSize = false;
+            this.Tool.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("Tool.BackgroundImage")));
+            this.Tool.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.Tool.ImageScalingSize = new System.Drawing.Size(22, 22);
+            this.Tool.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.set,
+            this.dy,
+            this.yl,
+            this.toolStripSeparator2,
+            this.xz,
+            this.xg,
+            this.sc,
+            this.toolStripSeparator8,
+            this.bc,
+            this.AddRow,
+            this.DelRow,
+            this.toolStripSeparator4,
+            this.fq,
+            this.toolStripSeparator5,
+            this.sh,
+            this.qsh,
+            this.toolStripSeparator1,
+            this.sz,
+            this.syz,
+            this.xyz,
+            this.mz,
+            this.tm,
+            this.toolStripSeparator6,
+            this.redblue,
+            this.toolStripSeparator3,
+            this.qt,
+            this.toolStripSeparator9,
+            this.tc,
+            this.toolStripSeparator12,
+            this.toolStripSeparator13,
+            this.mrlk,
+            this.toolStripSeparator11,
+            this.bclk,
+            this.toolStripSeparator10});
+            this.Tool.Location = new System.Drawing.Point(0, 0);
+            this.Tool.Name = "Tool";
+            this.Tool.Padding = new System.Windows.Forms.Padding(0);
+            this.Tool.Size = new System.Drawing.Size(1356, 62);
+            this.Tool.Stretch = true;
+            this.Tool.TabIndex = 17;
+            this.Tool.Text = "toolStrip1";
+            // 
+            // set
+            // 
+            this.set.AutoSize = false;
+            this.set.Image = ((System.Drawing.Image)(resources.GetObject("set.Image")));
+            this.set.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.set.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.set.ImageTransparentColor = System.Drawing.Color.White;
+            this.set.Name = "set";
+            this.set.Size = new System.Drawing.Size(35, 47);
+            this.set.Text = "设置";
+            this.set.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.set.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.set.Click += new System.EventHandler(this.set_Click);
+            // 
+            // dy
+            // 
+            this.dy.AutoSize = false;
+            this.dy.Image = ((System.Drawing.Image)(resources.GetObject("dy.Image")));
+            this.dy.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.dy.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.dy.ImageTransparentColor = System.Drawing.Color.White;
+            this.dy.Name = "dy";
+            this.dy.Size = new System.Drawing.Size(35, 47);
+            this.dy.Text = "打印";
+            this.dy.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.dy.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.dy.Click += new System.EventHandler(this.dy_Click);
+            // 
+            // yl
+            // 
+            this.yl.AutoSize = false;
+            this.yl.Image = ((System.Drawing.Image)(resources.GetObject("yl.Image")));
+            this.yl.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.yl.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.yl.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.yl.Name = "yl";
+            this.yl.Size = new System.Drawing.Size(35, 47);
+            this.yl.Text = "预览";
+            this.yl.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.yl.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.yl.Click += new System.EventHandler(this.yl_Click);
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(6, 62);
+            // 
+            // xz
+            // 
+            this.xz.AutoSize = false;
+            this.xz.Image = ((System.Drawing.Image)(resources.GetObject("xz.Image")));
+            this.xz.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.xz.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.xz.ImageTransparentColor = System.Drawing.Color.White;
+            this.xz.Name = "xz";
+            this.xz.Size = new System.Drawing.Size(35, 47);
+            this.xz.Text = "新增";
+            this.xz.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.xz.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.xz.Visible = false;
+            this.xz.Click += new System.EventHandler(this.xz_Click);
+            // 
+            // xg
+            // 
+            this.xg.AutoSize = false;
+            this.xg.Image = ((System.Drawing.Image)(resources.GetObject("xg.Image")));
+            this.xg.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.xg.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.xg.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.xg.Name = "xg";
+            this.xg.Size = new System.Drawing.Size(35, 47);
+            this.xg.Text = "修改";
+            this.xg.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.xg.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.xg.Visible = false;
+            this.xg.Click += new System.EventHandler(this.xg_Click);
+            // 
+            // sc
+            // 
+            this.sc.AutoSize = false;
+            this.sc.Image = ((System.Drawing.Image)(resources.GetObject("sc.Image")));
+            this.sc.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.sc.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.sc.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.sc.Name = "sc";
+            this.sc.Size = new System.Drawing.Size(35, 47);
+            this.sc.Text = "删除";
+            this.sc.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.sc.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.sc.Click += new System.EventHandler(this.sc_Click);
+            // 
+            // toolStripSeparator8
+            // 
+            this.toolStripSeparator8.Name = "toolStripSeparator8";
+            this.toolStripSeparator8.Size = new System.Drawing.Size(6, 62);
+            // 
+            // AddRow
+            // 
+            this.AddRow.AutoSize = false;
+            this.AddRow.Image = ((System.Drawing.Image)(resources.GetObject("AddRow.Image")));
+            this.AddRow.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.AddRow.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.AddRow.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.AddRow.Name = "AddRow";
+            this.AddRow.Size = new System.Drawing.Size(35, 47);
+            this.AddRow.Text = "增行";
+            this.AddRow.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.AddRow.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.AddRow.Click += new System.EventHandler(this.AddRow_Click);
+            // 
+            // DelRow
+            // 
+            this.DelRow.AutoSize = false;
+            this.DelRow.Image = ((System.Drawing.Image)(resources.GetObject("DelRow.Image")));
+            this.DelRow.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.DelRow.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.DelRow.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.DelRow.Name = "DelRow";
+            this.DelRow.Size = new System.Drawing.Size(35, 47);
+            this.DelRow.Text = "删行";
+            this.DelRow.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.DelRow.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.DelRow.Click += new System.EventHandler(this.DelRow_Click);
+            // 
+            // toolStripSeparator4
+            // 
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            this.toolStripSeparator4.Size = new System.Drawing.Size(6, 62);
+            // 
+            // bc
+            // 
+            this.bc.AutoSize = false;
+            this.bc.Image = ((System.Drawing.Image)(resources.GetObject("bc.Image")));
+            this.bc.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.bc.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.bc.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.bc.Name = "bc";
+            this.bc.Size = new System.Drawing.Size(35, 47);
+            this.bc.Text = "保存";
+            this.bc.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.bc.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.bc.Click += new System.EventHandler(this.bc_Click);
+            // 
+            // fq
+            // 
+            this.fq.AutoSize = false;
+            this.fq.Image = ((System.Drawing.Image)(resources.GetObject("fq.Image")));
+            this.fq.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.fq.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.fq.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.fq.Name = "fq";
+            this.fq.Size = new System.Drawing.Size(35, 47);
+            this.fq.Text = "放弃";
+            this.fq.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.fq.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.fq.Click += new System.EventHandler(this.fq_Click);
+            // 
+            // toolStripSeparator5
+            // 
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            this.toolStripSeparator5.Size = new System.Drawing.Size(6, 62);
+            // 
+            // sh
+            // 
+            this.sh.AutoSize = false;
+            this.sh.Image = ((System.Drawing.Image)(resources.GetObject("sh.Image")));
+            this.sh.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.sh.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.sh.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.sh.Name = "sh";
+            this.sh.Size = new System.Drawing.Size(35, 47);
+            this.sh.Text = "审核";
+            this.sh.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.sh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.sh.Click += new System.EventHandler(this.sh_Click);
+            // 
+            // qsh
+            // 
+            this.qsh.AutoSize = false;
+            this.qsh.Image = ((System.Drawing.Image)(resources.GetObject("qsh.Image")));
+            this.qsh.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.qsh.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.qsh.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.qsh.Name = "qsh";
+            this.qsh.Size = new System.Drawing.Size(35, 47);
+            this.qsh.Text = "反审";
+            this.qsh.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.qsh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.qsh.Click += new System.EventHandler(this.qsh_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 62);
+            // 
+            // sz
+            // 
+            this.sz.AutoSize = false;
+            this.sz.Image = ((System.Drawing.Image)(resources.GetObject("sz.Image")));
+            this.sz.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.sz.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.sz.ImageTransparentColor = System.Drawing.Color.White;
+            this.sz.Name = "sz";
+            this.sz.Size = new System.Drawing.Size(35, 47);
+            this.sz.Text = "首张";
+            this.sz.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.sz.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.sz.Visible = false;
+            this.sz.Click += new System.EventHandler(this.sz_Click);
+            // 
+            // syz
+            // 
+            this.syz.AutoSize = false;
+            this.syz.Image = ((System.Drawing.Image)(resources.GetObject("syz.Image")));
+            this.syz.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.syz.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.syz.ImageTransparentColor = System.Drawing.Color.White;
+            this.syz.Name = "syz";
+            this.syz.Size = new System.Drawing.Size(35, 47);
+            this.syz.Text = "上张";
+            this.syz.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.syz.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.syz.Visible = false;
+            this.syz.Click += new System.EventHandler(this.syz_Click);
+            // 
+            // xyz
+            // 
+            this.xyz.AutoSize = false;
+            this.xyz.Image = ((System.Drawing.Image)(resources.GetObject("xyz.Image")));
+            this.xyz.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.xyz.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.xyz.ImageTransparentColor = System.Drawing.Color.White;
+            this.xyz.Name = "xyz";
+            this.xyz.Size = new System.Drawing.Size(35, 47);
+            this.xyz.Text = "下张";
+            this.xyz.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.xyz.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.xyz.Visible = false;
+            this.xyz.Click += new System.EventHandler(this.xyz_Click);
+            // 
+            // mz
+            // 
+            this.mz.AutoSize = false;
+            this.mz.Image = ((System.Drawing.Image)(resources.GetObject("mz.Image")));
+            this.mz.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.mz.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.mz.ImageTransparentColor = System.Drawing.Color.White;
+            this.mz.Name = "mz";
+            this.mz.Size = new System.Drawing.Size(35, 47);
+            this.mz.Text = "末张";
+            this.mz.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.mz.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.mz.Visible = false;
+            this.mz.Click += new System.EventHandler(this.mz_Click);
+            // 
+            // tm
+            // 
+            this.tm.AutoSize = false;
+            this.tm.Image = ((System.Drawing.Image)(resources.GetObject("tm.Image")));
+            this.tm.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.tm.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tm.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tm.Name = "tm";
+            this.tm.Size = new System.Drawing.Size(35, 47);
+            this.tm.Text = "条码";
+            this.tm.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.tm.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tm.Visible = false;
+            this.tm.Click += new System.EventHandler(this.tm_Click);
+            // 
+            // toolStripSeparator6
+            // 
+            this.toolStripSeparator6.Name = "toolStripSeparator6";
+            this.toolStripSeparator6.Size = new System.Drawing.Size(6, 62);
+            this.toolStripSeparator6.Visible = false;
+            // 
+            // redblue
+            // 
+            this.redblue.AutoSize = false;
+            this.redblue.Image = ((System.Drawing.Image)(resources.GetObject("redblue.Image")));
+            this.redblue.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.redblue.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.redblue.ImageTransparentColor = System.Drawing.Color.White;
+            this.redblue.Name = "redblue";
+            this.redblue.Size = new System.Drawing.Size(35, 47);
+            this.redblue.Text = "红字";
+            this.redblue.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.redblue.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.redblue.Visible = false;
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            this.toolStripSeparator3.Size = new System.Drawing.Size(6, 62);
+            this.toolStripSeparator3.Visible = false;
+            // 
+            // qt
+            // 
+            this.qt.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.关闭ToolStripMenuItem,
+            this.反关闭ToolStripMenuItem,
+            this.toolStripSeparator15,
+            this.审核ToolStripMenuItem,
+            this.反审核ToolStripMenuItem,
+            this.toolStripSeparator14,
+            this.作废ToolStripMenuItem,
+            this.撤销作废ToolStripMenuItem,
+            this.toolStripMenuItem1,
+            this.隐藏列设置ToolStripMenuItem,
+            this.复制单据ToolStripMenuItem});
+            this.qt.Image = ((System.Drawing.Image)(resources.GetObject("qt.Image")));
+            this.qt.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.qt.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.qt.ImageTransparentColor = System.Drawing.Color.White;
+            this.qt.Name = "qt";
+            this.qt.Size = new System.Drawing.Size(52, 59);
+            this.qt.Text = "其他";
+            this.qt.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.qt.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.qt.Visible = false;
+            // 
+            // 关闭ToolStripMenuItem
+            // 
+            this.关闭ToolStripMenuItem.Name = "关闭ToolStripMenuItem";
+            this.关闭ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
+            this.关闭ToolStripMenuItem.Text = "关闭";
+            this.关闭ToolStripMenuItem.Click += new System.EventHandler(this.关闭ToolStripMenuItem_Click);
+            // 
+            // 反关闭ToolStripMenuItem
+            // 
+            this.反关闭ToolStripMenuItem.Name = "反关闭ToolStripMenuItem";
+            this.反关闭ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
+            this.反关闭ToolStripMenuItem.Text = "反关闭";
+            this.反关闭ToolStripMenuItem.Click += new System.EventHandler(this.反关闭ToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator15
+            // 
+            this.toolStripSeparator15.Name = "toolStripSeparator15";
+            this.toolStripSeparator15.Size = new System.Drawing.Size(150, 6);
+            // 
+            // 审核ToolStripMenuItem
+            // 
+            this.审核ToolStripMenuItem.Name = "审核ToolStripMenuItem";
+            this.审核ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
+            this.审核ToolStripMenuItem.Text = "审核";
+            this.审核ToolStripMenuItem.Click += new System.EventHandler(this.审核ToolStripMenuItem_Click);
+            // 
+            // 反审核ToolStripMenuItem
+            // 
+            this.反审核ToolStripMenuItem.Name = "反审核ToolStripMenuItem";
+            this.反审核ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
+            this.反审核ToolStripMenuItem.Text = "反审核";
+            this.反审核ToolStripMenuItem.Click += new System.EventHandler(this.反审核ToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator14
+            // 
+            this.toolStripSeparator14.Name = "toolStripSeparator14";
+            this.toolStripSeparator14.Size = new System.Drawing.Size(150, 6);
+            // 
+            // 作废ToolStripMenuItem
+            // 
+            this.作废ToolStripMenuItem.Name = "作废ToolStripMenuItem";
+            this.作废ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
+            this.作废ToolStripMenuItem.Text = "作废";
+            this.作废ToolStripMenuItem.Click += new System.EventHandler(this.作废ToolStripMenuItem_Click);
+            // 
+            // 撤销作废ToolStripMenuItem
+            // 
+            this.撤销作废ToolStripMenuItem.Name = "撤销作废ToolStripMenuItem";
+            this.撤销作废ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
+            this.撤销作废ToolStripMenuItem.Text = "撤销作废";
+            this.撤销作废ToolStripMenuItem.Click += new System.EventHandler(this.撤销作废ToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem1
+            // 
+            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+            this.toolStripMenuItem1.Size = new System.Drawing.Size(150, 6);
+            // 
+            // 隐藏列设置ToolStripMenuItem
+            // 
+            this.隐藏列设置ToolStripMenuItem.Name = "隐藏列设置ToolStripMenuItem";
+            this.隐藏列设置ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
+            this.隐藏列设置ToolStripMenuItem.Text = "隐藏列设置";
+            this.隐藏列设置ToolStripMenuItem.Click += new System.EventHandler(this.隐藏列设置ToolStripMenuItem_Click);
+            // 
+            // 复制单据ToolStripMenuItem
+            // 
+            this.复制单据ToolStripMenuItem.Name = "复制单据ToolStripMenuItem";
+            this.复制单据ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
+            this.复制单据ToolStripMenuItem.Text = "复制单据";
+            this.复制单据ToolStripMenuItem.Click += new System.EventHandler(this.复制单据ToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator9
+            // 
+            this.toolStripSeparator9.Name = "toolStripSeparator9";
+            this.toolStripSeparator9.Size = new System.Drawing.Size(6, 62);
+            // 
+            // tc
+            // 
+            this.tc.AutoSize = false;
+            this.tc.Image = ((System.Drawing.Image)(resources.GetObject("tc.Image")));
+            this.tc.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.tc.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tc.ImageTransparentColor = System.Drawing.Color.White;
+            this.tc.Name = "tc";
+            this.tc.Size = new System.Drawing.Size(35, 47);
+            this.tc.Text = "退出";
+            this.tc.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.tc.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.tc.Click += new System.EventHandler(this.tc_Click);
+            // 
+            // toolStripSeparator12
+            // 
+            this.toolStripSeparator12.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripSeparator12.Name = "toolStripSeparator12";
+            this.toolStripSeparator12.Size = new System.Drawing.Size(6, 62);
+            // 
+            // toolStripSeparator13
+            // 
+            this.toolStripSeparator13.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripSeparator13.Name = "toolStripSeparator13";
+            this.toolStripSeparator13.Size = new System.Drawing.Size(6, 62);
+            // 
+            // mrlk
+            // 
+            this.mrlk.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.mrlk.Image = ((System.Drawing.Image)(resources.GetObject("mrlk.Image")));
+            this.mrlk.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.mrlk.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.mrlk.ImageTransparentColor = System.Drawing.Color.White;
+            this.mrlk.Name = "mrlk";
+            this.mrlk.Size = new System.Drawing.Size(73, 59);
+            this.mrlk.Text = "默认列宽";
+            this.mrlk.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.mrlk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.mrlk.Click += new System.EventHandler(this.mrlk_Click);
+            // 
+            // toolStripSeparator11
+            // 
+            this.toolStripSeparator11.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripSeparator11.Name = "toolStripSeparator11";
+            this.toolStripSeparator11.Size = new System.Drawing.Size(6, 62);
+            // 
+            // bclk
+            // 
+            this.bclk.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.bclk.Image = ((System.Drawing.Image)(resources.GetObject("bclk.Image")));
+            this.bclk.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.bclk.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.bclk.ImageTransparentColor = System.Drawing.Color.White;
+            this.bclk.Name = "bclk";
+            this.bclk.Size = new System.Drawing.Size(73, 59);
+            this.bclk.Text = "保存列宽";
+            this.bclk.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.bclk.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.bclk.Click += new System.EventHandler(this.bclk_Click);
+            // 
+            // toolStripSeparator10
+            // 
+            this.toolStripSeparator10.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripSeparator10.Name = "toolStripSeparator10";
+            this.toolStripSeparator10.Size = new System.Drawing.Size(6, 62);
+            // 
+            // lblCaption
+            // 
+            this.lblCaption.Dock = System.Windows.Forms.DockStyle.Top;
+            this.lblCaption.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lblCaption.Location = new System.Drawing.Point(0, 0);
+            this.lblCaption.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblCaption.Name = "lblCaption";
+            this.lblCaption.Size = new System.Drawing.Size(1249, 30);
+            this.lblCaption.TabIndex = 18;
+            this.lblCaption.Text = "单据编辑";
+            this.lblCaption.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // P1
+            // 
+            this.P1.BackColor = System.Drawing.Color.Lavender;
+            this.P1.Controls.Add(this.txtHICMOEntryID);
+            this.P1.Controls.Add(this.pic1);
+            this.P1.Controls.Add(this.lblCaption);
+            this.P1.Controls.Add(this.gbUp);
+            this.P1.Controls.Add(this.label18);
+            this.P1.Controls.Add(this.label32);
+            this.P1.Controls.Add(this.cmdHSupID);
+            this.P1.Controls.Add(this.txtHExplanation);
+            this.P1.Controls.Add(this.cmdHWorkShopID);
+            this.P1.Controls.Add(this.label3);
+            this.P1.Controls.Add(this.label30);
+            this.P1.Controls.Add(this.txtHSupID);
+            this.P1.Controls.Add(this.label6);
+            this.P1.Controls.Add(this.txtHUnitNumber);
+            this.P1.Controls.Add(this.txtHWorkShopID);
+            this.P1.Controls.Add(this.txtHBatchNo);
+            this.P1.Controls.Add(this.label24);
+            this.P1.Controls.Add(this.txtHWWOrderInterID);
+            this.P1.Controls.Add(this.label5);
+            this.P1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.P1.Location = new System.Drawing.Point(55, 62);
+            this.P1.Margin = new System.Windows.Forms.Padding(4);
+            this.P1.Name = "P1";
+            this.P1.Size = new System.Drawing.Size(1249, 279);
+            this.P1.TabIndex = 31;
+            // 
+            // txtHICMOEntryID
+            // 
+            this.txtHICMOEntryID.Location = new System.Drawing.Point(990, -1);
+            this.txtHICMOEntryID.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHICMOEntryID.Name = "txtHICMOEntryID";
+            this.txtHICMOEntryID.Size = new System.Drawing.Size(132, 25);
+            this.txtHICMOEntryID.TabIndex = 310;
+            this.txtHICMOEntryID.Visible = false;
+            // 
+            // pic1
+            // 
+            this.pic1.Location = new System.Drawing.Point(417, 4);
+            this.pic1.Margin = new System.Windows.Forms.Padding(4);
+            this.pic1.Name = "pic1";
+            this.pic1.Size = new System.Drawing.Size(88, 38);
+            this.pic1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pic1.TabIndex = 36;
+            this.pic1.TabStop = false;
+            this.pic1.Visible = false;
+            // 
+            // gbUp
+            // 
+            this.gbUp.BackColor = System.Drawing.Color.Transparent;
+            this.gbUp.Controls.Add(this.label37);
+            this.gbUp.Controls.Add(this.txtHOrderProcNO);
+            this.gbUp.Controls.Add(this.label31);
+            this.gbUp.Controls.Add(this.txtHModel);
+            this.gbUp.Controls.Add(this.label33);
+            this.gbUp.Controls.Add(this.txtHQty);
+            this.gbUp.Controls.Add(this.dtpHPlanEndDate);
+            this.gbUp.Controls.Add(this.label12);
+            this.gbUp.Controls.Add(this.dtpHPlanBeginDate);
+            this.gbUp.Controls.Add(this.label7);
+            this.gbUp.Controls.Add(this.label28);
+            this.gbUp.Controls.Add(this.txtHPlanQty);
+            this.gbUp.Controls.Add(this.cmdHUnitID);
+            this.gbUp.Controls.Add(this.label26);
+            this.gbUp.Controls.Add(this.txtHUnitID);
+            this.gbUp.Controls.Add(this.label10);
+            this.gbUp.Controls.Add(this.txtHMaterNumber);
+            this.gbUp.Controls.Add(this.cmdHMaterID);
+            this.gbUp.Controls.Add(this.label14);
+            this.gbUp.Controls.Add(this.txtHMaterID);
+            this.gbUp.Controls.Add(this.label1);
+            this.gbUp.Controls.Add(this.txtHICMOBillNo);
+            this.gbUp.Controls.Add(this.txtHRemark);
+            this.gbUp.Controls.Add(this.label20);
+            this.gbUp.Controls.Add(this.txtHWWOrderBillNo);
+            this.gbUp.Controls.Add(this.label2);
+            this.gbUp.Controls.Add(this.txtHWWOrderEntryID);
+            this.gbUp.Controls.Add(this.label16);
+            this.gbUp.Controls.Add(this.dtpHDate);
+            this.gbUp.Controls.Add(this.label9);
+            this.gbUp.Controls.Add(this.label4);
+            this.gbUp.Controls.Add(this.txtHBillNo);
+            this.gbUp.Controls.Add(this.label22);
+            this.gbUp.Controls.Add(this.txtHInnerBillNo);
+            this.gbUp.Location = new System.Drawing.Point(4, 34);
+            this.gbUp.Margin = new System.Windows.Forms.Padding(4);
+            this.gbUp.Name = "gbUp";
+            this.gbUp.Padding = new System.Windows.Forms.Padding(4);
+            this.gbUp.Size = new System.Drawing.Size(1204, 243);
+            this.gbUp.TabIndex = 33;
+            this.gbUp.TabStop = false;
+            // 
+            // label37
+            // 
+            this.label37.AutoSize = true;
+            this.label37.ForeColor = System.Drawing.Color.Black;
+            this.label37.Location = new System.Drawing.Point(802, 68);
+            this.label37.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label37.Name = "label37";
+            this.label37.Size = new System.Drawing.Size(82, 15);
+            this.label37.TabIndex = 312;
+            this.label37.Text = "订单跟踪号";
+            // 
+            // txtHOrderProcNO
+            // 
+            this.txtHOrderProcNO.BackColor = System.Drawing.Color.Beige;
+            this.txtHOrderProcNO.Enabled = false;
+            this.txtHOrderProcNO.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHOrderProcNO.Location = new System.Drawing.Point(906, 66);
+            this.txtHOrderProcNO.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHOrderProcNO.Name = "txtHOrderProcNO";
+            this.txtHOrderProcNO.ReadOnly = true;
+            this.txtHOrderProcNO.Size = new System.Drawing.Size(249, 25);
+            this.txtHOrderProcNO.TabIndex = 313;
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.ForeColor = System.Drawing.Color.Black;
+            this.label31.Location = new System.Drawing.Point(808, 111);
+            this.label31.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label31.Name = "label31";
+            this.label31.Size = new System.Drawing.Size(67, 15);
+            this.label31.TabIndex = 302;
+            this.label31.Text = "规格型号";
+            // 
+            // txtHModel
+            // 
+            this.txtHModel.BackColor = System.Drawing.SystemColors.Window;
+            this.txtHModel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHModel.Location = new System.Drawing.Point(907, 106);
+            this.txtHModel.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHModel.Name = "txtHModel";
+            this.txtHModel.Size = new System.Drawing.Size(249, 25);
+            this.txtHModel.TabIndex = 303;
+            this.txtHModel.Tag = "0";
+            // 
+            // label33
+            // 
+            this.label33.AutoSize = true;
+            this.label33.ForeColor = System.Drawing.Color.Black;
+            this.label33.Location = new System.Drawing.Point(433, 72);
+            this.label33.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label33.Name = "label33";
+            this.label33.Size = new System.Drawing.Size(82, 15);
+            this.label33.TabIndex = 300;
+            this.label33.Text = "流转卡数量";
+            // 
+            // txtHQty
+            // 
+            this.txtHQty.BackColor = System.Drawing.SystemColors.Window;
+            this.txtHQty.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHQty.Location = new System.Drawing.Point(532, 67);
+            this.txtHQty.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHQty.Name = "txtHQty";
+            this.txtHQty.Size = new System.Drawing.Size(249, 25);
+            this.txtHQty.TabIndex = 301;
+            this.txtHQty.Tag = "0";
+            this.txtHQty.TextChanged += new System.EventHandler(this.txtHQty_TextChanged);
+            // 
+            // dtpHPlanEndDate
+            // 
+            this.dtpHPlanEndDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpHPlanEndDate.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.dtpHPlanEndDate.Location = new System.Drawing.Point(531, 140);
+            this.dtpHPlanEndDate.Margin = new System.Windows.Forms.Padding(4);
+            this.dtpHPlanEndDate.Name = "dtpHPlanEndDate";
+            this.dtpHPlanEndDate.Size = new System.Drawing.Size(249, 25);
+            this.dtpHPlanEndDate.TabIndex = 282;
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.ForeColor = System.Drawing.Color.Black;
+            this.label12.Location = new System.Drawing.Point(413, 145);
+            this.label12.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(97, 15);
+            this.label12.TabIndex = 281;
+            this.label12.Text = "计划完工日期";
+            // 
+            // dtpHPlanBeginDate
+            // 
+            this.dtpHPlanBeginDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpHPlanBeginDate.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.dtpHPlanBeginDate.Location = new System.Drawing.Point(136, 140);
+            this.dtpHPlanBeginDate.Margin = new System.Windows.Forms.Padding(4);
+            this.dtpHPlanBeginDate.Name = "dtpHPlanBeginDate";
+            this.dtpHPlanBeginDate.Size = new System.Drawing.Size(249, 25);
+            this.dtpHPlanBeginDate.TabIndex = 280;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.ForeColor = System.Drawing.Color.Black;
+            this.label7.Location = new System.Drawing.Point(28, 145);
+            this.label7.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(97, 15);
+            this.label7.TabIndex = 279;
+            this.label7.Text = "计划开工日期";
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.ForeColor = System.Drawing.Color.Black;
+            this.label28.Location = new System.Drawing.Point(807, 8);
+            this.label28.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(67, 15);
+            this.label28.TabIndex = 277;
+            this.label28.Text = "生产数量";
+            this.label28.Visible = false;
+            // 
+            // txtHPlanQty
+            // 
+            this.txtHPlanQty.BackColor = System.Drawing.SystemColors.Window;
+            this.txtHPlanQty.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHPlanQty.Location = new System.Drawing.Point(906, 3);
+            this.txtHPlanQty.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHPlanQty.Name = "txtHPlanQty";
+            this.txtHPlanQty.Size = new System.Drawing.Size(249, 25);
+            this.txtHPlanQty.TabIndex = 278;
+            this.txtHPlanQty.Tag = "0";
+            this.txtHPlanQty.Visible = false;
+            // 
+            // cmdHUnitID
+            // 
+            this.cmdHUnitID.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHUnitID.Image = ((System.Drawing.Image)(resources.GetObject("cmdHUnitID.Image")));
+            this.cmdHUnitID.ImageAlign = System.Drawing.ContentAlignment.TopRight;
+            this.cmdHUnitID.Location = new System.Drawing.Point(1128, 139);
+            this.cmdHUnitID.Margin = new System.Windows.Forms.Padding(4);
+            this.cmdHUnitID.Name = "cmdHUnitID";
+            this.cmdHUnitID.Size = new System.Drawing.Size(29, 28);
+            this.cmdHUnitID.TabIndex = 274;
+            this.cmdHUnitID.UseVisualStyleBackColor = false;
+            this.cmdHUnitID.Click += new System.EventHandler(this.cmdHUnitID_Click);
+            // 
+            // label26
+            // 
+            this.label26.AutoSize = true;
+            this.label26.ForeColor = System.Drawing.Color.Black;
+            this.label26.Location = new System.Drawing.Point(808, 145);
+            this.label26.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(69, 15);
+            this.label26.TabIndex = 272;
+            this.label26.Text = "单    位";
+            // 
+            // txtHUnitID
+            // 
+            this.txtHUnitID.BackColor = System.Drawing.Color.Beige;
+            this.txtHUnitID.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHUnitID.Location = new System.Drawing.Point(907, 140);
+            this.txtHUnitID.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHUnitID.Name = "txtHUnitID";
+            this.txtHUnitID.Size = new System.Drawing.Size(220, 25);
+            this.txtHUnitID.TabIndex = 273;
+            this.txtHUnitID.Tag = "0";
+            this.txtHUnitID.TextChanged += new System.EventHandler(this.txtHUnitID_TextChanged);
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.ForeColor = System.Drawing.Color.Black;
+            this.label10.Location = new System.Drawing.Point(432, 109);
+            this.label10.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(67, 15);
+            this.label10.TabIndex = 270;
+            this.label10.Text = "产品代码";
+            // 
+            // txtHMaterNumber
+            // 
+            this.txtHMaterNumber.BackColor = System.Drawing.SystemColors.Window;
+            this.txtHMaterNumber.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHMaterNumber.Location = new System.Drawing.Point(531, 104);
+            this.txtHMaterNumber.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHMaterNumber.Name = "txtHMaterNumber";
+            this.txtHMaterNumber.Size = new System.Drawing.Size(249, 25);
+            this.txtHMaterNumber.TabIndex = 271;
+            this.txtHMaterNumber.Tag = "0";
+            // 
+            // cmdHMaterID
+            // 
+            this.cmdHMaterID.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHMaterID.Image = ((System.Drawing.Image)(resources.GetObject("cmdHMaterID.Image")));
+            this.cmdHMaterID.ImageAlign = System.Drawing.ContentAlignment.TopRight;
+            this.cmdHMaterID.Location = new System.Drawing.Point(360, 101);
+            this.cmdHMaterID.Margin = new System.Windows.Forms.Padding(4);
+            this.cmdHMaterID.Name = "cmdHMaterID";
+            this.cmdHMaterID.Size = new System.Drawing.Size(29, 28);
+            this.cmdHMaterID.TabIndex = 269;
+            this.cmdHMaterID.UseVisualStyleBackColor = false;
+            this.cmdHMaterID.Click += new System.EventHandler(this.cmdHMaterID_Click);
+            // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.ForeColor = System.Drawing.Color.Black;
+            this.label14.Location = new System.Drawing.Point(45, 106);
+            this.label14.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(69, 15);
+            this.label14.TabIndex = 267;
+            this.label14.Text = "产    品";
+            // 
+            // txtHMaterID
+            // 
+            this.txtHMaterID.BackColor = System.Drawing.Color.Beige;
+            this.txtHMaterID.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHMaterID.Location = new System.Drawing.Point(137, 102);
+            this.txtHMaterID.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHMaterID.Name = "txtHMaterID";
+            this.txtHMaterID.Size = new System.Drawing.Size(220, 25);
+            this.txtHMaterID.TabIndex = 268;
+            this.txtHMaterID.Tag = "0";
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.ForeColor = System.Drawing.Color.Black;
+            this.label1.Location = new System.Drawing.Point(44, 69);
+            this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(82, 15);
+            this.label1.TabIndex = 265;
+            this.label1.Text = "生产订单号";
+            // 
+            // txtHICMOBillNo
+            // 
+            this.txtHICMOBillNo.BackColor = System.Drawing.SystemColors.Window;
+            this.txtHICMOBillNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHICMOBillNo.Location = new System.Drawing.Point(136, 64);
+            this.txtHICMOBillNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHICMOBillNo.Name = "txtHICMOBillNo";
+            this.txtHICMOBillNo.Size = new System.Drawing.Size(249, 25);
+            this.txtHICMOBillNo.TabIndex = 266;
+            this.txtHICMOBillNo.Tag = "0";
+            // 
+            // txtHRemark
+            // 
+            this.txtHRemark.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHRemark.Location = new System.Drawing.Point(137, 175);
+            this.txtHRemark.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHRemark.Multiline = true;
+            this.txtHRemark.Name = "txtHRemark";
+            this.txtHRemark.Size = new System.Drawing.Size(1028, 55);
+            this.txtHRemark.TabIndex = 264;
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.ForeColor = System.Drawing.Color.Black;
+            this.label20.Location = new System.Drawing.Point(45, 178);
+            this.label20.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(69, 15);
+            this.label20.TabIndex = 263;
+            this.label20.Text = "备    注";
+            // 
+            // txtHWWOrderBillNo
+            // 
+            this.txtHWWOrderBillNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHWWOrderBillNo.Location = new System.Drawing.Point(887, -17);
+            this.txtHWWOrderBillNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHWWOrderBillNo.Name = "txtHWWOrderBillNo";
+            this.txtHWWOrderBillNo.Size = new System.Drawing.Size(249, 25);
+            this.txtHWWOrderBillNo.TabIndex = 262;
+            this.txtHWWOrderBillNo.Tag = "0";
+            this.txtHWWOrderBillNo.Visible = false;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.ForeColor = System.Drawing.Color.Black;
+            this.label2.Location = new System.Drawing.Point(788, -12);
+            this.label2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(82, 15);
+            this.label2.TabIndex = 261;
+            this.label2.Text = "委外订单号";
+            this.label2.Visible = false;
+            // 
+            // txtHWWOrderEntryID
+            // 
+            this.txtHWWOrderEntryID.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHWWOrderEntryID.Location = new System.Drawing.Point(936, -17);
+            this.txtHWWOrderEntryID.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHWWOrderEntryID.Name = "txtHWWOrderEntryID";
+            this.txtHWWOrderEntryID.Size = new System.Drawing.Size(249, 25);
+            this.txtHWWOrderEntryID.TabIndex = 258;
+            this.txtHWWOrderEntryID.Tag = "0";
+            this.txtHWWOrderEntryID.Visible = false;
+            // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.ForeColor = System.Drawing.Color.Black;
+            this.label16.Location = new System.Drawing.Point(811, -12);
+            this.label16.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(112, 15);
+            this.label16.TabIndex = 257;
+            this.label16.Text = "委外订单子内码";
+            this.label16.Visible = false;
+            // 
+            // dtpHDate
+            // 
+            this.dtpHDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpHDate.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.dtpHDate.Location = new System.Drawing.Point(532, 29);
+            this.dtpHDate.Margin = new System.Windows.Forms.Padding(4);
+            this.dtpHDate.Name = "dtpHDate";
+            this.dtpHDate.Size = new System.Drawing.Size(244, 25);
+            this.dtpHDate.TabIndex = 256;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.ForeColor = System.Drawing.Color.Black;
+            this.label9.Location = new System.Drawing.Point(431, 34);
+            this.label9.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(69, 15);
+            this.label9.TabIndex = 255;
+            this.label9.Text = "日    期";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.ForeColor = System.Drawing.Color.Black;
+            this.label4.Location = new System.Drawing.Point(45, 34);
+            this.label4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(68, 15);
+            this.label4.TabIndex = 251;
+            this.label4.Text = "单 据 号";
+            // 
+            // txtHBillNo
+            // 
+            this.txtHBillNo.BackColor = System.Drawing.Color.Beige;
+            this.txtHBillNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHBillNo.Location = new System.Drawing.Point(137, 29);
+            this.txtHBillNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHBillNo.Name = "txtHBillNo";
+            this.txtHBillNo.Size = new System.Drawing.Size(249, 25);
+            this.txtHBillNo.TabIndex = 252;
+            // 
+            // label22
+            // 
+            this.label22.AutoSize = true;
+            this.label22.ForeColor = System.Drawing.Color.Black;
+            this.label22.Location = new System.Drawing.Point(808, 34);
+            this.label22.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(82, 15);
+            this.label22.TabIndex = 253;
+            this.label22.Text = "内部单据号";
+            // 
+            // txtHInnerBillNo
+            // 
+            this.txtHInnerBillNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHInnerBillNo.Location = new System.Drawing.Point(907, 29);
+            this.txtHInnerBillNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHInnerBillNo.Name = "txtHInnerBillNo";
+            this.txtHInnerBillNo.Size = new System.Drawing.Size(249, 25);
+            this.txtHInnerBillNo.TabIndex = 254;
+            this.txtHInnerBillNo.Tag = "0";
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.ForeColor = System.Drawing.Color.Black;
+            this.label18.Location = new System.Drawing.Point(789, 12);
+            this.label18.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(69, 15);
+            this.label18.TabIndex = 94;
+            this.label18.Text = "摘    要";
+            this.label18.Visible = false;
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.ForeColor = System.Drawing.Color.Black;
+            this.label32.Location = new System.Drawing.Point(819, 15);
+            this.label32.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(69, 15);
+            this.label32.TabIndex = 283;
+            this.label32.Text = "摘    要";
+            this.label32.Visible = false;
+            // 
+            // cmdHSupID
+            // 
+            this.cmdHSupID.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHSupID.Image = ((System.Drawing.Image)(resources.GetObject("cmdHSupID.Image")));
+            this.cmdHSupID.ImageAlign = System.Drawing.ContentAlignment.TopRight;
+            this.cmdHSupID.Location = new System.Drawing.Point(1112, 7);
+            this.cmdHSupID.Margin = new System.Windows.Forms.Padding(4);
+            this.cmdHSupID.Name = "cmdHSupID";
+            this.cmdHSupID.Size = new System.Drawing.Size(29, 28);
+            this.cmdHSupID.TabIndex = 287;
+            this.cmdHSupID.UseVisualStyleBackColor = false;
+            this.cmdHSupID.Visible = false;
+            this.cmdHSupID.Click += new System.EventHandler(this.cmdHSupID_Click);
+            // 
+            // txtHExplanation
+            // 
+            this.txtHExplanation.BackColor = System.Drawing.SystemColors.Window;
+            this.txtHExplanation.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHExplanation.Location = new System.Drawing.Point(911, 11);
+            this.txtHExplanation.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHExplanation.Name = "txtHExplanation";
+            this.txtHExplanation.Size = new System.Drawing.Size(248, 25);
+            this.txtHExplanation.TabIndex = 284;
+            this.txtHExplanation.Tag = "0";
+            this.txtHExplanation.Visible = false;
+            // 
+            // cmdHWorkShopID
+            // 
+            this.cmdHWorkShopID.BackColor = System.Drawing.Color.Transparent;
+            this.cmdHWorkShopID.Image = ((System.Drawing.Image)(resources.GetObject("cmdHWorkShopID.Image")));
+            this.cmdHWorkShopID.ImageAlign = System.Drawing.ContentAlignment.TopRight;
+            this.cmdHWorkShopID.Location = new System.Drawing.Point(1082, 7);
+            this.cmdHWorkShopID.Margin = new System.Windows.Forms.Padding(4);
+            this.cmdHWorkShopID.Name = "cmdHWorkShopID";
+            this.cmdHWorkShopID.Size = new System.Drawing.Size(29, 28);
+            this.cmdHWorkShopID.TabIndex = 290;
+            this.cmdHWorkShopID.UseVisualStyleBackColor = false;
+            this.cmdHWorkShopID.Visible = false;
+            this.cmdHWorkShopID.Click += new System.EventHandler(this.cmdHWorkShopID_Click);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.ForeColor = System.Drawing.Color.Black;
+            this.label3.Location = new System.Drawing.Point(783, 14);
+            this.label3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(97, 15);
+            this.label3.TabIndex = 285;
+            this.label3.Text = "委外加工单位";
+            this.label3.Visible = false;
+            // 
+            // label30
+            // 
+            this.label30.AutoSize = true;
+            this.label30.ForeColor = System.Drawing.Color.Black;
+            this.label30.Location = new System.Drawing.Point(783, 22);
+            this.label30.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(69, 15);
+            this.label30.TabIndex = 296;
+            this.label30.Text = "批    号";
+            this.label30.Visible = false;
+            // 
+            // txtHSupID
+            // 
+            this.txtHSupID.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHSupID.Location = new System.Drawing.Point(891, 9);
+            this.txtHSupID.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHSupID.Name = "txtHSupID";
+            this.txtHSupID.Size = new System.Drawing.Size(220, 25);
+            this.txtHSupID.TabIndex = 286;
+            this.txtHSupID.Tag = "0";
+            this.txtHSupID.Visible = false;
+            this.txtHSupID.TextChanged += new System.EventHandler(this.txtHSupID_TextChanged);
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.ForeColor = System.Drawing.Color.Black;
+            this.label6.Location = new System.Drawing.Point(758, 14);
+            this.label6.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(67, 15);
+            this.label6.TabIndex = 288;
+            this.label6.Text = "生产车间";
+            this.label6.Visible = false;
+            // 
+            // txtHUnitNumber
+            // 
+            this.txtHUnitNumber.BackColor = System.Drawing.SystemColors.Window;
+            this.txtHUnitNumber.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHUnitNumber.Location = new System.Drawing.Point(847, 4);
+            this.txtHUnitNumber.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHUnitNumber.Name = "txtHUnitNumber";
+            this.txtHUnitNumber.Size = new System.Drawing.Size(249, 25);
+            this.txtHUnitNumber.TabIndex = 276;
+            this.txtHUnitNumber.Tag = "0";
+            this.txtHUnitNumber.Visible = false;
+            // 
+            // txtHWorkShopID
+            // 
+            this.txtHWorkShopID.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHWorkShopID.Location = new System.Drawing.Point(860, 9);
+            this.txtHWorkShopID.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHWorkShopID.Name = "txtHWorkShopID";
+            this.txtHWorkShopID.Size = new System.Drawing.Size(220, 25);
+            this.txtHWorkShopID.TabIndex = 289;
+            this.txtHWorkShopID.Tag = "0";
+            this.txtHWorkShopID.Visible = false;
+            this.txtHWorkShopID.TextChanged += new System.EventHandler(this.txtHWorkShopID_TextChanged);
+            // 
+            // txtHBatchNo
+            // 
+            this.txtHBatchNo.BackColor = System.Drawing.SystemColors.Window;
+            this.txtHBatchNo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHBatchNo.Location = new System.Drawing.Point(882, 17);
+            this.txtHBatchNo.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHBatchNo.Name = "txtHBatchNo";
+            this.txtHBatchNo.Size = new System.Drawing.Size(249, 25);
+            this.txtHBatchNo.TabIndex = 297;
+            this.txtHBatchNo.Tag = "0";
+            this.txtHBatchNo.Visible = false;
+            // 
+            // label24
+            // 
+            this.label24.AutoSize = true;
+            this.label24.ForeColor = System.Drawing.Color.Black;
+            this.label24.Location = new System.Drawing.Point(745, 9);
+            this.label24.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label24.Name = "label24";
+            this.label24.Size = new System.Drawing.Size(67, 15);
+            this.label24.TabIndex = 275;
+            this.label24.Text = "单位代码";
+            this.label24.Visible = false;
+            // 
+            // txtHWWOrderInterID
+            // 
+            this.txtHWWOrderInterID.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.txtHWWOrderInterID.Location = new System.Drawing.Point(919, 4);
+            this.txtHWWOrderInterID.Margin = new System.Windows.Forms.Padding(4);
+            this.txtHWWOrderInterID.Name = "txtHWWOrderInterID";
+            this.txtHWWOrderInterID.Size = new System.Drawing.Size(249, 25);
+            this.txtHWWOrderInterID.TabIndex = 260;
+            this.txtHWWOrderInterID.Tag = "0";
+            this.txtHWWOrderInterID.Visible = false;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.ForeColor = System.Drawing.Color.Black;
+            this.label5.Location = new System.Drawing.Point(811, 9);
+            this.label5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(97, 15);
+            this.label5.TabIndex = 259;
+            this.label5.Text = "委外订单内码";
+            this.label5.Visible = false;
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.Lavender;
+            this.panel2.Controls.Add(this.txtHDeleteDate);
+            this.panel2.Controls.Add(this.label25);
+            this.panel2.Controls.Add(this.txtHDeleteMan);
+            this.panel2.Controls.Add(this.label27);
+            this.panel2.Controls.Add(this.txtHUpDateDate);
+            this.panel2.Controls.Add(this.label23);
+            this.panel2.Controls.Add(this.txtHUpDater);
+            this.panel2.Controls.Add(this.label21);
+            this.panel2.Controls.Add(this.txtHCloseDate);
+            this.panel2.Controls.Add(this.label19);
+            this.panel2.Controls.Add(this.txtHCloseMan);
+            this.panel2.Controls.Add(this.label17);
+            this.panel2.Controls.Add(this.txtHCheckDate);
+            this.panel2.Controls.Add(this.label15);
+            this.panel2.Controls.Add(this.txtHChecker);
+            this.panel2.Controls.Add(this.label13);
+            this.panel2.Controls.Add(this.txtHMakeDate);
+            this.panel2.Controls.Add(this.label11);
+            this.panel2.Controls.Add(this.txtHMaker);
+            this.panel2.Controls.Add(this.label8);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel2.Location = new System.Drawing.Point(55, 837);
+            this.panel2.Margin = new System.Windows.Forms.Padding(4);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(1249, 91);
+            this.panel2.TabIndex = 32;
+            // 
+            // txtHDeleteDate
+            // 
+            this.txtHDeleteDate.BackColor = System.Drawing.Color.Transparent;
+            this.txtHDeleteDate.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHDeleteDate.Location = new System.Drawing.Point(967, 59);
+            this.txtHDeleteDate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHDeleteDate.Name = "txtHDeleteDate";
+            this.txtHDeleteDate.Size = new System.Drawing.Size(131, 19);
+            this.txtHDeleteDate.TabIndex = 19;
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.BackColor = System.Drawing.Color.Transparent;
+            this.label25.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label25.Location = new System.Drawing.Point(888, 62);
+            this.label25.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(67, 15);
+            this.label25.TabIndex = 18;
+            this.label25.Text = "作废日期";
+            // 
+            // txtHDeleteMan
+            // 
+            this.txtHDeleteMan.BackColor = System.Drawing.Color.Transparent;
+            this.txtHDeleteMan.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHDeleteMan.Location = new System.Drawing.Point(967, 15);
+            this.txtHDeleteMan.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHDeleteMan.Name = "txtHDeleteMan";
+            this.txtHDeleteMan.Size = new System.Drawing.Size(131, 19);
+            this.txtHDeleteMan.TabIndex = 17;
+            // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.BackColor = System.Drawing.Color.Transparent;
+            this.label27.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label27.Location = new System.Drawing.Point(888, 15);
+            this.label27.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(52, 15);
+            this.label27.TabIndex = 16;
+            this.label27.Text = "作废人";
+            // 
+            // txtHUpDateDate
+            // 
+            this.txtHUpDateDate.BackColor = System.Drawing.Color.Transparent;
+            this.txtHUpDateDate.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHUpDateDate.Location = new System.Drawing.Point(749, 59);
+            this.txtHUpDateDate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHUpDateDate.Name = "txtHUpDateDate";
+            this.txtHUpDateDate.Size = new System.Drawing.Size(131, 19);
+            this.txtHUpDateDate.TabIndex = 15;
+            // 
+            // label23
+            // 
+            this.label23.AutoSize = true;
+            this.label23.BackColor = System.Drawing.Color.Transparent;
+            this.label23.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label23.Location = new System.Drawing.Point(671, 59);
+            this.label23.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(67, 15);
+            this.label23.TabIndex = 14;
+            this.label23.Text = "修改日期";
+            // 
+            // txtHUpDater
+            // 
+            this.txtHUpDater.BackColor = System.Drawing.Color.Transparent;
+            this.txtHUpDater.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHUpDater.Location = new System.Drawing.Point(749, 15);
+            this.txtHUpDater.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHUpDater.Name = "txtHUpDater";
+            this.txtHUpDater.Size = new System.Drawing.Size(131, 19);
+            this.txtHUpDater.TabIndex = 13;
+            // 
+            // label21
+            // 
+            this.label21.AutoSize = true;
+            this.label21.BackColor = System.Drawing.Color.Transparent;
+            this.label21.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label21.Location = new System.Drawing.Point(671, 15);
+            this.label21.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label21.Name = "label21";
+            this.label21.Size = new System.Drawing.Size(52, 15);
+            this.label21.TabIndex = 12;
+            this.label21.Text = "修改人";
+            // 
+            // txtHCloseDate
+            // 
+            this.txtHCloseDate.BackColor = System.Drawing.Color.Transparent;
+            this.txtHCloseDate.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHCloseDate.Location = new System.Drawing.Point(529, 59);
+            this.txtHCloseDate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHCloseDate.Name = "txtHCloseDate";
+            this.txtHCloseDate.Size = new System.Drawing.Size(131, 19);
+            this.txtHCloseDate.TabIndex = 11;
+            // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.BackColor = System.Drawing.Color.Transparent;
+            this.label19.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label19.Location = new System.Drawing.Point(451, 62);
+            this.label19.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(67, 15);
+            this.label19.TabIndex = 10;
+            this.label19.Text = "关闭日期";
+            // 
+            // txtHCloseMan
+            // 
+            this.txtHCloseMan.BackColor = System.Drawing.Color.Transparent;
+            this.txtHCloseMan.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHCloseMan.Location = new System.Drawing.Point(528, 16);
+            this.txtHCloseMan.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHCloseMan.Name = "txtHCloseMan";
+            this.txtHCloseMan.Size = new System.Drawing.Size(131, 19);
+            this.txtHCloseMan.TabIndex = 9;
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.BackColor = System.Drawing.Color.Transparent;
+            this.label17.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label17.Location = new System.Drawing.Point(451, 20);
+            this.label17.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(52, 15);
+            this.label17.TabIndex = 8;
+            this.label17.Text = "关闭人";
+            // 
+            // txtHCheckDate
+            // 
+            this.txtHCheckDate.BackColor = System.Drawing.Color.Transparent;
+            this.txtHCheckDate.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHCheckDate.Location = new System.Drawing.Point(312, 59);
+            this.txtHCheckDate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHCheckDate.Name = "txtHCheckDate";
+            this.txtHCheckDate.Size = new System.Drawing.Size(131, 19);
+            this.txtHCheckDate.TabIndex = 7;
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.BackColor = System.Drawing.Color.Transparent;
+            this.label15.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label15.Location = new System.Drawing.Point(233, 62);
+            this.label15.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(67, 15);
+            this.label15.TabIndex = 6;
+            this.label15.Text = "审核日期";
+            // 
+            // txtHChecker
+            // 
+            this.txtHChecker.BackColor = System.Drawing.Color.Transparent;
+            this.txtHChecker.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHChecker.Location = new System.Drawing.Point(312, 16);
+            this.txtHChecker.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHChecker.Name = "txtHChecker";
+            this.txtHChecker.Size = new System.Drawing.Size(131, 19);
+            this.txtHChecker.TabIndex = 5;
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.BackColor = System.Drawing.Color.Transparent;
+            this.label13.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label13.Location = new System.Drawing.Point(233, 20);
+            this.label13.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(52, 15);
+            this.label13.TabIndex = 4;
+            this.label13.Text = "审核人";
+            // 
+            // txtHMakeDate
+            // 
+            this.txtHMakeDate.BackColor = System.Drawing.Color.Transparent;
+            this.txtHMakeDate.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHMakeDate.Location = new System.Drawing.Point(95, 59);
+            this.txtHMakeDate.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHMakeDate.Name = "txtHMakeDate";
+            this.txtHMakeDate.Size = new System.Drawing.Size(131, 19);
+            this.txtHMakeDate.TabIndex = 3;
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.BackColor = System.Drawing.Color.Transparent;
+            this.label11.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label11.Location = new System.Drawing.Point(16, 62);
+            this.label11.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(67, 15);
+            this.label11.TabIndex = 2;
+            this.label11.Text = "制单日期";
+            // 
+            // txtHMaker
+            // 
+            this.txtHMaker.BackColor = System.Drawing.Color.Transparent;
+            this.txtHMaker.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.txtHMaker.Location = new System.Drawing.Point(95, 16);
+            this.txtHMaker.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.txtHMaker.Name = "txtHMaker";
+            this.txtHMaker.Size = new System.Drawing.Size(131, 19);
+            this.txtHMaker.TabIndex = 1;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.BackColor = System.Drawing.Color.Transparent;
+            this.label8.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
+            this.label8.Location = new System.Drawing.Point(16, 20);
+            this.label8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(52, 15);
+            this.label8.TabIndex = 0;
+            this.label8.Text = "制单人";
+            // 
+            // timer1
+            // 
+            this.timer1.Enabled = true;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // panel1
+            // 
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panel1.Location = new System.Drawing.Point(0, 62);
+            this.panel1.Margin = new System.Windows.Forms.Padding(4);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(55, 866);
+            this.panel1.TabIndex = 33;
+            // 
+            // panel3
+            // 
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panel3.Location = new System.Drawing.Point(1304, 62);
+            this.panel3.Margin = new System.Windows.Forms.Padding(4);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(52, 866);
+            this.panel3.TabIndex = 34;
+            // 
+            // grdPrint
+            // 
+            this.grdPrint.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdPrint.Location = new System.Drawing.Point(1079, 679);
+            this.grdPrint.Margin = new System.Windows.Forms.Padding(4);
+            this.grdPrint.Name = "grdPrint";
+            this.grdPrint.RowTemplate.Height = 23;
+            this.grdPrint.Size = new System.Drawing.Size(33, 30);
+            this.grdPrint.TabIndex = 46;
+            this.grdPrint.Visible = false;
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(55, 341);
+            this.tabControl1.Margin = new System.Windows.Forms.Padding(4);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(1249, 496);
+            this.tabControl1.TabIndex = 55;
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.grdMain);
+            this.tabPage1.Controls.Add(this.grdSum);
+            this.tabPage1.Controls.Add(this.panel6);
+            this.tabPage1.Location = new System.Drawing.Point(4, 25);
+            this.tabPage1.Margin = new System.Windows.Forms.Padding(4);
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(4);
+            this.tabPage1.Size = new System.Drawing.Size(1241, 467);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.Text = "明细信息";
+            this.tabPage1.UseVisualStyleBackColor = true;
+            // 
+            // grdMain
+            // 
+            this.grdMain.AllowUserToAddRows = false;
+            this.grdMain.AllowUserToDeleteRows = false;
+            this.grdMain.BackgroundColor = System.Drawing.Color.WhiteSmoke;
+            this.grdMain.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.grdMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grdMain.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.grdMain.Location = new System.Drawing.Point(4, 4);
+            this.grdMain.Margin = new System.Windows.Forms.Padding(4);
+            this.grdMain.Name = "grdMain";
+            this.grdMain.ReadOnly = true;
+            this.grdMain.RowHeadersWidth = 30;
+            this.grdMain.RowTemplate.Height = 23;
+            this.grdMain.Size = new System.Drawing.Size(1233, 405);
+            this.grdMain.TabIndex = 58;
+            this.grdMain.Scroll += new System.Windows.Forms.ScrollEventHandler(this.grdMain_Scroll);
+            this.grdMain.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.grdMain_CellBeginEdit);
+            this.grdMain.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdMain_CellLeave);
+            this.grdMain.MouseUp += new System.Windows.Forms.MouseEventHandler(this.grdMain_MouseUp);
+            this.grdMain.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdMain_CellEndEdit);
+            this.grdMain.RowHeadersWidthChanged += new System.EventHandler(this.grdMain_RowHeadersWidthChanged);
+            this.grdMain.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.grdMain_EditingControlShowing);
+            this.grdMain.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdMain_KeyDown);
+            this.grdMain.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.grdMain_ColumnWidthChanged);
+            // 
+            // grdSum
+            // 
+            this.grdSum.AllowUserToAddRows = false;
+            this.grdSum.AllowUserToDeleteRows = false;
+            this.grdSum.BackgroundColor = System.Drawing.Color.Khaki;
+            this.grdSum.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdSum.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.grdSum.Location = new System.Drawing.Point(4, 409);
+            this.grdSum.Margin = new System.Windows.Forms.Padding(4);
+            this.grdSum.Name = "grdSum";
+            this.grdSum.ReadOnly = true;
+            this.grdSum.RowTemplate.Height = 23;
+            this.grdSum.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            this.grdSum.Size = new System.Drawing.Size(1233, 24);
+            this.grdSum.TabIndex = 57;
+            // 
+            // panel6
+            // 
+            this.panel6.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.panel6.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.panel6.Controls.Add(this.lblHStockQty);
+            this.panel6.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel6.Location = new System.Drawing.Point(4, 433);
+            this.panel6.Margin = new System.Windows.Forms.Padding(4);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(1233, 30);
+            this.panel6.TabIndex = 56;
+            // 
+            // lblHStockQty
+            // 
+            this.lblHStockQty.AutoSize = true;
+            this.lblHStockQty.Location = new System.Drawing.Point(11, 8);
+            this.lblHStockQty.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblHStockQty.Name = "lblHStockQty";
+            this.lblHStockQty.Size = new System.Drawing.Size(0, 15);
+            this.lblHStockQty.TabIndex = 0;
+            // 
+            // Sc_ProcessExchangeBackBill
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Lavender;
+            this.ClientSize = new System.Drawing.Size(1356, 928);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.panel2);
+            this.Controls.Add(this.P1);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panel3);
+            this.Controls.Add(this.Tool);
+            this.Controls.Add(this.grdPrint);
+            this.ForeColor = System.Drawing.Color.Black;
+            this.KeyPreview = true;
+            this.Margin = new System.Windows.Forms.Padding(4);
+            this.Name = "Sc_ProcessExchangeBackBill";
+            this.Text = "返工工序流转卡编辑";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.Sc_ProcessExchangeBackBill_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Sc_ProcessExchangeBackBill_Paint);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sc_ProcessExchangeBackBill_FormClosing);
+            this.Tool.ResumeLayout(false);
+            this.Tool.PerformLayout();
+            this.P1.ResumeLayout(false);
+            this.P1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pic1)).EndInit();
+            this.gbUp.ResumeLayout(false);
+            this.gbUp.PerformLayout();
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdPrint)).EndInit();
+            this.tabControl1.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grdMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdSum)).EndInit();
+            this.panel6.ResumeLayout(false);
+            this.panel6.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+
+        private gregn6Lib.GridppReport Report;
+        private System.Windows.Forms.ToolStrip Tool;
+        private System.Windows.Forms.ToolStripButton yl;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton xz;
+        private System.Windows.Forms.ToolStripButton xg;
+        private System.Windows.Forms.ToolStripButton sc;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripButton bc;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton fq;
+        private System.Windows.Forms.ToolStripButton sh;
+        private System.Windows.Forms.ToolStripButton qsh;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripButton sz;
+        private System.Windows.Forms.ToolStripButton syz;
+        private System.Windows.Forms.ToolStripButton xyz;
+        private System.Windows.Forms.ToolStripButton mz;
+        private System.Windows.Forms.Label lblCaption;
+        private System.Windows.Forms.Panel P1;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label txtHMaker;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label txtHUpDateDate;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label txtHUpDater;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label txtHCloseDate;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label txtHCloseMan;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label txtHCheckDate;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label txtHChecker;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label txtHMakeDate;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label txtHDeleteDate;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label txtHDeleteMan;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.ToolStripButton AddRow;
+        private System.Windows.Forms.ToolStripButton DelRow;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        private System.Windows.Forms.GroupBox gbUp;
+        private System.Windows.Forms.ToolStripButton redblue;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        private System.Windows.Forms.ToolStripButton tc;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
+        private System.Windows.Forms.ToolStripButton mrlk;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
+        private System.Windows.Forms.ToolStripButton bclk;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+        private System.Windows.Forms.PictureBox pic1;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.DataGridView grdPrint;
+        private System.Windows.Forms.ToolStripButton set;
+        private System.Windows.Forms.ToolStripButton dy;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
+        private System.Windows.Forms.ToolStripDropDownButton qt;
+        private System.Windows.Forms.ToolStripMenuItem 关闭ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 反关闭ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
+        private System.Windows.Forms.ToolStripMenuItem 审核ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 反审核ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
+        private System.Windows.Forms.ToolStripMenuItem 作废ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 撤销作废ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 隐藏列设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripMenuItem 复制单据ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.DataGridView grdSum;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.Label lblHStockQty;
+        private System.Windows.Forms.DataGridView grdMain;
+        private System.Windows.Forms.ToolStripButton tm;
+        private System.Windows.Forms.Button cmdHWorkShopID;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox txtHWorkShopID;
+        private System.Windows.Forms.Button cmdHSupID;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txtHSupID;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.TextBox txtHExplanation;
+        private System.Windows.Forms.DateTimePicker dtpHPlanEndDate;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.DateTimePicker dtpHPlanBeginDate;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.TextBox txtHPlanQty;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.TextBox txtHUnitNumber;
+        private System.Windows.Forms.Button cmdHUnitID;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.TextBox txtHUnitID;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox txtHMaterNumber;
+        private System.Windows.Forms.Button cmdHMaterID;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.TextBox txtHMaterID;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txtHICMOBillNo;
+        private System.Windows.Forms.TextBox txtHRemark;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.TextBox txtHWWOrderBillNo;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox txtHWWOrderInterID;
+        private System.Windows.Forms.TextBox txtHWWOrderEntryID;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.DateTimePicker dtpHDate;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox txtHBillNo;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.TextBox txtHInnerBillNo;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.TextBox txtHBatchNo;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.TextBox txtHQty;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.TextBox txtHModel;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.TextBox txtHOrderProcNO;
+        private System.Windows.Forms.TextBox txtHICMOEntryID;
+    }
+}

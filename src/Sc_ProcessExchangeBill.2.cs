@@ -1,0 +1,518 @@
+using System;
+using Pub_Class;
+using DBUtility;
+using DAL;
+using Model;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Collections.Generic;
+using Pub_Control;
+
+namespace WorkM
+{
+    public partial class Sc_ProcessExchangeBill : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Both bill objects are replaced so the new card shares no header, detail or internal ID
+        /// with the card shown before.
+        /// </summary>
+        private void Sub_AddBill()
+        {
+            BillNew = new ClsSc_ProcessExchangeBill();
+            BillOld = new ClsSc_ProcessExchangeBill();
+            // Must be set before Sub_OperStatus, which picks its control states from BillStatus.
+            BillStatus = ClsPub.Enum_BillStatus.Add;
+
+            this.Sub_OperStatus();
+            Sub_ClearBill();
+
+            // The number is generated after Sub_ClearBill so the clear cannot blank it. The box
+            // stays enabled, so the user may overwrite it; the duplicate check on save covers
+            // that.
+            txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);//系统自动生成单据号
+            txtHBillNo.Enabled = true;
+            txtHBillNo.Focus();
+        }
+        
+        /// <summary>
+        /// Sets control states from BillStatus. Any status other than Browse, Add or Edit leaves
+        /// the controls as they were.
+        /// </summary>
+        public void Sub_OperStatus()
+        {
+            switch (BillStatus)
+            {
+                case ClsPub.Enum_BillStatus.Browse:
+                    yl.Enabled = true;
+                    dy.Enabled = true;
+                    xz.Enabled = true;
+                    xg.Enabled = true;
+                    sc.Enabled = true;
+                    AddRow.Enabled = false;
+                    DelRow.Enabled = false;
+                    bc.Enabled = false;
+                    fq.Enabled = false;
+
+                    sz.Enabled = true;
+                    syz.Enabled = true;
+                    xyz.Enabled = true;
+                    mz.Enabled = true;
+                    tc.Enabled = true;
+
+                    // The first branch wins whenever the checker is blank, even if a close man is
+                    // filled. The else branch is reached only when both the checker and the close
+                    // man are filled.
+                    if (txtHChecker.Text.Trim() == "")//未审核
+                    {
+                        sh.Enabled = true;
+                        qsh.Enabled = false;
+                        xg.Enabled = true;
+                        sc.Enabled = true;
+                        pic1.Visible = false;
+                        pic1.Image = null;
+                    }
+                    else if ((txtHCloseMan.Text.Trim() == "") && (txtHChecker.Text.Trim() != ""))//已审核
+                    {
+                        sh.Enabled = false;
+                        qsh.Enabled = true;
+                        xg.Enabled = false;
+                        sc.Enabled = false;
+                        pic1.Visible = true;
+                        // Image.FromFile throws if the stamp file is missing under
+                        // ClsPub.AppPath/Pic.
+                        pic1.Image = Image.FromFile(ClsPub.AppPath + "/Pic/Checked.jpg");
+                    }
+                    else//已结案
+                    {
+                        sh.Enabled = false;
+                        qsh.Enabled = false;
+                        xg.Enabled = false;
+                        sc.Enabled = false;
+                        pic1.Visible = true;
+                        pic1.Image = Image.FromFile(ClsPub.AppPath + "/Pic/Closed.jpg");
+                    }
+                    // This runs after the checked/closed stamp is chosen, so a deleted card always
+                    // shows the deleted stamp and has these controls disabled, whatever its audit
+                    // state.
+                    if (txtHDeleteMan.Text.Trim() != "")//已删除
+                    {
+                        xg.Enabled = false;
+                        sc.Enabled = false;
+                        AddRow.Enabled = false;
+                        DelRow.Enabled = false;
+                        bc.Enabled = false;
+                        fq.Enabled = false;
+                        sh.Enabled = false;
+                        qsh.Enabled = false;
+                        pic1.Visible = true;
+                        pic1.Image = Image.FromFile(ClsPub.AppPath + "/Pic/Deleted.jpg");
+                    }
+                    // Browse always locks the header fields and the grid, whatever stamp was
+                    // chosen.
+                    Sub_LrtextStatus(false);
+                    grdStatus = false;
+                    break;
+
+                // Add and Edit set identical states. Editing of the header fields and grid is
+                // switched on through Sub_LrtextStatus and grdStatus.
+                case ClsPub.Enum_BillStatus.Add:
+                    yl.Enabled = false;
+                    dy.Enabled = false;
+                    xz.Enabled = false;
+                    xg.Enabled = false;
+                    sc.Enabled = false;
+                    AddRow.Enabled = true;
+                    DelRow.Enabled = true;
+                    bc.Enabled = true;
+                    fq.Enabled = true;
+                    sh.Enabled = false;
+                    qsh.Enabled = false;
+                    sz.Enabled = false;
+                    syz.Enabled = false;
+                    xyz.Enabled = false;
+                    mz.Enabled = false;
+                    tc.Enabled = true;
+                    Sub_LrtextStatus(true);
+                    grdStatus = true;
+                    pic1.Visible = false;
+                    pic1.Image = null;
+                    break;
+
+                case ClsPub.Enum_BillStatus.Edit:
+                    yl.Enabled = false;
+                    dy.Enabled = false;
+                    xz.Enabled = false;
+                    xg.Enabled = false;
+                    sc.Enabled = false;
+                    AddRow.Enabled = true;
+                    DelRow.Enabled = true;
+                    bc.Enabled = true;
+                    fq.Enabled = true;
+                    sh.Enabled = false;
+                    qsh.Enabled = false;
+                    sz.Enabled = false;
+                    syz.Enabled = false;
+                    xyz.Enabled = false;
+                    mz.Enabled = false;
+                    tc.Enabled = true;
+                    Sub_LrtextStatus(true);
+                    grdStatus = true;
+                    pic1.Visible = false;
+                    pic1.Image = null;
+                    break;
+            }
+
+        }
+
+        /// <summary>
+        /// 允许保存
+        /// </summary>
+        /// <returns></returns>
+        private bool Sub_AllowSave()
+        {
+            if (ClsPub.isLong(txtHMaterID2.Tag) == 0)
+            {
+                MessageBox.Show("产品没有选择！", "提示");
+                return false;
+            }
+            if (ClsPub.isLong(txtHUnitID.Tag) == 0)
+            {
+                MessageBox.Show("单位没有选择！", "提示");
+                return false;
+            }
+            if (ClsPub.isLong(txtHQty.Text) == 0)
+            {
+                MessageBox.Show("流转卡数量不能为0！", "提示");
+                return false;
+            }
+            
+            ClsXt_SystemParameter m = new ClsXt_SystemParameter();
+            // If the parameter load fails, no message box appears here. The reason is left in
+            // ClsPub.sExeReturnInfo and the save stops.
+            if (!m.ShowBill(ref ClsPub.sExeReturnInfo))
+            {
+                ClsPub.sExeReturnInfo = "保存失败，获取系统参数失败！ " + ClsPub.sExeReturnInfo;
+                return false;
+            }
+            
+            
+            // These two extra required fields apply only when the configured WMS_CampanyName,
+            // upper-cased, equals this one value.
+            if (m.omodel.WMS_CampanyName.ToUpper() == "杭州斯莫尔")
+            {
+                if (ClsPub.isStrNull(txtHProjectNum.Text) == "")
+                {
+                    MessageBox.Show("项目编号不能为空！", "提示");
+                    return false;
+                }
+                if (ClsPub.isStrNull(txtHMateOutBatchNo.Text) == "")
+                {
+                    MessageBox.Show("原料批次不能为空！", "提示");
+                    return false;
+                }
+            }
+            
+
+            // Placed after the header checks and the parameter load, so the number lookup runs
+            // only when those pass.
+            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID))//判断单据号是否已经存在
+            {
+                MessageBox.Show("单据号重复！不允许保存！", "提示");
+                return false;
+            }
+            bool flag = false;
+            // At least one non-empty grid row is required. The loop stops at the first one found.
+            for (int i = 0; i < grdMain.RowCount; i++)//判断行是否存在
+            {
+                if (!IsNullRow(i))
+                {
+                    flag = true;
+                    break;
+                }
+            }
+            if (!flag)
+            {
+                MessageBox.Show("表体明细行不存在！请录入！", "提示");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 存盘
+        /// </summary>
+        /// <returns></returns>
+        private bool Sub_SaveBill()
+        {
+            ClsSc_ProcessExchangeBillSub omodel_sub=new ClsSc_ProcessExchangeBillSub();
+            // A fresh BillNew on every attempt, so rows from an earlier failed save never carry
+            // over into DetailColl.
+            BillNew = new ClsSc_ProcessExchangeBill();
+            // Moving focus off the grid and text boxes ends any pending edit, so the values read
+            // below include the last typed entry.
+            lblCaption.Focus();
+            if (!Sub_AllowSave())//保存许可判断
+            {
+                return false;
+            }
+            // Edit and Copy carry BillOld's internal ID into the new model. Add leaves it at the
+            // model's default.
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)//修改
+            {
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
+            }
+            else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
+            {
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
+            }
+            //非基本表字段赋值
+            String errMsg = "";
+            int HYear=0,HPeriod=0;
+            // The card date must fall in an allowed year and period. Both values come back through
+            // the ref arguments.
+            if (!Xt_BaseBillFun.Fun_AllowYearPeriod(dtpHDate.Value, ref HYear, ref HPeriod, ref errMsg))
+            {
+                MessageBox.Show(errMsg, "提示");
+                return false;
+            }
+            
+            //表头赋值
+            BillNew.omodel.HYear = HYear;
+            BillNew.omodel.HPeriod = HPeriod;
+            BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
+            BillNew.omodel.HDate = dtpHDate.Value;
+            BillNew.omodel.HRemark = txtHRemark.Text.Trim();
+            BillNew.omodel.HMaker = ClsPub.CurUserName;
+            
+
+            BillNew.omodel.HWWOrderInterID = ClsPub.isLong(txtHWWOrderInterID.Text.ToString());
+            BillNew.omodel.HWWOrderEntryID = ClsPub.isLong(txtHWWOrderEntryID.Text.ToString());
+            BillNew.omodel.HWWOrderBillNo = ClsPub.isStrNull(txtHWWOrderBillNo.Text);
+            BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOBillNo.Tag);
+            BillNew.omodel.HICMOEntryID = ClsPub.isLong(txtHICMOEntryID.Text);
+            BillNew.omodel.HICMOBillNo = ClsPub.isStrNull(txtHICMOBillNo.Text);
+            BillNew.omodel.HMaterID2 = ClsPub.isLong(txtHMaterID2.Tag);
+            BillNew.omodel.HMaterID = ClsPub.isLong(txtHMaterID.Tag.ToString());
+            BillNew.omodel.HMaterNumber = ClsPub.isStrNull(txtHMaterNumber.Text);
+            BillNew.omodel.HBatchNo = ClsPub.isStrNull(txtHBatchNo.Text);
+
+            BillNew.omodel.HUnitID = ClsPub.isLong(txtHUnitID.Tag.ToString());
+            BillNew.omodel.HUnitNumber = ClsPub.isStrNull(txtHUnitNumber.Text);
+            BillNew.omodel.HPlanQty = ClsPub.isDoule(txtHPlanQty.Text);
+            BillNew.omodel.HQty = ClsPub.isDoule(txtHQty.Text);
+            BillNew.omodel.HPlanBeginDate = ClsPub.isDate(dtpHPlanBeginDate.Value);
+            BillNew.omodel.HPlanEndDate = ClsPub.isDate(dtpHPlanEndDate.Value);
+
+            BillNew.omodel.HExplanation = ClsPub.isStrNull(txtHExplanation.Text);
+            BillNew.omodel.HInnerBillNo = ClsPub.isStrNull(txtHInnerBillNo.Text);
+            BillNew.omodel.HWorkShopID = ClsPub.isLong(txtHWorkShopID.Tag.ToString());
+            BillNew.omodel.HSupID = ClsPub.isLong(txtHSupID.Tag.ToString());
+            BillNew.omodel.HBLFlag = chkHBLFlag.Checked;
+            BillNew.omodel.HMainMaterID = ClsPub.isLong(txtHMainMaterID.Text.ToString());
+            BillNew.omodel.HKeyMaterID = ClsPub.isLong(txtHKeyMaterID.Text.ToString());
+            BillNew.omodel.HOrderProcNO = ClsPub.isStrNull(txtHOrderProcNO.Text.ToString());
+            BillNew.omodel.HEquipMentID = ClsPub.isLong(txtHEquipMentID.Tag.ToString());
+            BillNew.omodel.HMateOutBatchNo = ClsPub.isStrNull(txtHMateOutBatchNo.Text);
+            BillNew.omodel.HProjectNum = ClsPub.isStrNull(txtHProjectNum.Text);
+            BillNew.omodel.HProdMaterCode = ClsPub.isStrNull(txtHProdMaterCode.Text);
+            BillNew.omodel.HSeOrderBillNo = ClsPub.isStrNull(txtHSeOrderBillNo.Text);
+            BillNew.omodel.HCusShortName = ClsPub.isStrNull(txtHCusShortName.Text);
+            BillNew.omodel.HCusNeedMaterial = ClsPub.isStrNull(txtHCusNeedMaterial.Text);
+            BillNew.omodel.HPlanSendGoodsDate = ClsPub.isStrNull(txtHPlanSendGoodsDate.Text);
+            BillNew.omodel.HProdMaterName = ClsPub.isStrNull(txtHProdMaterName.Text);
+            BillNew.omodel.HCusName = ClsPub.isStrNull(txtHCusName.Text);
+            BillNew.omodel.HWorkRemark = ClsPub.isStrNull(txtHWorkRemark.Text);
+            BillNew.omodel.HImportNote = ClsPub.isStrNull(txtHImportNote.Text);
+            BillNew.omodel.HMaterNumber_A = ClsPub.isStrNull(txtHMaterNumber_A.Text);
+            BillNew.omodel.HMaterNumber_B = ClsPub.isStrNull(txtHMaterNumber_B.Text);
+            BillNew.omodel.HMaterNumber_C = ClsPub.isStrNull(txtHMaterNumber_C.Text);
+            BillNew.omodel.HMaterNumber_D = ClsPub.isStrNull(txtHMaterNumber_D.Text);
+            BillNew.omodel.HProdType = ClsPub.isStrNull(txtHProdType.Text);
+            BillNew.omodel.HMaterShortName = ClsPub.isStrNull(txtHMaterShortName.Text);
+            BillNew.omodel.HMaterIDA = ClsPub.isStrNull(txtHMaterIDA.Text);
+            BillNew.omodel.HMaterIDB = ClsPub.isStrNull(txtHMaterIDB.Text);
+            BillNew.omodel.HMaterIDC = ClsPub.isStrNull(txtHMaterIDC.Text);
+            BillNew.omodel.HMaterIDD = ClsPub.isStrNull(txtHMaterIDD.Text);
+
+
+            // Finds the largest row number already stored in column 57. In Edit and Copy it is the
+            // base for rows that have no number yet.
+            int no = 0;
+            for (int i = 0; i < grdMain.Rows.Count; i++)//取第几个行为新做的工序行
+            {
+                if (ClsPub.isInt(grdMain.Rows[i].Cells[57].Value) > no)//取最大单据体行号
+                {
+                    no = ClsPub.isInt(grdMain.Rows[i].Cells[57].Value);
+                }
+            }
+
+
+            //单据体赋值
+            BillNew.DetailColl = new List<ClsSc_ProcessExchangeBillSub>();
+            for (int i = 0; i <= grdMain.RowCount - 1; i++)
+            {
+                // Rows with no process ID in column 3 are skipped without a message. The row
+                // checks below apply only to rows that have a process.
+                if (ClsPub.isLong(grdMain.Rows[i].Cells[3].Value) != 0)//检查工序内码是否为空
+                {
+                    ClsSc_ProcessExchangeBillSub omodel = new ClsSc_ProcessExchangeBillSub();
+
+                    if (BillStatus == ClsPub.Enum_BillStatus.Edit)//修改
+                    {
+                        if (ClsPub.isInt(grdMain.Rows[i].Cells[57].Value) == 0)
+                        {
+                            // Worked example: if the highest stored row number is 5 and an
+                            // unnumbered row sits at grid index 6, it gets 5 + 6 = 11. The number
+                            // is written back to column 57, so a second save keeps 11.
+                            omodel.HEntryID = no + i; //取新生成记录最大行号
+                            grdMain.Rows[i].Cells[57].Value = omodel.HEntryID;//赋值表格行号
+                        }
+                        else { omodel.HEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[57].Value); }
+                    }
+                    else if (BillStatus == ClsPub.Enum_BillStatus.Add)//新增状态
+                    {
+                        // In Add, rows are numbered by grid position, so skipped rows leave gaps.
+                        // If only grid rows 0 and 2 have a process, they get 1 and 3.
+                        omodel.HEntryID = i+ 1;//赋予单据体行号
+                    }
+                    else//复制状态
+                    {
+                        if (ClsPub.isInt(grdMain.Rows[i].Cells[57].Value) == 0)
+                        {
+                            omodel.HEntryID = no + i;
+                            grdMain.Rows[i].Cells[57].Value = omodel.HEntryID;
+                        }
+                        else { omodel.HEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[57].Value); }
+                    }
+                    omodel.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[42].Value);
+                    omodel.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[43].Value);
+                    omodel.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[44].Value);
+                    omodel.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[46].Value);
+                    omodel.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[45].Value);
+                    omodel.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[52].Value);
+
+                    omodel.HRelationQty_In = ClsPub.isDoule(grdMain.Rows[i].Cells[66].Value);
+                    omodel.HRelationQty_Out = ClsPub.isDoule(grdMain.Rows[i].Cells[67].Value);
+                    omodel.HRelationQty_WWOrder = ClsPub.isDoule(grdMain.Rows[i].Cells[68].Value);
+                    omodel.HRelationQty_Bad = ClsPub.isDoule(grdMain.Rows[i].Cells[69].Value);
+
+                    omodel.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[53].Value);
+                    omodel.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[54].Value);
+                    omodel.HEntryCloseDate = ClsPub.isDate(grdMain.Rows[i].Cells[55].Value);
+                    omodel.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[56].Value);
+                    omodel.HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[22].Value);
+                    // Any failing row aborts the whole save before AddBill or ModifyBill runs. The
+                    // row shown to the user is the grid position plus one.
+                    if (omodel.HQty <= 0)
+                    {
+                        MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，流转卡数量不能为0或者小于0");
+                        return false;
+                    }
+                    omodel.HProcNo = ClsPub.isLong(grdMain.Rows[i].Cells[2].Value);
+                    if (omodel.HProcNo <= 0)
+                    {
+                        MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，流水号不能为0或者小于0");
+                        return false;
+                    }
+                    omodel.HProcID = ClsPub.isLong(grdMain.Rows[i].Cells[3].Value);
+                    omodel.HProcNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[4].Value);
+                    omodel.HWorkRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[6].Value);
+                    omodel.HCenterID = ClsPub.isLong(grdMain.Rows[i].Cells[7].Value);
+                    omodel.HDeptID = ClsPub.isLong(grdMain.Rows[i].Cells[13].Value);
+                    omodel.HDeptNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[14].Value);
+                    omodel.HGroupNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[64].Value);
+                    omodel.HWorkerID = ClsPub.isLong(grdMain.Rows[i].Cells[16].Value);
+                    omodel.HWorkerNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[17].Value);
+                    omodel.HSourceID = ClsPub.isLong(grdMain.Rows[i].Cells[19].Value);
+                    omodel.HTimeUnit = ClsPub.isStrNull(grdMain.Rows[i].Cells[23].Value);
+                    omodel.HPlanWorkTimes = ClsPub.isSingle(grdMain.Rows[i].Cells[24].Value);
+                    omodel.HPlanBeginDate = ClsPub.isDate(grdMain.Rows[i].Cells[25].Value);
+                    omodel.HPlanEndDate = ClsPub.isDate(grdMain.Rows[i].Cells[26].Value);
+                    omodel.HRelBeginDate = ClsPub.isDate(grdMain.Rows[i].Cells[27].Value);
+                    omodel.HRelEndDate = ClsPub.isDate(grdMain.Rows[i].Cells[28].Value);
+                    // Ready, queue and move times are always saved as 0, and the first/last
+                    // process flags always as "否", whatever the grid holds.
+                    omodel.HReadyTime = 0;
+                    omodel.HQueueTime = 0;
+                    omodel.HMoveTime = 0;
+                    omodel.HBeginDayQty = ClsPub.isSingle(grdMain.Rows[i].Cells[32].Value);
+                    omodel.HBeginFixQty = ClsPub.isSingle(grdMain.Rows[i].Cells[33].Value);
+                    omodel.HFixWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[34].Value);
+                    omodel.HTrunWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[35].Value);
+                    omodel.HReadyTimes = ClsPub.isSingle(grdMain.Rows[i].Cells[36].Value);
+                    omodel.HMyWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[37].Value);
+                    omodel.HOutPrice = ClsPub.isSingle(grdMain.Rows[i].Cells[38].Value);
+                    omodel.HOutMoney = ClsPub.isSingle(grdMain.Rows[i].Cells[39].Value);
+                    omodel.HLastProc = "否";
+                    omodel.HFstProc = "否";
+                    omodel.HKeyProc = ClsPub.isStrNull(grdMain.Rows[i].Cells[61].Value);
+                    omodel.HSupID = ClsPub.isLong(grdMain.Rows[i].Cells[62].Value);
+                    omodel.HSupFlag = ClsPub.isBool(grdMain.Rows[i].Cells[12].Value);
+                    omodel.HBackProc = ClsPub.isBool(grdMain.Rows[i].Cells[70].Value);
+                    omodel.HEdit = ClsPub.isBool(grdMain.Rows[i].Cells[73].Value);
+                    // A row must have either a work center or the outsourcing flag.
+                    if ((omodel.HCenterID == 0) && (omodel.HSupFlag == false))
+                    {
+                        MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，工作中心或委外标记不能同时为空");
+                        return false;
+                    }
+                    omodel.HICMOBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[48].Value);
+                    omodel.HICMOInterID = ClsPub.isLong(grdMain.Rows[i].Cells[47].Value);
+                    omodel.HSeOrderInterID = ClsPub.isLong(grdMain.Rows[i].Cells[49].Value);
+                    omodel.HSeOrderEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[50].Value);
+                    omodel.HSeOrderBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[51].Value);
+                    omodel.HWWOrderInterID = ClsPub.isLong(grdMain.Rows[i].Cells[58].Value);
+                    omodel.HWWOrderEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[59].Value);
+                    omodel.HWWOrderBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[60].Value);
+                    omodel.HSumPassRate = ClsPub.isSingle(grdMain.Rows[i].Cells[75].Value);
+                    omodel.HPassRate = ClsPub.isSingle(grdMain.Rows[i].Cells[74].Value);
+                    omodel.HOverRate = ClsPub.isDoule(grdMain.Rows[i].Cells[71].Value);
+                    omodel.HMaxQty = ClsPub.isDoule(grdMain.Rows[i].Cells[72].Value);
+                    omodel.HTechnologyParameter = ClsPub.isStrNull(grdMain.Rows[i].Cells[76].Value);
+                    omodel.HPicNum = ClsPub.isStrNull(grdMain.Rows[i].Cells[77].Value);
+                    omodel.HProcCheckNote = ClsPub.isStrNull(grdMain.Rows[i].Cells[78].Value);
+                    BillNew.DetailColl.Add(omodel);
+                }
+            }
+            
+            bool result;
+            // Only Add inserts. Every other status, Copy included, goes through ModifyBill with
+            // the header's HInterID.
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
+            {
+                result = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
+            }
+            else { result = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo); }
+            if (result)
+            {
+                BillChange = true;
+                MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
+                
+                //修改状态
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)//新增状态保存
+                {
+                    // BillOld takes the saved card's internal ID before reload. Later edits and
+                    // the duplicate-number check read BillOld's ID.
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
+                    Sub_ShowBill();
+                }
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)//修改状态保存
+                {
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
+                    Sub_ShowBill();
+                }
+                // Runs after Sub_ShowBill so the stamps reflect the reloaded checker, close and
+                // delete fields. A Copy save leaves BillStatus unchanged.
+                this.Sub_OperStatus();
+                return true;
+            }
+            else
+            {
+                // On failure BillStatus is kept, so the user can correct the card and save again.
+                MessageBox.Show("保存失败!原因:" + ClsPub.sExeReturnInfo, "提示");
+                return false;
+            }
+        }
+    }
+}
