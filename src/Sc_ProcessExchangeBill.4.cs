@@ -11,7 +11,6 @@ namespace WorkM
 {
     public partial class Sc_ProcessExchangeBill : Form
     {
-        public bool grdStatus;
         /// <summary>
         /// The KeyDown handler is detached when editing ends. Without this, reusing the editing
         /// control would attach it again and each key would be handled more than once.

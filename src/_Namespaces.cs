@@ -1,0 +1,3 @@
+namespace Pub_Control { }
+namespace MODEL { }
+namespace DBUtility.Properties { }
