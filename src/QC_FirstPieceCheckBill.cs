@@ -126,7 +126,7 @@ namespace WorkM
         private void Sub_EditBill()
         {
             string mErrInfo = "";
-            if (!BillOld.ShowBill(BillOld.omodel.HInterID, out mErrInfo))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref mErrInfo))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
@@ -145,7 +145,7 @@ namespace WorkM
                 MessageBox.Show("此单据处于不可编辑状态，不允许修改", "提示");
                 return;
             }
-            if (!Xt_BaseBillFun.Fun_AllowEditBill(BillOld, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowEditBill(BillOld, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo + "，不允许修改", "提示");
                 return;
@@ -169,7 +169,7 @@ namespace WorkM
             }
 
             string mErrInfo = "";
-            if (!BillOld.ShowBill(BillOld.omodel.HInterID, out mErrInfo))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref mErrInfo))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
@@ -187,7 +187,7 @@ namespace WorkM
                 MessageBox.Show("此单据处于不可删除状态，不允许删除", "提示");
                 return;
             }
-            if (!Xt_BaseBillFun.Fun_AllowDeleteBill(BillOld, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowDeleteBill(BillOld, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo + "，不允许删除", "提示");
                 return;
@@ -201,7 +201,7 @@ namespace WorkM
             // call finds a bill. Sub_Next and Sub_Prev search from the bill number still shown in
             // txtHBillNo, which is the deleted bill's number. The fallback order is the next bill,
             // then the previous bill, then a cleared form.
-            if (!BillOld.DeleteBill(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (!BillOld.DeleteBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
@@ -303,7 +303,7 @@ namespace WorkM
             BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
             BillOld = new ClsQC_FirstPieceCheckBill();
 
-            if (BillOld.GetFirstBill(out ClsPub.sExeReturnInfo))
+            if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
                 Sub_ShowBill();
             }
@@ -320,7 +320,7 @@ namespace WorkM
         private void Sub_Prev()
         {
             BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
-            if (BillOld.GetPrevousBill(out ClsPub.sExeReturnInfo, txtHBillNo.Text))
+            if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
             }
@@ -331,7 +331,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
 
-            if (BillOld.GetNextBill(out ClsPub.sExeReturnInfo, txtHBillNo.Text))
+            if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
             }
@@ -345,7 +345,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
             BillOld = new ClsQC_FirstPieceCheckBill();
-            if (BillOld.GetLastBill(out ClsPub.sExeReturnInfo))
+            if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
                 Sub_ShowBill();
             }
@@ -364,12 +364,12 @@ namespace WorkM
             }
 
             string mErrInfo = "";
-            if (!Xt_BaseBillFun.Fun_AllowCheckBill(BillOld, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowCheckBill(BillOld, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo + "，不允许审核", "提示");
                 return;
             }
-            if (BillOld.CheckBill(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.CheckBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -389,12 +389,12 @@ namespace WorkM
             }
 
             string mErrInfo = "";
-            if (!Xt_BaseBillFun.Fun_AllowAbandonCheckBill(BillOld, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowAbandonCheckBill(BillOld, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo + "，不允许反审核", "提示");
                 return;
             }
-            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -416,12 +416,12 @@ namespace WorkM
             }
 
             string mErrInfo = "";
-            if (!Xt_BaseBillFun.Fun_AllowCloseBill(BillOld, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowCloseBill(BillOld, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo + "，不允许关闭", "提示");
                 return;
             }
-            if (BillOld.CloseBill(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.CloseBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -445,12 +445,12 @@ namespace WorkM
             }
 
             string mErrInfo = "";
-            if (!Xt_BaseBillFun.Fun_AllowCancelBill(BillOld, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowCancelBill(BillOld, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo + "，不允许恢复", "提示");
                 return;
             }
-            if (BillOld.CancelClose(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.CancelClose(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -474,12 +474,12 @@ namespace WorkM
             }
 
             string mErrInfo = "";
-            if (!Xt_BaseBillFun.Fun_AllowCancelltionBill(BillOld, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowCancelltionBill(BillOld, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo + "，不允许作废", "提示");
                 return;
             }
-            if (BillOld.Cancelltion(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.Cancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -499,12 +499,12 @@ namespace WorkM
             }
 
             string mErrInfo = "";
-            if (!Xt_BaseBillFun.Fun_AllowAbandonCancelltionBill(BillOld, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowAbandonCancelltionBill(BillOld, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo + "，不允许恢复正常", "提示");
                 return;
             }
-            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -624,7 +624,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.AddStatus;
             Sub_OperStatus();
-            txtHBillNo.Text =ClsPub.CreateBillCode(BillNew.BillType,out ClsPub.sExeReturnInfo,false);
+            txtHBillNo.Text =ClsPub.CreateBillCode(BillNew.BillType,ref ClsPub.sExeReturnInfo,false);
             txtHBillNo.Enabled = true;
             txtHBillNo.Focus();
             txtHMaker.Text = ClsPub.CurUserName;
@@ -681,11 +681,11 @@ namespace WorkM
             ClsCN mCN = new ClsCN();
             if (this.HSourceBillType_Main == "3722")//生产订单确认单
             {
-                mDataSet = mCN.RunProcReturn("exec h_p_QC_GetInfoByICMOStatusBill " + this.HSourceInterID_Main.ToString() + "," + this.HSourceEntryID_Main.ToString() + ",'" + this.HSourceBillType_Main + "'", "h_p_QC_GetInfoByICMOStatusBill", out ClsPub.sExeReturnInfo);
+                mDataSet = mCN.RunProcReturn("exec h_p_QC_GetInfoByICMOStatusBill " + this.HSourceInterID_Main.ToString() + "," + this.HSourceEntryID_Main.ToString() + ",'" + this.HSourceBillType_Main + "'", "h_p_QC_GetInfoByICMOStatusBill", ref ClsPub.sExeReturnInfo);
             }
             else if (this.HSourceBillType_Main == "3790")//工位移交单
             {
-                mDataSet = mCN.RunProcReturn("exec h_p_QC_GetInfoByStationInBill " + this.HSourceInterID_Main.ToString() + "," + this.HSourceEntryID_Main.ToString() + ",'" + this.HSourceBillType_Main + "'", "h_p_QC_GetInfoByStationInBill", out ClsPub.sExeReturnInfo);
+                mDataSet = mCN.RunProcReturn("exec h_p_QC_GetInfoByStationInBill " + this.HSourceInterID_Main.ToString() + "," + this.HSourceEntryID_Main.ToString() + ",'" + this.HSourceBillType_Main + "'", "h_p_QC_GetInfoByStationInBill", ref ClsPub.sExeReturnInfo);
             }
             else
             {
@@ -729,7 +729,7 @@ namespace WorkM
             BillStatus = ClsPub.Enum_BillStatus.AddStatus;
             Sub_OperStatus();
             Sub_ClearBill();
-            txtHBillNo.Text =ClsPub.CreateBillCode(BillNew.BillType,out ClsPub.sExeReturnInfo, true);
+            txtHBillNo.Text =ClsPub.CreateBillCode(BillNew.BillType,ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
             txtHBillNo.Focus();
 
@@ -882,7 +882,7 @@ namespace WorkM
                 txtHBillNo.Focus();
                 return false;
             }
-            if (BillNew.IsExistBillNo(out ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), this.BillStatus, BillOld.omodel.HInterID))
+            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), this.BillStatus, BillOld.omodel.HInterID))
             {
                 MessageBox.Show("单据号重复！不允许保存！", "提示");
                 return false;
@@ -942,7 +942,7 @@ namespace WorkM
             int mHPeriod = 0;
             // The year and period come from the bill date. A rejected date stops the save before
             // anything is written.
-            if (!Xt_BaseBillFun.Fun_AllowYearPeriod(this.dtpHDate.Value, out mHYear, out mHPeriod, out mErrInfo))
+            if (!Xt_BaseBillFun.Fun_AllowYearPeriod(this.dtpHDate.Value, ref mHYear, ref mHPeriod, ref mErrInfo))
             {
                 MessageBox.Show(mErrInfo, "提示");
                 return false;
@@ -1020,11 +1020,11 @@ namespace WorkM
             // through ModifyBill with BillNew's HInterID.
             if (BillStatus == ClsPub.Enum_BillStatus.AddStatus)
             {
-                mOK = BillNew.AddBill(out ClsPub.sExeReturnInfo);
+                mOK = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
             else
             {
-                mOK = BillNew.ModifyBill(BillNew.omodel.HInterID, out ClsPub.sExeReturnInfo);
+                mOK = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
             }
             if (mOK)
             {

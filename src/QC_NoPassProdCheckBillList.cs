@@ -80,7 +80,7 @@ namespace WorkM
                 SQLStr = frmCondition.SqlStr + Where + sDlgWhere + " order by 单据号 desc,hsubid ";
             }
 
-            CDs = DB.RunProcReturn(SQLStr, ViewName, out Pub_Class.ClsPub.sExeReturnInfo);
+            CDs = DB.RunProcReturn(SQLStr, ViewName, ref Pub_Class.ClsPub.sExeReturnInfo);
             // On a failed query the grid keeps its previous rows. The error text from the data
             // layer is added to the message.
             if (CDs == null)
@@ -141,7 +141,7 @@ namespace WorkM
 
             DAL.ClsQC_NoPassProdCheckBill oBill = new DAL.ClsQC_NoPassProdCheckBill();
 
-            if (oBill.ShowBill(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.ShowBill(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 oFrm = new QC_NoPassProdCheckBill();
 
@@ -233,7 +233,7 @@ namespace WorkM
 
             DAL.ClsQC_NoPassProdCheckBill oBill = new DAL.ClsQC_NoPassProdCheckBill();
 
-            if (oBill.ShowBill(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.ShowBill(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 // Deletion is refused when the status is above 1 or a checker is recorded. The
                 // user must then confirm, and the list reloads only after a successful delete.
@@ -251,7 +251,7 @@ namespace WorkM
                 if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
 
-                    if (!oBill.DeleteBill(oBill.omodel.HInterID, out Pub_Class.ClsPub.sExeReturnInfo))
+                    if (!oBill.DeleteBill(oBill.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                     {
                         MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
                         return;
@@ -308,7 +308,7 @@ namespace WorkM
             int iSubID = Fun_GetCol("hsubid");
             string slock = frmCondition.cmbHComplete.Text;
             long iTotal = 0;
-            Xt_BaseBillFun.GraphLine(grdMain, iMainID, iSubID, slock, out iTotal);
+            Xt_BaseBillFun.GraphLine(grdMain, iMainID, iSubID, slock, ref iTotal);
             // One label shows the bill count returned by GraphLine. The other shows the raw row
             // count, which can be higher because one bill can span several rows.
             this.lbldj.Text = "查询出 " + iTotal.ToString() + " 张单据";
@@ -336,7 +336,7 @@ namespace WorkM
 
 
             DAL.ClsQC_NoPassProdCheckBill oBill = new DAL.ClsQC_NoPassProdCheckBill();
-            if (oBill.ShowBill(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.ShowBill(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 // A bill can be checked only once, and never after it is closed or voided. The
                 // bill is loaded fresh from the database so these states are current, not taken
@@ -362,7 +362,7 @@ namespace WorkM
                 MessageBox.Show("单据不存在!原因:" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
                 return;
             }
-            if (oBill.CheckBill(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.CheckBill(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show("审核成功!", "提示");
             }
@@ -388,7 +388,7 @@ namespace WorkM
 
 
             DAL.ClsQC_NoPassProdCheckBill oBill = new DAL.ClsQC_NoPassProdCheckBill();
-            if (oBill.ShowBill(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.ShowBill(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 // Unchecking requires a recorded checker, and the bill must not be closed or
                 // voided.
@@ -413,7 +413,7 @@ namespace WorkM
                 MessageBox.Show("单据不存在!原因:" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
                 return;
             }
-            if (oBill.AbandonCheck(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.AbandonCheck(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show("反审核成功!", "提示");
             }
@@ -533,7 +533,7 @@ namespace WorkM
 
             DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
 
-            if (oBill.CloseBill(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.CloseBill(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show("关闭成功!", "提示");
 
@@ -565,7 +565,7 @@ namespace WorkM
 
             DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
 
-            if (oBill.CancelClose(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.CancelClose(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show("反关闭成功!", "提示");
 
@@ -604,7 +604,7 @@ namespace WorkM
 
             DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
 
-            if (oBill.Cancelltion(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.Cancelltion(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show("作废成功!", "提示");
 
@@ -631,7 +631,7 @@ namespace WorkM
 
             DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
 
-            if (oBill.AbandonCancelltion(lKeyID, out Pub_Class.ClsPub.sExeReturnInfo))
+            if (oBill.AbandonCancelltion(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show("反作废成功!", "提示");
 

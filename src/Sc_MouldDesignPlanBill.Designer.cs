@@ -1732,7 +1732,7 @@ namespace WorkM
         private void Sub_EditBill()
         {
             string Str = "";
-            if (!BillOld.ShowBill(BillOld.omodel.HInterID, out Str))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Str))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
@@ -1750,7 +1750,7 @@ namespace WorkM
                 return;
             }
 
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowEditBill(BillOld, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowEditBill(BillOld, ref Str))
             {
                 MessageBox.Show(Str + "，不允许修改", "提示");
                 return;
@@ -1764,7 +1764,7 @@ namespace WorkM
         private void Sub_DeleteBill()
         {
             string Str = "";
-            if (!BillOld.ShowBill(BillOld.omodel.HInterID, out Str))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Str))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
@@ -1782,7 +1782,7 @@ namespace WorkM
                 return;
             }
 
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowDeleteBill(BillOld, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowDeleteBill(BillOld, ref Str))
             {
                 MessageBox.Show(Str + "，不允许删除", "提示");
                 return;
@@ -1790,7 +1790,7 @@ namespace WorkM
 
             if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                if (!BillOld.DeleteBill(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+                if (!BillOld.DeleteBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
                 {
                     this.BillChange = true;
                     MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
@@ -1888,7 +1888,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.Query;
             BillOld = new DAL.ClsSc_MouldDesignPlanBill();
-            if (BillOld.GetFirstBill(out ClsPub.sExeReturnInfo))
+            if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
                 Sub_ShowBill();
             }
@@ -1902,7 +1902,7 @@ namespace WorkM
         private void Sub_Prev()
         {
             BillStatus = ClsPub.Enum_BillStatus.Query;
-            if (BillOld.GetPrevousBill(out ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
+            if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 Sub_ShowBill();
             }
@@ -1910,7 +1910,7 @@ namespace WorkM
         private void Sub_Next()
         {
             BillStatus = ClsPub.Enum_BillStatus.Query;
-            if (BillOld.GetNextBill(out ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
+            if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 Sub_ShowBill();
             }
@@ -1919,7 +1919,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.Query;
             BillOld = new DAL.ClsSc_MouldDesignPlanBill();
-            if (BillOld.GetLastBill(out ClsPub.sExeReturnInfo))
+            if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
                 Sub_ShowBill();
             }
@@ -1932,13 +1932,13 @@ namespace WorkM
             }
 
             string Str = "";
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowCheckBill(BillOld, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowCheckBill(BillOld, ref Str))
             {
                 MessageBox.Show(Str + "，不允许审核", "提示");
                 return;
             }
 
-            if (BillOld.CheckBill(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.CheckBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 Sub_ShowBill();
@@ -1958,13 +1958,13 @@ namespace WorkM
             }
 
             string Str = "";
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowAbandonCheckBill(BillOld, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowAbandonCheckBill(BillOld, ref Str))
             {
                 MessageBox.Show(Str + "，不允许反审核", "提示");
                 return;
             }
 
-            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 Sub_ShowBill();
@@ -1984,13 +1984,13 @@ namespace WorkM
             }
 
             string Str = "";
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowCloseBill(BillOld, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowCloseBill(BillOld, ref Str))
             {
                 MessageBox.Show(Str + "，不允许关闭", "提示");
                 return;
             }
 
-            if (BillOld.CloseBill(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.CloseBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 Sub_ShowBill();
@@ -2010,13 +2010,13 @@ namespace WorkM
             }
 
             string Str = "";
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowCancelBill(BillOld, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowCancelBill(BillOld, ref Str))
             {
                 MessageBox.Show(Str + "，不允许恢复", "提示");
                 return;
             }
 
-            if (BillOld.CancelClose(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.CancelClose(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 Sub_ShowBill();
@@ -2036,13 +2036,13 @@ namespace WorkM
             }
 
             string Str = "";
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowCancelltionBill(BillOld, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowCancelltionBill(BillOld, ref Str))
             {
                 MessageBox.Show(Str + "，不允许作废", "提示");
                 return;
             }
 
-            if (BillOld.Cancelltion(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.Cancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 Sub_ShowBill();
@@ -2061,13 +2061,13 @@ namespace WorkM
             }
 
             string Str = "";
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowAbandonCancelltionBill(BillOld, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowAbandonCancelltionBill(BillOld, ref Str))
             {
                 MessageBox.Show(Str + "，不允许恢复正常", "提示");
                 return;
             }
 
-            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, out ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 Sub_ShowBill();
@@ -2179,7 +2179,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
-            txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, out ClsPub.sExeReturnInfo, true);
+            txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
             txtHBillNo.Focus();
             txtHMaker.Text = ClsPub.CurUserName;
@@ -2233,7 +2233,7 @@ namespace WorkM
             Sub_OperStatus();
 
             Sub_ClearBill();
-            txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, out ClsPub.sExeReturnInfo, true);
+            txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
             txtHBillNo.Focus();
         }
@@ -2376,7 +2376,7 @@ namespace WorkM
                 return false;
             }
 
-            if (BillNew.IsExistBillNo(out ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, this.BillOld.omodel.HInterID))
+            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, this.BillOld.omodel.HInterID))
             {
                 MessageBox.Show("单据号重复！不允许保存！", "提示");
                 return false;
@@ -2416,7 +2416,7 @@ namespace WorkM
             int Year = 0;
             int Period = 0;
             string Str = "";
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowYearPeriod(dtpHDate.Value, out Year, out Period, out Str))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowYearPeriod(dtpHDate.Value, ref Year, ref Period, ref Str))
             {
                 MessageBox.Show(Str, "提示");
                 return false;
@@ -2479,11 +2479,11 @@ namespace WorkM
             bool BoolReturn;
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
-                BoolReturn = BillNew.AddBill(out ClsPub.sExeReturnInfo);
+                BoolReturn = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
             else
             {
-                BoolReturn = BillNew.ModifyBill(BillNew.omodel.HInterID, out ClsPub.sExeReturnInfo);
+                BoolReturn = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
             }
             if (BoolReturn)
             {

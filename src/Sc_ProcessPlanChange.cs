@@ -83,8 +83,8 @@ namespace WorkM
         /// database, and its omodel.HInterID identifies the bill for edit, delete, check, close and
         /// void.
         /// </summary>
-        public DAL.ClsSc_ProcessPlanChange BillNew = new WorkM.DAL.ClsSc_ProcessPlanChange();
-        public DAL.ClsSc_ProcessPlanChange BillOld = new WorkM.DAL.ClsSc_ProcessPlanChange();
+        public DAL.ClsSc_ProcessPlanChange BillNew = new DAL.ClsSc_ProcessPlanChange();
+        public DAL.ClsSc_ProcessPlanChange BillOld = new DAL.ClsSc_ProcessPlanChange();
 
         /// <summary>
         /// Drives Sub_OperStatus. bsShow means browse only, while bsAddNew and bsEdit enable the
@@ -102,7 +102,7 @@ namespace WorkM
         private grproLib.GridppReport Report;
 
         //单据合计类
-        private Pub_Class.ClsGridViewSum oSumGrid = new WorkM.Pub_Class.ClsGridViewSum();
+        private Pub_Class.ClsGridViewSum oSumGrid = new Pub_Class.ClsGridViewSum();
 
         public Sc_ProcessPlanChange()
         {
@@ -253,7 +253,7 @@ namespace WorkM
         {
             // Abandoning only applies while adding or editing. Confirming reloads the first bill,
             // or opens a new empty one when none exists.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAddNew || BillStatus == WorkM.Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAddNew || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -821,7 +821,7 @@ namespace WorkM
             BillNew.omodel.HRemark = txtHRemark.Text.Trim();
 
             //新增from grid
-            BillNew.DetailColl = new List<WorkM.Model.ClsSc_ProcessPlanChangeSub>();
+            BillNew.DetailColl = new List<Model.ClsSc_ProcessPlanChangeSub>();
             for (int i = 0; i <= grdMain.RowCount - 1; i++)
             {
                 // A grid row is saved only when both its process ID and its material ID are
@@ -1073,7 +1073,7 @@ namespace WorkM
         // 行完整性检查
         private bool CheckGridRow(int Row)
         {
-            Pub_Class.Cell oCell = new WorkM.Pub_Class.Cell();
+            Pub_Class.Cell oCell = new Pub_Class.Cell();
             int Col = 0;
             // Walks every column but checks nothing, so every row passes.
             for (Col = 0; Col < grdMain.ColumnCount; Col++)
@@ -1088,12 +1088,12 @@ namespace WorkM
         // 回车事件
         void Sub_GridKey(int sKeyCode, int sRow, int sCol, DataGridViewTextBoxEditingControl oEdit)
         {
-            DAL.ClsGy_Process_View oProcess = new WorkM.DAL.ClsGy_Process_View();
-            DAL.ClsGy_WorkCenter_View oWorkCenter= new WorkM.DAL.ClsGy_WorkCenter_View();
-            DAL.ClsK3_Department_View oDept=new WorkM.DAL.ClsK3_Department_View();
-            DAL.ClsGy_Group_View oGroup=new WorkM.DAL.ClsGy_Group_View();
-            DAL.ClsK3_Employee_View oEmp=new WorkM.DAL.ClsK3_Employee_View();
-            DAL.ClsGy_Source_View oSourse=new WorkM.DAL.ClsGy_Source_View();
+            DAL.ClsGy_Process_View oProcess = new DAL.ClsGy_Process_View();
+            DAL.ClsGy_WorkCenter_View oWorkCenter= new DAL.ClsGy_WorkCenter_View();
+            DAL.ClsK3_Department_View oDept=new DAL.ClsK3_Department_View();
+            DAL.ClsGy_Group_View oGroup=new DAL.ClsGy_Group_View();
+            DAL.ClsK3_Employee_View oEmp=new DAL.ClsK3_Employee_View();
+            DAL.ClsGy_Source_View oSourse=new DAL.ClsGy_Source_View();
 
             // The lookup views are created before this test, but no lookup opens unless the grid
             // is in edit mode.
@@ -1110,7 +1110,7 @@ namespace WorkM
                             // F7 on the plan bill number column opens the process plan selection
                             // and rebuilds the grid from the chosen lines, replacing every
                             // existing row.
-                            DAL.Cls_S_Sc_ProcessPlan oICMO=new WorkM.DAL.Cls_S_Sc_ProcessPlan();
+                            DAL.Cls_S_Sc_ProcessPlan oICMO=new DAL.Cls_S_Sc_ProcessPlan();
                             sCondtion = oICMO.sCondtion;
                             if (oICMO.Refresh2(sCondtion))
                             {
@@ -1324,8 +1324,8 @@ namespace WorkM
 
         private void cmdHMaterID_Click(object sender, EventArgs e)
         {
-            DAL.ClsK3_Material_View oMaterial = new WorkM.DAL.ClsK3_Material_View();
-            DAL.ClsK3_Unit_View oUnit = new WorkM.DAL.ClsK3_Unit_View();
+            DAL.ClsK3_Material_View oMaterial = new DAL.ClsK3_Material_View();
+            DAL.ClsK3_Unit_View oUnit = new DAL.ClsK3_Unit_View();
             if (oMaterial.RefreshView())
             {
                 // The material ID goes into the Tag, where the save routine reads it. The text box
@@ -1368,7 +1368,7 @@ namespace WorkM
 
         private void cmdHUnitID_Click(object sender, EventArgs e)
         {
-            DAL.ClsK3_Unit_View oUnit = new WorkM.DAL.ClsK3_Unit_View();
+            DAL.ClsK3_Unit_View oUnit = new DAL.ClsK3_Unit_View();
             if (oUnit.RefreshView())
             {
                 txtHUnitID.Text = oUnit.oModel.HName;
@@ -1446,14 +1446,14 @@ namespace WorkM
         //预览
         private void yl_Click(object sender, EventArgs e)
         {
-            BLL.Gy_OpenTmp Frm = new WorkM.BLL.Gy_OpenTmp();
+            BLL.Gy_OpenTmp Frm = new BLL.Gy_OpenTmp();
 
             Frm.sBillName = ModName;
             Frm.sBillModel = ModCaption;
             Frm.ShowDialog();
             // The preview runs only when a template was confirmed in the chooser. The chosen
             // template path goes to Sub_SetReport first.
-            if (Frm.OKTag == WorkM.Pub_Class.ClsPub.Enum_OKTag.OK_Tag)
+            if (Frm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK_Tag)
             {
                 Sub_SetReport(Frm.sOpenTmp);
                 Report.PrintPreview(true);
@@ -1499,7 +1499,7 @@ namespace WorkM
         {
             // A single space is passed as the filter.
             string sFilter = " ";
-            DAL.Cls_S_K3_ICMOProc oICMO = new WorkM.DAL.Cls_S_K3_ICMOProc();
+            DAL.Cls_S_K3_ICMOProc oICMO = new DAL.Cls_S_K3_ICMOProc();
             if (oICMO.Refresh(sFilter))
             {
                 this.FillSelectData(oICMO.oBillSelectColl);

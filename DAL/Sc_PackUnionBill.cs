@@ -1,0 +1,16 @@
+using DBUtility;
+using Model;
+
+namespace DAL
+{
+    public class ClsSc_PackUnionBill : ClsXt_BaseBill<ClsSc_PackUnionBillMain, ClsSc_PackUnionBillSub>
+    {
+        public ClsSc_PackUnionBill()
+        {
+            MvarItemKey = "Sc_PackUnionBillMain";
+            MvarItemKeySub = "Sc_PackUnionBillSub";
+            MvarReportTitle = "";
+            BillType = "";
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using DBUtility;
+using Model;
+
+namespace DAL
+{
+    public class ClsSc_StationInBill : ClsXt_BaseBill<ClsSc_StationInBillMain, ClsSc_StationInBillSub>
+    {
+        public ClsSc_StationInBill()
+        {
+            MvarItemKey = "Sc_StationInBillMain";
+            MvarItemKeySub = "Sc_StationInBillSub";
+            MvarReportTitle = "进站记录表";
+            BillType = "3790";
+        }
+
+        public bool DeleteBill(long lngBillKey, long lngProcExchInterID, long lngProcExchEntryID, ref string sReturn) { throw new System.NotImplementedException(); }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Model
+{
+    /// <summary>A base-data row as the screens read it from a view class.</summary>
+    public class ClsGy_Base_Model
+    {
+        public long HItemID;
+        public string HNumber = "";
+        public string HName = "";
+        public string HModel = "";
+        public long HUnitID;
+        public long HWorkCenterID;
+    }
+}

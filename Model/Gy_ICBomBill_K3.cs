@@ -1,0 +1,13 @@
+using System;
+using DBUtility;
+
+namespace Model
+{
+    public class ClsGy_ICBomBill_K3Main : ClsXt_BaseBillMain
+    {
+    }
+
+    public class ClsGy_ICBomBill_K3Sub : ClsXt_BaseBillSub
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using DBUtility;
+
+namespace Model
+{
+    public class ClsSc_AssemblyBillMain : ClsXt_BaseBillMain
+    {
+        public string HBarCode_P = "";
+        public string HICMOBillNo = "";
+        public long HICMOInterID;
+        public long HMaterID;
+        public long HUnitID;
+    }
+
+    public class ClsSc_AssemblyBillSub : ClsXt_BaseBillSub
+    {
+        public string HBarCode = "";
+        public string HBarCode_P = "";
+        public long HEquipID;
+        public long HGroupID;
+        public long HMaterID;
+        public double HQty;
+        public DateTime HScanDate = DateTime.Today;
+        public long HSourceID;
+        public long HUnitID;
+        public long HWorkerID;
+    }
+}
