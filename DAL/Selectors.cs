@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
 using DBUtility;
+using Pub_Class;
+using SQLHelper;
 
 namespace DAL
 {
@@ -11,14 +15,40 @@ namespace DAL
     public class Cls_S_Base
     {
         public string ViewName = "";
-        public string KeyItem = "";
+        /// <summary>The source bill's type, given to each chosen row.</summary>
+        public string BillType = "";
         public string sCondtion = "";
         public List<BillSelect> oBillSelectColl = new List<BillSelect>();
 
-        public bool Refresh(string sWhere) { throw new NotImplementedException(); }
-        public bool Refresh2(string sWhere) { throw new NotImplementedException(); }
-        public bool RefreshView() { throw new NotImplementedException(); }
-        public void ShowDialog() { throw new NotImplementedException(); }
+        /// <summary>sWhere: " and ..." added to the query; true with the chosen rows, false on cancel.</summary>
+        public bool Refresh(string sWhere)
+        {
+            string sReturnInfo = "";
+            DataSet ds = new ClsCN().RunProcReturn("select * from " + ViewName + " where 1=1 " + sWhere + " order by hmainid,hsubid", ViewName, ref sReturnInfo);
+            if (ds == null)
+            {
+                MessageBox.Show(sReturnInfo, "提示");
+                return false;
+            }
+            Gy_PickView oFrm = new Gy_PickView(ds.Tables[0], "", true);
+            if (oFrm.ShowDialog() != DialogResult.OK) return false;
+            oBillSelectColl = new List<BillSelect>();
+            foreach (DataRow oRow in oFrm.ChosenRows())
+            {
+                BillSelect oSelect = new BillSelect();
+                oSelect.BillMainID = ClsPub.isLong(oRow["hmainid"]);
+                oSelect.BillSubID = ClsPub.isLong(oRow["hsubid"]);
+                oSelect.BillNo = ClsPub.isStrNull(ClsGy_Base_View.Field(oRow, "单据号"));
+                oSelect.BillType = BillType;
+                oBillSelectColl.Add(oSelect);
+            }
+            return oBillSelectColl.Count > 0;
+        }
+
+        public bool Refresh2(string sWhere)
+        {
+            return Refresh(sWhere);
+        }
     }
 
     public class Cls_S_Crm_CusAppealDisposeBill : Cls_S_Base
@@ -26,6 +56,7 @@ namespace DAL
         public Cls_S_Crm_CusAppealDisposeBill()
         {
             ViewName = "h_v_Crm_CusAppealDisposeBillList";
+            BillType = "3032";
         }
     }
 
@@ -33,7 +64,8 @@ namespace DAL
     {
         public Cls_S_Gy_ICBomBill()
         {
-            ViewName = "h_v_Gy_ICBomBillList";
+            ViewName = "h_v_IF_ICBomBillList";
+            BillType = "3302";
         }
     }
 
@@ -42,6 +74,7 @@ namespace DAL
         public Cls_S_Gy_RoutingBill()
         {
             ViewName = "h_v_Gy_RoutingBillList";
+            BillType = "3301";
         }
     }
 
@@ -49,7 +82,8 @@ namespace DAL
     {
         public Cls_S_IF_ICMOBillList()
         {
-            ViewName = "h_v_IF_ICMOBillListList";
+            ViewName = "h_v_S_Sc_ICMOBillList";
+            BillType = "85";
         }
     }
 
@@ -58,6 +92,7 @@ namespace DAL
         public Cls_S_K3_ICMOBill()
         {
             ViewName = "h_v_K3_ICMOBillList";
+            BillType = "3710";
         }
     }
 
@@ -65,7 +100,8 @@ namespace DAL
     {
         public Cls_S_K3_ICMOProc()
         {
-            ViewName = "h_v_K3_ICMOProcList";
+            ViewName = "h_v_K3_ICMOProcByMaterType";
+            BillType = "3710";
         }
     }
 
@@ -73,7 +109,8 @@ namespace DAL
     {
         public Cls_S_K3_PPBomList()
         {
-            ViewName = "h_v_K3_PPBomListList";
+            ViewName = "h_v_K3_PPBomList";
+            BillType = "88";
         }
     }
 
@@ -82,6 +119,7 @@ namespace DAL
         public Cls_S_Sc_ICMOBill()
         {
             ViewName = "h_v_Sc_ICMOBillList";
+            BillType = "3710";
         }
     }
 
@@ -89,7 +127,8 @@ namespace DAL
     {
         public Cls_S_Sc_ICMOBillList_K3()
         {
-            ViewName = "h_v_Sc_ICMOBillList_K3List";
+            ViewName = "h_v_S_Sc_ICMOBillList_K3";
+            BillType = "85";
         }
     }
 
@@ -97,7 +136,8 @@ namespace DAL
     {
         public Cls_S_Sc_ICMOList()
         {
-            ViewName = "h_v_Sc_ICMOListList";
+            ViewName = "h_v_Sc_ICMOBillList";
+            BillType = "3710";
         }
     }
 
@@ -106,6 +146,7 @@ namespace DAL
         public Cls_S_Sc_ICMOSortBill()
         {
             ViewName = "h_v_Sc_ICMOSortBillList";
+            BillType = "3708";
         }
     }
 
@@ -114,6 +155,7 @@ namespace DAL
         public Cls_S_Sc_MouldDesignPlanBill()
         {
             ViewName = "h_v_Sc_MouldDesignPlanBillList";
+            BillType = "3810";
         }
     }
 
@@ -122,6 +164,7 @@ namespace DAL
         public Cls_S_Sc_MouldDesignRequestBill()
         {
             ViewName = "h_v_Sc_MouldDesignRequestBillList";
+            BillType = "3811";
         }
     }
 
@@ -130,6 +173,7 @@ namespace DAL
         public Cls_S_Sc_MouldEntrustOutPlanBill()
         {
             ViewName = "h_v_Sc_MouldEntrustOutPlanBillList";
+            BillType = "3809";
         }
     }
 
@@ -138,6 +182,7 @@ namespace DAL
         public Cls_S_Sc_MouldPlanBill()
         {
             ViewName = "h_v_Sc_MouldPlanBillList";
+            BillType = "3808";
         }
     }
 
@@ -146,6 +191,7 @@ namespace DAL
         public Cls_S_Sc_ProcessExchange()
         {
             ViewName = "h_v_Sc_ProcessExchangeList";
+            BillType = "3772";
         }
     }
 
@@ -154,6 +200,7 @@ namespace DAL
         public Cls_S_Sc_ProcessExchangeBill()
         {
             ViewName = "h_v_Sc_ProcessExchangeBillList";
+            BillType = "3772";
         }
     }
 
@@ -162,6 +209,7 @@ namespace DAL
         public Cls_S_Sc_ProcessPlan()
         {
             ViewName = "h_v_Sc_ProcessPlanList";
+            BillType = "3715";
         }
     }
 
@@ -170,6 +218,7 @@ namespace DAL
         public Cls_S_Sc_ProcessSendWork()
         {
             ViewName = "h_v_Sc_ProcessSendWorkList";
+            BillType = "3712";
         }
     }
 
@@ -177,7 +226,8 @@ namespace DAL
     {
         public Cls_S_WW_EntrustWorkOrderBill()
         {
-            ViewName = "h_v_WW_EntrustWorkOrderBillList";
+            ViewName = "h_v_WW_EntrustWorkOrderBill_Source";
+            BillType = "9988";
         }
     }
 }

@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
 using Model;
+using Pub_Class;
+using SQLHelper;
 
 namespace DAL
 {
@@ -11,20 +16,92 @@ namespace DAL
     {
         /// <summary>The view or table the rows come from.</summary>
         public string ViewName = "";
-        /// <summary>A where-clause added to the picker's query.</summary>
+        /// <summary>The text the picker's filter box starts with.</summary>
         public string WherePart = "";
         /// <summary>Whether the rows come from the K3 database.</summary>
         protected bool bK3;
         public ClsGy_Base_Model omodel = new ClsGy_Base_Model();
         public ClsGy_Base_Model oModel { get { return omodel; } set { omodel = value; } }
 
-        public bool GetInfoByID(long lngID) { throw new NotImplementedException(); }
-        public bool GetInfoByNumber(string sNumber) { throw new NotImplementedException(); }
-        public bool RefreshView() { throw new NotImplementedException(); }
-        public bool RefreshView(string sWhere) { throw new NotImplementedException(); }
-        public bool RefreshViewForBig() { throw new NotImplementedException(); }
-        public bool RefreshViewForBig(string sWhere) { throw new NotImplementedException(); }
-        public bool RefreshViewMul() { throw new NotImplementedException(); }
+        protected ClsCN NewCN()
+        {
+            return bK3 ? new ClsCNK3() : new ClsCN();
+        }
+
+        public bool GetInfoByID(long lngID)
+        {
+            return GetInfo("HItemID", lngID);
+        }
+
+        public bool GetInfoByNumber(string sNumber)
+        {
+            return GetInfo("HNumber", sNumber);
+        }
+
+        protected bool GetInfo(string sColumn, object oValue)
+        {
+            DataSet ds = NewCN().RunProcReturn("select * from " + ViewName + " where " + sColumn + "=@p0", ViewName, oValue);
+            if (ds == null || ds.Tables[0].Rows.Count == 0) return false;
+            omodel = ToModel(ds.Tables[0].Rows[0]);
+            return true;
+        }
+
+        public bool RefreshView()
+        {
+            return RefreshView("");
+        }
+
+        /// <summary>sWhere: " and ..." added to the picker's query.</summary>
+        public bool RefreshView(string sWhere)
+        {
+            return Pick(sWhere, false);
+        }
+
+        public bool RefreshViewForBig(string sWhere)
+        {
+            return Pick(sWhere, false);
+        }
+
+        /// <summary>Several rows may be chosen; omodel holds the first.</summary>
+        public bool RefreshViewMul()
+        {
+            return Pick("", true);
+        }
+
+        private bool Pick(string sWhere, bool bMulti)
+        {
+            string sReturnInfo = "";
+            DataSet ds = NewCN().RunProcReturn("select * from " + ViewName + " where 1=1 " + sWhere + " order by HNumber", ViewName, ref sReturnInfo);
+            if (ds == null)
+            {
+                MessageBox.Show(sReturnInfo, "提示");
+                return false;
+            }
+            Gy_PickView oFrm = new Gy_PickView(ds.Tables[0], WherePart, bMulti);
+            if (oFrm.ShowDialog() != DialogResult.OK) return false;
+            List<DataRow> oRows = oFrm.ChosenRows();
+            if (oRows.Count == 0) return false;
+            omodel = ToModel(oRows[0]);
+            return true;
+        }
+
+        private static ClsGy_Base_Model ToModel(DataRow oRow)
+        {
+            ClsGy_Base_Model oRowModel = new ClsGy_Base_Model();
+            oRowModel.HItemID = ClsPub.isLong(Field(oRow, "HItemID"));
+            oRowModel.HNumber = ClsPub.isStrNull(Field(oRow, "HNumber"));
+            oRowModel.HName = ClsPub.isStrNull(Field(oRow, "HName"));
+            oRowModel.HModel = ClsPub.isStrNull(Field(oRow, "HModel"));
+            oRowModel.HUnitID = ClsPub.isLong(Field(oRow, "HUnitID"));
+            oRowModel.HWorkCenterID = ClsPub.isLong(Field(oRow, "HWorkCenterID"));
+            return oRowModel;
+        }
+
+        /// <summary>The row's value of the column, null where the view has no such column.</summary>
+        public static object Field(DataRow oRow, string sColumn)
+        {
+            return oRow.Table.Columns.Contains(sColumn) ? oRow[sColumn] : null;
+        }
     }
 
     public class ClsGy_AreaSet_View : ClsGy_Base_View
@@ -363,6 +440,12 @@ namespace DAL
         {
             ViewName = "h_v_K3_Employee";
             bK3 = true;
+        }
+
+        /// <summary>The employee whose work number (code) is sEmpNo.</summary>
+        public bool GetInfoByEmpNo(string sEmpNo)
+        {
+            return GetInfoByNumber(sEmpNo);
         }
     }
 

@@ -10,4 +10,13 @@ namespace Model
         public long HUnitID;
         public long HWorkCenterID;
     }
+
+    /// <summary>A check item of a QC check project (table Gy_QCCheckProjectSub).</summary>
+    public class ClsGy_QCCheckProjectSub
+    {
+        public long HQCCheckItemID;
+        public string HQCStd = "";
+        public string HQCStdMax = "";
+        public string HQCUnit = "";
+    }
 }

@@ -18,19 +18,21 @@ namespace SqlServer
             oConn.Open();
         }
 
-        private MySqlCommand NewCommand(string sTSql)
+        // oParams are the values of @p0, @p1, ... in the statement
+        private MySqlCommand NewCommand(string sTSql, object[] oParams)
         {
             MySqlCommand oCmd = oConn.CreateCommand();
             oCmd.Transaction = oTran;
             oCmd.CommandText = TSql.ToMariaDb(sTSql);
+            for (int i = 0; i < oParams.Length; i++) oCmd.Parameters.AddWithValue("@p" + i, oParams[i]);
             return oCmd;
         }
 
         // Runs the statement; its result sets come back as tables sTableName, sTableName1, ...
-        public DataSet Query(string sTSql, string sTableName)
+        public DataSet Query(string sTSql, string sTableName, params object[] oParams)
         {
             DataSet ds = new DataSet();
-            using (MySqlDataAdapter da = new MySqlDataAdapter(NewCommand(sTSql)))
+            using (MySqlDataAdapter da = new MySqlDataAdapter(NewCommand(sTSql, oParams)))
             {
                 da.Fill(ds, sTableName);
             }
@@ -39,7 +41,7 @@ namespace SqlServer
 
         public int Execute(string sTSql)
         {
-            using (MySqlCommand oCmd = NewCommand(sTSql))
+            using (MySqlCommand oCmd = NewCommand(sTSql, new object[0]))
             {
                 return oCmd.ExecuteNonQuery();
             }

@@ -1,3 +1,0 @@
-namespace Model {
-public partial class ClsGy_QCCheckProjectSub {}
-}

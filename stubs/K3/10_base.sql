@@ -1,0 +1,77 @@
+-- Stand-in for the K3 ERP database (another vendor's ERP, not to be had here): its base data, one plain
+-- table a kind with the columns the project reads. A row keeps the HItemID its copy has in the project's
+-- Gy_ tables, as K3 hands its base data to the MES.
+
+-- 客户
+CREATE TABLE Customer (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (HItemID)
+);
+
+-- 部门
+CREATE TABLE Department (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (HItemID)
+);
+
+-- 职员
+CREATE TABLE Employee (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (HItemID)
+);
+
+-- 班组
+CREATE TABLE WorkGroup (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (HItemID)
+);
+
+-- 物料
+CREATE TABLE Material (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  HModel VARCHAR(200) NOT NULL DEFAULT '',
+  HUnitID BIGINT NOT NULL DEFAULT 0,
+  PRIMARY KEY (HItemID)
+);
+
+-- 工序
+CREATE TABLE Process (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (HItemID)
+);
+
+-- 供应商
+CREATE TABLE Supplier (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (HItemID)
+);
+
+-- 计量单位
+CREATE TABLE Unit (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (HItemID)
+);
+
+-- 仓库
+CREATE TABLE Warehouse (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HName VARCHAR(200) NOT NULL DEFAULT '',
+  PRIMARY KEY (HItemID)
+);
