@@ -1,13 +1,18 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
 using Pub_Class;
+using SQLHelper;
 
 namespace DBUtility
 {
     /// <summary>
     /// What every bill does, once, over the header table MvarItemKey and the entry table
-    /// MvarItemKeySub that each DAL bill class names.
+    /// MvarItemKeySub that each DAL bill class names. The public fields of the header and entry
+    /// classes are the columns of the two tables (fields a table lacks are skipped).
+    /// HBillStatus: 0 编辑, 1 审核完毕, 2 关闭, 3 作废(删除).
     /// </summary>
     public abstract class ClsXt_BaseBill
     {
@@ -17,6 +22,8 @@ namespace DBUtility
         public string MvarItemKeySub = "";
         public string MvarReportTitle = "";
         public string BillType = "";
+        /// <summary>Sub-type of the bill, kept in the header table's HBillSubType column.</summary>
+        public string HBillSubType = "";
 
         /// <summary>The header; the typed bill classes show it as their own header class.</summary>
         public ClsXt_BaseBillMain omodel;
@@ -26,21 +33,344 @@ namespace DBUtility
         protected abstract ClsXt_BaseBillMain NewMain();
         protected abstract ClsXt_BaseBillSub NewSub();
 
-        public virtual bool AddBill(ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool ModifyBill(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool ShowBill(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool DeleteBill(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool CheckBill(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool AbandonCheck(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool CloseBill(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool CancelClose(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool Cancelltion(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool AbandonCancelltion(long lngBillKey, ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool GetFirstBill(ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool GetLastBill(ref string sReturn) { throw new NotImplementedException(); }
-        public virtual bool GetPrevousBill(ref string sReturn, string sBillNo) { throw new NotImplementedException(); }
-        public virtual bool GetNextBill(ref string sReturn, string sBillNo) { throw new NotImplementedException(); }
-        public virtual bool IsExistBillNo(ref string sReturn, string sBillNo, ClsPub.Enum_BillStatus oBillStatus, long lngBillKey) { throw new NotImplementedException(); }
+        //表结构（每张表只取一次）
+        private static readonly Dictionary<string, DataColumnCollection> oTableCols = new Dictionary<string, DataColumnCollection>(StringComparer.OrdinalIgnoreCase);
+        //修改时保留库中的值
+        private static readonly string[] sKeepCols = { "HBillType", "HBillStatus", "HMaker", "HMakeDate", "HChecker", "HCheckDate", "HCloseMan", "HCloseDate", "HDeleteMan", "HDeleteDate" };
+
+        #region 单据操作
+        public virtual bool AddBill(ref string sReturn)
+        {
+            ClsCN oCn = new ClsCN();
+            try
+            {
+                if (omodel.HMaker == "") omodel.HMaker = ClsPub.CurUserName;
+                if (omodel.HMakeDate == "") omodel.HMakeDate = Fun_Now();
+                if (omodel.HBillType == "") omodel.HBillType = BillType;
+                oCn.BeginTran();
+                Fun_Insert(oCn, MvarItemKey, omodel, true);
+                omodel.HInterID = Convert.ToInt64(oCn.RunProcReturn("select LAST_INSERT_ID()", MvarItemKey, new object[0]).Tables[0].Rows[0][0]);
+                Fun_SaveDetail(oCn);
+                oCn.Commit();
+                return true;
+            }
+            catch (Exception e)
+            {
+                oCn.RollBack();
+                sReturn = e.Message;
+                return false;
+            }
+        }
+
+        public virtual bool ModifyBill(long lngBillKey, ref string sReturn)
+        {
+            ClsCN oCn = new ClsCN();
+            try
+            {
+                oCn.BeginTran();
+                DataRow oRow = Fun_ReadRow(oCn, lngBillKey);
+                if (!Fun_Allow(oRow, "Edit", ref sReturn)) { oCn.RollBack(); return false; }
+                foreach (string sCol in sKeepCols)
+                {
+                    if (oRow.Table.Columns.Contains(sCol)) Fun_SetField(omodel, typeof(ClsXt_BaseBillMain).GetField(sCol), oRow[sCol]);
+                }
+                omodel.HInterID = lngBillKey;
+                omodel.HUpDater = ClsPub.CurUserName;
+                omodel.HUpDateDate = Fun_Now();
+                List<string> sCols = new List<string>();
+                List<object> oValues = Fun_Values(oCn, MvarItemKey, omodel, sCols);
+                for (int i = 0; i < sCols.Count; i++) sCols[i] = sCols[i] + "=@p" + i;
+                oValues.Add(lngBillKey);
+                oCn.RunProc("update " + MvarItemKey + " set " + string.Join(",", sCols) + " where HInterID=@p" + (oValues.Count - 1), oValues.ToArray());
+                if (MvarItemKeySub != "") oCn.RunProc("delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
+                Fun_SaveDetail(oCn);
+                oCn.Commit();
+                return true;
+            }
+            catch (Exception e)
+            {
+                oCn.RollBack();
+                sReturn = e.Message;
+                return false;
+            }
+        }
+
+        public virtual bool ShowBill(long lngBillKey, ref string sReturn)
+        {
+            ClsCN oCn = new ClsCN();
+            try
+            {
+                DataRow oRow = Fun_ReadRow(oCn, lngBillKey);
+                if (oRow == null) { sReturn = "单据不存在"; return false; }
+                ClsXt_BaseBillMain oMain = NewMain();
+                Fun_Fill(oMain, oRow);
+                if (oRow.Table.Columns.Contains("HBillSubType")) HBillSubType = Convert.ToString(oRow["HBillSubType"]);
+                DetailRows.Clear();
+                if (MvarItemKeySub != "")
+                {
+                    DataSet ds = oCn.RunProcReturn("select * from " + MvarItemKeySub + " where HInterID=@p0 order by HEntryID", MvarItemKeySub, lngBillKey);
+                    foreach (DataRow oSubRow in ds.Tables[0].Rows)
+                    {
+                        ClsXt_BaseBillSub oSub = NewSub();
+                        Fun_Fill(oSub, oSubRow);
+                        DetailRows.Add(oSub);
+                    }
+                }
+                omodel = oMain;
+                return true;
+            }
+            catch (Exception e)
+            {
+                sReturn = e.Message;
+                return false;
+            }
+        }
+
+        public virtual bool DeleteBill(long lngBillKey, ref string sReturn)
+        {
+            ClsCN oCn = new ClsCN();
+            try
+            {
+                oCn.BeginTran();
+                if (!Fun_Allow(Fun_ReadRow(oCn, lngBillKey), "Delete", ref sReturn)) { oCn.RollBack(); return false; }
+                if (MvarItemKeySub != "") oCn.RunProc("delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
+                oCn.RunProc("delete from " + MvarItemKey + " where HInterID=@p0", lngBillKey);
+                oCn.Commit();
+                return true;
+            }
+            catch (Exception e)
+            {
+                oCn.RollBack();
+                sReturn = e.Message;
+                return false;
+            }
+        }
+        #endregion
+
+        #region 审核 关闭 作废
+        public virtual bool CheckBill(long lngBillKey, ref string sReturn) { return Fun_SetState(lngBillKey, "Check", "HChecker", "HCheckDate", true, 1, ref sReturn); }
+        public virtual bool AbandonCheck(long lngBillKey, ref string sReturn) { return Fun_SetState(lngBillKey, "AbandonCheck", "HChecker", "HCheckDate", false, 0, ref sReturn); }
+        public virtual bool CloseBill(long lngBillKey, ref string sReturn) { return Fun_SetState(lngBillKey, "Close", "HCloseMan", "HCloseDate", true, 2, ref sReturn); }
+        public virtual bool CancelClose(long lngBillKey, ref string sReturn) { return Fun_SetState(lngBillKey, "CancelClose", "HCloseMan", "HCloseDate", false, 1, ref sReturn); }
+        public virtual bool Cancelltion(long lngBillKey, ref string sReturn) { return Fun_SetState(lngBillKey, "Cancelltion", "HDeleteMan", "HDeleteDate", true, 3, ref sReturn); }
+        public virtual bool AbandonCancelltion(long lngBillKey, ref string sReturn) { return Fun_SetState(lngBillKey, "AbandonCancelltion", "HDeleteMan", "HDeleteDate", false, 0, ref sReturn); }
+
+        //设置或清除操作人、日期与单据状态；库中与omodel中同时改
+        private bool Fun_SetState(long lngBillKey, string sStep, string sManCol, string sDateCol, bool bSet, int iStatus, ref string sReturn)
+        {
+            ClsCN oCn = new ClsCN();
+            try
+            {
+                oCn.BeginTran();
+                DataRow oRow = Fun_ReadRow(oCn, lngBillKey);
+                if (!Fun_Allow(oRow, sStep, ref sReturn)) { oCn.RollBack(); return false; }
+                ClsXt_BaseBillMain oMain = NewMain();
+                Fun_Fill(oMain, oRow);
+                string sDate = bSet ? Fun_Now() : "";
+                Fun_SetField(oMain, typeof(ClsXt_BaseBillMain).GetField(sManCol), bSet ? ClsPub.CurUserName : "");
+                Fun_SetField(oMain, typeof(ClsXt_BaseBillMain).GetField(sDateCol), sDate);
+                oMain.HBillStatus = iStatus;
+                oCn.RunProc("update " + MvarItemKey + " set " + sManCol + "=@p0," + sDateCol + "=@p1,HBillStatus=@p2 where HInterID=@p3",
+                    bSet ? ClsPub.CurUserName : "", bSet ? (object)DateTime.Parse(sDate) : DBNull.Value, iStatus, lngBillKey);
+                oCn.Commit();
+                omodel = oMain;
+                return true;
+            }
+            catch (Exception e)
+            {
+                oCn.RollBack();
+                sReturn = e.Message;
+                return false;
+            }
+        }
+
+        private static bool Fun_Allow(DataRow oRow, string sStep, ref string sReturn)
+        {
+            if (oRow == null) { sReturn = "单据不存在"; return false; }
+            ClsXt_BaseBillMain oMain = new ClsXt_BaseBillMain();
+            Fun_Fill(oMain, oRow);
+            string sRefuse = Fun_Refuse(oMain, sStep);
+            if (sRefuse == "") return true;
+            sReturn = sRefuse;
+            return false;
+        }
+
+        /// <summary>
+        /// Why a step is refused for a bill in the given state ("" when it is allowed): a checked,
+        /// closed or voided bill can't be changed or deleted; a closed or voided one can't be
+        /// checked; only a checked bill can be closed; a checked one can't be voided.
+        /// </summary>
+        internal static string Fun_Refuse(ClsXt_BaseBillMain m, string sStep)
+        {
+            bool bChecked = m.HChecker.Trim() != "";
+            bool bClosed = m.HCloseMan.Trim() != "";
+            bool bVoid = m.HDeleteMan.Trim() != "";
+            switch (sStep)
+            {
+                case "Edit":
+                case "Delete":
+                    if (bChecked) return "单据已审核";
+                    if (bVoid) return "单据已作废";
+                    if (bClosed || m.HBillStatus > 1) return "单据已关闭";
+                    break;
+                case "Check":
+                    if (bVoid) return "单据已作废";
+                    if (bClosed) return "单据已关闭";
+                    if (bChecked) return "单据已审核";
+                    break;
+                case "AbandonCheck":
+                    if (bVoid) return "单据已作废";
+                    if (bClosed) return "单据已关闭";
+                    if (!bChecked) return "单据未审核";
+                    break;
+                case "Close":
+                    if (bVoid) return "单据已作废";
+                    if (bClosed) return "单据已关闭";
+                    if (!bChecked) return "单据未审核";
+                    break;
+                case "CancelClose":
+                    if (!bClosed) return "单据未关闭";
+                    break;
+                case "Cancelltion":
+                    if (bVoid) return "单据已作废";
+                    if (bChecked) return "单据已审核";
+                    break;
+                case "AbandonCancelltion":
+                    if (!bVoid) return "单据未作废";
+                    break;
+            }
+            return "";
+        }
+        #endregion
+
+        #region 单据浏览
+        public virtual bool GetFirstBill(ref string sReturn) { return Fun_Goto("", "", "asc", ref sReturn); }
+        public virtual bool GetLastBill(ref string sReturn) { return Fun_Goto("", "", "desc", ref sReturn); }
+        public virtual bool GetPrevousBill(ref string sReturn, string sBillNo) { return Fun_Goto("<", sBillNo, "desc", ref sReturn); }
+        public virtual bool GetNextBill(ref string sReturn, string sBillNo) { return Fun_Goto(">", sBillNo, "asc", ref sReturn); }
+
+        //按单据号找到相邻的单据并显示
+        private bool Fun_Goto(string sCompare, string sBillNo, string sOrder, ref string sReturn)
+        {
+            try
+            {
+                string sSql = "select HInterID from " + MvarItemKey + (sCompare == "" ? "" : " where HBillNo" + sCompare + "@p0") + " order by HBillNo " + sOrder + " limit 1";
+                DataSet ds = new ClsCN().RunProcReturn(sSql, MvarItemKey, sBillNo);
+                if (ds.Tables[0].Rows.Count == 0) { sReturn = "没有单据"; return false; }
+                return ShowBill(Convert.ToInt64(ds.Tables[0].Rows[0][0]), ref sReturn);
+            }
+            catch (Exception e)
+            {
+                sReturn = e.Message;
+                return false;
+            }
+        }
+
+        /// <summary>Whether another bill has this number (an edit of the same bill is not a duplicate).</summary>
+        public virtual bool IsExistBillNo(ref string sReturn, string sBillNo, ClsPub.Enum_BillStatus oBillStatus, long lngBillKey)
+        {
+            try
+            {
+                long lngSelf = oBillStatus == ClsPub.Enum_BillStatus.Add ? 0 : lngBillKey;
+                DataSet ds = new ClsCN().RunProcReturn("select count(*) from " + MvarItemKey + " where HBillNo=@p0 and HInterID<>@p1", MvarItemKey, sBillNo, lngSelf);
+                if (Convert.ToInt64(ds.Tables[0].Rows[0][0]) == 0) return false;
+                sReturn = "单据号重复";
+                return true;
+            }
+            catch (Exception e)
+            {
+                sReturn = e.Message;
+                return false;
+            }
+        }
+        #endregion
+
+        #region 字段与列
+        private DataRow Fun_ReadRow(ClsCN oCn, long lngBillKey)
+        {
+            DataSet ds = oCn.RunProcReturn("select * from " + MvarItemKey + " where HInterID=@p0", MvarItemKey, lngBillKey);
+            return ds.Tables[0].Rows.Count == 0 ? null : ds.Tables[0].Rows[0];
+        }
+
+        private void Fun_SaveDetail(ClsCN oCn)
+        {
+            if (MvarItemKeySub == "") return;
+            foreach (ClsXt_BaseBillSub oSub in DetailRows)
+            {
+                oSub.HInterID = omodel.HInterID;
+                Fun_Insert(oCn, MvarItemKeySub, oSub, false);
+            }
+        }
+
+        private void Fun_Insert(ClsCN oCn, string sTable, object o, bool bSkipKey)
+        {
+            List<string> sCols = new List<string>();
+            List<object> oValues = Fun_Values(oCn, sTable, o, sCols);
+            if (!bSkipKey) { sCols.Add("HInterID"); oValues.Add(omodel.HInterID); }
+            string[] sPars = new string[sCols.Count];
+            for (int i = 0; i < sPars.Length; i++) sPars[i] = "@p" + i;
+            oCn.RunProc("insert into " + sTable + " (" + string.Join(",", sCols) + ") values (" + string.Join(",", sPars) + ")", oValues.ToArray());
+        }
+
+        //对象中与表同名的公共字段（HInterID除外）的列名与值
+        private List<object> Fun_Values(ClsCN oCn, string sTable, object o, List<string> sCols)
+        {
+            DataColumnCollection oCols;
+            lock (oTableCols)
+            {
+                if (!oTableCols.TryGetValue(sTable, out oCols))
+                {
+                    oCols = oCn.RunProcReturn("select * from " + sTable + " where 1=0", sTable, new object[0]).Tables[0].Columns;
+                    oTableCols[sTable] = oCols;
+                }
+            }
+            List<object> oValues = new List<object>();
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (f.Name == "HInterID" || !oCols.Contains(f.Name) || sCols.Contains(f.Name)) continue;
+                sCols.Add(f.Name);
+                oValues.Add(Fun_ToDb(f.GetValue(o), oCols[f.Name].DataType));
+            }
+            if (o is ClsXt_BaseBillMain && oCols.Contains("HBillSubType") && !sCols.Contains("HBillSubType"))
+            {
+                sCols.Add("HBillSubType");
+                oValues.Add(HBillSubType);
+            }
+            return oValues;
+        }
+
+        private static object Fun_ToDb(object v, Type tCol)
+        {
+            if (v is string && tCol == typeof(DateTime))
+            {
+                DateTime d;
+                return DateTime.TryParse((string)v, out d) ? (object)d : DBNull.Value;
+            }
+            if (v is DateTime && (DateTime)v < new DateTime(1753, 1, 1)) return DBNull.Value;
+            return v ?? DBNull.Value;
+        }
+
+        private static void Fun_Fill(object o, DataRow oRow)
+        {
+            foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (oRow.Table.Columns.Contains(f.Name)) Fun_SetField(o, f, oRow[f.Name]);
+            }
+        }
+
+        private static void Fun_SetField(object o, FieldInfo f, object v)
+        {
+            if (f.FieldType == typeof(string))
+                f.SetValue(o, v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") : (v == DBNull.Value ? "" : v.ToString()));
+            else if (v != DBNull.Value)
+                f.SetValue(o, Convert.ChangeType(v, f.FieldType));
+        }
+
+        private static string Fun_Now()
+        {
+            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+        #endregion
     }
 
     /// <summary>
