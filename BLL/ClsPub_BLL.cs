@@ -22,15 +22,6 @@ namespace BLL
         public DateTime sDate = DateTime.Today;
     }
 
-    /// <summary>The print-template chooser.</summary>
-    public class Gy_OpenTmp : Form
-    {
-        public string sBillName = "";
-        public string sBillModel = "";
-        public string sOpenTmp = "";
-        public Pub_Class.ClsPub.Enum_OKTag OKTag;
-    }
-
     /// <summary>The column settings dialog: shows or hides a grid's columns.</summary>
     public class Gy_GridView_Hide : Form
     {
@@ -38,13 +29,4 @@ namespace BLL
         public string KeyItem = "";
     }
 
-    /// <summary>Puts a grid's rows into a report's detail records.</summary>
-    public class Utility
-    {
-        public static void FillRecordToReport(gregn6Lib.GridppReport Report, DataGridView grd, DataGridView grdPrint, int iKeyCol) { throw new NotImplementedException(); }
-        public static void FillRecordToReport(gregn6Lib.GridppReport Report, DataGridView grd, System.Data.DataTable dt, int iKeyCol) { throw new NotImplementedException(); }
-        public static void FillRecordToReport_FstRow(gregn6Lib.GridppReport Report, DataGridView grd, System.Data.DataTable dt, int iKeyCol) { throw new NotImplementedException(); }
-        public static void FillRecordToReport_Sel(gregn6Lib.GridppReport Report, DataGridView grd, System.Data.DataTable dt, int iSelCol) { throw new NotImplementedException(); }
-        public static void FillRecordToReportBySel(gregn6Lib.GridppReport Report, DataGridView grd, System.Data.DataTable dt) { throw new NotImplementedException(); }
-    }
 }
