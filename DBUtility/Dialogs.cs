@@ -79,7 +79,7 @@ namespace DBUtility
                 string sCompare = Convert.ToString(oRow.Cells[1].Value);
                 if (!colField.Items.Contains(sField)) continue;
                 if (Array.IndexOf(sCompares, sCompare) < 0) sCompare = "=";
-                string sValue = Convert.ToString(oRow.Cells[2].Value).Replace("\\", "\\\\").Replace("'", "''");
+                string sValue = Convert.ToString(oRow.Cells[2].Value).Replace("'", "''");
                 sWhere += sCompare == "包含" ? " and " + sField + " like '%" + sValue + "%'" : " and " + sField + sCompare + "'" + sValue + "'";
             }
             SqlStr = "Select * from " + ViewName + " Where 1=1" + sWhere;

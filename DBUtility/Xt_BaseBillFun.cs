@@ -53,7 +53,7 @@ namespace DBUtility
                     if (Fun_ColKey(o) == Convert.ToString(oRow["HColName"])) oCol = o;
                 }
                 if (oCol == null) continue;
-                oCol.DisplayIndex = Math.Min(Convert.ToInt32(oRow["HIndex"]), grd.ColumnCount - 1);
+                Fun_MoveLast(oCol);
                 oCol.Width = Convert.ToInt32(oRow["HWidth"]);
                 oCol.Visible = Convert.ToBoolean(oRow["HVisible"]);
             }
@@ -71,9 +71,17 @@ namespace DBUtility
             new SQLHelper.ClsCN().RunProc("delete from Xt_GridLayout where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName);
             foreach (DataGridViewColumn oCol in grd.Columns)
             {
-                oCol.DisplayIndex = oCol.Index;
+                Fun_MoveLast(oCol);
                 oCol.Width = 100;
             }
+        }
+
+        //把列移到最后（依次移动即排好顺序）。Mono按(DisplayIndex, Index)重排，同值时列号小的在前，故不到最后时再设为列数
+        private static void Fun_MoveLast(DataGridViewColumn oCol)
+        {
+            int iLast = oCol.DataGridView.ColumnCount - 1;
+            oCol.DisplayIndex = iLast;
+            if (oCol.DisplayIndex != iLast) oCol.DisplayIndex = iLast + 1;
         }
 
         //返回true时不允许编辑（浏览状态或不可编辑列）
