@@ -5,11 +5,12 @@
 #   scripts/db.sh stop                 stop the server that this checkout started
 # WorkM gets every sql/*.sql, K3 every stubs/K3/*.sql, each sorted by name.
 # The server: 127.0.0.1 port 3317, data in .db/ (gitignored), user workm/workm (see src/App.config).
+# WORKM_DB_PORT and WORKM_DB_DIR choose another port and data folder (the tests' server uses them).
 set -euo pipefail
 export LC_ALL=C
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
-DATA="$ROOT/.db"
-PORT=3317
+DATA="${WORKM_DB_DIR:-$ROOT/.db}"
+PORT="${WORKM_DB_PORT:-3317}"
 SOCK="$DATA/mariadb.sock"
 CLIENT=(mariadb --no-defaults -h127.0.0.1 -P"$PORT" -uworkm -pworkm)
 

@@ -1,8 +1,8 @@
 // Test harness: the test databases.
-// A test run gets databases of its own on the private MariaDB server (scripts/db.sh starts it if needed):
-// WorkM_Test_x and K3_Test_x (x from this checkout's folder, so worktrees sharing the server don't meet),
-// loaded from sql/ and stubs/K3/. The process's appSettings are those of src/App.config, with the two
-// connection strings pointed at them, so ClsCN/ClsCNK3 and the screens use them.
+// A test run gets a MariaDB server of its own (scripts/db.sh, data in .db-test/, port WORKM_DB_PORT or
+// 3318), whose databases WorkM and K3 are reloaded from sql/ and stubs/K3/. The process's appSettings
+// are those of src/App.config, with the two connection strings pointed at that server, so
+// ClsCN/ClsCNK3 and the screens use it.
 // Use: a test class that touches the database takes IClassFixture<FreshDb>: every table is empty when
 // the class starts. Base data goes in with Db.Exec (MariaDB's own SQL, not rewritten); Db.Scalar and
 // Db.Table read back. Pass k3: true for the K3 database.
@@ -32,7 +32,8 @@ namespace WorkM.Tests
 
     public static class Db
     {
-        public static string WorkM, K3;
+        public static string WorkM = "WorkM", K3 = "K3";
+        public static string Port = Environment.GetEnvironmentVariable("WORKM_DB_PORT") ?? "3318";
         private static bool bStarted;
 
         public static string Root
@@ -49,9 +50,6 @@ namespace WorkM.Tests
         public static void Start()
         {
             if (bStarted) return;
-            string sSuffix = ((uint)Root.GetHashCode() % 100000).ToString();
-            WorkM = "WorkM_Test_" + sSuffix;
-            K3 = "K3_Test_" + sSuffix;
             Run("bash", "\"" + Path.Combine(Root, "scripts", "db.sh") + "\" --fresh " + WorkM + " " + K3);
 
             // Mono hands out a copy of appSettings on each read: the settings are changed in the
@@ -117,12 +115,15 @@ namespace WorkM.Tests
         {
             MySqlConnectionStringBuilder b = new MySqlConnectionStringBuilder(sConnectionString);
             b.Database = sDatabase;
+            b.Port = uint.Parse(Port);
             return b.ConnectionString;
         }
 
         private static void Run(string sFile, string sArgs)
         {
             ProcessStartInfo p = new ProcessStartInfo(sFile, sArgs) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true };
+            p.EnvironmentVariables["WORKM_DB_PORT"] = Port;
+            p.EnvironmentVariables["WORKM_DB_DIR"] = Path.Combine(Root, ".db-test");
             using (Process oProc = Process.Start(p))
             {
                 string sOut = oProc.StandardOutput.ReadToEnd() + oProc.StandardError.ReadToEnd();
