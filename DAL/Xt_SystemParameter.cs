@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Reflection;
 using DBUtility;
 using Model;
 
@@ -11,6 +14,20 @@ namespace DAL
             MvarItemKeySub = "Xt_SystemParameterSub";
             MvarReportTitle = "";
             BillType = "";
+        }
+
+        /// <summary>Reads the system parameters (Xt_SystemParameter: HKey, HValue) into the fields of omodel named as the keys.</summary>
+        public bool ShowBill(ref string sReturn)
+        {
+            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select HKey,HValue from Xt_SystemParameter", "Xt_SystemParameter", ref sReturn);
+            if (ds == null) return false;
+            omodel = new ClsXt_SystemParameterMain();
+            foreach (DataRow oRow in ds.Tables[0].Rows)
+            {
+                FieldInfo f = typeof(ClsXt_SystemParameterMain).GetField(Convert.ToString(oRow["HKey"]));
+                if (f != null && f.FieldType == typeof(string)) f.SetValue(omodel, Convert.ToString(oRow["HValue"]));
+            }
+            return true;
         }
     }
 }

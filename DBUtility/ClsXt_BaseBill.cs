@@ -41,35 +41,25 @@ namespace DBUtility
         #region 单据操作
         public virtual bool AddBill(ref string sReturn)
         {
-            ClsCN oCn = new ClsCN();
-            try
+            if (omodel.HMaker == "") omodel.HMaker = ClsPub.CurUserName;
+            if (omodel.HMakeDate == "") omodel.HMakeDate = Fun_Now();
+            if (omodel.HBillType == "") omodel.HBillType = BillType;
+            return Fun_Tran(oCn =>
             {
-                if (omodel.HMaker == "") omodel.HMaker = ClsPub.CurUserName;
-                if (omodel.HMakeDate == "") omodel.HMakeDate = Fun_Now();
-                if (omodel.HBillType == "") omodel.HBillType = BillType;
-                oCn.BeginTran();
                 Fun_Insert(oCn, MvarItemKey, omodel, true);
                 omodel.HInterID = Convert.ToInt64(oCn.RunProcReturn("select LAST_INSERT_ID()", MvarItemKey, new object[0]).Tables[0].Rows[0][0]);
                 Fun_SaveDetail(oCn);
-                oCn.Commit();
-                return true;
-            }
-            catch (Exception e)
-            {
-                oCn.RollBack();
-                sReturn = e.Message;
-                return false;
-            }
+                return "";
+            }, ref sReturn);
         }
 
         public virtual bool ModifyBill(long lngBillKey, ref string sReturn)
         {
-            ClsCN oCn = new ClsCN();
-            try
+            return Fun_Tran(oCn =>
             {
-                oCn.BeginTran();
                 DataRow oRow = Fun_ReadRow(oCn, lngBillKey);
-                if (!Fun_Allow(oRow, "Edit", ref sReturn)) { oCn.RollBack(); return false; }
+                string sRefuse = Fun_Refuse(oRow, "Edit");
+                if (sRefuse != "") return sRefuse;
                 foreach (string sCol in sKeepCols)
                 {
                     if (oRow.Table.Columns.Contains(sCol)) Fun_SetField(omodel, typeof(ClsXt_BaseBillMain).GetField(sCol), oRow[sCol]);
@@ -84,15 +74,8 @@ namespace DBUtility
                 oCn.RunProc("update " + MvarItemKey + " set " + string.Join(",", sCols) + " where HInterID=@p" + (oValues.Count - 1), oValues.ToArray());
                 if (MvarItemKeySub != "") oCn.RunProc("delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
                 Fun_SaveDetail(oCn);
-                oCn.Commit();
-                return true;
-            }
-            catch (Exception e)
-            {
-                oCn.RollBack();
-                sReturn = e.Message;
-                return false;
-            }
+                return "";
+            }, ref sReturn);
         }
 
         public virtual bool ShowBill(long lngBillKey, ref string sReturn)
@@ -128,13 +111,30 @@ namespace DBUtility
 
         public virtual bool DeleteBill(long lngBillKey, ref string sReturn)
         {
+            return Fun_Tran(oCn =>
+            {
+                string sRefuse = Fun_Refuse(Fun_ReadRow(oCn, lngBillKey), "Delete");
+                if (sRefuse != "") return sRefuse;
+                if (MvarItemKeySub != "") oCn.RunProc("delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
+                oCn.RunProc("delete from " + MvarItemKey + " where HInterID=@p0", lngBillKey);
+                return "";
+            }, ref sReturn);
+        }
+
+        //在一个事务中执行；返回非空串（拒绝的原因）或出错时回滚
+        private static bool Fun_Tran(Func<ClsCN, string> oStep, ref string sReturn)
+        {
             ClsCN oCn = new ClsCN();
             try
             {
                 oCn.BeginTran();
-                if (!Fun_Allow(Fun_ReadRow(oCn, lngBillKey), "Delete", ref sReturn)) { oCn.RollBack(); return false; }
-                if (MvarItemKeySub != "") oCn.RunProc("delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
-                oCn.RunProc("delete from " + MvarItemKey + " where HInterID=@p0", lngBillKey);
+                string sRefuse = oStep(oCn);
+                if (sRefuse != "")
+                {
+                    oCn.RollBack();
+                    sReturn = sRefuse;
+                    return false;
+                }
                 oCn.Commit();
                 return true;
             }
@@ -158,13 +158,12 @@ namespace DBUtility
         //设置或清除操作人、日期与单据状态；库中与omodel中同时改
         private bool Fun_SetState(long lngBillKey, string sStep, string sManCol, string sDateCol, bool bSet, int iStatus, ref string sReturn)
         {
-            ClsCN oCn = new ClsCN();
-            try
+            ClsXt_BaseBillMain oMain = NewMain();
+            bool b = Fun_Tran(oCn =>
             {
-                oCn.BeginTran();
                 DataRow oRow = Fun_ReadRow(oCn, lngBillKey);
-                if (!Fun_Allow(oRow, sStep, ref sReturn)) { oCn.RollBack(); return false; }
-                ClsXt_BaseBillMain oMain = NewMain();
+                string sRefuse = Fun_Refuse(oRow, sStep);
+                if (sRefuse != "") return sRefuse;
                 Fun_Fill(oMain, oRow);
                 string sDate = bSet ? Fun_Now() : "";
                 Fun_SetField(oMain, typeof(ClsXt_BaseBillMain).GetField(sManCol), bSet ? ClsPub.CurUserName : "");
@@ -172,27 +171,18 @@ namespace DBUtility
                 oMain.HBillStatus = iStatus;
                 oCn.RunProc("update " + MvarItemKey + " set " + sManCol + "=@p0," + sDateCol + "=@p1,HBillStatus=@p2 where HInterID=@p3",
                     bSet ? ClsPub.CurUserName : "", bSet ? (object)DateTime.Parse(sDate) : DBNull.Value, iStatus, lngBillKey);
-                oCn.Commit();
-                omodel = oMain;
-                return true;
-            }
-            catch (Exception e)
-            {
-                oCn.RollBack();
-                sReturn = e.Message;
-                return false;
-            }
+                return "";
+            }, ref sReturn);
+            if (b) omodel = oMain;
+            return b;
         }
 
-        private static bool Fun_Allow(DataRow oRow, string sStep, ref string sReturn)
+        private static string Fun_Refuse(DataRow oRow, string sStep)
         {
-            if (oRow == null) { sReturn = "单据不存在"; return false; }
+            if (oRow == null) return "单据不存在";
             ClsXt_BaseBillMain oMain = new ClsXt_BaseBillMain();
             Fun_Fill(oMain, oRow);
-            string sRefuse = Fun_Refuse(oMain, sStep);
-            if (sRefuse == "") return true;
-            sReturn = sRefuse;
-            return false;
+            return Fun_Refuse(oMain, sStep);
         }
 
         /// <summary>

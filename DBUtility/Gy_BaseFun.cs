@@ -116,23 +116,13 @@ namespace DBUtility
         //保存条件框中各控件的值（当前用户、此界面）
         public static void SaveControlInfo(Control oContainer, string sFormName)
         {
-            SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
-            try
+            List<object[]> oRows = new List<object[]>();
+            foreach (Control oControl in oContainer.Controls)
             {
-                oCn.BeginTran();
-                oCn.RunProc("delete from Xt_ControlInfo where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName);
-                foreach (Control oControl in oContainer.Controls)
-                {
-                    string sValue = Fun_GetValue(oControl);
-                    if (sValue != null) oCn.RunProc("insert into Xt_ControlInfo (HUser,HFormName,HControlName,HValue) values (@p0,@p1,@p2,@p3)", ClsPub.CurUserName, sFormName, oControl.Name, sValue);
-                }
-                oCn.Commit();
+                string sValue = Fun_GetValue(oControl);
+                if (sValue != null) oRows.Add(new object[] { oControl.Name, sValue });
             }
-            catch (Exception e)
-            {
-                oCn.RollBack();
-                MessageBox.Show("保存条件失败!原因:" + e.Message, "提示");
-            }
+            Xt_BaseBillFun.Fun_SaveUserRows("Xt_ControlInfo", "HControlName,HValue", sFormName, oRows, "保存条件失败!原因:");
         }
 
         //取回保存的值

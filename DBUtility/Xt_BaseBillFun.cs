@@ -22,22 +22,36 @@ namespace DBUtility
         //保存当前用户在此界面的列顺序、列宽与显示
         public static void SaveGrid(DataGridView grd, string sFormName)
         {
+            List<object[]> oRows = new List<object[]>();
+            foreach (DataGridViewColumn oCol in grd.Columns)
+            {
+                oRows.Add(new object[] { Fun_ColKey(oCol), oCol.DisplayIndex, oCol.Width, oCol.Visible });
+            }
+            Fun_SaveUserRows("Xt_GridLayout", "HColName,HIndex,HWidth,HVisible", sFormName, oRows, "保存列宽失败!原因:");
+        }
+
+        //以当前用户、界面为键，整批替换表中的行
+        internal static void Fun_SaveUserRows(string sTable, string sCols, string sFormName, List<object[]> oRows, string sFailInfo)
+        {
             SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
             try
             {
                 oCn.BeginTran();
-                oCn.RunProc("delete from Xt_GridLayout where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName);
-                foreach (DataGridViewColumn oCol in grd.Columns)
+                oCn.RunProc("delete from " + sTable + " where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName);
+                foreach (object[] oValues in oRows)
                 {
-                    oCn.RunProc("insert into Xt_GridLayout (HUser,HFormName,HColName,HIndex,HWidth,HVisible) values (@p0,@p1,@p2,@p3,@p4,@p5)",
-                        ClsPub.CurUserName, sFormName, Fun_ColKey(oCol), oCol.DisplayIndex, oCol.Width, oCol.Visible);
+                    List<object> oArgs = new List<object> { ClsPub.CurUserName, sFormName };
+                    oArgs.AddRange(oValues);
+                    string[] sPars = new string[oArgs.Count];
+                    for (int i = 0; i < sPars.Length; i++) sPars[i] = "@p" + i;
+                    oCn.RunProc("insert into " + sTable + " (HUser,HFormName," + sCols + ") values (" + string.Join(",", sPars) + ")", oArgs.ToArray());
                 }
                 oCn.Commit();
             }
             catch (Exception e)
             {
                 oCn.RollBack();
-                MessageBox.Show("保存列宽失败!原因:" + e.Message, "提示");
+                MessageBox.Show(sFailInfo + e.Message, "提示");
             }
         }
 

@@ -129,7 +129,7 @@ namespace WorkM.Tests
         }
 
         [Fact]
-        public void GridLayoutIsKeptPerUserAndScreen()
+        public void GridLayoutAndConditionsAreKeptPerUserAndScreen()
         {
             DataGridView grd = new DataGridView { ColumnCount = 3 };
             grd.Columns[2].DisplayIndex = 0;
@@ -147,6 +147,17 @@ namespace WorkM.Tests
             Assert.False(grdNew.Columns[0].Visible);
             Xt_BaseBillFun.DefaultGridView(grdNew, "frmA");
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Xt_GridLayout")));
+
+            GroupBox gb = new GroupBox();
+            gb.Controls.Add(new TextBox { Name = "txtHBDeptID", Text = "D'1" });
+            gb.Controls.Add(new DateTimePicker { Name = "dtpHBDate", Value = new DateTime(2026, 1, 2) });
+            gb.Controls.Add(new CheckBox { Name = "chkAll", Checked = true });
+            Gy_BaseFun.SaveControlInfo(gb, "dlgA");
+            Xt_BaseBillFun.Sub_ClearBill(gb);
+            Gy_BaseFun.GetControlInfo(gb, "dlgA");
+            Assert.Equal("D'1", gb.Controls[0].Text);
+            Assert.Equal(new DateTime(2026, 1, 2), ((DateTimePicker)gb.Controls[1]).Value);
+            Assert.True(((CheckBox)gb.Controls[2]).Checked);
         }
 
         [Fact]
