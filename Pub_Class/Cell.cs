@@ -1,3 +1,5 @@
+using System;
+
 namespace Pub_Class
 {
     /// <summary>A grid cell's position.</summary>
@@ -7,8 +9,8 @@ namespace Pub_Class
         public int Col;
     }
 
-    /// <summary>One condition of a report's condition list: its tab order, caption and value.</summary>
-    public class ClsListItem
+    /// <summary>One condition of a report's condition list: its tab order, caption and value; a list of them sorts by tab order.</summary>
+    public class ClsListItem : IComparable<ClsListItem>
     {
         public int Index;
         public string Text;
@@ -19,6 +21,11 @@ namespace Pub_Class
             Index = iIndex;
             Text = sText;
             Value = sValue;
+        }
+
+        public int CompareTo(ClsListItem oOther)
+        {
+            return Index.CompareTo(oOther.Index);
         }
     }
 }

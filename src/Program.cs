@@ -26,6 +26,7 @@ namespace WorkM
         {
             Pub_Class.ClsPub.CurUserName = ConfigurationManager.AppSettings["CurUserName"];
             Pub_Class.ClsPub.AppPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+            Pub_Class.ClsPub.Sub_GetCurPeriod();
         }
 
         /// <summary>The screens in the build: every Form of this assembly that has a ModCaption.</summary>

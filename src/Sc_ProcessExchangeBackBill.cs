@@ -363,7 +363,7 @@ namespace WorkM {
         int RelCheckFlowID = 0;
         // The check flow must report exactly 1 to continue. Any other result returns with no
         // message from this form.
-        if (DBUtility.ClsPub.Xt_BillCheckFlowStatus(BillOld.omodel.HInterID, BillOld.omodel.HBillNo, ModName,
+        if (Pub_Class.ClsPub.Xt_BillCheckFlowStatus(BillOld.omodel.HInterID, BillOld.omodel.HBillNo, ModName,
                 BillOld.omodel.HCheckFlowID, BillMain) != 1) {
             return;
         }
@@ -383,7 +383,7 @@ namespace WorkM {
     private void Sub_AbandonCheck() {
         int RelCheckFlowID = 0;
         // Same gate for unchecking: anything but 1 ends here silently.
-        if (DBUtility.ClsPub.Xt_BillCheckFlowStatusback1(BillOld.omodel.HInterID, BillOld.omodel.HBillNo, ModName,
+        if (Pub_Class.ClsPub.Xt_BillCheckFlowStatusback1(BillOld.omodel.HInterID, BillOld.omodel.HBillNo, ModName,
                 BillOld.omodel.HCheckFlowID, BillMain) != 1) {
             return;
         }
