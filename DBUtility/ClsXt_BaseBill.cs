@@ -47,7 +47,7 @@ namespace DBUtility
             return Fun_Tran(oCn =>
             {
                 Fun_Insert(oCn, MvarItemKey, omodel, true);
-                omodel.HInterID = Convert.ToInt64(oCn.RunProcReturn("select LAST_INSERT_ID()", MvarItemKey, new object[0]).Tables[0].Rows[0][0]);
+                omodel.HInterID = Convert.ToInt64(Fun_Query(oCn, "select LAST_INSERT_ID()").Rows[0][0]);
                 Fun_SaveDetail(oCn);
                 return "";
             }, ref sReturn);
@@ -71,8 +71,8 @@ namespace DBUtility
                 List<object> oValues = Fun_Values(oCn, MvarItemKey, omodel, sCols);
                 for (int i = 0; i < sCols.Count; i++) sCols[i] = sCols[i] + "=@p" + i;
                 oValues.Add(lngBillKey);
-                oCn.RunProc("update " + MvarItemKey + " set " + string.Join(",", sCols) + " where HInterID=@p" + (oValues.Count - 1), oValues.ToArray());
-                if (MvarItemKeySub != "") oCn.RunProc("delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
+                Fun_Exec(oCn, "update " + MvarItemKey + " set " + string.Join(",", sCols) + " where HInterID=@p" + (oValues.Count - 1), oValues.ToArray());
+                if (MvarItemKeySub != "") Fun_Exec(oCn, "delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
                 Fun_SaveDetail(oCn);
                 return "";
             }, ref sReturn);
@@ -91,8 +91,7 @@ namespace DBUtility
                 DetailRows.Clear();
                 if (MvarItemKeySub != "")
                 {
-                    DataSet ds = oCn.RunProcReturn("select * from " + MvarItemKeySub + " where HInterID=@p0 order by HEntryID", MvarItemKeySub, lngBillKey);
-                    foreach (DataRow oSubRow in ds.Tables[0].Rows)
+                    foreach (DataRow oSubRow in Fun_Query(oCn, "select * from " + MvarItemKeySub + " where HInterID=@p0 order by HEntryID", lngBillKey).Rows)
                     {
                         ClsXt_BaseBillSub oSub = NewSub();
                         Fun_Fill(oSub, oSubRow);
@@ -115,8 +114,8 @@ namespace DBUtility
             {
                 string sRefuse = Fun_Refuse(Fun_ReadRow(oCn, lngBillKey), "Delete");
                 if (sRefuse != "") return sRefuse;
-                if (MvarItemKeySub != "") oCn.RunProc("delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
-                oCn.RunProc("delete from " + MvarItemKey + " where HInterID=@p0", lngBillKey);
+                if (MvarItemKeySub != "") Fun_Exec(oCn, "delete from " + MvarItemKeySub + " where HInterID=@p0", lngBillKey);
+                Fun_Exec(oCn, "delete from " + MvarItemKey + " where HInterID=@p0", lngBillKey);
                 return "";
             }, ref sReturn);
         }
@@ -169,7 +168,7 @@ namespace DBUtility
                 Fun_SetField(oMain, typeof(ClsXt_BaseBillMain).GetField(sManCol), bSet ? ClsPub.CurUserName : "");
                 Fun_SetField(oMain, typeof(ClsXt_BaseBillMain).GetField(sDateCol), sDate);
                 oMain.HBillStatus = iStatus;
-                oCn.RunProc("update " + MvarItemKey + " set " + sManCol + "=@p0," + sDateCol + "=@p1,HBillStatus=@p2 where HInterID=@p3",
+                Fun_Exec(oCn, "update " + MvarItemKey + " set " + sManCol + "=@p0," + sDateCol + "=@p1,HBillStatus=@p2 where HInterID=@p3",
                     bSet ? ClsPub.CurUserName : "", bSet ? (object)DateTime.Parse(sDate) : DBNull.Value, iStatus, lngBillKey);
                 return "";
             }, ref sReturn);
@@ -245,9 +244,9 @@ namespace DBUtility
             try
             {
                 string sSql = "select HInterID from " + MvarItemKey + (sCompare == "" ? "" : " where HBillNo" + sCompare + "@p0") + " order by HBillNo " + sOrder + " limit 1";
-                DataSet ds = new ClsCN().RunProcReturn(sSql, MvarItemKey, sBillNo);
-                if (ds.Tables[0].Rows.Count == 0) { sReturn = "没有单据"; return false; }
-                return ShowBill(Convert.ToInt64(ds.Tables[0].Rows[0][0]), ref sReturn);
+                DataTable dt = Fun_Query(new ClsCN(), sSql, sBillNo);
+                if (dt.Rows.Count == 0) { sReturn = "没有单据"; return false; }
+                return ShowBill(Convert.ToInt64(dt.Rows[0][0]), ref sReturn);
             }
             catch (Exception e)
             {
@@ -261,9 +260,8 @@ namespace DBUtility
         {
             try
             {
-                long lngSelf = oBillStatus == ClsPub.Enum_BillStatus.Add ? 0 : lngBillKey;
-                DataSet ds = new ClsCN().RunProcReturn("select count(*) from " + MvarItemKey + " where HBillNo=@p0 and HInterID<>@p1", MvarItemKey, sBillNo, lngSelf);
-                if (Convert.ToInt64(ds.Tables[0].Rows[0][0]) == 0) return false;
+                long lngSelf = oBillStatus == ClsPub.Enum_BillStatus.Add || oBillStatus == ClsPub.Enum_BillStatus.Copy ? 0 : lngBillKey;
+                if (Convert.ToInt64(Fun_Query(new ClsCN(), "select count(*) from " + MvarItemKey + " where HBillNo=@p0 and HInterID<>@p1", sBillNo, lngSelf).Rows[0][0]) == 0) return false;
                 sReturn = "单据号重复";
                 return true;
             }
@@ -278,8 +276,8 @@ namespace DBUtility
         #region 字段与列
         private DataRow Fun_ReadRow(ClsCN oCn, long lngBillKey)
         {
-            DataSet ds = oCn.RunProcReturn("select * from " + MvarItemKey + " where HInterID=@p0", MvarItemKey, lngBillKey);
-            return ds.Tables[0].Rows.Count == 0 ? null : ds.Tables[0].Rows[0];
+            DataTable dt = Fun_Query(oCn, "select * from " + MvarItemKey + " where HInterID=@p0", lngBillKey);
+            return dt.Rows.Count == 0 ? null : dt.Rows[0];
         }
 
         private void Fun_SaveDetail(ClsCN oCn)
@@ -299,7 +297,7 @@ namespace DBUtility
             if (!bSkipKey) { sCols.Add("HInterID"); oValues.Add(omodel.HInterID); }
             string[] sPars = new string[sCols.Count];
             for (int i = 0; i < sPars.Length; i++) sPars[i] = "@p" + i;
-            oCn.RunProc("insert into " + sTable + " (" + string.Join(",", sCols) + ") values (" + string.Join(",", sPars) + ")", oValues.ToArray());
+            Fun_Exec(oCn, "insert into " + sTable + " (" + string.Join(",", sCols) + ") values (" + string.Join(",", sPars) + ")", oValues.ToArray());
         }
 
         //对象中与表同名的公共字段（HInterID除外）的列名与值
@@ -310,7 +308,7 @@ namespace DBUtility
             {
                 if (!oTableCols.TryGetValue(sTable, out oCols))
                 {
-                    oCols = oCn.RunProcReturn("select * from " + sTable + " where 1=0", sTable, new object[0]).Tables[0].Columns;
+                    oCols = Fun_Query(oCn, "select * from " + sTable + " where 1=0").Columns;
                     oTableCols[sTable] = oCols;
                 }
             }
@@ -356,9 +354,24 @@ namespace DBUtility
                 f.SetValue(o, Convert.ChangeType(v, f.FieldType));
         }
 
+        //查询；出错时抛出原因
+        internal static DataTable Fun_Query(ClsCN oCn, string sSql, params object[] oArgs)
+        {
+            string sInfo = "";
+            DataSet ds = oCn.RunProcReturn(sSql, "t", ref sInfo, oArgs);
+            if (ds == null) throw new Exception(sInfo);
+            return ds.Tables[0];
+        }
+
+        internal static void Fun_Exec(ClsCN oCn, string sSql, params object[] oArgs)
+        {
+            string sInfo = "";
+            if (!oCn.RunProc(sSql, ref sInfo, oArgs)) throw new Exception(sInfo);
+        }
+
         private static string Fun_Now()
         {
-            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            return ClsPub.GetServerDate(-1);
         }
         #endregion
     }

@@ -129,7 +129,7 @@ namespace DBUtility
         {
             base.OnLoad(e);
             lstUser.SelectionMode = bSingle ? SelectionMode.One : SelectionMode.MultiExtended;
-            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select distinct HUser from Xt_UserRight order by HUser", "Xt_UserRight");
+            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select distinct HUserName from Gy_UserRight order by HUserName", "Gy_UserRight");
             if (ds == null) return;
             foreach (DataRow oRow in ds.Tables[0].Rows) lstUser.Items.Add(Convert.ToString(oRow[0]));
         }
@@ -146,6 +146,6 @@ namespace DBUtility
 
     public class Gy_BillRuleFun
     {
-        public enum Enum_BillStatus { 部存 = (int)Pub_Class.ClsPub.Enum_BillStatus.部存 }
+        public enum Enum_BillStatus { 部存 = (int)Pub_Class.ClsPub.Enum_BillStatus.SelectPull }
     }
 }

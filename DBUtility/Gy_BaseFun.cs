@@ -128,8 +128,7 @@ namespace DBUtility
         //取回保存的值
         public static void GetControlInfo(Control oContainer, string sFormName)
         {
-            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select HControlName,HValue from Xt_ControlInfo where HUser=@p0 and HFormName=@p1", "Xt_ControlInfo", ClsPub.CurUserName, sFormName);
-            foreach (DataRow oRow in ds.Tables[0].Rows)
+            foreach (DataRow oRow in ClsXt_BaseBill.Fun_Query(new SQLHelper.ClsCN(), "select HControlName,HValue from Xt_ControlInfo where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName).Rows)
             {
                 Control[] oFound = oContainer.Controls.Find(Convert.ToString(oRow["HControlName"]), false);
                 if (oFound.Length == 0) continue;

@@ -37,14 +37,14 @@ namespace DBUtility
             try
             {
                 oCn.BeginTran();
-                oCn.RunProc("delete from " + sTable + " where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName);
+                ClsXt_BaseBill.Fun_Exec(oCn, "delete from " + sTable + " where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName);
                 foreach (object[] oValues in oRows)
                 {
                     List<object> oArgs = new List<object> { ClsPub.CurUserName, sFormName };
                     oArgs.AddRange(oValues);
                     string[] sPars = new string[oArgs.Count];
                     for (int i = 0; i < sPars.Length; i++) sPars[i] = "@p" + i;
-                    oCn.RunProc("insert into " + sTable + " (HUser,HFormName," + sCols + ") values (" + string.Join(",", sPars) + ")", oArgs.ToArray());
+                    ClsXt_BaseBill.Fun_Exec(oCn, "insert into " + sTable + " (HUser,HFormName," + sCols + ") values (" + string.Join(",", sPars) + ")", oArgs.ToArray());
                 }
                 oCn.Commit();
             }
@@ -58,8 +58,7 @@ namespace DBUtility
         //取回保存的列顺序、列宽与显示
         public static void GetGrid(DataGridView grd, string sFormName)
         {
-            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select HColName,HIndex,HWidth,HVisible from Xt_GridLayout where HUser=@p0 and HFormName=@p1 order by HIndex", "Xt_GridLayout", ClsPub.CurUserName, sFormName);
-            foreach (DataRow oRow in ds.Tables[0].Rows)
+            foreach (DataRow oRow in ClsXt_BaseBill.Fun_Query(new SQLHelper.ClsCN(), "select HColName,HIndex,HWidth,HVisible from Xt_GridLayout where HUser=@p0 and HFormName=@p1 order by HIndex", ClsPub.CurUserName, sFormName).Rows)
             {
                 DataGridViewColumn oCol = null;
                 foreach (DataGridViewColumn o in grd.Columns)
@@ -82,7 +81,7 @@ namespace DBUtility
         //删除保存的布局，恢复默认列顺序与列宽
         public static void DefaultGridView(DataGridView grd, string sFormName)
         {
-            new SQLHelper.ClsCN().RunProc("delete from Xt_GridLayout where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName);
+            ClsXt_BaseBill.Fun_Exec(new SQLHelper.ClsCN(), "delete from Xt_GridLayout where HUser=@p0 and HFormName=@p1", ClsPub.CurUserName, sFormName);
             foreach (DataGridViewColumn oCol in grd.Columns)
             {
                 Fun_MoveLast(oCol);
@@ -142,32 +141,14 @@ namespace DBUtility
         //单据表体：sAllowEditCols 可编辑列，sSumCols 合计列（均为逗号分隔的列号）
         public static void initGridLast(string sAllowEditCols, string sSumCols, ClsGridViewSum oSumGrid)
         {
-            DataGridView grd = oSumGrid.ogrdMain;
-            List<int> lEdit = Fun_ColList(sAllowEditCols);
-            List<string> lSum = new List<string>();
-            foreach (DataGridViewColumn oCol in grd.Columns)
-            {
-                oCol.ReadOnly = !lEdit.Contains(oCol.Index);
-            }
-            foreach (int i in Fun_ColList(sSumCols))
-            {
-                if (i < 0 || i >= grd.ColumnCount) continue;
-                grd.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                lSum.Add(grd.Columns[i].HeaderText);
-            }
-            oSumGrid.BuildTotalCols(lSum.ToArray());
-            oSumGrid.SetGridsum();
-        }
-
-        private static List<int> Fun_ColList(string sCols)
-        {
-            List<int> l = new List<int>();
-            foreach (string s in sCols.Split(','))
+            oSumGrid.BuildAllowEditCols(sAllowEditCols.Split(','));
+            oSumGrid.BuildTotalCols(sSumCols.Split(','));
+            foreach (string sCol in sSumCols.Split(','))
             {
                 int i;
-                if (int.TryParse(s.Trim(), out i)) l.Add(i);
+                if (int.TryParse(sCol, out i) && i >= 0 && i < oSumGrid.ogrdMain.ColumnCount) oSumGrid.ogrdMain.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
-            return l;
+            oSumGrid.SetGridsum();
         }
 
         //报表网格
@@ -330,8 +311,7 @@ namespace DBUtility
         //K3的下一个单据号
         public static string get_MaxBillNo_K3(string sBillType, SQLHelper.ClsCNK3 oCn)
         {
-            DataSet ds = oCn.RunProcReturn("exec HX_GetICBillNo 1, @p0", "t_billcodeby", sBillType);
-            return ds.Tables[0].Rows[0][0].ToString().Trim();
+            return ClsXt_BaseBill.Fun_Query(oCn, "exec HX_GetICBillNo 1, @p0", sBillType).Rows[0][0].ToString().Trim();
         }
         #endregion
     }

@@ -4,27 +4,42 @@ using SqlServer;
 
 namespace SQLHelper
 {
-    /// <summary>
-    /// Statements whose values are passed as parameters @p0, @p1, ... (inside the running
-    /// transaction when one is open).
-    /// </summary>
+    /// <summary>RunProcReturn and RunProc for the SQL the layers write: the values go in as @p0, @p1, ...</summary>
     public partial class ClsCN
     {
-        public DataSet RunProcReturn(string sSql, string sTableName, params object[] args)
+        public DataSet RunProcReturn(string sSql, string sTableName, ref string sReturnInfo, params object[] oArgs)
         {
-            if (oTranConn != null) return oTranConn.Query(sSql, sTableName, args);
-            using (SqlServerConnection oConn = new SqlServerConnection(GetConnectionString(ConnectionKey)))
+            try
             {
-                return oConn.Query(sSql, sTableName, args);
+                if (oTranConn != null) return oTranConn.Query(sSql, sTableName, oArgs);
+                using (SqlServerConnection oConn = new SqlServerConnection(GetConnectionString(ConnectionKey)))
+                {
+                    return oConn.Query(sSql, sTableName, oArgs);
+                }
+            }
+            catch (Exception e)
+            {
+                sReturnInfo = e.Message;
+                return null;
             }
         }
 
-        public int RunProc(string sSql, params object[] args)
+        public bool RunProc(string sSql, ref string sReturnInfo, params object[] oArgs)
         {
-            if (oTranConn != null) return oTranConn.Execute(sSql, args);
-            using (SqlServerConnection oConn = new SqlServerConnection(GetConnectionString(ConnectionKey)))
+            try
             {
-                return oConn.Execute(sSql, args);
+                if (oTranConn != null) { oTranConn.Execute(sSql, oArgs); return true; }
+                using (SqlServerConnection oConn = new SqlServerConnection(GetConnectionString(ConnectionKey)))
+                {
+                    oConn.Execute(sSql, oArgs);
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                sReturnInfo = e.Message;
+                if (oTranConn != null) throw;
+                return false;
             }
         }
     }
