@@ -21,7 +21,7 @@ namespace DAL
                 sReturn = "检验方案不存在";
                 return false;
             }
-            DataSet ds = new ClsCN().RunProcReturn("select * from Gy_QCCheckProjectSub where HInterID=@p0 order by HEntryID", "Gy_QCCheckProjectSub", lngBillKey);
+            DataSet ds = new ClsCN().RunProcReturn("select * from Gy_QCCheckProjectSub where HInterID=@p0 order by HEntryID", "Gy_QCCheckProjectSub", ref sReturn, lngBillKey);
             if (ds == null) return false;
             foreach (DataRow oRow in ds.Tables[0].Rows)
             {
@@ -42,7 +42,8 @@ namespace DAL
         /// <summary>The barcodes whose source bill is sBillNo; null on an error.</summary>
         public DataSet SetGridViewByBillNo(string sBillNo)
         {
-            return new ClsCN().RunProcReturn("select * from Gy_BarCodeBill where HSourceBillNo=@p0 order by HBarCode", "Gy_BarCodeBill", sBillNo);
+            string sReturnInfo = "";
+            return new ClsCN().RunProcReturn("select * from Gy_BarCodeBill where HSourceBillNo=@p0 order by HBarCode", "Gy_BarCodeBill", ref sReturnInfo, sBillNo);
         }
     }
 }

@@ -40,7 +40,8 @@ namespace DAL
 
         protected bool GetInfo(string sColumn, object oValue)
         {
-            DataSet ds = NewCN().RunProcReturn("select * from " + ViewName + " where " + sColumn + "=@p0", ViewName, oValue);
+            string sReturnInfo = "";
+            DataSet ds = NewCN().RunProcReturn("select * from " + ViewName + " where " + sColumn + "=@p0", ViewName, ref sReturnInfo, oValue);
             if (ds == null || ds.Tables[0].Rows.Count == 0) return false;
             omodel = ToModel(ds.Tables[0].Rows[0]);
             return true;

@@ -19,12 +19,12 @@ namespace SQLHelper
             return ConfigurationManager.AppSettings[sKey];
         }
 
-        private DataSet Query(string sSql, string sTableName, params object[] oParams)
+        private DataSet Query(string sSql, string sTableName)
         {
-            if (oTranConn != null) return oTranConn.Query(sSql, sTableName, oParams);
+            if (oTranConn != null) return oTranConn.Query(sSql, sTableName);
             using (SqlServerConnection oConn = new SqlServerConnection(GetConnectionString(ConnectionKey)))
             {
-                return oConn.Query(sSql, sTableName, oParams);
+                return oConn.Query(sSql, sTableName);
             }
         }
 
@@ -52,19 +52,6 @@ namespace SQLHelper
             catch (Exception e)
             {
                 sReturnInfo = e.Message;
-                return null;
-            }
-        }
-
-        /// <summary>Runs sSql with oParams as the values of @p0, @p1, ...; null on an error.</summary>
-        public DataSet RunProcReturn(string sSql, string sTableName, params object[] oParams)
-        {
-            try
-            {
-                return Query(sSql, sTableName, oParams);
-            }
-            catch (Exception)
-            {
                 return null;
             }
         }

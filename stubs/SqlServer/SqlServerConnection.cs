@@ -18,21 +18,19 @@ namespace SqlServer
             oConn.Open();
         }
 
-        // oParams are the values of @p0, @p1, ... in the statement
-        private MySqlCommand NewCommand(string sTSql, object[] oParams)
+        private MySqlCommand NewCommand(string sTSql)
         {
             MySqlCommand oCmd = oConn.CreateCommand();
             oCmd.Transaction = oTran;
             oCmd.CommandText = TSql.ToMariaDb(sTSql);
-            for (int i = 0; i < oParams.Length; i++) oCmd.Parameters.AddWithValue("@p" + i, oParams[i]);
             return oCmd;
         }
 
         // Runs the statement; its result sets come back as tables sTableName, sTableName1, ...
-        public DataSet Query(string sTSql, string sTableName, params object[] oParams)
+        public DataSet Query(string sTSql, string sTableName)
         {
             DataSet ds = new DataSet();
-            using (MySqlDataAdapter da = new MySqlDataAdapter(NewCommand(sTSql, oParams)))
+            using (MySqlDataAdapter da = new MySqlDataAdapter(NewCommand(sTSql)))
             {
                 da.Fill(ds, sTableName);
             }
@@ -41,7 +39,7 @@ namespace SqlServer
 
         public int Execute(string sTSql)
         {
-            using (MySqlCommand oCmd = NewCommand(sTSql, new object[0]))
+            using (MySqlCommand oCmd = NewCommand(sTSql))
             {
                 return oCmd.ExecuteNonQuery();
             }
