@@ -1,5 +1,6 @@
 -- The base-data views the DAL view classes read (h_v_Gy_: the module's own; h_v_IF_: the same data as
 -- the ERP interface hands it over), and the source-bill view of the CRM complaint bills.
+SET NAMES utf8mb4;
 CREATE VIEW h_v_Gy_AreaSet AS SELECT * FROM Gy_AreaSet;
 CREATE VIEW h_v_Gy_BadReason AS SELECT * FROM Gy_BadReason;
 CREATE VIEW h_v_Gy_ConkReason AS SELECT * FROM Gy_ConkReason;
