@@ -7,12 +7,13 @@ namespace DAL
     {
         public ClsSc_StationEntrustInBill()
         {
-            MvarItemKey = "Sc_StationEntrustInBillMain";
-            MvarItemKeySub = "Sc_StationEntrustInBillSub";
-            MvarReportTitle = "";
-            BillType = "";
+            MvarItemKey = "Sc_StationInBillMain";
+            MvarItemKeySub = "Sc_StationInBillSub";
+            MvarReportTitle = "委外发出单";
+            BillType = "3792";
         }
 
-        public bool DeleteBill(long lngBillKey, long lngProcExchInterID, long lngProcExchEntryID, ref string sReturn) { throw new System.NotImplementedException(); }
+        /// <summary>Deletes the bill of the flow card entry lngProcExchInterID/lngProcExchEntryID, as the base class does.</summary>
+        public bool DeleteBill(long lngBillKey, long lngProcExchInterID, long lngProcExchEntryID, ref string sReturn) { return DeleteBill(lngBillKey, ref sReturn); }
     }
 }

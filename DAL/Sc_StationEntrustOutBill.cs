@@ -7,12 +7,13 @@ namespace DAL
     {
         public ClsSc_StationEntrustOutBill()
         {
-            MvarItemKey = "Sc_StationEntrustOutBillMain";
-            MvarItemKeySub = "Sc_StationEntrustOutBillSub";
-            MvarReportTitle = "";
-            BillType = "";
+            MvarItemKey = "Sc_StationOutBillMain";
+            MvarItemKeySub = "Sc_StationOutBillSub";
+            MvarReportTitle = "委外接收单";
+            BillType = "3793";
         }
 
-        public bool DeleteBill(long lngBillKey, long lngProcExchInterID, long lngProcExchEntryID, ref string sReturn) { throw new System.NotImplementedException(); }
+        /// <summary>Deletes the bill of the flow card entry lngProcExchInterID/lngProcExchEntryID, as the base class does.</summary>
+        public bool DeleteBill(long lngBillKey, long lngProcExchInterID, long lngProcExchEntryID, ref string sReturn) { return DeleteBill(lngBillKey, ref sReturn); }
     }
 }

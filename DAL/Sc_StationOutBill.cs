@@ -13,6 +13,7 @@ namespace DAL
             BillType = "3791";
         }
 
-        public bool DeleteBill(long lngBillKey, long lngProcExchInterID, long lngProcExchEntryID, ref string sReturn) { throw new System.NotImplementedException(); }
+        /// <summary>Deletes the bill of the flow card entry lngProcExchInterID/lngProcExchEntryID, as the base class does.</summary>
+        public bool DeleteBill(long lngBillKey, long lngProcExchInterID, long lngProcExchEntryID, ref string sReturn) { return DeleteBill(lngBillKey, ref sReturn); }
     }
 }

@@ -3,10 +3,9 @@ using DBUtility;
 
 namespace Model
 {
-    public class ClsSc_StationEntrustOutBillMain : ClsXt_BaseBillMain
+    /// <summary>委外接收: the same header fields as 委外发出, kept in Sc_StationOutBillMain.</summary>
+    public class ClsSc_StationEntrustOutBillMain : ClsSc_StationEntrustInBillMain
     {
-        public long HProcExchEntryID;
-        public long HProcExchInterID;
     }
 
     public class ClsSc_StationEntrustOutBillSub : ClsXt_BaseBillSub

@@ -1,4 +1,4 @@
--- Sc_StationInBillMain: header table of ClsSc_StationInBill
+-- Sc_StationInBillMain: header table of ClsSc_StationInBill (进站, 3790) and ClsSc_StationEntrustInBill (委外发出, 3792)
 CREATE TABLE Sc_StationInBillMain (
   HInterID BIGINT NOT NULL AUTO_INCREMENT,
   HBillNo VARCHAR(100) NOT NULL DEFAULT '',
@@ -44,6 +44,10 @@ CREATE TABLE Sc_StationInBillMain (
   HReportType VARCHAR(100) NOT NULL DEFAULT '',
   HSourceID BIGINT NOT NULL DEFAULT 0,
   HStationInTime DATETIME NULL,
+  HSupID BIGINT NOT NULL DEFAULT 0,
+  HQty DECIMAL(28,10) NOT NULL DEFAULT 0,
+  HPNL DECIMAL(28,10) NOT NULL DEFAULT 0,
+  HInnerBillNo VARCHAR(100) NOT NULL DEFAULT '',
   PRIMARY KEY (HInterID)
 );
 -- Sc_StationInBillSub: entry table of ClsSc_StationInBill

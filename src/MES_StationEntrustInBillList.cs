@@ -801,7 +801,7 @@ namespace WorkM
                 {
                 }
                 else { continue; }
-                if (otemp.CloseBill(i))
+                if (otemp.CloseBill(i, ref ClsPub.sExeReturnInfo))
                 {
                     continue;
                 }
@@ -827,7 +827,7 @@ namespace WorkM
                 {
                 }
                 else { continue; }
-                if (otemp.CancelClose(i))
+                if (otemp.CancelClose(i, ref ClsPub.sExeReturnInfo))
                 {
                     continue;
                 }

@@ -35,7 +35,7 @@ namespace WorkM
         private System.Windows.Forms.ToolStripButton tc;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         public System.Windows.Forms.Timer timer1;
-        public MES_StationInBill     oFrm;
+        public Sc_StationInBill     oFrm;
 
         private System.Windows.Forms.ToolStripButton sx;
         private System.Windows.Forms.ToolStripButton dj;
@@ -167,7 +167,7 @@ namespace WorkM
             bool ok = oBill.ShowBill(lFID, ref Pub_Class.ClsPub.sExeReturnInfo);
             if (ok)
             {
-                oFrm = new MES_StationInBill();
+                oFrm = new Sc_StationInBill();
                 oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Modify; //设置单据为修改状位
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
@@ -243,7 +243,7 @@ namespace WorkM
         {
             
 
-            oFrm = new MES_StationInBill();
+            oFrm = new Sc_StationInBill();
             oFrm.ShowDialog();
         }
 

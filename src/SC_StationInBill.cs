@@ -625,13 +625,14 @@ namespace WorkM
 		/// <summary>
 		/// The timer is enabled at design time and switched off on its first tick, so this runs
 		/// once after the form opens. The BillStatus set by the caller picks the start: bsView
-		/// shows BillOld's current HInterID, and any other status starts a new bill.
+		/// shows BillOld's current HInterID, bsEdit (the list's Modify) shows it open for editing,
+		/// and any other status starts a new bill.
 		/// </summary>
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
 			this.timer1.Enabled =false;
 			Sub_ControlLocation();
-			if(this.BillStatus==ClsPub.Enum_BillStatus.bsView)
+			if(this.BillStatus==ClsPub.Enum_BillStatus.bsView || this.BillStatus==ClsPub.Enum_BillStatus.bsEdit)
 			{
 				Sub_ShowBill();
 			}
