@@ -8,7 +8,7 @@ namespace SQLHelper
     /// <summary>
     /// The project database (connection string "ConnectionString" in WorkM.exe.config).
     /// </summary>
-    public class ClsCN
+    public partial class ClsCN
     {
         private SqlServerConnection oTranConn;
 

@@ -7,7 +7,7 @@ using MySqlConnector;
 
 namespace SqlServer
 {
-    public class SqlServerConnection : IDisposable
+    public partial class SqlServerConnection : IDisposable
     {
         private readonly MySqlConnection oConn;
         private MySqlTransaction oTran;
