@@ -135,7 +135,8 @@ namespace BLL
             }
             ClsBaseSelect.WriteMater(oView.omodel, new ClsK3_Unit_View(), grd, iRow, iIDCol, iNumberCol, iNameCol, iModelCol, iUnitIDCol, iUnitNumberCol, iUnitNameCol);
             //数量、单价小数位
-            DataSet ds = new SQLHelper.ClsCNK3().RunProcReturn("select HQtyDecimal, HPriceDecimal from " + oView.ViewName + " where HItemID = @p0", oView.ViewName, oView.omodel.HItemID);
+            string sReturnInfo = "";
+            DataSet ds = new SQLHelper.ClsCNK3().RunProcReturn("select HQtyDecimal, HPriceDecimal from " + oView.ViewName + " where HItemID = @p0", oView.ViewName, ref sReturnInfo, oView.omodel.HItemID);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 ClsBaseSelect.SetCell(grd, iRow, iQtyDecimalCol, ds.Tables[0].Rows[0]["HQtyDecimal"].ToString());
@@ -155,7 +156,8 @@ namespace BLL
             object[] oArgs = new object[args.Length + 1];
             oArgs[0] = "%" + sValue.Trim() + "%";
             args.CopyTo(oArgs, 1);
-            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select * from " + oView.ViewName + " where (HNumber like @p0 or HName like @p0)" + sWhere + " order by HNumber", oView.ViewName, oArgs);
+            string sReturnInfo = "";
+            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select * from " + oView.ViewName + " where (HNumber like @p0 or HName like @p0)" + sWhere + " order by HNumber", oView.ViewName, ref sReturnInfo, oArgs);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 return false;

@@ -98,6 +98,7 @@ namespace BLL
             }
             SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
             DataTable oResult = new DataTable("h");
+            string sReturnInfo = "";
             foreach (ClsXt_BaseBill oBill in oBills)
             {
                 string sSql = "select @p0 as 单据类型, HInterID as hmainid, HBillNo as 单据号, HDate as 日期 from " + oBill.MvarItemKey + " where ";
@@ -106,11 +107,11 @@ namespace BLL
                     DataSet ds = null;
                     if (!bUp && oThis == oBill)
                     {
-                        ds = oCn.RunProcReturn(sSql + "HMainSourceBillType = @p1 and HMainSourceInterID = @p2 or HInterID in (select HInterID from " + oBill.MvarItemKeySub + " where HSourceBillType = @p1 and HSourceInterID = @p2)", "h", oBill.MvarReportTitle, sBillType, lngInterID);
+                        ds = oCn.RunProcReturn(sSql + "HMainSourceBillType = @p1 and HMainSourceInterID = @p2 or HInterID in (select HInterID from " + oBill.MvarItemKeySub + " where HSourceBillType = @p1 and HSourceInterID = @p2)", "h", ref sReturnInfo, oBill.MvarReportTitle, sBillType, lngInterID);
                     }
                     else if (bUp && oThis.BillType == sBillType)
                     {
-                        ds = oCn.RunProcReturn(sSql + "HInterID in (select HMainSourceInterID from " + oThis.MvarItemKey + " where HInterID = @p2 and HMainSourceBillType = @p1) or HInterID in (select HSourceInterID from " + oThis.MvarItemKeySub + " where HInterID = @p2 and HSourceBillType = @p1)", "h", oBill.MvarReportTitle, oBill.BillType, lngInterID);
+                        ds = oCn.RunProcReturn(sSql + "HInterID in (select HMainSourceInterID from " + oThis.MvarItemKey + " where HInterID = @p2 and HMainSourceBillType = @p1) or HInterID in (select HSourceInterID from " + oThis.MvarItemKeySub + " where HInterID = @p2 and HSourceBillType = @p1)", "h", ref sReturnInfo, oBill.MvarReportTitle, oBill.BillType, lngInterID);
                     }
                     if (ds != null)
                     {
@@ -261,17 +262,18 @@ namespace BLL
         public void Sub_Save()
         {
             SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
+            string sReturnInfo = "";
             try
             {
                 oCn.BeginTran();
-                oCn.RunProc("delete from Gy_GridViewHide where HUserName = @p0 and HModName = @p1", ClsPub.CurUserName, KeyItem);
+                oCn.RunProc("delete from Gy_GridViewHide where HUserName = @p0 and HModName = @p1", ref sReturnInfo, ClsPub.CurUserName, KeyItem);
                 for (int i = 0; i < oGrd.Columns.Count; i++)
                 {
                     bool bShow = lstCol.GetItemChecked(i);
                     oGrd.Columns[i].Visible = bShow;
                     if (!bShow)
                     {
-                        oCn.RunProc("insert into Gy_GridViewHide (HUserName, HModName, HColName) values (@p0, @p1, @p2)", ClsPub.CurUserName, KeyItem, oGrd.Columns[i].HeaderText);
+                        oCn.RunProc("insert into Gy_GridViewHide (HUserName, HModName, HColName) values (@p0, @p1, @p2)", ref sReturnInfo, ClsPub.CurUserName, KeyItem, oGrd.Columns[i].HeaderText);
                     }
                 }
                 oCn.Commit();

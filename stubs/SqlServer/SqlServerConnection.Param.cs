@@ -1,4 +1,4 @@
-// Part of the SQL Server stand-in: statements with values passed as parameters @p0, @p1, ...
+// Stand-in for SQL Server (see SqlServerConnection.cs): the parameterised forms, values bound as @p0, @p1, ...
 using System.Data;
 using MySqlConnector;
 
@@ -6,29 +6,26 @@ namespace SqlServer
 {
     public partial class SqlServerConnection
     {
-        private MySqlCommand NewCommand(string sTSql, object[] args)
+        private MySqlCommand NewCommand(string sTSql, object[] oArgs)
         {
             MySqlCommand oCmd = NewCommand(sTSql);
-            for (int i = 0; i < args.Length; i++)
-            {
-                oCmd.Parameters.AddWithValue("@p" + i, args[i]);
-            }
+            for (int i = 0; i < oArgs.Length; i++) oCmd.Parameters.AddWithValue("@p" + i, oArgs[i]);
             return oCmd;
         }
 
-        public DataSet Query(string sTSql, string sTableName, object[] args)
+        public DataSet Query(string sTSql, string sTableName, object[] oArgs)
         {
             DataSet ds = new DataSet();
-            using (MySqlDataAdapter da = new MySqlDataAdapter(NewCommand(sTSql, args)))
+            using (MySqlDataAdapter da = new MySqlDataAdapter(NewCommand(sTSql, oArgs)))
             {
                 da.Fill(ds, sTableName);
             }
             return ds;
         }
 
-        public int Execute(string sTSql, object[] args)
+        public int Execute(string sTSql, object[] oArgs)
         {
-            using (MySqlCommand oCmd = NewCommand(sTSql, args))
+            using (MySqlCommand oCmd = NewCommand(sTSql, oArgs))
             {
                 return oCmd.ExecuteNonQuery();
             }
