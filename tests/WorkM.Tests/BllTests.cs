@@ -25,7 +25,7 @@ namespace WorkM.Tests
             DataGridView grd = new DataGridView();
             grd.ColumnCount = iCols;
             grd.AllowUserToAddRows = false;
-            grd.Rows.Add(iRows);
+            if (iRows > 0) grd.Rows.Add(iRows);
             return grd;
         }
 
@@ -156,8 +156,9 @@ namespace WorkM.Tests
                 grd.CurrentCell = grd.Rows[0].Cells[0];
                 ClsPub_BLL.UpBillShow(grd, bUp, null);
                 Form oShown = Application.OpenForms.Cast<Form>().Last();
+                string sBillNo = ClsPub.isStrNull(((DataGridView)oShown.Controls[0]).Rows[0].Cells["单据号"].Value);
                 oShown.Close();
-                return ClsPub.isStrNull(((DataGridView)oShown.Controls[0]).Rows[0].Cells["单据号"].Value);
+                return sBillNo;
             };
             Assert.Equal("PR-1", sFound("3715", 4, false));
             Assert.Equal("PP-1", sFound("3714", 9, true));
