@@ -197,7 +197,7 @@ namespace WorkM
                 return;
             }
 
-            if (o.AbandonCheck(lngBillKey, ref ClsPub.sExeReturnInfo))
+            if (o.AbandonCheck(ll_HInterID, ref ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show("反审核成功!", "提示");
             }

@@ -14,6 +14,327 @@ namespace WorkM
 {
     public partial class MES_StationOutBill : Form
     {
+        public string ModName = "3791";
+        public string ModCaption = "工序出站汇报单";
+        public const string ModRightNameEdit = "MES_StationOutBill_Edit";
+        public ClsSc_StationOutBill BillNew = new ClsSc_StationOutBill();
+        public ClsSc_StationOutBill BillOld = new ClsSc_StationOutBill();
+        public bool BillChange = false;
+        public ClsPub.Enum_BillStatus BillStatus;
+        /// <summary>
+        /// The scanned flow card (hmainid) and its process entry (hsubid), saved as the bill's
+        /// HProcExchInterID and HProcExchEntryID.
+        /// </summary>
+        public long lngBillKey = 0;
+        public long lngBillSubKey = 0;
+        public bool grdStatus = false;
+        private bool enterkey = false;
+        private ClsGridViewSum oSumGrid = new ClsGridViewSum();
+        private ClsGridViewSum oSumGrid_Sub = new ClsGridViewSum();
+        private DataGridViewTextBoxEditingControl EditingControl;
+        private DataGridViewTextBoxEditingControl EditingControl_Sub;
+        //grdSub 作业人员列
+        public const short HTagCol = 0;
+        public const short HSnoCol = 1;
+        public const short HEmpNumberCol = 2;
+        public const short HRemarkCol = 5;
+        public const short HEmpIDCol = 6;
+
+        public MES_StationOutBill()
+        {
+            InitializeComponent();
+        }
+
+        #region 单据操作
+        /// <summary>
+        /// The caller's BillStatus picks the start: a shown (browse) status reloads BillOld, any
+        /// other starts a new bill.
+        /// </summary>
+        private void MES_StationOutBill_Load(object sender, EventArgs e)
+        {
+            this.Text = ModCaption;
+            oSumGrid.ogrdMain = grdMain;
+            oSumGrid_Sub.ogrdMain = grdSub;
+            oSumGrid_Sub.NoCol = HSnoCol;
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
+                Sub_ShowBill();
+            else
+                Sub_AddBill();
+        }
+
+        private void initGrid()
+        {
+            grdSub.ColumnCount = 7;
+            Xt_BaseBillFun.initGridFst(grdSub, this.Name + "1");
+            grdSub.Columns[HSnoCol].HeaderText = "序号";
+            grdSub.Columns[HEmpNumberCol].HeaderText = "员工代码";
+            grdSub.Columns[3].HeaderText = "工号";
+            grdSub.Columns[4].HeaderText = "姓名";
+            grdSub.Columns[HRemarkCol].HeaderText = "备注";
+            grdSub.Columns[HEmpIDCol].HeaderText = "员工ID";
+            grdSub.Columns[HTagCol].Visible = false;
+            grdSub.Columns[HEmpIDCol].Visible = false;
+            Xt_BaseBillFun.initGridLast(HEmpNumberCol + "," + HRemarkCol, "", oSumGrid_Sub);
+        }
+
+        /// <summary>
+        /// A new bill: the header is cleared and numbered, and the card and process boxes are open
+        /// for scanning again. The scanned keys are left to the caller (cmdAddNew clears them).
+        /// </summary>
+        private void Sub_AddBill()
+        {
+            BillNew = new ClsSc_StationOutBill();
+            BillOld = new ClsSc_StationOutBill();
+            BillStatus = ClsPub.Enum_BillStatus.Add;
+            Xt_BaseBillFun.Sub_ClearBill(gbUp);
+            txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
+            txtHBarCode.Enabled = true;
+            txtHProcExchBillNo.Enabled = true;
+            txtHProcNo.Enabled = true;
+            grdMain.DataSource = null;
+            initGrid();
+            Sub_OperStatus();
+            txtHBarCode.Focus();
+        }
+
+        /// <summary>
+        /// Browse locks the header and the grids; add and edit open them. Check and uncheck follow
+        /// the checker of BillOld.
+        /// </summary>
+        public void Sub_OperStatus()
+        {
+            bool bEdit = BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit;
+            bool bChecked = BillOld.omodel.HChecker.Trim() != "";
+            gbUp.Enabled = bEdit;
+            grdStatus = bEdit;
+            grdSub.BackColor = bEdit ? ClsPub.EditColor : ClsPub.ViewColor;
+            cmdOK.Enabled = bEdit;
+            cmdAddNew.Enabled = BillStatus == ClsPub.Enum_BillStatus.Add;
+            cmdXZ.Enabled = !bEdit;
+            cmdXG.Enabled = !bEdit && !bChecked && BillOld.omodel.HInterID != 0;
+            button1.Enabled = !bEdit && !bChecked && BillOld.omodel.HInterID != 0;
+            button2.Enabled = !bEdit && bChecked;
+            cmdChecker.Enabled = !bEdit && BillOld.omodel.HInterID != 0;
+        }
+
+        /// <summary>
+        /// Reloads BillOld by its HInterID and writes it into the form, the reverse of
+        /// Sub_SaveBill; the card it was scanned at is shown again in grdMain.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
+            ClsGy_Source_View oSource = new ClsGy_Source_View();
+            ClsGy_Process_View oProc = new ClsGy_Process_View();
+            ClsGy_Material_View oMater = new ClsGy_Material_View();
+            ClsGy_WorkCenter_View oCenter = new ClsGy_WorkCenter_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
+            ClsSc_StationOutBillMain m = BillOld.omodel;
+            Xt_BaseBillFun.Sub_ClearBill(gbUp);
+            txtHBillNo.Text = m.HBillNo;
+            txtHBarCode.Text = m.HBarCode;
+            txtHProcExchBillNo.Text = m.HProcExchBillNo;
+            txtHProcNo.Text = m.HProcNo.ToString();
+            txtHProcID.Text = oProc.GetInfoByID(m.HProcID) ? oProc.omodel.HName : "";
+            txtHProcID.Tag = m.HProcID.ToString();
+            txtHCenterID.Text = oCenter.GetInfoByID(m.HCenterID) ? oCenter.omodel.HName : "";
+            txtHCenterID.Tag = m.HCenterID.ToString();
+            txtHICMOBillNo.Text = m.HICMOBillNo;
+            txtHICMOBillNo.Tag = m.HICMOInterID.ToString();
+            txtHICMOQty.Text = m.HICMOQty.ToString();
+            txtHPlanQty.Text = m.HPlanQty.ToString();
+            txtHOrderProcNO.Text = m.HOrderProcNO;
+            if (oMater.GetInfoByID(m.HMaterID))
+            {
+                txtHMaterID.Text = oMater.omodel.HNumber;
+                txtHMaterName.Text = oMater.omodel.HName;
+                txtHMaterModel.Text = oMater.omodel.HModel;
+            }
+            txtHMaterID.Tag = m.HMaterID.ToString();
+            txtHPayProcID.Text = oProc.GetInfoByID(m.HPayProcID) ? oProc.omodel.HName : "";
+            txtHPayProcID.Tag = m.HPayProcID.ToString();
+            txtHPriceRate.Text = m.HPriceRate.ToString();
+            Sub_ShowBase(oEmp, m.HEmpID, txtHEmpID, txtHEmpName);
+            Sub_ShowBase(oEmp, m.HEmpID2, txtHEmpID2, txtHEmpName2);
+            Sub_ShowBase(oEmp, m.HEmpID3, txtHEmpID3, txtHEmpName3);
+            Sub_ShowBase(oEmp, m.HEmpID4, txtHEmpID4, txtHEmpName4);
+            Sub_ShowBase(oEmp, m.HEmpID5, txtHEmpID5, txtHEmpName5);
+            Sub_ShowBase(oEmp, m.HQCCheckID, txtHQCCheckID, txtHQCCheckName);
+            Sub_ShowBase(oSource, m.HSourceID, txtHSourceID, txtHSourceName);
+            Sub_ShowBase(oSource, m.HSourceID2, txtHSourceID2, txtHSourceName2);
+            Sub_ShowBase(oSource, m.HSourceID3, txtHSourceID3, txtHSourceName3);
+            Sub_ShowBase(oSource, m.HSourceID4, txtHSourceID4, txtHSourceName4);
+            Sub_ShowBase(oSource, m.HSourceID5, txtHSourceID5, txtHSourceName5);
+            Sub_ShowBase(new ClsGy_Group_View(), m.HGroupID, txtHGroupID, txtHGroupName);
+            txtHQty.Text = m.HQty.ToString();
+            txtHDSQty.Text = m.HDSQty.ToString();
+            txtHWasterQty.Text = m.HWasterQty.ToString();
+            txtHBadPNL.Text = m.HBadPNL.ToString();
+            txtHPieceQty.Text = m.HPieceQty.ToString();
+            txtHUnitChongQty.Text = m.HUnitChongQty.ToString();
+            txtHChongQty.Text = m.HChongQty.ToString();
+            //流转卡已扫描
+            lngBillKey = m.HProcExchInterID;
+            lngBillSubKey = m.HProcExchEntryID;
+            txtHBarCode.Enabled = false;
+            txtHProcExchBillNo.Enabled = false;
+            txtHProcNo.Enabled = false;
+            Display();
+            initGrid();
+            int i = 0;
+            foreach (ClsSc_StationOutBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdSub.RowCount) grdSub.Rows.Add();
+                grdSub.Rows[i].Cells[HTagCol].Value = "*";
+                grdSub.Rows[i].Cells[HEmpIDCol].Value = oSub.HEmpID;
+                if (oEmp.GetInfoByID(oSub.HEmpID))
+                {
+                    grdSub.Rows[i].Cells[HEmpNumberCol].Value = oEmp.omodel.HNumber;
+                    grdSub.Rows[i].Cells[3].Value = oEmp.omodel.HNumber;
+                    grdSub.Rows[i].Cells[4].Value = oEmp.omodel.HName;
+                }
+                grdSub.Rows[i].Cells[HRemarkCol].Value = oSub.HRemark;
+                i++;
+            }
+            Sub_OperStatus();
+        }
+
+        //基础资料: 代码框显示代码, Tag 为内码, 名称框显示名称
+        private void Sub_ShowBase(ClsGy_Base_View oView, long lngID, TextBox txtID, TextBox txtName)
+        {
+            bool bFound = oView.GetInfoByID(lngID);
+            txtID.Text = bFound ? oView.omodel.HNumber : "";
+            txtID.Tag = lngID;
+            txtName.Text = bFound ? oView.omodel.HName : "";
+        }
+
+        /// <summary>The processes of the scanned flow card (lngBillKey).</summary>
+        private void Display()
+        {
+            DataSet ds = new ClsCN().RunProcReturn("select * from h_v_Sc_ProcessExchangeBillList where hmainid=@p0 order by 工序号", "h_v_Sc_ProcessExchangeBillList", ref ClsPub.sExeReturnInfo, lngBillKey);
+            if (ds == null)
+            {
+                MessageBox.Show("流转卡工序读取失败！" + ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            grdMain.DataSource = ds.Tables[0].DefaultView;
+            grdMain.ReadOnly = true;
+        }
+
+        /// <summary>A card must be scanned and one of its processes chosen before saving.</summary>
+        private bool Sub_AllowSave()
+        {
+            if (txtHProcExchBillNo.Enabled || lngBillKey == 0)
+            {
+                MessageBox.Show("流转卡没有扫描！", "提示");
+                return false;
+            }
+            if (txtHProcNo.Enabled || lngBillSubKey == 0)
+            {
+                MessageBox.Show("工序号没有扫描！", "提示");
+                return false;
+            }
+            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID))
+            {
+                MessageBox.Show("单据号重复！", "提示");
+                return false;
+            }
+            return true;
+        }
+
+        private bool Sub_SaveBill()
+        {
+            BillNew = new ClsSc_StationOutBill();
+            if (!Sub_AllowSave())
+                return false;
+            ClsSc_StationOutBillMain m = BillNew.omodel;
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
+            {
+                m.HInterID = BillOld.omodel.HInterID;
+                m.HDate = BillOld.omodel.HDate;
+                m.HStationOutTime = BillOld.omodel.HStationOutTime;
+            }
+            else
+            {
+                m.HStationOutTime = DateTime.Now;
+            }
+            int iYear = 0, iPeriod = 0;
+            string sInfo = "";
+            if (!Xt_BaseBillFun.Fun_AllowYearPeriod(m.HDate, ref iYear, ref iPeriod, ref sInfo))
+            {
+                MessageBox.Show(sInfo, "提示");
+                return false;
+            }
+            m.HYear = iYear;
+            m.HPeriod = iPeriod;
+            m.HBillNo = txtHBillNo.Text.Trim();
+            m.HBarCode = txtHBarCode.Text.Trim();
+            m.HProcExchInterID = lngBillKey;
+            m.HProcExchEntryID = lngBillSubKey;
+            m.HProcExchBillNo = txtHProcExchBillNo.Text.Trim();
+            m.HProcNo = ClsPub.isLong(txtHProcNo.Text);
+            m.HProcID = ClsPub.isLong(txtHProcID.Tag);
+            m.HCenterID = ClsPub.isLong(txtHCenterID.Tag);
+            m.HICMOInterID = ClsPub.isLong(txtHICMOBillNo.Tag);
+            m.HICMOBillNo = txtHICMOBillNo.Text.Trim();
+            m.HICMOQty = (long)ClsPub.isDoule(txtHICMOQty.Text);
+            m.HPlanQty = (long)ClsPub.isDoule(txtHPlanQty.Text);
+            m.HOrderProcNO = txtHOrderProcNO.Text.Trim();
+            m.HMaterID = ClsPub.isLong(txtHMaterID.Tag);
+            m.HPayProcID = ClsPub.isLong(txtHPayProcID.Tag);
+            m.HPriceRate = ClsPub.isDoule(txtHPriceRate.Text);
+            m.HEmpID = ClsPub.isLong(txtHEmpID.Tag);
+            m.HEmpID2 = ClsPub.isLong(txtHEmpID2.Tag);
+            m.HEmpID3 = ClsPub.isLong(txtHEmpID3.Tag);
+            m.HEmpID4 = ClsPub.isLong(txtHEmpID4.Tag);
+            m.HEmpID5 = ClsPub.isLong(txtHEmpID5.Tag);
+            m.HQCCheckID = ClsPub.isLong(txtHQCCheckID.Tag);
+            m.HSourceID = ClsPub.isLong(txtHSourceID.Tag);
+            m.HSourceID2 = ClsPub.isLong(txtHSourceID2.Tag);
+            m.HSourceID3 = ClsPub.isLong(txtHSourceID3.Tag);
+            m.HSourceID4 = ClsPub.isLong(txtHSourceID4.Tag);
+            m.HSourceID5 = ClsPub.isLong(txtHSourceID5.Tag);
+            m.HGroupID = ClsPub.isLong(txtHGroupID.Tag);
+            m.HQty = ClsPub.isDoule(txtHQty.Text);
+            m.HDSQty = ClsPub.isDoule(txtHDSQty.Text);
+            m.HWasterQty = ClsPub.isDoule(txtHWasterQty.Text);
+            m.HBadPNL = ClsPub.isDoule(txtHBadPNL.Text);
+            m.HPieceQty = ClsPub.isDoule(txtHPieceQty.Text);
+            m.HUnitChongQty = ClsPub.isDoule(txtHUnitChongQty.Text);
+            m.HChongQty = ClsPub.isDoule(txtHChongQty.Text);
+            for (int i = 0; i < grdSub.RowCount; i++)
+            {
+                if (ClsPub.isLong(grdSub.Rows[i].Cells[HEmpIDCol].Value) == 0) continue;
+                ClsSc_StationOutBillSub oSub = new ClsSc_StationOutBillSub();
+                oSub.HEntryID = i + 1;
+                oSub.HEmpID = ClsPub.isLong(grdSub.Rows[i].Cells[HEmpIDCol].Value);
+                oSub.HRemark = ClsPub.isStrNull(grdSub.Rows[i].Cells[HRemarkCol].Value);
+                BillNew.DetailColl.Add(oSub);
+            }
+            bool bReturn = BillStatus == ClsPub.Enum_BillStatus.Add ? BillNew.AddBill(ref ClsPub.sExeReturnInfo) : BillNew.ModifyBill(m.HInterID, ref ClsPub.sExeReturnInfo);
+            if (!bReturn)
+            {
+                MessageBox.Show("保存失败!原因:" + ClsPub.sExeReturnInfo, "提示");
+                return false;
+            }
+            BillChange = true;
+            MessageBox.Show("单据存盘完毕!单据号:" + m.HBillNo, "提示");
+            BillOld.omodel.HInterID = m.HInterID;
+            Sub_ShowBill();
+            return true;
+        }
+
+        private void cmdOK_Click(object sender, EventArgs e)
+        {
+            Sub_SaveBill();
+        }
+        #endregion
+
         #region 列表输入控制
 
         /// <summary>

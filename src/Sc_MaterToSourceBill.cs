@@ -858,6 +858,98 @@ namespace WorkM
             }
         }
         #endregion
+        #region --Sub_ShowBill()
+        /*******************************************************
+       * 方法  :  Sub_ShowBill()
+       * 说明  :  显示单据
+       * 描述  :  按BillOld的内码重新读取单据，写回表头与表体（Sub_SaveBill的逆过程）
+       * *****************************************************/
+        public void Sub_ShowBill()
+        {
+            DAL.ClsGy_Source_View oSource = new DAL.ClsGy_Source_View();
+            DAL.ClsGy_EquipMent_View oEquip = new DAL.ClsGy_EquipMent_View();
+            DAL.ClsGy_Employee_View oWorker = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_Group_View oGroup = new DAL.ClsGy_Group_View();
+            DAL.ClsGy_Material_View oMater = new DAL.ClsGy_Material_View();
+            DAL.ClsGy_Unit_View oUnit = new DAL.ClsGy_Unit_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示"); return;
+            }
+            Xt_BaseBillFun.Sub_ClearBill(gbUp);
+            //表头
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHProcExchInterID.Tag = BillOld.omodel.HProcExchInterID.ToString();
+            txtHProcExchEntryID.Tag = BillOld.omodel.HProcExchEntryID.ToString();
+            txtHProcExchBillNo.Text = BillOld.omodel.HProcExchBillNo;
+            txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            txtHSourceID.Text = oSource.GetInfoByID(BillOld.omodel.HSourceID) ? oSource.omodel.HName : "";
+            txtHSourceID.Tag = BillOld.omodel.HSourceID.ToString();
+            txtHSourceBarCode.Text = BillOld.omodel.HSourceBarCode;
+            txtHEquipID.Text = oEquip.GetInfoByID(BillOld.omodel.HEquipID) ? oEquip.omodel.HName : "";
+            txtHEquipID.Tag = BillOld.omodel.HEquipID.ToString();
+            txtHWorkerID.Text = oWorker.GetInfoByID(BillOld.omodel.HWorkerID) ? oWorker.omodel.HName : "";
+            txtHWorkerID.Tag = BillOld.omodel.HWorkerID.ToString();
+            txtHWorkerBarCode.Text = BillOld.omodel.HWorkerBarCode;
+            txtHGroupID.Text = oGroup.GetInfoByID(BillOld.omodel.HGroupID) ? oGroup.omodel.HName : "";
+            txtHGroupID.Tag = BillOld.omodel.HGroupID.ToString();
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //表体
+            oSumGrid.Changelock = true;
+            initGrid();
+            int i = 0;
+            foreach (Model.ClsSc_MaterToSourceBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount) grdMain.Rows.Add();
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HMaterIDCol].Value = oSub.HMaterID;
+                if (oMater.GetInfoByID(oSub.HMaterID))
+                {
+                    grdMain.Rows[i].Cells[HMaterNumberCol].Value = oMater.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HMaterNameCol].Value = oMater.omodel.HName;
+                    grdMain.Rows[i].Cells[HMaterModelCol].Value = oMater.omodel.HModel;
+                }
+                grdMain.Rows[i].Cells[HUnitIDCol].Value = oSub.HUnitID;
+                if (oUnit.GetInfoByID(oSub.HUnitID))
+                {
+                    grdMain.Rows[i].Cells[HUnitNumberCol].Value = oUnit.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HUnitNameCol].Value = oUnit.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HQtyCol].Value = oSub.HQty;
+                grdMain.Rows[i].Cells[HPieceQtyCol].Value = oSub.HPieceQty;
+                grdMain.Rows[i].Cells[HScanDateCol].Value = oSub.HScanDate;
+                grdMain.Rows[i].Cells[HBarCodeCol].Value = oSub.HBarCode;
+                grdMain.Rows[i].Cells[HBarCode_PackCol].Value = oSub.HBarCode_Pack;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = oSub.HRemark;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oSub.HSourceInterID;
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID;
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = oSub.HRelationQty;
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = oSub.HRelationMoney;
+                grdMain.Rows[i].Cells[HCloseManCol].Value = oSub.HCloseMan;
+                grdMain.Rows[i].Cells[HEntryCloseDateCol].Value = oSub.HEntryCloseDate;
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                grdMain.Rows[i].Cells[HEntryIDCol].Value = oSub.HEntryID;
+                i++;
+            }
+            oSumGrid.Changelock = false;
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+        #endregion
         #region --Sub_AllowSave
         /*******************************************************
        * 方法  :  Sub_AllowSave()

@@ -248,7 +248,19 @@ namespace WorkM
 
         private void Sc_PackUnionBill_Paint(object sender, PaintEventArgs e)
         {
-
+            Graphics oGraphics = panel2.CreateGraphics();
+            Pen oPen = new Pen(Color.Gray);
+            oPen.Width = 1;
+            oGraphics.DrawLine(oPen, new Point(txtHMaker.Left, txtHMaker.Top + txtHMaker.Height), new Point(txtHMaker.Left + txtHMaker.Width, txtHMaker.Top + txtHMaker.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHMakeDate.Left, txtHMakeDate.Top + txtHMakeDate.Height), new Point(txtHMakeDate.Left + txtHMakeDate.Width, txtHMakeDate.Top + txtHMakeDate.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHChecker.Left, txtHChecker.Top + txtHChecker.Height), new Point(txtHChecker.Left + txtHChecker.Width, txtHChecker.Top + txtHChecker.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHCheckDate.Left, txtHCheckDate.Top + txtHCheckDate.Height), new Point(txtHCheckDate.Left + txtHCheckDate.Width, txtHCheckDate.Top + txtHCheckDate.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHCloseMan.Left, txtHCloseMan.Top + txtHCloseMan.Height), new Point(txtHCloseMan.Left + txtHCloseMan.Width, txtHCloseMan.Top + txtHCloseMan.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHCloseDate.Left, txtHCloseDate.Top + txtHCloseDate.Height), new Point(txtHCloseDate.Left + txtHCloseDate.Width, txtHCloseDate.Top + txtHCloseDate.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHDeleteMan.Left, txtHDeleteMan.Top + txtHDeleteMan.Height), new Point(txtHDeleteMan.Left + txtHDeleteMan.Width, txtHDeleteMan.Top + txtHDeleteMan.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHDeleteDate.Left, txtHDeleteDate.Top + txtHDeleteDate.Height), new Point(txtHDeleteDate.Left + txtHDeleteDate.Width, txtHDeleteDate.Top + txtHDeleteDate.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHUpDater.Left, txtHUpDater.Top + txtHUpDater.Height), new Point(txtHUpDater.Left + txtHUpDater.Width, txtHUpDater.Top + txtHUpDater.Height));
+            oGraphics.DrawLine(oPen, new Point(txtHUpDateDate.Left, txtHUpDateDate.Top + txtHUpDateDate.Height), new Point(txtHUpDateDate.Left + txtHUpDateDate.Width, txtHUpDateDate.Top + txtHUpDateDate.Height));
         }
 
         private void Sub_ControlLocation()
@@ -885,6 +897,90 @@ namespace WorkM
         }//单据状态
 
         /// <summary>
+        /// Reloads BillOld by its HInterID and writes header and entries into the form, the
+        /// reverse of Sub_SaveBill.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            DAL.ClsIF_Material_View omaterialView = new DAL.ClsIF_Material_View();
+            DAL.ClsIF_Unit_View ounitView = new DAL.ClsIF_Unit_View();
+            DAL.ClsGy_Source_View ogy_sourceView = new DAL.ClsGy_Source_View();
+            DAL.ClsGy_EquipMent_View ogy_EquipMentView = new DAL.ClsGy_EquipMent_View();
+            DAL.ClsGy_Group_View ogy_GroupView = new DAL.ClsGy_Group_View();
+            DAL.ClsIF_Employee_View oEmpView = new DAL.ClsIF_Employee_View();
+
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            { MessageBox.Show(ClsPub.sExeReturnInfo, "提示"); return; }
+            Sub_ClearBill();
+            //表头
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (omaterialView.GetInfoByID(BillOld.omodel.HMaterID))
+            { txtHMaterID.Text = omaterialView.omodel.HNumber; txtHMaterName.Text = omaterialView.omodel.HName; txtHMaterModel.Text = omaterialView.omodel.HModel; }
+            txtHMaterID.Tag = BillOld.omodel.HMaterID.ToString();
+            txtHUnitID.Text = ounitView.GetInfoByID(BillOld.omodel.HUnitID) ? ounitView.omodel.HName : "";
+            txtHUnitID.Tag = BillOld.omodel.HUnitID.ToString();
+            txtHBarCode_Pack.Text = BillOld.omodel.HBarCode_Pack;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //表体
+            int i = 0;
+            foreach (ClsSc_PackUnionBillSub oDetail in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1) grdMain.Rows.Add();
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HMaterIDCol].Value = oDetail.HMaterID;
+                if (omaterialView.GetInfoByID(oDetail.HMaterID))
+                {
+                    grdMain.Rows[i].Cells[HMaterNumberCol].Value = omaterialView.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HMaterNameCol].Value = omaterialView.omodel.HName;
+                    grdMain.Rows[i].Cells[HMaterModelCol].Value = omaterialView.omodel.HModel;
+                }
+                grdMain.Rows[i].Cells[HUnitIDCol].Value = oDetail.HUnitID;
+                if (ounitView.GetInfoByID(oDetail.HUnitID))
+                { grdMain.Rows[i].Cells[HUnitNumberCol].Value = ounitView.omodel.HNumber; grdMain.Rows[i].Cells[HUnitNameCol].Value = ounitView.omodel.HName; }
+                grdMain.Rows[i].Cells[HQtyCol].Value = oDetail.HQty;
+                grdMain.Rows[i].Cells[HSourceIDCol].Value = oDetail.HSourceID;
+                if (ogy_sourceView.GetInfoByID(oDetail.HSourceID))
+                { grdMain.Rows[i].Cells[HSourceNumberCol].Value = ogy_sourceView.omodel.HNumber; grdMain.Rows[i].Cells[HSourceNameCol].Value = ogy_sourceView.omodel.HName; }
+                grdMain.Rows[i].Cells[HEquipIDCol].Value = oDetail.HEquipID;
+                if (ogy_EquipMentView.GetInfoByID(oDetail.HEquipID))
+                { grdMain.Rows[i].Cells[HEquipNumberCol].Value = ogy_EquipMentView.omodel.HNumber; grdMain.Rows[i].Cells[HEquipNameCol].Value = ogy_EquipMentView.omodel.HName; }
+                grdMain.Rows[i].Cells[HGroupIDCol].Value = oDetail.HGroupID;
+                if (ogy_GroupView.GetInfoByID(oDetail.HGroupID))
+                { grdMain.Rows[i].Cells[HGroupNumberCol].Value = ogy_GroupView.omodel.HNumber; grdMain.Rows[i].Cells[HGroupNameCol].Value = ogy_GroupView.omodel.HName; }
+                grdMain.Rows[i].Cells[HWorkerIDCol].Value = oDetail.HWorkerID;
+                if (oEmpView.GetInfoByID(oDetail.HWorkerID))
+                { grdMain.Rows[i].Cells[HWorkerNumberCol].Value = oEmpView.omodel.HNumber; grdMain.Rows[i].Cells[HWorkerNameCol].Value = oEmpView.omodel.HName; }
+                grdMain.Rows[i].Cells[HScanDateCol].Value = oDetail.HScanDate;
+                grdMain.Rows[i].Cells[HBarCodeCol].Value = oDetail.HBarCode;
+                grdMain.Rows[i].Cells[HBarCode_PackCol].Value = oDetail.HBarCode_Pack;
+                grdMain.Rows[i].Cells[HCloseManCol].Value = oDetail.HCloseMan;
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = oDetail.HCloseType;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = oDetail.HRemark;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oDetail.HSourceInterID;
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oDetail.HSourceEntryID;
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oDetail.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oDetail.HSourceBillType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = oDetail.HRelationQty;
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = oDetail.HRelationMoney;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
+        /// <summary>
         /// Reloads grid rows from barcode data. Material, unit and their names are looked up by id;
         /// a failed lookup leaves those cells blank.
         /// </summary>
@@ -1201,6 +1297,7 @@ namespace WorkM
             DAL.ClsGy_Source_View ogy_sourceView = new DAL.ClsGy_Source_View();
             DAL.ClsGy_Group_View ogy_GroupView = new DAL.ClsGy_Group_View();
             DAL.ClsIF_Employee_View oEmpView = new DAL.ClsIF_Employee_View();
+            DAL.ClsGy_EquipMent_View ogy_EquipMentView = new DAL.ClsGy_EquipMent_View();
 
 
 
@@ -1261,6 +1358,40 @@ namespace WorkM
                                 grdMain.Rows[sRow].Cells[HSourceIDCol].Value = 0;
                                 grdMain.Rows[sRow].Cells[HSourceNumberCol].Value = "";
                                 grdMain.Rows[sRow].Cells[HSourceNameCol].Value = "";
+                            }
+                            break;
+
+                        case HEquipNumberCol:
+                            ogy_EquipMentView.WherePart = "";
+                            if (ogy_EquipMentView.RefreshView())
+                            {
+                                grdMain.Rows[sRow].Cells[HEquipIDCol].Value = ogy_EquipMentView.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HEquipNumberCol].Value = ogy_EquipMentView.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HEquipNameCol].Value = ogy_EquipMentView.omodel.HName;
+                                EditingControl.Text = ogy_EquipMentView.omodel.HNumber;
+                            }
+                            else
+                            {
+                                grdMain.Rows[sRow].Cells[HEquipIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HEquipNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HEquipNameCol].Value = "";
+                            }
+                            break;
+
+                        case HGroupNumberCol:
+                            ogy_GroupView.WherePart = "";
+                            if (ogy_GroupView.RefreshView())
+                            {
+                                grdMain.Rows[sRow].Cells[HGroupIDCol].Value = ogy_GroupView.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = ogy_GroupView.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HGroupNameCol].Value = ogy_GroupView.omodel.HName;
+                                EditingControl.Text = ogy_GroupView.omodel.HNumber;
+                            }
+                            else
+                            {
+                                grdMain.Rows[sRow].Cells[HGroupIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HGroupNameCol].Value = "";
                             }
                             break;
 

@@ -778,6 +778,95 @@ namespace OAM
             }
         }
 
+        /// <summary>
+        /// Reloads BillOld by its HInterID and writes header and entries back into the form, the
+        /// reverse of Sub_SaveBill. Lookups keep the name in Text and the ID in Tag.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsIF_Material_View oMater = new ClsIF_Material_View();
+            ClsIF_Unit_View oUnit = new ClsIF_Unit_View();
+            ClsIF_Source_View oSource = new ClsIF_Source_View();
+            ClsGy_EquipMent_View oEquip = new ClsGy_EquipMent_View();
+            ClsIF_Group_View oGroup = new ClsIF_Group_View();
+            ClsIF_Employee_View oWorker = new ClsIF_Employee_View();
+            if (this.BillOld.ShowBill(this.BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo) == false)
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            this.Sub_ClearBill();
+            //表头
+            this.txtHBillNo.Text = this.BillOld.omodel.HBillNo;
+            this.dtpHDate.Value = this.BillOld.omodel.HDate;
+            this.txtHMaterID.Text = oMater.GetInfoByID(this.BillOld.omodel.HMaterID) ? oMater.omodel.HName : "";
+            this.txtHMaterID.Tag = this.BillOld.omodel.HMaterID.ToString();
+            this.txtHUnitID.Text = oUnit.GetInfoByID(this.BillOld.omodel.HUnitID) ? oUnit.omodel.HName : "";
+            this.txtHUnitID.Tag = this.BillOld.omodel.HUnitID.ToString();
+            this.txtHICMOInterID.Text = this.BillOld.omodel.HICMOInterID.ToString();
+            this.txtHICMOBillNo.Text = this.BillOld.omodel.HICMOBillNo;
+            this.txtHBarCode_Pack.Text = this.BillOld.omodel.HBarCode_Pack;
+            this.txtHBarCode_PackNew.Text = this.BillOld.omodel.HBarCode_PackNew;
+            this.chkHUseFlag.Checked = this.BillOld.omodel.HUseFlag;
+            this.txtHRemark.Text = this.BillOld.omodel.HRemark;
+            this.txtHMaker.Text = this.BillOld.omodel.HMaker;
+            this.txtHMakeDate.Text = this.BillOld.omodel.HMakeDate;
+            this.txtHChecker.Text = this.BillOld.omodel.HChecker;
+            this.txtHCheckDate.Text = this.BillOld.omodel.HCheckDate;
+            this.txtHCloseMan.Text = this.BillOld.omodel.HCloseMan;
+            this.txtHCloseDate.Text = this.BillOld.omodel.HCloseDate;
+            this.txtHDeleteMan.Text = this.BillOld.omodel.HDeleteMan;
+            this.txtHDeleteDate.Text = this.BillOld.omodel.HDeleteDate;
+            this.txtHUpDater.Text = this.BillOld.omodel.HUpDater;
+            this.txtHUpDateDate.Text = this.BillOld.omodel.HUpDateDate;
+            //表身
+            int i = 0;
+            foreach (ClsSc_PackDoubleBillSub oSub in this.BillOld.DetailColl)
+            {
+                if (i >= this.grdMain.RowCount)
+                {
+                    this.grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = this.grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HEntryIDCol].Value = oSub.HEntryID;
+                oRow.Cells[HMaterIDCol].Value = oSub.HMaterID;
+                if (oMater.GetInfoByID(oSub.HMaterID))
+                {
+                    oRow.Cells[HMaterNumberCol].Value = oMater.omodel.HNumber;
+                    oRow.Cells[HMaterNameCol].Value = oMater.omodel.HName;
+                }
+                oRow.Cells[HUnitIDCol].Value = oSub.HUnitID;
+                oRow.Cells[HUnitNameCol].Value = oUnit.GetInfoByID(oSub.HUnitID) ? oUnit.omodel.HName : "";
+                oRow.Cells[HQtyCol].Value = oSub.HQty;
+                oRow.Cells[HSourceIDCol].Value = oSub.HSourceID;
+                oRow.Cells[HSourceNameCol].Value = oSource.GetInfoByID(oSub.HSourceID) ? oSource.omodel.HName : "";
+                oRow.Cells[HEquipIDCol].Value = oSub.HEquipID;
+                oRow.Cells[HEquipNameCol].Value = oEquip.GetInfoByID(oSub.HEquipID) ? oEquip.omodel.HName : "";
+                oRow.Cells[HGroupIDCol].Value = oSub.HGroupID;
+                oRow.Cells[HGroupNameCol].Value = oGroup.GetInfoByID(oSub.HGroupID) ? oGroup.omodel.HName : "";
+                oRow.Cells[HWorkerIDCol].Value = oSub.HWorkerID;
+                oRow.Cells[HWorkerNameCol].Value = oWorker.GetInfoByID(oSub.HWorkerID) ? oWorker.omodel.HName : "";
+                oRow.Cells[HScanDateCol].Value = oSub.HScanDate;
+                oRow.Cells[HBarCodeCol].Value = oSub.HBarCode;
+                oRow.Cells[HBarCode_PackCol].Value = oSub.HBarCode_Pack;
+                oRow.Cells[HBarCode_PackNewCol].Value = oSub.HBarCode_PackNew;
+                oRow.Cells[HRemarkCol].Value = oSub.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID;
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID;
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty;
+                oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney;
+                oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oSub.HEntryCloseDate;
+                oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(this.oSumGrid);
+            this.Sub_OperStatus();
+        }
+
         private bool Sub_AllowSave()
         {
             // The header product is required. The Tag holds the ID as a string, and
