@@ -9,8 +9,8 @@ namespace DAL
         {
             MvarItemKey = "Sc_PackUnionBillMain";
             MvarItemKeySub = "Sc_PackUnionBillSub";
-            MvarReportTitle = "";
-            BillType = "";
+            MvarReportTitle = "生产包装单";
+            BillType = "3783";
         }
     }
 }
