@@ -525,6 +525,39 @@ namespace WorkM
 
         }
 
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord);
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+        /// </summary>
+        private void Sub_SetReport2(string sOpenTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord2);
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable2);
+        }
+
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+        /// </summary>
+        private void Sub_SetReportYc(string sOpenTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecordYc);
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTableYc);
+        }
+
         private void ReportFetchRecordByDataTable()//订从这里载入数据
         {
             System.Data.DataTable dt = new System.Data.DataTable();
