@@ -327,6 +327,29 @@ namespace WorkM
                 MessageBox.Show("打印失败!表头：" + ee.Message);
             }
         }
+        private gregn6Lib.GridppReport Report;
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord);
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+        /// </summary>
+        private void Sub_SetReportCusCard(string sOpenTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecordCusCard);
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTableCusCard);
+        }
+
         /// <summary>
         /// Body rows are copied from grdSub into the report. Failures are labelled as body errors,
         /// so they can be told apart from header errors.
