@@ -505,6 +505,16 @@ namespace WorkM
                 Report.PrintPreview(true);
             }
         }
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(Pub_Class.ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         private void ReportFetchRecordByDataTable()
         {
             // The report rows are filled from the main grid through the hidden grdPrint grid.
