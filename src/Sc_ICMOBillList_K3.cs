@@ -484,6 +484,16 @@ namespace WorkM
             }
         }
 
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new GridppReport();
+            Report.LoadFromFile(Pub_Class.ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         private void ReportFetchRecordByDataTable()
         {
             //填充表格数据
