@@ -2739,6 +2739,17 @@ namespace WorkM
 			this.Report.FieldByName("表头备注").AsString = this.txtHAuxQty.Text;
 		}
 
+		/// <summary>
+		/// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+		/// </summary>
+		private void Sub_SetReport(string sOpenTmp)
+		{
+			Report = new GridppReport();
+			Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+			Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord);
+			Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+		}
+
 		private void ReportFetchRecordByDataTable()
 		{
 			// Grid rows are copied to the report through grdPrint, using column 15 as the key
