@@ -573,6 +573,16 @@ namespace WorkM
             }            
         }
 
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         private void ReportFetchRecordByDataTable()
         {
             // Report rows are filled from grdMain through the hidden grdPrint grid.
