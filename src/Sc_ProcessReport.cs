@@ -1658,6 +1658,17 @@ namespace WorkM
             Report.FieldByName("表头备注").AsString = txtHRemark.Text;
         }
 
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(Pub_Class.ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord);
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         void ReportFetchRecordByDataTable()
         {
         }
