@@ -1522,6 +1522,17 @@ namespace WorkM
             Report.FieldByName("产品编码").AsString = this.txtHMaterNumber.Text;
             Report.FieldByName("产品规格").AsString = this.txtHMaterID.Text;
         }
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new grproLib.GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord);
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         private void ReportFetchRecordByDataTable()
         {
             DataTable oTable = new DataTable();
