@@ -610,6 +610,16 @@ namespace WorkM
             }
         }
 
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         //报表里填充数据:
         private void ReportFetchRecordByDataTable()
         {
