@@ -652,6 +652,17 @@ namespace WorkM
             }
         }
 
+        /// <summary>
+        /// 设置报表: 载入选定的打印模板, 挂上填表头和取明细的方法
+        /// </summary>
+        private void Sub_SetReport(string sOpenTmp)
+        {
+            Report = new gregn6Lib.GridppReport();
+            Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + sOpenTmp + ".grf");
+            Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord);
+            Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+        }
+
         private void ReportFetchRecordByDataTable()
         {
             DataTable dt = new DataTable();
