@@ -430,6 +430,17 @@ namespace WarM
 		private void ReportBeforePostRecord()
 		{
 		}
+		/// <summary>
+		/// 设置报表: 载入本报表的模板, 挂上填表头和取明细的方法
+		/// </summary>
+		private void Sub_SetReport()
+		{
+			Report = new GridppReport();
+			Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + this.Name + ".grf");
+			Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord);
+			Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable);
+		}
+
 		private void ReportFetchRecordByDataTable()
 		{
 		}
