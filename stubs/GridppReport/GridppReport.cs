@@ -83,6 +83,7 @@ namespace gregn6Lib
             txtPage.Dock = DockStyle.Fill;
             txtPage.Text = Fill().Replace("\n", Environment.NewLine);
             oForm.Controls.Add(txtPage);
+            oForm.Shown += delegate { txtPage.Select(0, 0); };
             if (bShowModal)
                 oForm.ShowDialog();
             else
