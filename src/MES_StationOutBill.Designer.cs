@@ -752,6 +752,8 @@ namespace WorkM
             this.splitContainer1.Size = new System.Drawing.Size(1180, 360);
             this.splitContainer1.SplitterDistance = 180;
             this.splitContainer1.Panel2.Paint += new System.Windows.Forms.PaintEventHandler(this.splitContainer1_Panel2_Paint);
+            this.grdMain.AllowUserToAddRows = false;
+            this.grdMain.ReadOnly = true;
             this.grdMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdMain.Name = "grdMain";

@@ -223,7 +223,6 @@ namespace WorkM
                 return;
             }
             grdMain.DataSource = ds.Tables[0].DefaultView;
-            grdMain.ReadOnly = true;
         }
 
         /// <summary>A card must be scanned and one of its processes chosen before saving.</summary>
