@@ -233,6 +233,16 @@ namespace WorkM.Tests
             Assert.Equal("E1|100", ds.Tables[0].Rows[0]["单据号"] + "|" + Convert.ToInt32(ds.Tables[0].Rows[0]["发出数量"]));
             Assert.Equal("外协4|" + sNote, ds.Tables[1].Rows[0]["供应商"] + "|" + ds.Tables[1].Rows[0]["发货单号"]);
 
+            // printed with the screen's header fields and its selected rows
+            g.Rows[0].Selected = true;
+            string sPrint = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Print", "Blank.txt");
+            File.Delete(sPrint);
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(l, "dy_Click");
+            string sPage = File.ReadAllText(sPrint);
+            Assert.Contains("供应商=外协4", sPage);
+            Assert.Contains("E1", sPage.Substring(sPage.IndexOf("[明细]")));
+
             ClsSc_StationEntrustOutBill oOut = new ClsSc_StationEntrustOutBill();
             oOut.omodel.HBillNo = "R1";
             oOut.omodel.HProcExchInterID = 10;
