@@ -37,7 +37,7 @@ if ! "${CLIENT[@]}" -e "select 1" >/dev/null 2>&1; then
         --lower-case-table-names=1 --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci \
         --sql-mode=NO_BACKSLASH_ESCAPES,NO_ENGINE_SUBSTITUTION </dev/null >/dev/null 2>&1 &
     for i in $(seq 60); do
-        mariadb-admin --no-defaults --socket="$SOCK" -uroot ping >/dev/null 2>&1 && break
+        mariadb-admin --no-defaults -h127.0.0.1 -P"$PORT" -uroot ping >/dev/null 2>&1 && break
         sleep 0.5
     done
     mariadb --no-defaults --socket="$SOCK" -uroot -e "

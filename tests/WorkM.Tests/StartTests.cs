@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WorkM.Tests
 {
-    /// <summary>The start: its main window lists the screens in the build and opens the chosen one.</summary>
+    /// <summary>The start: its main window lists the screens in the build and opens each of them.</summary>
     public class StartTests : IClassFixture<FreshDb>
     {
         [Fact]
@@ -26,12 +26,18 @@ namespace WorkM.Tests
                     Assert.Equal(Ui.Get<string>(oNew, "ModCaption"), oItems.Last().Text);
 
                 Ui.Watch();
-                oItems.Last().Selected = true;
-                Form oScreen = oMain.OpenSelected();
-                Assert.IsType(tLast, oScreen);
-                Assert.True(oScreen.Visible);
-                Assert.Contains(oScreen, Application.OpenForms.Cast<Form>());
-                oScreen.Close();
+                for (int i = 0; i < oItems.Length; i++)
+                {
+                    oMain.lvScreens.SelectedItems.Clear();
+                    oItems[i].Selected = true;
+                    Form oScreen = oMain.OpenSelected();
+                    Application.DoEvents();
+                    Ui.ThrowIfFailed();
+                    Assert.IsType(oScreens[i], oScreen);
+                    Assert.True(oScreen.Visible, oScreens[i].Name);
+                    Assert.Contains(oScreen, Application.OpenForms.Cast<Form>());
+                    oScreen.Close();
+                }
             }
         }
     }

@@ -6,6 +6,8 @@
 // Ui.Call runs a screen's (private) method by name; with no arguments given, an event handler gets
 // (null, EventArgs.Empty); an exception thrown by a queued answer is thrown again when Ui.Call returns.
 // Ui.Get and Ui.Set read and write a (private) field or property by name.
+// An exception that escapes a screen's event handler (which would make WinForms leave its message loop)
+// is kept and thrown again by the next Ui.Call or Ui.ThrowIfFailed.
 //   Ui.Get<TextBox>(oForm, "txtHRemark").Text = "x";  Ui.Set(oForm, "sBillNo", "A1");
 //   Ui.Answer(DialogResult.Yes);                  // the next modal: a "really delete?" box, say
 //   Ui.OnModal(f => { Ui.Get<TextBox>(f, "txtHBillNo").Text = "A1"; f.DialogResult = DialogResult.OK; });
@@ -33,6 +35,7 @@ namespace WorkM.Tests
         public static void Watch()
         {
             if (oTimer != null) return;
+            Application.ThreadException += (s, e) => oFailed = oFailed ?? e.Exception;
             oTimer = new Timer { Interval = 50 };
             oTimer.Tick += (s, e) => AnswerOpenModal();
             oTimer.Start();
@@ -93,10 +96,15 @@ namespace WorkM.Tests
             {
                 oFailed = oFailed ?? e.InnerException;
             }
+            ThrowIfFailed();
+            return oResult;
+        }
+
+        public static void ThrowIfFailed()
+        {
             Exception oError = oFailed;
             oFailed = null;
             if (oError != null) ExceptionDispatchInfo.Capture(oError).Throw();
-            return oResult;
         }
 
         public static T Get<T>(object o, string sName)
