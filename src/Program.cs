@@ -39,7 +39,7 @@ namespace WorkM
 
         public static FieldInfo ModCaptionField(Type t)
         {
-            return t.GetField("ModCaption", BindingFlags.Public | BindingFlags.Instance);
+            return t.GetField("ModCaption", BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
         }
 
         public static Form OpenScreen(Type t)

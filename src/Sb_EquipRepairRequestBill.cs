@@ -806,6 +806,101 @@ namespace WorkM
             }
         }
 
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            DAL.ClsGy_Repair_View myModel = new DAL.ClsGy_Repair_View();
+            DAL.ClsGy_Employee_View myModelEmployee = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_EquipMent_View oEquipMent = new DAL.ClsGy_EquipMent_View();
+            DAL.ClsGy_Department_View oDept = new DAL.ClsGy_Department_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头赋值 
+            if (oDept.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                this.txtHDeptID.Text = oDept.oModel.HName;
+                this.txtHDeptID.Tag = oDept.oModel.HItemID.ToString();
+            }
+            if (oEquipMent.GetInfoByID(BillOld.omodel.HEquipID))
+            {
+                this.txtHEquipID.Text = oEquipMent.oModel.HName;
+                this.txtHEquipID.Tag = oEquipMent.oModel.HItemID.ToString();
+            }
+            if (myModel.GetInfoByID(BillOld.omodel.HRepairID))
+            {
+                this.txtHRepairID.Text = myModel.oModel.HName;
+                this.txtHRepairID.Tag = myModel.oModel.HItemID.ToString();
+            }
+            if (myModelEmployee.GetInfoByID(BillOld.omodel.HMangerID))
+            {
+                this.txtHMangerID.Text = myModelEmployee.oModel.HName;
+                this.txtHMangerID.Tag = myModelEmployee.oModel.HItemID.ToString();
+            }
+            this.txtHBillNo.Text = BillOld.omodel.HBillNo;
+            this.dtpHDate.Value = BillOld.omodel.HDate;
+            this.txtHRemark.Text = BillOld.omodel.HRemark;
+            this.dtpHRepairBeginDate.Value = BillOld.omodel.HRepairBeginDate;
+            this.dtpHRepairEndDate.Value = BillOld.omodel.HRepairEndDate;
+            this.txtHRepairContent.Text = BillOld.omodel.HRepairContent;
+            this.cmbHCycleUnit.Text = BillOld.omodel.HCycleUnit;
+            this.txtHPlanTimes.Text = BillOld.omodel.HPlanTimes.ToString();
+            this.txtHExplanation.Text = BillOld.omodel.HExplanation;
+            this.txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            this.txtHMaker.Text = BillOld.omodel.HMaker;
+            this.txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            this.txtHChecker.Text = BillOld.omodel.HChecker;
+            this.txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            this.txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            this.txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            this.txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            this.txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            this.txtHUpDater.Text = BillOld.omodel.HUpDater;
+            this.txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            //表体赋值 
+            int I = 0;
+            foreach (ClsSb_EquipRepairRequestBillSub myModelSub in BillOld.DetailColl)
+            {
+                if (I >= this.grdMain.RowCount - 1)
+                {
+                    this.grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = this.grdMain.Rows[I];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HRepairIDCol].Value = myModelSub.HRepairID.ToString();
+                if (myModel.GetInfoByID(myModelSub.HRepairID))
+                {
+                    oRow.Cells[HRepairNumberCol].Value = myModel.oModel.HNumber;
+                    oRow.Cells[HRepairNameCol].Value = myModel.oModel.HName;
+                }
+                oRow.Cells[HRepairExplanationCol].Value = myModelSub.HRepairExplanation;
+                oRow.Cells[HMangerIDCol].Value = myModelSub.HMangerID.ToString();
+                if (myModelEmployee.GetInfoByID(myModelSub.HMangerID))
+                {
+                    oRow.Cells[HMangerNumberCol].Value = myModelEmployee.oModel.HNumber;
+                    oRow.Cells[HMangerNameCol].Value = myModelEmployee.oModel.HName;
+                }
+                oRow.Cells[HRemarkCol].Value = myModelSub.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = myModelSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = myModelSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = myModelSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = myModelSub.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = myModelSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = myModelSub.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = myModelSub.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = myModelSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = myModelSub.HCloseType;
+                oRow.Cells[HEntryIDCol].Value = myModelSub.HEntryID.ToString();
+                I++;
+            }
+            DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         //保存单据控制	
         private bool Sub_AllowSave()
         {

@@ -728,6 +728,109 @@ namespace WorkM
                     break;
             }
         }
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            ClsGy_Repair_View oView1 = new ClsGy_Repair_View();
+            ClsIF_Employee_View oView2 = new ClsIF_Employee_View();
+            ClsIF_Department_View oView3 = new ClsIF_Department_View();
+            ClsIF_Mould_View oView4 = new ClsIF_Mould_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头赋值
+            if (oView4.GetInfoByID(BillOld.omodel.HMouldID))
+            {
+                txtHMouldID.Text = oView4.oModel.HName;
+                txtHMouldID.Tag = oView4.oModel.HItemID.ToString();
+            }
+            if (oView3.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = oView3.oModel.HName;
+                txtHDeptID.Tag = oView3.oModel.HItemID.ToString();
+            }
+            if (oView2.GetInfoByID(BillOld.omodel.HEmpID))
+            {
+                txtHEmpID.Text = oView2.oModel.HName;
+                txtHEmpID.Tag = oView2.oModel.HItemID.ToString();
+            }
+            if (oView2.GetInfoByID(BillOld.omodel.HMangerID))
+            {
+                txtHMangerID.Text = oView2.oModel.HName;
+                txtHMangerID.Tag = oView2.oModel.HItemID.ToString();
+            }
+            if (oView1.GetInfoByID(BillOld.omodel.HRepairID))
+            {
+                txtHRepairID.Text = oView1.oModel.HName;
+                txtHRepairID.Tag = oView1.oModel.HItemID.ToString();
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            dtpHRepairBeginDate.Value = BillOld.omodel.HRepairBeginDate;
+            dtpHRepairEndDate.Value = BillOld.omodel.HRepairEndDate;
+            txtHRepairContent.Text = BillOld.omodel.HRepairContent;
+            cmbHCycleUnit.Text = BillOld.omodel.HCycleUnit;
+            txtHPlanTimes.Text = BillOld.omodel.HPlanTimes.ToString();
+            txtHTimes.Text = BillOld.omodel.HTimes.ToString();
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //表头赋值结束
+
+            //表体赋值
+            int i = 0;
+            foreach (ClsSb_MouldRepairWorkBillSub subModel in BillOld.DetailColl)
+            {
+                if (i >= grdMain.Rows.Count - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HRepairIDCol].Value = subModel.HRepairID.ToString();
+                if (oView1.GetInfoByID(subModel.HRepairID))
+                {
+                    oRow.Cells[HRepairNumberCol].Value = oView1.oModel.HNumber;
+                    oRow.Cells[HRepairNameCol].Value = oView1.oModel.HName;
+                }
+                oRow.Cells[HRepairExplanationCol].Value = subModel.HRepairExplanation;
+                oRow.Cells[HMangerIDCol].Value = subModel.HMangerID.ToString();
+                if (oView2.GetInfoByID(subModel.HMangerID))
+                {
+                    oRow.Cells[HMangerNumberCol].Value = oView2.oModel.HNumber;
+                    oRow.Cells[HMangerNameCol].Value = oView2.oModel.HName;
+                }
+                oRow.Cells[HMoneyCol].Value = subModel.HMoney.ToString();
+                oRow.Cells[HRemarkCol].Value = subModel.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = subModel.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = subModel.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = subModel.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = subModel.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = subModel.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = subModel.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = subModel.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = subModel.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = subModel.HCloseType;
+                oRow.Cells[HEntryIDCol].Value = subModel.HEntryID.ToString();
+                i++;
+            }
+            //表体赋值结束
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
         //是否允许保存
         private bool Sub_AllowSave()
         {

@@ -873,6 +873,136 @@ namespace WorkM
             }
             return true;
         }
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            DAL.ClsGy_Employee_View oEmplV = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_Supplier_View oSupplierV = new DAL.ClsGy_Supplier_View();
+            DAL.ClsGy_Department_View oDeptV = new DAL.ClsGy_Department_View();
+            DAL.ClsGy_Group_View oGroupV = new DAL.ClsGy_Group_View();
+            DAL.ClsIF_Mould_View oMouldV = new DAL.ClsIF_Mould_View();
+            DAL.ClsGy_Property_View oProperyV = new DAL.ClsGy_Property_View();
+            DAL.ClsGy_Unit_View oUnitV = new DAL.ClsGy_Unit_View();
+            DAL.ClsIF_Process_View oProcessV = new DAL.ClsIF_Process_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (oSupplierV.GetInfoByID(BillOld.omodel.HSupID))
+            {
+                txtHSupID.Text = oSupplierV.omodel.HName;
+                txtHSupID.Tag = oSupplierV.omodel.HItemID.ToString();
+            }
+            if (oEmplV.GetInfoByID(BillOld.omodel.HEmpID))
+            {
+                txtHEmpID.Text = oEmplV.omodel.HName;
+                txtHEmpID.Tag = oEmplV.omodel.HItemID.ToString();
+            }
+            if (oEmplV.GetInfoByID(BillOld.omodel.HMangerID))
+            {
+                txtHMangerID.Text = oEmplV.omodel.HName;
+                txtHMangerID.Tag = oEmplV.omodel.HItemID.ToString();
+            }
+            if (oGroupV.GetInfoByID(BillOld.omodel.HGroupID))
+            {
+                txtHGroupID.Text = oGroupV.omodel.HName;
+                txtHGroupID.Tag = oGroupV.omodel.HItemID.ToString();
+            }
+            if (oDeptV.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = oDeptV.omodel.HName;
+                txtHDeptID.Tag = oDeptV.omodel.HItemID.ToString();
+            }
+            if (oMouldV.GetInfoByID(BillOld.omodel.HMouldID))
+            {
+                txtHMouldID.Text = oMouldV.omodel.HName;
+                txtHMouldID.Tag = oMouldV.omodel.HItemID.ToString();
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            int i = 0;
+            foreach (ClsSc_MouldEntrustOutPlanBillSub oRowDet in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HMaterIDCol].Value = oRowDet.HMaterID.ToString();
+                if (oMouldV.GetInfoByID(oRowDet.HMaterID))
+                {
+                    oRow.Cells[HMaterNumberCol].Value = oMouldV.omodel.HNumber;
+                    oRow.Cells[HMaterNameCol].Value = oMouldV.omodel.HName;
+                    oRow.Cells[HMaterModelCol].Value = oMouldV.omodel.HModel;
+                }
+                oRow.Cells[HPropertyIDCol].Value = oRowDet.HPropertyID.ToString();
+                if (oProperyV.GetInfoByID(oRowDet.HPropertyID))
+                {
+                    oRow.Cells[HPropertyNumberCol].Value = oProperyV.omodel.HNumber;
+                    oRow.Cells[HPropertyNameCol].Value = oProperyV.omodel.HName;
+                }
+                oRow.Cells[HSecUnitIDCol].Value = oRowDet.HSecUnitID.ToString();
+                if (oUnitV.GetInfoByID(oRowDet.HSecUnitID))
+                {
+                    oRow.Cells[HSecUnitNumberCol].Value = oUnitV.omodel.HNumber;
+                    oRow.Cells[HSecUnitNameCol].Value = oUnitV.omodel.HName;
+                }
+                oRow.Cells[HSecUnitRateCol].Value = oRowDet.HSecUnitRate.ToString();
+                oRow.Cells[HUnitIDCol].Value = oRowDet.HUnitID.ToString();
+                if (oUnitV.GetInfoByID(oRowDet.HUnitID))
+                {
+                    oRow.Cells[HUnitNumberCol].Value = oUnitV.omodel.HNumber;
+                    oRow.Cells[HUnitNameCol].Value = oUnitV.omodel.HName;
+                }
+                oRow.Cells[HBatchNoCol].Value = oRowDet.HBatchNo;
+                oRow.Cells[HProcIDCol].Value = oRowDet.HProcID.ToString();
+                if (oProcessV.GetInfoByID(oRowDet.HProcID))
+                {
+                    oRow.Cells[HProcNumberCol].Value = oProcessV.omodel.HNumber;
+                    oRow.Cells[HProcNameCol].Value = oProcessV.omodel.HName;
+                }
+                oRow.Cells[HDesignLifeCol].Value = oRowDet.HDesignLife.ToString();
+                oRow.Cells[HLeaveLifeCol].Value = oRowDet.HLeaveLife.ToString();
+                oRow.Cells[HQtyMustCol].Value = oRowDet.HQtyMust.ToString();
+                oRow.Cells[HQtyCol].Value = oRowDet.HQty.ToString();
+                oRow.Cells[HPriceCol].Value = oRowDet.HPrice.ToString();
+                oRow.Cells[HEntrustPriceCol].Value = oRowDet.HEntrustPrice.ToString();
+                oRow.Cells[HEntrustMoneyCol].Value = oRowDet.HEntrustMoney.ToString();
+                oRow.Cells[HMoneyCol].Value = oRowDet.HMoney.ToString();
+                oRow.Cells[HEntryIDCol].Value = oRowDet.HEntryID.ToString();
+                oRow.Cells[HRemarkCol].Value = oRowDet.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oRowDet.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oRowDet.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oRowDet.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oRowDet.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oRowDet.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oRowDet.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oRowDet.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oRowDet.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oRowDet.HCloseType;
+                i++;
+            }
+            DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         //保存
         private bool Sub_SaveBill()
         {

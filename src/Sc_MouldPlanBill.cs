@@ -961,6 +961,138 @@ namespace WorkM
         }
 
         /// <summary>
+        /// 显示单据
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsGy_Department_View oDept = new ClsGy_Department_View();
+            ClsGy_Group_View oGroup = new ClsGy_Group_View();
+            ClsIF_Mould_View oMould = new ClsIF_Mould_View();
+            ClsGy_Property_View oProp = new ClsGy_Property_View();
+            ClsGy_Unit_View oUnit = new ClsGy_Unit_View();
+            ClsIF_Process_View oProc = new ClsIF_Process_View();
+            ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
+            ClsGy_Source_View oSource = new ClsGy_Source_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();//清空页面内容
+            //表头
+            if (oDept.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                this.txtHDeptID.Text = oDept.omodel.HName;
+                this.txtHDeptID.Tag = oDept.omodel.HItemID.ToString();
+            }
+            if (oGroup.GetInfoByID(BillOld.omodel.HGroupID))
+            {
+                this.txtHGroupID.Text = oGroup.omodel.HName;
+                this.txtHGroupID.Tag = oGroup.omodel.HItemID.ToString();
+            }
+            if (oMould.GetInfoByID(BillOld.omodel.HMouldID))
+            {
+                this.txtHMouldID.Text = oMould.omodel.HName;
+                this.txtHMouldID.Tag = oMould.omodel.HItemID.ToString();
+            }
+            this.txtHBillNo.Text = BillOld.omodel.HBillNo;
+            this.dtpHDate.Value = BillOld.omodel.HDate;
+            this.txtHRemark.Text = BillOld.omodel.HRemark;
+            this.txtHSumTimes.Text = BillOld.omodel.HSumTimes.ToString();
+            this.txtHExplanation.Text = BillOld.omodel.HExplanation;
+            this.txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            this.txtHMaker.Text = BillOld.omodel.HMaker;
+            this.txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            this.txtHChecker.Text = BillOld.omodel.HChecker;
+            this.txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            this.txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            this.txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            this.txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            this.txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            this.txtHUpDater.Text = BillOld.omodel.HUpDater;
+            this.txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            //表体
+            int i = 0;
+            foreach (ClsSc_MouldPlanBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HMaterIDCol].Value = oSub.HMaterID.ToString();
+                if (oMould.GetInfoByID(oSub.HMaterID))
+                {
+                    oRow.Cells[HMaterNumberCol].Value = oMould.omodel.HNumber;
+                    oRow.Cells[HMaterNameCol].Value = oMould.omodel.HName;
+                    oRow.Cells[HMaterModelCol].Value = oMould.omodel.HModel;
+                }
+                oRow.Cells[HPropertyIDCol].Value = oSub.HPropertyID.ToString();
+                if (oProp.GetInfoByID(oSub.HPropertyID))
+                {
+                    oRow.Cells[HPropertyNumberCol].Value = oProp.omodel.HNumber;
+                    oRow.Cells[HPropertyNameCol].Value = oProp.omodel.HName;
+                }
+                oRow.Cells[HSecUnitIDCol].Value = oSub.HSecUnitID.ToString();
+                if (oUnit.GetInfoByID(oSub.HSecUnitID))
+                {
+                    oRow.Cells[HSecUnitNumberCol].Value = oUnit.omodel.HNumber;
+                    oRow.Cells[HSecUnitNameCol].Value = oUnit.omodel.HName;
+                }
+                oRow.Cells[HSecUnitRateCol].Value = oSub.HSecUnitRate.ToString();
+                oRow.Cells[HUnitIDCol].Value = oSub.HUnitID.ToString();
+                if (oUnit.GetInfoByID(oSub.HUnitID))
+                {
+                    oRow.Cells[HUnitNumberCol].Value = oUnit.omodel.HNumber;
+                    oRow.Cells[HUnitNameCol].Value = oUnit.omodel.HName;
+                }
+                oRow.Cells[HBatchNoCol].Value = oSub.HBatchNo;
+                oRow.Cells[HProcIDCol].Value = oSub.HProcID.ToString();
+                if (oProc.GetInfoByID(oSub.HProcID))
+                {
+                    oRow.Cells[HProcNumberCol].Value = oProc.omodel.HNumber;
+                    oRow.Cells[HProcNameCol].Value = oProc.omodel.HName;
+                }
+                oRow.Cells[HDesignLifeCol].Value = oSub.HDesignLife.ToString();
+                oRow.Cells[HLeaveLifeCol].Value = oSub.HLeaveLife.ToString();
+                oRow.Cells[HEmpIDCol].Value = oSub.HEmpID.ToString();
+                if (oEmp.GetInfoByID(oSub.HEmpID))
+                {
+                    oRow.Cells[HEmpNumberCol].Value = oEmp.omodel.HNumber;
+                    oRow.Cells[HEmpNameCol].Value = oEmp.omodel.HName;
+                }
+                oRow.Cells[HSourceIDCol].Value = oSub.HSourceID.ToString();
+                if (oSource.GetInfoByID(oSub.HSourceID))
+                {
+                    oRow.Cells[HSourceNumberCol].Value = oSource.omodel.HNumber;
+                    oRow.Cells[HSourceNameCol].Value = oSource.omodel.HName;
+                }
+                oRow.Cells[HBeginDateCol].Value = oSub.HBeginDate.ToShortDateString();
+                oRow.Cells[HEndDateCol].Value = oSub.HEndDate.ToShortDateString();
+                oRow.Cells[HTimesCol].Value = oSub.HTimes.ToString();
+                oRow.Cells[HQtyCol].Value = oSub.HQty.ToString();
+                oRow.Cells[HPriceCol].Value = oSub.HPrice.ToString();
+                oRow.Cells[HMoneyCol].Value = oSub.HMoney.ToString();
+                oRow.Cells[HEntryIDCol].Value = oSub.HEntryID.ToString();
+                oRow.Cells[HRemarkCol].Value = oSub.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);//设置合计行
+            Sub_OperStatus();
+        }
+
+        /// <summary>
         /// 检查是否允许保存功能
         /// </summary>
         private bool Sub_AllowSave()

@@ -724,6 +724,99 @@ namespace PayM
             }
         }
 
+        public void Sub_ShowBill()
+        {
+            ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
+            ClsGy_Department_View oMO = new ClsGy_Department_View();
+            ClsGy_EquipMent_View oEM = new ClsGy_EquipMent_View();
+            ClsGy_ConkReason_View oRR = new ClsGy_ConkReason_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (oEM.GetInfoByID(BillOld.omodel.HEquipID))
+            {
+                txtHEquipID.Text = oEM.oModel.HName;
+                txtHEquipID.Tag = oEM.oModel.HItemID.ToString();
+            }
+            if (oRR.GetInfoByID(BillOld.omodel.HConkTypeID))
+            {
+                txtHConkTypeID.Text = oRR.oModel.HName;
+                txtHConkTypeID.Tag = oRR.oModel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HEmpID))
+            {
+                txtHEmpID.Text = oEmp.oModel.HName;
+                txtHEmpID.Tag = oEmp.oModel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HManagerID))
+            {
+                txtHManagerID.Text = oEmp.oModel.HName;
+                txtHManagerID.Tag = oEmp.oModel.HItemID.ToString();
+            }
+            if (oMO.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = oMO.oModel.HName;
+                txtHDeptID.Tag = oMO.oModel.HItemID.ToString();
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            dtpHConkBeginDate.Value = BillOld.omodel.HConkBeginDate;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            int i = 0;
+            foreach (ClsSb_EquipConkBookBillSub oSubModel in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HConkReasonIDCol].Value = oSubModel.HConkReasonID.ToString();
+                if (oRR.GetInfoByID(oSubModel.HConkReasonID))
+                {
+                    oRow.Cells[HConkReasonNumberCol].Value = oRR.oModel.HNumber;
+                    oRow.Cells[HConkReasonNameCol].Value = oRR.oModel.HName;
+                }
+                oRow.Cells[HConkExplanationCol].Value = oSubModel.HConkExplanation;
+                oRow.Cells[HManagerIDCol].Value = oSubModel.HManagerID.ToString();
+                if (oEmp.GetInfoByID(oSubModel.HManagerID))
+                {
+                    oRow.Cells[HManagerNumberCol].Value = oEmp.oModel.HNumber;
+                    oRow.Cells[HManagerNameCol].Value = oEmp.oModel.HName;
+                }
+                oRow.Cells[HEntryIDCol].Value = oSubModel.HEntryID.ToString();
+                oRow.Cells[HRemarkCol].Value = oSubModel.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oSubModel.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSubModel.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSubModel.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSubModel.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oSubModel.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oSubModel.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oSubModel.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oSubModel.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oSubModel.HCloseType;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         private bool Sub_AllowSave()
         {
 

@@ -739,6 +739,97 @@ namespace PayM
             }
         }
 
+        public void Sub_ShowBill()
+        {
+            ClsGy_Department_View Dal1 = new ClsGy_Department_View();
+            ClsGy_EquipMent_View Dal2 = new ClsGy_EquipMent_View();
+            ClsGy_Repair_View viewDal5 = new ClsGy_Repair_View();
+            ClsGy_Employee_View viewDal6 = new ClsGy_Employee_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (Dal2.GetInfoByID(BillOld.omodel.HEquipID))
+            {
+                txtHEquipID.Text = Dal2.oModel.HName;
+                txtHEquipID.Tag = Dal2.oModel.HItemID.ToString();
+            }
+            if (viewDal6.GetInfoByID(BillOld.omodel.HEmpID))
+            {
+                txtHEmpID.Text = viewDal6.oModel.HName;
+                txtHEmpID.Tag = viewDal6.oModel.HItemID.ToString();
+            }
+            if (viewDal6.GetInfoByID(BillOld.omodel.HManagerID))
+            {
+                txtHManagerID.Text = viewDal6.oModel.HName;
+                txtHManagerID.Tag = viewDal6.oModel.HItemID.ToString();
+            }
+            if (Dal1.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = Dal1.oModel.HName;
+                txtHDeptID.Tag = Dal1.oModel.HItemID.ToString();
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo; //单据号
+            dtpHDate.Value = BillOld.omodel.HDate; //单据日期
+            txtHRemark.Text = BillOld.omodel.HRemark; //备注
+            txtHCheckResult.Text = BillOld.omodel.HCheckResult;   //验收结论
+            dtpHCheckBeginDate.Value = BillOld.omodel.HCheckBeginDate;  //维修日期
+            txtHExplanation.Text = BillOld.omodel.HExplanation;   //摘要
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;   //内部单据号
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            #region 明细
+            int i = 0;
+            foreach (ClsSb_EquipRepairCheckBillSub oDetailInfo in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HRepairCheckIDCol].Value = oDetailInfo.HRepairCheckID.ToString();
+                if (viewDal5.GetInfoByID(oDetailInfo.HRepairCheckID))
+                {
+                    oRow.Cells[HRepairCheckNumberCol].Value = viewDal5.oModel.HNumber;
+                    oRow.Cells[HRepairCheckNameCol].Value = viewDal5.oModel.HName;
+                }
+                oRow.Cells[HRepairCheckContentCol].Value = oDetailInfo.HRepairCheckContent;
+                oRow.Cells[HManagerIDCol].Value = oDetailInfo.HManagerID.ToString();
+                if (viewDal6.GetInfoByID(oDetailInfo.HManagerID))
+                {
+                    oRow.Cells[HManagerNumberCol].Value = viewDal6.oModel.HNumber;
+                    oRow.Cells[HManagerNameCol].Value = viewDal6.oModel.HName;
+                }
+                oRow.Cells[HEntryIDCol].Value = oDetailInfo.HEntryID.ToString();
+                oRow.Cells[HRemarkCol].Value = oDetailInfo.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oDetailInfo.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oDetailInfo.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oDetailInfo.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oDetailInfo.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oDetailInfo.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oDetailInfo.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oDetailInfo.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oDetailInfo.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oDetailInfo.HCloseType;
+                i++;
+            }
+            #endregion
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         private bool Sub_AllowSave()
         {
             // The department is required; a Tag of 0 means nothing was picked.

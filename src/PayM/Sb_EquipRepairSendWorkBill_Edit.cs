@@ -811,6 +811,106 @@ namespace PayM
         }
         #endregion
 
+        #region 显示单据
+        public void Sub_ShowBill()
+        {
+            ClsGy_Employee_View ClsEmployee_View = new ClsGy_Employee_View();
+            ClsGy_Department_View ClsGy_Department_View = new ClsGy_Department_View();
+            ClsGy_EquipMent_View ClsGy_EquipMent_View = new ClsGy_EquipMent_View();
+            ClsGy_Repair_View ClsGy_Repair_View = new ClsGy_Repair_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (ClsGy_EquipMent_View.GetInfoByID(BillOld.omodel.HEquipID))
+            {
+                txtHEquipID.Text = ClsGy_EquipMent_View.oModel.HName;
+                txtHEquipID.Tag = ClsGy_EquipMent_View.oModel.HItemID.ToString();
+            }
+            if (ClsGy_Repair_View.GetInfoByID(BillOld.omodel.HRepairID))
+            {
+                txtHRepairID.Text = ClsGy_Repair_View.oModel.HName;
+                txtHRepairID.Tag = ClsGy_Repair_View.oModel.HItemID.ToString();
+            }
+            if (ClsEmployee_View.GetInfoByID(BillOld.omodel.HEmpID))
+            {
+                txtHEmpID.Text = ClsEmployee_View.oModel.HName;
+                txtHEmpID.Tag = ClsEmployee_View.oModel.HItemID.ToString();
+            }
+            if (ClsEmployee_View.GetInfoByID(BillOld.omodel.HManagerID))
+            {
+                txtHManagerID.Text = ClsEmployee_View.oModel.HName;
+                txtHManagerID.Tag = ClsEmployee_View.oModel.HItemID.ToString();
+            }
+            if (ClsGy_Department_View.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = ClsGy_Department_View.oModel.HName;
+                txtHDeptID.Tag = ClsGy_Department_View.oModel.HItemID.ToString();
+            }
+            this.txtHBillNo.Text = BillOld.omodel.HBillNo;
+            this.dtpHDate.Value = BillOld.omodel.HDate;
+            this.txtHRemark.Text = BillOld.omodel.HRemark;
+            this.dtpHRepairPlanBeginDate.Value = BillOld.omodel.HRepairPlanBeginDate;
+            this.dtpHRepairPlanEndDate.Value = BillOld.omodel.HRepairPlanEndDate;
+            txtHRepairContent.Text = BillOld.omodel.HRepairContent;
+            txtHCycleUnit.Text = BillOld.omodel.HCycleUnit;
+            txtHPlanTimes.Text = BillOld.omodel.HPlanTimes.ToString();
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            #region 表身
+            int i = 0;
+            foreach (Model.ClsSb_EquipRepairSendWorkBillSub SubModel in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HRepairIDCol].Value = SubModel.HRepairID.ToString();
+                if (ClsGy_Repair_View.GetInfoByID(SubModel.HRepairID))
+                {
+                    oRow.Cells[HRepairNumberCol].Value = ClsGy_Repair_View.oModel.HNumber;
+                    oRow.Cells[HRepairNameCol].Value = ClsGy_Repair_View.oModel.HName;
+                }
+                oRow.Cells[HRepairExplanationCol].Value = SubModel.HRepairExplanation;
+                oRow.Cells[HManagerIDCol].Value = SubModel.HManagerID.ToString();
+                if (ClsEmployee_View.GetInfoByID(SubModel.HManagerID))
+                {
+                    oRow.Cells[HManagerNumberCol].Value = ClsEmployee_View.oModel.HNumber;
+                    oRow.Cells[HManagerNameCol].Value = ClsEmployee_View.oModel.HName;
+                }
+                oRow.Cells[HEntryIDCol].Value = SubModel.HEntryID.ToString();
+                oRow.Cells[HRemarkCol].Value = SubModel.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = SubModel.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = SubModel.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = SubModel.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = SubModel.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = SubModel.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = SubModel.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = SubModel.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = SubModel.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = SubModel.HCloseType;
+                i++;
+            }
+            #endregion
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+        #endregion
+
         #region 保存当前单据
         private bool Sub_SaveBill()
         {

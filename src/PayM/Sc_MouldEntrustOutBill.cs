@@ -737,6 +737,145 @@ namespace PayM
 					break;
 			}
 		}
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            ClsIF_Employee_View oEmp = new ClsIF_Employee_View();
+            ClsK3_Supplier_View oSup = new ClsK3_Supplier_View();
+            ClsIF_Department_View oDept = new ClsIF_Department_View();
+            ClsIF_Mould_View oMould = new ClsIF_Mould_View();
+            ClsGy_Property_View oProp = new ClsGy_Property_View();
+            ClsIF_Unit_View oUnit = new ClsIF_Unit_View();
+            ClsIF_Process_View oProc = new ClsIF_Process_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (oSup.GetInfoByID(BillOld.omodel.HSupID))
+            {
+                this.txtHSupID.Text = oSup.omodel.HName;
+                this.txtHSupID.Tag = oSup.omodel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HEmpID))
+            {
+                this.txtHEmpID.Text = oEmp.omodel.HName;
+                this.txtHEmpID.Tag = oEmp.omodel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HMangerID))
+            {
+                this.txtHMangerID.Text = oEmp.omodel.HName;
+                this.txtHMangerID.Tag = oEmp.omodel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HSecManagerID))
+            {
+                this.txtHSecManagerID.Text = oEmp.omodel.HName;
+                this.txtHSecManagerID.Tag = oEmp.omodel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HKeeperID))
+            {
+                this.txtHKeeperID.Text = oEmp.omodel.HName;
+                this.txtHKeeperID.Tag = oEmp.omodel.HItemID.ToString();
+            }
+            if (oDept.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                this.txtHDeptID.Text = oDept.omodel.HName;
+                this.txtHDeptID.Tag = oDept.omodel.HItemID.ToString();
+            }
+            if (oMould.GetInfoByID(BillOld.omodel.HMouldID))
+            {
+                this.txtHMouldID.Text = oMould.omodel.HName;
+                this.txtHMouldID.Tag = oMould.omodel.HItemID.ToString();
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            this.dtpHDate.Value = BillOld.omodel.HDate;
+            this.txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            int i = 0;
+            foreach (ClsSc_MouldEntrustOutBillSub oClsSub in BillOld.DetailColl)
+            {
+                if (i >= this.grdMain.RowCount - 1)
+                {
+                    this.grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HMaterIDCol].Value = oClsSub.HMaterID.ToString();
+                if (oMould.GetInfoByID(oClsSub.HMaterID))
+                {
+                    oRow.Cells[HMaterNumberCol].Value = oMould.omodel.HNumber;
+                    oRow.Cells[HMaterNameCol].Value = oMould.omodel.HName;
+                    oRow.Cells[HMaterModelCol].Value = oMould.omodel.HModel;
+                }
+                oRow.Cells[HPropertyIDCol].Value = oClsSub.HPropertyID.ToString();
+                if (oProp.GetInfoByID(oClsSub.HPropertyID))
+                {
+                    oRow.Cells[HPropertyNumberCol].Value = oProp.omodel.HNumber;
+                    oRow.Cells[HPropertyNameCol].Value = oProp.omodel.HName;
+                }
+                oRow.Cells[HSecUnitIDCol].Value = oClsSub.HSecUnitID.ToString();
+                if (oUnit.GetInfoByID(oClsSub.HSecUnitID))
+                {
+                    oRow.Cells[HSecUnitNumberCol].Value = oUnit.omodel.HNumber;
+                    oRow.Cells[HSecUnitNameCol].Value = oUnit.omodel.HName;
+                }
+                oRow.Cells[HSecUnitRateCol].Value = oClsSub.HSecUnitRate.ToString();
+                oRow.Cells[HUnitIDCol].Value = oClsSub.HUnitID.ToString();
+                if (oUnit.GetInfoByID(oClsSub.HUnitID))
+                {
+                    oRow.Cells[HUnitNumberCol].Value = oUnit.omodel.HNumber;
+                    oRow.Cells[HUnitNameCol].Value = oUnit.omodel.HName;
+                }
+                oRow.Cells[HBatchNoCol].Value = oClsSub.HBatchNo;
+                oRow.Cells[HProcIDCol].Value = oClsSub.HProcID.ToString();
+                if (oProc.GetInfoByID(oClsSub.HProcID))
+                {
+                    oRow.Cells[HProcNumberCol].Value = oProc.omodel.HNumber;
+                    oRow.Cells[HProcNameCol].Value = oProc.omodel.HName;
+                }
+                oRow.Cells[HDesignLifeCol].Value = oClsSub.HDesignLife.ToString();
+                oRow.Cells[HLeaveLifeCol].Value = oClsSub.HLeaveLife.ToString();
+                oRow.Cells[HQtyMustCol].Value = oClsSub.HQtyMust.ToString();
+                oRow.Cells[HQtyCol].Value = oClsSub.HQty.ToString();
+                oRow.Cells[HPriceCol].Value = oClsSub.HPrice.ToString();
+                oRow.Cells[HEntrustPriceCol].Value = oClsSub.HEntrustPrice.ToString();
+                oRow.Cells[HEntrustMoneyCol].Value = oClsSub.HEntrustMoney.ToString();
+                oRow.Cells[HMoneyCol].Value = oClsSub.HMoney.ToString();
+                oRow.Cells[HWHIDCol].Value = oClsSub.HWHID.ToString();
+                oRow.Cells[HSCWHIDCol].Value = oClsSub.HSCWHID.ToString();
+                oRow.Cells[HSPIDCol].Value = oClsSub.HSPID.ToString();
+                oRow.Cells[HSCSPIDCol].Value = oClsSub.HSCSPID.ToString();
+                oRow.Cells[HSPGroupIDCol].Value = oClsSub.HSPGroupID.ToString();
+                oRow.Cells[HEntryIDCol].Value = oClsSub.HEntryID.ToString();
+                oRow.Cells[HRemarkCol].Value = oClsSub.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oClsSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oClsSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oClsSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oClsSub.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oClsSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oClsSub.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oClsSub.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oClsSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oClsSub.HCloseType;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         //单据保存规则
         private bool Sub_AllowSave()
         {

@@ -768,6 +768,146 @@ namespace PayM
         }
 
         /// <summary>
+        /// 显示单据
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsGy_Employee_View frmGy_Employee_View = new ClsGy_Employee_View();
+            ClsIF_Group_View frmIF_Group_View = new ClsIF_Group_View();
+            ClsIF_Department_View frmIF_Department_View = new ClsIF_Department_View();
+            ClsIF_Mould_View frmIF_Mould_View = new ClsIF_Mould_View();
+            ClsGy_Property_View frmGy_Property_View = new ClsGy_Property_View();
+            ClsIF_Unit_View frmIF_Unit_View = new ClsIF_Unit_View();
+            ClsGy_Source_View frmGy_Source_View = new ClsGy_Source_View();
+            ClsIF_Process_View frmIF_Process_View = new ClsIF_Process_View();
+            if (!this.BillOld.ShowBill(this.BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            this.Sub_ClearBill();
+            if (frmIF_Department_View.GetInfoByID(this.BillOld.omodel.HDeptID))
+            {
+                this.txtHDeptID.Text = frmIF_Department_View.omodel.HName;
+                this.txtHDeptID.Tag = frmIF_Department_View.omodel.HItemID.ToString();
+            }
+            if (frmIF_Group_View.GetInfoByID(this.BillOld.omodel.HGroupID))
+            {
+                this.txtHGroupID.Text = frmIF_Group_View.omodel.HName;
+                this.txtHGroupID.Tag = frmIF_Group_View.omodel.HItemID.ToString();
+            }
+            if (frmIF_Mould_View.GetInfoByID(this.BillOld.omodel.HMouldID))
+            {
+                this.txtHMouldID.Text = frmIF_Mould_View.omodel.HName;
+                this.txtHMouldID.Tag = frmIF_Mould_View.omodel.HItemID.ToString();
+            }
+            this.txtHBillNo.Text = this.BillOld.omodel.HBillNo;
+            this.dtpHDate.Value = this.BillOld.omodel.HDate;
+            this.txtHRemark.Text = this.BillOld.omodel.HRemark;
+            this.txtHSumTimes.Text = this.BillOld.omodel.HSumTimes.ToString();
+            this.txtHExplanation.Text = this.BillOld.omodel.HExplanation;
+            this.txtHInnerBillNo.Text = this.BillOld.omodel.HInnerBillNo;
+            this.txtHMaker.Text = this.BillOld.omodel.HMaker;
+            this.txtHMakeDate.Text = this.BillOld.omodel.HMakeDate;
+            this.txtHChecker.Text = this.BillOld.omodel.HChecker;
+            this.txtHCheckDate.Text = this.BillOld.omodel.HCheckDate;
+            this.txtHCloseMan.Text = this.BillOld.omodel.HCloseMan;
+            this.txtHCloseDate.Text = this.BillOld.omodel.HCloseDate;
+            this.txtHDeleteMan.Text = this.BillOld.omodel.HDeleteMan;
+            this.txtHDeleteDate.Text = this.BillOld.omodel.HDeleteDate;
+            this.txtHUpDater.Text = this.BillOld.omodel.HUpDater;
+            this.txtHUpDateDate.Text = this.BillOld.omodel.HUpDateDate;
+
+            int i = 0;
+            foreach (ClsSc_MouldReportBillSub DetailColl in this.BillOld.DetailColl)
+            {
+                if (i >= this.grdMain.RowCount - 1)
+                {
+                    this.grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = this.grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HMaterIDCol].Value = DetailColl.HMaterID.ToString();
+                if (frmIF_Mould_View.GetInfoByID(DetailColl.HMaterID))
+                {
+                    oRow.Cells[HMaterNumberCol].Value = frmIF_Mould_View.omodel.HNumber;
+                    oRow.Cells[HMaterNameCol].Value = frmIF_Mould_View.omodel.HName;
+                    oRow.Cells[HMaterModelCol].Value = frmIF_Mould_View.omodel.HModel;
+                }
+                oRow.Cells[HPropertyIDCol].Value = DetailColl.HPropertyID.ToString();
+                if (frmGy_Property_View.GetInfoByID(DetailColl.HPropertyID))
+                {
+                    oRow.Cells[HPropertyNumberCol].Value = frmGy_Property_View.omodel.HNumber;
+                    oRow.Cells[HPropertyNameCol].Value = frmGy_Property_View.omodel.HName;
+                }
+                oRow.Cells[HSecUnitIDCol].Value = DetailColl.HSecUnitID.ToString();
+                if (frmIF_Unit_View.GetInfoByID(DetailColl.HSecUnitID))
+                {
+                    oRow.Cells[HSecUnitNumberCol].Value = frmIF_Unit_View.omodel.HNumber;
+                    oRow.Cells[HSecUnitNameCol].Value = frmIF_Unit_View.omodel.HName;
+                }
+                oRow.Cells[HSecUnitRateCol].Value = DetailColl.HSecUnitRate.ToString();
+                oRow.Cells[HUnitIDCol].Value = DetailColl.HUnitID.ToString();
+                if (frmIF_Unit_View.GetInfoByID(DetailColl.HUnitID))
+                {
+                    oRow.Cells[HUnitNumberCol].Value = frmIF_Unit_View.omodel.HNumber;
+                    oRow.Cells[HUnitNameCol].Value = frmIF_Unit_View.omodel.HName;
+                }
+                oRow.Cells[HBatchNoCol].Value = DetailColl.HBatchNo;
+                oRow.Cells[HProcIDCol].Value = DetailColl.HProcID.ToString();
+                if (frmIF_Process_View.GetInfoByID(DetailColl.HProcID))
+                {
+                    oRow.Cells[HProcNumberCol].Value = frmIF_Process_View.omodel.HNumber;
+                    oRow.Cells[HProcNameCol].Value = frmIF_Process_View.omodel.HName;
+                }
+                oRow.Cells[HDesignLifeCol].Value = DetailColl.HDesignLife.ToString();
+                oRow.Cells[HLeaveLifeCol].Value = DetailColl.HLeaveLife.ToString();
+                oRow.Cells[HEmpIDCol].Value = DetailColl.HEmpID.ToString();
+                if (frmGy_Employee_View.GetInfoByID(DetailColl.HEmpID))
+                {
+                    oRow.Cells[HEmpNumberCol].Value = frmGy_Employee_View.omodel.HNumber;
+                    oRow.Cells[HEmpNameCol].Value = frmGy_Employee_View.omodel.HName;
+                }
+                oRow.Cells[HSourceIDCol].Value = DetailColl.HSourceID.ToString();
+                if (frmGy_Source_View.GetInfoByID(DetailColl.HSourceID))
+                {
+                    oRow.Cells[HSourceNumberCol].Value = frmGy_Source_View.omodel.HNumber;
+                    oRow.Cells[HSourceNameCol].Value = frmGy_Source_View.omodel.HName;
+                }
+                oRow.Cells[HRelBeginDateCol].Value = DetailColl.HRelBeginDate.ToShortDateString();
+                oRow.Cells[HRelEndDateCol].Value = DetailColl.HRelEndDate.ToShortDateString();
+                oRow.Cells[HTimesCol].Value = DetailColl.HTimes.ToString();
+                oRow.Cells[HQtyCol].Value = DetailColl.HQty.ToString();
+                oRow.Cells[HCheckQtyCol].Value = DetailColl.HCheckQty.ToString();
+                oRow.Cells[HBadCountCol].Value = DetailColl.HBadCount.ToString();
+                oRow.Cells[HWasterQtyCol].Value = DetailColl.HWasterQty.ToString();
+                oRow.Cells[HWasterQty2Col].Value = DetailColl.HWasterQty2.ToString();
+                oRow.Cells[HPriceCol].Value = DetailColl.HPrice.ToString();
+                oRow.Cells[HMoneyCol].Value = DetailColl.HMoney.ToString();
+                oRow.Cells[HCheckEmpIDCol].Value = DetailColl.HCheckEmpID.ToString();
+                if (frmGy_Employee_View.GetInfoByID(DetailColl.HCheckEmpID))
+                {
+                    oRow.Cells[HCheckEmpNumberCol].Value = frmGy_Employee_View.omodel.HNumber;
+                    oRow.Cells[HCheckEmpNameCol].Value = frmGy_Employee_View.omodel.HName;
+                }
+                oRow.Cells[HEntryIDCol].Value = DetailColl.HEntryID.ToString();
+                oRow.Cells[HRemarkCol].Value = DetailColl.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = DetailColl.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = DetailColl.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = DetailColl.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = DetailColl.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = DetailColl.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = DetailColl.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = DetailColl.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = DetailColl.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = DetailColl.HCloseType;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(this.oSumGrid);
+            this.Sub_OperStatus();
+        }
+
+        /// <summary>
         /// Pre-save checks. A workshop must be chosen, where a Tag of 0 means none, and the bill
         /// number must not already exist for another bill.
         /// </summary>

@@ -889,6 +889,107 @@ namespace WarM
         }
 
         /// <summary>
+        /// 显示单据
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsK3_Employee_View oEmp = new ClsK3_Employee_View();
+            ClsK3_Department_View oDept = new ClsK3_Department_View();
+            ClsGy_EquipMent_View oEqu = new ClsGy_EquipMent_View();
+            ClsGy_Repair_View oRepair = new ClsGy_Repair_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            this.Sub_ClearBill();
+            if (oEqu.GetInfoByID(BillOld.omodel.HEquipID))
+            {
+                this.txtHEquipID.Text = oEqu.oModel.HName;
+                this.txtHEquipID.Tag = oEqu.oModel.HItemID.ToString();
+            }
+            if (oRepair.GetInfoByID(BillOld.omodel.HRepairID))
+            {
+                this.txtHRepairID.Text = oRepair.oModel.HName;
+                this.txtHRepairID.Tag = oRepair.oModel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HEmpID))
+            {
+                this.txtHEmpID.Text = oEmp.oModel.HName;
+                this.txtHEmpID.Tag = oEmp.oModel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HManagerID))
+            {
+                this.txtHManagerID.Text = oEmp.oModel.HName;
+                this.txtHManagerID.Tag = oEmp.oModel.HItemID.ToString();
+            }
+            if (oDept.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                this.txtHDeptID.Text = oDept.oModel.HName;
+                this.txtHDeptID.Tag = oDept.oModel.HItemID.ToString();
+            }
+            this.txtHBillNo.Text = BillOld.omodel.HBillNo;
+            this.dtpHDate.Value = BillOld.omodel.HDate;
+            this.txtHRemark.Text = BillOld.omodel.HRemark;
+            this.dtpHRepairBeginDate.Value = BillOld.omodel.HRepairBeginDate;
+            this.dtpHRepairEndDate.Value = BillOld.omodel.HRepairEndDate;
+            this.txtHRepairContent.Text = BillOld.omodel.HRepairContent;
+            this.txtHPlanTimes.Text = BillOld.omodel.HPlanTimes.ToString();
+            this.txtHTimes.Text = BillOld.omodel.HTimes.ToString();
+            this.cmbHCycleUnit.Text = BillOld.omodel.HCycleUnit;
+            this.txtHExplanation.Text = BillOld.omodel.HExplanation;
+            this.txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            this.txtHMaker.Text = BillOld.omodel.HMaker;
+            this.txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            this.txtHChecker.Text = BillOld.omodel.HChecker;
+            this.txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            this.txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            this.txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            this.txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            this.txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            this.txtHUpDater.Text = BillOld.omodel.HUpDater;
+            this.txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            int i = 0;
+            foreach (ClsSb_EquipRepairWorkBillSub oMainSub in BillOld.DetailColl)
+            {
+                if (i >= this.grdMain.RowCount - 1)
+                {
+                    this.grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = this.grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HEmpIDCol].Value = oMainSub.HEmpID.ToString();
+                if (oEmp.GetInfoByID(oMainSub.HEmpID))
+                {
+                    oRow.Cells[HEmpNumberCol].Value = oEmp.oModel.HNumber;
+                    oRow.Cells[HEmpNameCol].Value = oEmp.oModel.HName;
+                }
+                oRow.Cells[HRepairIDCol].Value = oMainSub.HRepairID.ToString();
+                if (oRepair.GetInfoByID(oMainSub.HRepairID))
+                {
+                    oRow.Cells[HRepairNumberCol].Value = oRepair.oModel.HNumber;
+                    oRow.Cells[HRepairNameCol].Value = oRepair.oModel.HName;
+                }
+                oRow.Cells[HRepairExplanation].Value = oMainSub.HRepairExplanation;
+                oRow.Cells[HRemarkCol].Value = oMainSub.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oMainSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oMainSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oMainSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oMainSub.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oMainSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oMainSub.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oMainSub.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oMainSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oMainSub.HCloseType;
+                oRow.Cells[HEntryIDCol].Value = oMainSub.HEntryID.ToString();
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(this.oSumGrid);
+            this.Sub_OperStatus();
+        }
+
+        /// <summary>
         /// Save checks, in order: repair item, department and applicant must each have a non-zero
         /// ID in Tag. The bill number must be unique. At least one detail row must have an employee
         /// ID. It stops at the first check that fails.
