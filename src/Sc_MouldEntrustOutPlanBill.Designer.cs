@@ -1360,6 +1360,9 @@ namespace WorkM
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Sc_MouldEntrustOutPlanBill_Paint);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sc_MouldEntrustOutPlanBill_FormClosing);
             this.Load += new System.EventHandler(this.Sc_MouldEntrustOutPlanBill_Load);
+            this.txtHMangerID.TextChanged += new System.EventHandler(this.txtHMangerID_TextChanged);
+            this.txtHGroupID.TextChanged += new System.EventHandler(this.txtHGroupID_TextChanged);
+            this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.P1.ResumeLayout(false);

@@ -1248,6 +1248,12 @@ namespace PayM
             this.Text = "设备维修验收单编辑";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Sb_EquipRepairCheckBill_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Sb_EquipRepairCheckBill_Paint);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sb_EquipRepairCheckBill_FormClosing);
+            this.txtHManagerID.TextChanged += new System.EventHandler(this.txtHManagerID_TextChanged);
+            this.txtHEquipID.TextChanged += new System.EventHandler(this.txtHEquipID_TextChanged);
+            this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
+            this.txtHDeptID.TextChanged += new System.EventHandler(this.txtHDeptID_TextChanged);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.P1.ResumeLayout(false);

@@ -1358,6 +1358,12 @@ namespace PayM
             this.Text = "设备维修派工单编辑";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Sb_EquipRepairSendWorkBill_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Sb_EquipRepairSendWorkBill_Paint);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sb_EquipRepairSendWorkBill_FormClosing);
+            this.txtHManagerID.TextChanged += new System.EventHandler(this.txtHManagerID_TextChanged);
+            this.txtHEquipID.TextChanged += new System.EventHandler(this.txtHEquipID_TextChanged);
+            this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
+            this.txtHDeptID.TextChanged += new System.EventHandler(this.txtHDeptID_TextChanged);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.P1.ResumeLayout(false);

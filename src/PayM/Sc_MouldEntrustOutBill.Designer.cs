@@ -1391,6 +1391,11 @@ namespace PayM
             this.Text = "模具外加工汇报单编辑";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Sc_MouldEntrustOutBill_Load);
+            this.txtHMangerID.TextChanged += new System.EventHandler(this.txtHMangerID_TextChanged);
+            this.txtHSecManagerID.TextChanged += new System.EventHandler(this.txtSecManagerID_TextChanged);
+            this.txtHKeeperID.TextChanged += new System.EventHandler(this.txtHKeeperID_TextChanged);
+            this.txtHDeptID.TextChanged += new System.EventHandler(this.txtHDeptID_TextChanged);
+            this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Sc_MouldEntrustOutBill_Paint);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sc_MouldEntrustOutBill_FormClosing);
             this.Tool.ResumeLayout(false);

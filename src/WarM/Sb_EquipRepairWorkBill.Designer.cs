@@ -1353,6 +1353,7 @@ namespace WarM
             this.Text = "模具维修单编辑";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Sb_EquipRepairWorkBill_Load);
+            this.txtHManagerID.TextChanged += new System.EventHandler(this.txtHManagerID_TextChanged);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.Sb_EquipRepairWorkBill_Paint);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sb_EquipRepairWorkBill_FormClosing);
             this.Tool.ResumeLayout(false);

@@ -93,6 +93,7 @@ namespace WorkM.Tests
         {
             string sTable = Bills[sScreen][0], sFirstCell = Bills[sScreen][2].Split(',', '=')[0];
             Form oForm = Open(sScreen);
+            Assert.Contains(oForm.GetType(), Program.Screens());
             if (sFirstCell != "")
             {
                 // F7 in the line's code column opens its picker, which answers with its first row
@@ -192,6 +193,12 @@ namespace WorkM.Tests
             Grid(oForm).Rows[0].Cells[WarM.Sb_EquipRepairWorkBill.HEmpIDCol].Value = null;
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("表体明细行不存在！请录入！", Ui.Told.Last());
+            // a cleared box drops the ID its picker gave
+            oForm = Open("PayM.Sb_EquipConkBookBill");
+            Enter(oForm, "PayM.Sb_EquipConkBookBill", "", false);
+            Ui.Get<TextBox>(oForm, "txtHDeptID").Text = "";
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal("生产车间没有选择！", Ui.Told.Last());
             Assert.Equal("1/0/0", Rows("select (select count(*) from Sc_MouldPlanBillMain),(select count(*) from Sc_MouldReportBillMain),(select count(*) from Sb_EquipRepairWorkBillMain)"));
         }
 
