@@ -892,7 +892,7 @@ namespace WorkM
                 oRow.Cells[HRelationQtyCol].Value = myModelSub.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = myModelSub.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = myModelSub.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = myModelSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = myModelSub.HCloseMan == "" ? "" : myModelSub.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = myModelSub.HCloseType;
                 oRow.Cells[HEntryIDCol].Value = myModelSub.HEntryID.ToString();
                 I++;

@@ -822,7 +822,7 @@ namespace WorkM
                 oRow.Cells[HRelationQtyCol].Value = subModel.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = subModel.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = subModel.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = subModel.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = subModel.HCloseMan == "" ? "" : subModel.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = subModel.HCloseType;
                 oRow.Cells[HEntryIDCol].Value = subModel.HEntryID.ToString();
                 i++;

@@ -101,7 +101,7 @@ namespace WorkM
                 oRow.Cells[HRelationQtyCol].Value = omodel.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = omodel.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = omodel.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = omodel.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = omodel.HCloseMan == "" ? "" : omodel.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = omodel.HCloseType;
                 n++;
             }

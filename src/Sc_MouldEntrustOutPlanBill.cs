@@ -995,7 +995,7 @@ namespace WorkM
                 oRow.Cells[HRelationQtyCol].Value = oRowDet.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = oRowDet.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = oRowDet.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = oRowDet.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = oRowDet.HCloseMan == "" ? "" : oRowDet.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = oRowDet.HCloseType;
                 i++;
             }

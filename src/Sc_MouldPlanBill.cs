@@ -1084,7 +1084,7 @@ namespace WorkM
                 oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = oSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = oSub.HCloseMan == "" ? "" : oSub.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
                 i++;
             }

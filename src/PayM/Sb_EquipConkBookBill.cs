@@ -809,7 +809,7 @@ namespace PayM
                 oRow.Cells[HRelationQtyCol].Value = oSubModel.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = oSubModel.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = oSubModel.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = oSubModel.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = oSubModel.HCloseMan == "" ? "" : oSubModel.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = oSubModel.HCloseType;
                 i++;
             }

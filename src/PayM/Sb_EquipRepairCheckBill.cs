@@ -821,7 +821,7 @@ namespace PayM
                 oRow.Cells[HRelationQtyCol].Value = oDetailInfo.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = oDetailInfo.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = oDetailInfo.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = oDetailInfo.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = oDetailInfo.HCloseMan == "" ? "" : oDetailInfo.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = oDetailInfo.HCloseType;
                 i++;
             }

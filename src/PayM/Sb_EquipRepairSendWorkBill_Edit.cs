@@ -901,7 +901,7 @@ namespace PayM
                 oRow.Cells[HRelationQtyCol].Value = SubModel.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = SubModel.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = SubModel.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = SubModel.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = SubModel.HCloseMan == "" ? "" : SubModel.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = SubModel.HCloseType;
                 i++;
             }

@@ -868,7 +868,7 @@ namespace PayM
                 oRow.Cells[HRelationQtyCol].Value = oClsSub.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = oClsSub.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = oClsSub.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = oClsSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = oClsSub.HCloseMan == "" ? "" : oClsSub.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = oClsSub.HCloseType;
                 i++;
             }

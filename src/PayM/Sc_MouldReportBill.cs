@@ -899,7 +899,7 @@ namespace PayM
                 oRow.Cells[HRelationQtyCol].Value = DetailColl.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = DetailColl.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = DetailColl.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = DetailColl.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = DetailColl.HCloseMan == "" ? "" : DetailColl.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = DetailColl.HCloseType;
                 i++;
             }

@@ -980,7 +980,7 @@ namespace WarM
                 oRow.Cells[HRelationQtyCol].Value = oMainSub.HRelationQty.ToString();
                 oRow.Cells[HRelationMoneyCol].Value = oMainSub.HRelationMoney.ToString();
                 oRow.Cells[HCloseManCol].Value = oMainSub.HCloseMan;
-                oRow.Cells[HEntryCloseDateCol].Value = oMainSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HEntryCloseDateCol].Value = oMainSub.HCloseMan == "" ? "" : oMainSub.HEntryCloseDate.ToShortDateString();
                 oRow.Cells[HCloseTypeCol].Value = oMainSub.HCloseType;
                 oRow.Cells[HEntryIDCol].Value = oMainSub.HEntryID.ToString();
                 i++;

@@ -3,6 +3,7 @@
 // through their own handlers as the start opens them.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -110,6 +111,15 @@ namespace WorkM.Tests
             if (sFirstCell != "")
                 Assert.NotEqual("", Pub_Class.ClsPub.isStrNull(Grid(oForm).Rows[0].Cells[Col(oForm, sFirstCell.Replace("IDCol", "NameCol"))].Value));
             string sFirst = Text(oForm, "txtHBillNo");
+            // preview and print show it (the printing stand-in writes the page to a file)
+            string sPrint = Path.Combine(Pub_Class.ClsPub.AppPath, "Print");
+            if (Directory.Exists(sPrint)) Directory.Delete(sPrint, true);
+            Ui.Answer(DialogResult.OK, DialogResult.OK);
+            Ui.Call(oForm, "yl_Click");
+            Assert.StartsWith("打印预览", Ui.Told.Last());
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "dy_Click");
+            Assert.Contains("单据号=" + sFirst, File.ReadAllText(Directory.GetFiles(sPrint).Single()));
             Ui.Call(oForm, "xz_Click");
             Enter(oForm, sScreen, "二");
             string sSecond = Text(oForm, "txtHBillNo");
