@@ -1472,9 +1472,11 @@ namespace PayM
             grdMain.Rows[i].Cells[HMaterModelCol].Value = oTable.Rows[0]["规格型号"].ToString();
 
             grdMain.Rows[i].Cells[HUnitNumberCol].Value = oTable.Rows[0]["计量单位代码"].ToString();
+            grdMain.Rows[i].Cells[HUnitIDCol].Value = oTable.Rows[0]["HUnitID"].ToString();
             grdMain.Rows[i].Cells[HUnitNameCol].Value = oTable.Rows[0]["计量单位名称"].ToString();
 
             grdMain.Rows[i].Cells[HProcNumberCol].Value = ClsPub.isStrNull(oTable.Rows[0]["工序代码"]);
+            grdMain.Rows[i].Cells[HProcIDCol].Value = oTable.Rows[0]["HProcID"].ToString();
             grdMain.Rows[i].Cells[HProcNameCol].Value = ClsPub.isStrNull(oTable.Rows[0]["工序名称"]);
             grdMain.Rows[i].Cells[HDesignLifeCol].Value = ClsPub.isLong(oTable.Rows[0]["设计寿命"]);
             grdMain.Rows[i].Cells[HLeaveLifeCol].Value = ClsPub.isLong(oTable.Rows[0]["剩余寿命"]);

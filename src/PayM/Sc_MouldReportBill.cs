@@ -1589,6 +1589,7 @@ namespace PayM
             this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HUnitNumberCol].Value = oTable.Rows[0]["计量单位代码"].ToString();
             this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HUnitNameCol].Value = oTable.Rows[0]["计量单位名称"].ToString();
             this.grdMain.Rows[i].Cells[HProcNumberCol].Value = ClsPub.isStrNull(oTable.Rows[0]["工序代码"]);
+            this.grdMain.Rows[i].Cells[HProcIDCol].Value = oTable.Rows[0]["HProcID"].ToString();
             this.grdMain.Rows[i].Cells[HProcNameCol].Value = ClsPub.isStrNull(oTable.Rows[0]["工序名称"]);
             this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HDesignLifeCol].Value = ClsPub.isLong(oTable.Rows[0]["设计寿命"]);
             this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HLeaveLifeCol].Value = ClsPub.isLong(oTable.Rows[0]["剩余寿命"]);

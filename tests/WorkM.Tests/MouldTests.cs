@@ -242,15 +242,23 @@ namespace WorkM.Tests
                 Assert.Equal("模具车间", Text(oForm, "txtHDeptID"));
                 Enter(oForm, sScreen, "");
             }
-            Db.Exec("update Sc_MouldPlanBillSub set HPrice=3, HMoney=15, HEmpID=1, HUnitID=1; update Sc_MouldEntrustOutPlanBillSub set HEntrustPrice=4, HEntrustMoney=20");
+            Db.Exec("update Sc_MouldPlanBillSub set HPrice=3, HMoney=15, HEmpID=1, HUnitID=1; update Sc_MouldEntrustOutPlanBillSub set HEntrustPrice=4, HEntrustMoney=20, HUnitID=1");
             oForm = Open("PayM.Sc_MouldReportBill");
             TakeSource(oForm, "模具加工计划单");
             DataGridViewRow oRow = Grid(oForm).Rows[0];
             Assert.Equal("一班/冲压模/套/线切割/张三/5/3/15", Text(oForm, "txtHGroupID") + "/" + string.Join("/", new[] { "HMaterNameCol", "HUnitNameCol", "HProcNameCol", "HEmpNameCol", "HQtyCol", "HPriceCol", "HMoneyCol" }.Select(c => oRow.Cells[Col(oForm, c)].Value)));
+            oRow.Cells[PayM.Sc_MouldReportBill.HTimesCol].Value = "2";
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "bc_Click");
             oForm = Open("PayM.Sc_MouldEntrustOutBill");
             TakeSource(oForm, "模具外加工计划单");
             oRow = Grid(oForm).Rows[0];
             Assert.Equal("模具车间/冲压模/A-1/线切割/5/4/20", Text(oForm, "txtHDeptID") + "/" + string.Join("/", new[] { "HMaterNameCol", "HMaterModelCol", "HProcNameCol", "HQtyCol", "HEntrustPriceCol", "HEntrustMoneyCol" }.Select(c => oRow.Cells[Col(oForm, c)].Value)));
+            Ui.Get<TextBox>(oForm, "txtHSupID").Tag = "1";
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "bc_Click");
+            // the lines saved from the plans keep the plans' mould, unit and process
+            Assert.Equal("1/1/1/5;1/1/1/5", Rows("select HMaterID,HUnitID,HProcID,round(HQty) from Sc_MouldReportBillSub union all select HMaterID,HUnitID,HProcID,round(HQty) from Sc_MouldEntrustOutBillSub"));
         }
     }
 }
