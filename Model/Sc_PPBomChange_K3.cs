@@ -5,10 +5,6 @@ namespace Model
 {
     public class ClsSc_PPBomChange_K3Main : ClsXt_BaseBillMain
     {
-        public string FBillNo = "";
-        public DateTime FCheckDate = DateTime.Today;
-        public long FCheckerID;
-        public DateTime FDate = DateTime.Today;
     }
 
     public class ClsSc_PPBomChangeSub_K3 : ClsXt_BaseBillSub
@@ -17,7 +13,7 @@ namespace Model
         public double FAuxQtyLoss;
         public double FAuxQtyMust;
         public double FAuxQtyPick;
-        public string FAuxQtySupply = "";
+        public double FAuxQtySupply;
         public double FAuxStockQty;
         public double FBOMInPutAuxQTY;
         public bool FBackFlush;

@@ -6,24 +6,19 @@ namespace Model
     public class ClsSc_PPBom_K3Main : ClsXt_BaseBillMain
     {
         public double FAuxQty;
-        public string FBillNo = "";
-        public long FBillerID;
-        public DateTime FCheckDate = DateTime.Today;
-        public long FCheckerID;
-        public DateTime FDate = DateTime.Today;
         public long FICMOInterID;
         public long FItemID;
         public string FOrderBillNo = "";
         public long FUnitID;
-        public string FWorkShop = "";
+        public long FWorkShop;
     }
 
     public class ClsSc_PPBomSub_K3 : ClsXt_BaseBillSub
     {
         public double FAuxQtyLoss;
-        public string FAuxQtyMust = "";
-        public string FAuxQtyPick = "";
-        public string FAuxQtySupply = "";
+        public double FAuxQtyMust;
+        public double FAuxQtyPick;
+        public double FAuxQtySupply;
         public double FAuxStockQty;
         public double FBOMInPutAuxQTY;
         public bool FBackFlush;
@@ -36,7 +31,7 @@ namespace Model
         public long FItemID;
         public string FItemSize = "";
         public string FItemSuite = "";
-        public string FMaterielType = "";
+        public long FMaterielType;
         public string FNote = "";
         public long FOPerID;
         public string FOperSN = "";

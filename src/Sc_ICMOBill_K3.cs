@@ -683,6 +683,86 @@ using DAL;
             }
         }
 
+        public void Sub_ShowBill()
+        {
+            DAL.ClsGy_ICBomBill_K3 oBom = new ClsGy_ICBomBill_K3();
+            DAL.ClsK3_Material_View oMater = new ClsK3_Material_View();
+            string sRet = "";
+
+            // The bill is read again by its inter ID. If it can no longer be read, the form keeps
+            // what it shows.
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sRet))
+            {
+                MessageBox.Show(sRet, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            dtpHBeginDate.Value = BillOld.omodel.HBeginDate;
+            dtpHEndDate.Value = BillOld.omodel.HEndDate;
+
+            Sub_ShowBase(txtHEmpID, new ClsK3_Employee_View(), BillOld.omodel.HEmpID);
+            Sub_ShowBase(txtHDeptID, new ClsK3_Department_View(), BillOld.omodel.HDeptID);
+            Sub_ShowBase(txtHCenterID, new ClsGy_WorkCenter_View(), BillOld.omodel.HCenterID);
+            Sub_ShowBase(txtHCusID, new ClsK3_Customer_View(), BillOld.omodel.HCusID);
+            Sub_ShowBase(txtHUnitID, new ClsK3_Unit_View(), BillOld.omodel.HUnitID);
+            // The product box shows the code; name and model sit beside it.
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMater.omodel.HNumber;
+                txtHMaterID.Tag = oMater.omodel.HItemID.ToString();
+                txtHMaterName.Text = oMater.omodel.HName;
+                txtHMaterModel.Text = oMater.omodel.HModel;
+            }
+            if (oBom.ShowBill(BillOld.omodel.HBomID, ref sRet))
+            {
+                txtHBomID.Text = oBom.omodel.HBillNo;
+                txtHBomID.Tag = oBom.omodel.HInterID.ToString();
+            }
+            if (BillOld.omodel.HRoutingInterID != 0)
+            {
+                txtHRoutingInterID.Text = BillOld.omodel.HRoutingInterID.ToString();
+                txtHRoutingInterID.Tag = BillOld.omodel.HRoutingInterID.ToString();
+            }
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            txtHReadyQty.Text = BillOld.omodel.HReadyQty.ToString();
+            txtHLevNum.Text = BillOld.omodel.HLevNum.ToString();
+            txtHSourceInterID.Text = BillOld.omodel.HSeOrderInterID.ToString();
+            txtHSourceEntryID.Text = BillOld.omodel.HSeOrderEntryID.ToString();
+            txtHSeOrderBillNo.Text = BillOld.omodel.HSeOrderBillNo;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
+        /// <summary>
+        /// A lookup box shows the found row's name with its ID in Tag; a row not found leaves the
+        /// box empty.
+        /// </summary>
+        private void Sub_ShowBase(TextBox txt, DAL.ClsGy_Base_View oView, long lngID)
+        {
+            if (oView.GetInfoByID(lngID))
+            {
+                txt.Text = oView.omodel.HName;
+                txt.Tag = oView.omodel.HItemID.ToString();
+            }
+        }
+
         private bool Sub_AllowSave()
         {
             // Each lookup box keeps the chosen record ID as a string in Tag, and "0" means nothing

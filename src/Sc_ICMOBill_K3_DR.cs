@@ -43,6 +43,7 @@ namespace WorkM
         private bool disposed = false;
 
    
+        public string ModCaption = "金蝶生产任务单导入";
         public string ExcelPath; //功能NO：全局变量  和DataTable等作用
         private DataTable d;
 

@@ -1947,10 +1947,10 @@ namespace WorkM
 			// Clearing runs after the load succeeds, so a failed load leaves the previous bill on
 			// screen.
 			this.Sub_ClearBill();
-			this.dtpHDate.Value = this.BillOld.omodel.FDate;
-			this.txtHBillNo.Text = this.BillOld.omodel.FBillNo;
-			this.txtHChecker.Text = this.BillOld.omodel.FCheckerID.ToString();
-			this.txtHCheckDate.Text = this.BillOld.omodel.FCheckDate.ToString();
+			this.dtpHDate.Value = this.BillOld.omodel.HDate;
+			this.txtHBillNo.Text = this.BillOld.omodel.HBillNo;
+			this.txtHChecker.Text = this.BillOld.omodel.HChecker;
+			this.txtHCheckDate.Text = this.BillOld.omodel.HCheckDate;
 			int r = 0;
 			foreach (ClsSc_PPBomChangeSub_K3 oDetail in this.BillOld.DetailColl)
 			{
@@ -2560,7 +2560,7 @@ namespace WorkM
 				Cls_S_Sc_ICMOSortBill oSortBill = new Cls_S_Sc_ICMOSortBill();
 				if (oSortBill.Refresh(sWherePart))
 				{
-					this.FillSelectData(oSortBill.oBillSelectColl);
+					this.FillSelectData2(oSortBill.oBillSelectColl);
 				}
 			}
 		}

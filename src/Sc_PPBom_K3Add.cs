@@ -836,14 +836,14 @@ namespace WorkM
             {
                 this.txtHMaterID.Text = ""; this.txtHMaterName.Text = ""; this.txtHMaterModel.Text = "";
             }
-            this.dtpHDate.Value = BillOld.omodel.FDate;
-            this.txtHBillNo.Text = BillOld.omodel.FBillNo;
+            this.dtpHDate.Value = BillOld.omodel.HDate;
+            this.txtHBillNo.Text = BillOld.omodel.HBillNo;
             this.txtHAuxQty.Text = BillOld.omodel.FAuxQty.ToString();
             this.txtHICMOInterID.Text = BillOld.omodel.FICMOInterID.ToString();
             this.txtHOrderBillNo.Text = BillOld.omodel.FOrderBillNo.ToString();
-            this.txtHMaker.Text = BillOld.omodel.FBillerID.ToString();
-            this.txtHChecker.Text = BillOld.omodel.FCheckerID.ToString();
-            this.txtHCheckDate.Text = BillOld.omodel.FCheckDate.ToString();
+            this.txtHMaker.Text = BillOld.omodel.HMaker;
+            this.txtHChecker.Text = BillOld.omodel.HChecker;
+            this.txtHCheckDate.Text = BillOld.omodel.HCheckDate;
             int i = 0;
             foreach (ClsSc_PPBomSub_K3 sqlModel in BillOld.DetailColl)
             {
@@ -1003,9 +1003,49 @@ namespace WorkM
             BillNew.omodel.HPeriod = 1;
             BillNew.omodel.HBillNo = this.txtHBillNo.Text.Trim();
             BillNew.omodel.HDate = this.dtpHDate.Value;
+            BillNew.omodel.FWorkShop = ClsPub.isLong(this.txtHDeptID.Tag);
+            BillNew.omodel.FItemID = ClsPub.isLong(this.txtHMaterID.Tag);
+            BillNew.omodel.FUnitID = ClsPub.isLong(this.txtHUnitID.Tag);
+            BillNew.omodel.FAuxQty = ClsPub.isDoule(this.txtHAuxQty.Text);
+            BillNew.omodel.FICMOInterID = ClsPub.isLong(this.txtHICMOInterID.Text);
+            BillNew.omodel.FOrderBillNo = this.txtHOrderBillNo.Text.Trim();
             BillNew.DetailColl = new List<ClsSc_PPBomSub_K3>();
             for (int i = 0; i <= grdMain.RowCount - 1; i++)
             {
+                // Rows without a material are skipped; the entry ID is the grid row number plus one.
+                if (IsNullRow(i)) continue;
+                DataGridViewRow oRow = grdMain.Rows[i];
+                sqlModel = new ClsSc_PPBomSub_K3();
+                sqlModel.HEntryID = i + 1;
+                sqlModel.FItemID = ClsPub.isLong(oRow.Cells[HMaterIDCol].Value);
+                sqlModel.FUnitID = ClsPub.isLong(oRow.Cells[HUnitIDCol].Value);
+                sqlModel.FStockID = ClsPub.isLong(oRow.Cells[HStockIDCol].Value);
+                sqlModel.FOPerID = ClsPub.isLong(oRow.Cells[HOPerIDCol].Value);
+                sqlModel.FMaterielType = ClsPub.isLong(oRow.Cells[HMaterielTypeCol].Value);
+                sqlModel.FQtyScrap = ClsPub.isDoule(oRow.Cells[HQtyScrapCol].Value);
+                sqlModel.FBOMInPutAuxQTY = ClsPub.isDoule(oRow.Cells[HBOMInPutAuxQTYCol].Value);
+                sqlModel.FScrap = ClsPub.isDoule(oRow.Cells[HScrapCol].Value);
+                sqlModel.FAuxQtyLoss = ClsPub.isDoule(oRow.Cells[HAuxQtyLossCol].Value);
+                sqlModel.FRealScrap = ClsPub.isDoule(oRow.Cells[HRealScrapCol].Value);
+                sqlModel.FAuxQtyPick = ClsPub.isDoule(oRow.Cells[HAuxQtyPickCol].Value);
+                sqlModel.FAuxQtyMust = ClsPub.isDoule(oRow.Cells[HAuxQtyMustCol].Value);
+                sqlModel.FAuxStockQty = ClsPub.isDoule(oRow.Cells[HAuxStockQtyCol].Value);
+                sqlModel.FDisCardAuxQty = ClsPub.isDoule(oRow.Cells[HDisCardAuxQtyCol].Value);
+                sqlModel.FSendItemDate = ClsPub.isDate(oRow.Cells[HSendItemDateCol].Value);
+                sqlModel.FBatchNo = ClsPub.isStrNull(oRow.Cells[HBatchNoCol].Value);
+                sqlModel.FBackFlush = ClsPub.isBool(oRow.Cells[HBackFlushCol].Value);
+                sqlModel.FISForBiden = ClsPub.isBool(oRow.Cells[HISForBidenCol].Value);
+                sqlModel.FISPrimary = ClsPub.isBool(oRow.Cells[HISPrimaryCol].Value);
+                sqlModel.FUseStatus = ClsPub.isStrNull(oRow.Cells[HUseStatusCol].Value);
+                sqlModel.FNote = ClsPub.isStrNull(oRow.Cells[HNoteCol].Value);
+                sqlModel.FAuxQtySupply = ClsPub.isDoule(oRow.Cells[HAuxQtySupplyCol].Value);
+                sqlModel.FOperSN = ClsPub.isStrNull(oRow.Cells[HOperSNCol].Value);
+                sqlModel.FBomInterID = ClsPub.isLong(oRow.Cells[HBomInterIDCol].Value);
+                sqlModel.FIsREPITEM = ClsPub.isBool(oRow.Cells[HIsREPITEMCol].Value);
+                sqlModel.FPositionNo = ClsPub.isStrNull(oRow.Cells[HPositionNoCol].Value);
+                sqlModel.FItemSize = ClsPub.isStrNull(oRow.Cells[HItemSizeCol].Value);
+                sqlModel.FItemSuite = ClsPub.isStrNull(oRow.Cells[HItemSuiteCol].Value);
+                BillNew.DetailColl.Add(sqlModel);
             }
             bool _Status = false;
             if (BillStatus == ClsPub.Enum_BillStatus.Add)

@@ -704,6 +704,90 @@ namespace WorkM
             }
         }
 
+        /// <summary>
+        /// Reads the bill again by its HInterID and shows it. A bill that can no longer be read
+        /// leaves the form as it is.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            DAL.ClsIF_Material_View oMater = new DAL.ClsIF_Material_View();
+            DAL.ClsGy_ICBomBill_K3 oBOM = new DAL.ClsGy_ICBomBill_K3();
+            string sReturn = "";
+
+            if (!((ClsXt_BaseBill)BillOld).ShowBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sReturn))
+            {
+                MessageBox.Show(sReturn, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            txtHBillNo.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HBillNo;
+            dtpHDate.Value = ((ClsXt_BaseBillMain)BillOld.omodel).HDate;
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            dtpHBeginDate.Value = BillOld.omodel.HBeginDate;
+            dtpHEndDate.Value = BillOld.omodel.HEndDate;
+
+            Sub_ShowBase(txtHEmpID, new DAL.ClsIF_Employee_View(), BillOld.omodel.HEmpID);
+            Sub_ShowBase(txtHDeptID, new DAL.ClsIF_Department_View(), BillOld.omodel.HDeptID);
+            Sub_ShowBase(txtHCenterID, new DAL.ClsGy_WorkCenter_View(), BillOld.omodel.HCenterID);
+            Sub_ShowBase(txtHCusID, new DAL.ClsIF_Customer_View(), BillOld.omodel.HCusID);
+            Sub_ShowBase(txtHUnitID, new DAL.ClsIF_Unit_View(), BillOld.omodel.HUnitID);
+            // The product box shows the code, with name and model beside it.
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                this.txtHMaterID.Text = oMater.omodel.HNumber;
+                this.txtHMaterID.Tag = oMater.omodel.HItemID.ToString();
+                this.txtHMaterName.Text = oMater.omodel.HName;
+                this.txtHMaterModel.Text = oMater.omodel.HModel;
+            }
+            if (oBOM.ShowBill(BillOld.omodel.HBomID, ref sReturn))
+            {
+                txtHBomID.Text = ((ClsXt_BaseBillMain)oBOM.omodel).HBillNo;
+                txtHBomID.Tag = ((ClsXt_BaseBillMain)oBOM.omodel).HInterID.ToString();
+            }
+            if (BillOld.omodel.HRoutingInterID != 0)
+            {
+                txtHRoutingInterID.Text = BillOld.omodel.HRoutingInterID.ToString();
+                txtHRoutingInterID.Tag = BillOld.omodel.HRoutingInterID.ToString();
+            }
+            this.txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            this.txtHReadyQty.Text = BillOld.omodel.HReadyQty.ToString();
+            this.txtHLevNum.Text = BillOld.omodel.HLevNum.ToString();
+            this.txtHSourceInterID.Text = BillOld.omodel.HSeOrderInterID.ToString();
+            this.txtHSourceEntryID.Text = BillOld.omodel.HSeOrderEntryID.ToString();
+            this.txtHSourceBillNo.Text = BillOld.omodel.HSeOrderBillNo;
+            this.txtHRemark.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HRemark;
+            this.cmbHStockType.Text = BillOld.omodel.HStockType;
+            this.txtHBatchNo.Text = BillOld.omodel.HBatchNo;
+
+            txtHMaker.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HMaker;
+            txtHMakeDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HMakeDate;
+            txtHChecker.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HChecker;
+            txtHCheckDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
+            txtHCloseMan.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseMan;
+            txtHCloseDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
+            txtHDeleteMan.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteMan;
+            txtHDeleteDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
+            txtHUpDater.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HUpDater;
+            txtHUpDateDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HUpDateDate;
+
+            DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
+        /// <summary>
+        /// A lookup box shows the found row's name with its ID in Tag; a row not found leaves the
+        /// box empty.
+        /// </summary>
+        private void Sub_ShowBase(TextBox txt, DAL.ClsGy_Base_View oView, long lngID)
+        {
+            if (oView.GetInfoByID(lngID))
+            {
+                txt.Text = oView.omodel.HName;
+                txt.Tag = oView.omodel.HItemID.ToString();
+            }
+        }
+
         private bool Sub_AllowSave()
         {
             // A Tag of 0 means "nothing chosen". The TextChanged handlers reset a Tag to "0"
