@@ -12,7 +12,7 @@ ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 DATA="${WORKM_DB_DIR:-$ROOT/.db}"
 PORT="${WORKM_DB_PORT:-3317}"
 SOCK="$DATA/mariadb.sock"
-CLIENT=(mariadb --no-defaults -h127.0.0.1 -P"$PORT" -uworkm -pworkm)
+CLIENT=(mariadb --no-defaults --default-character-set=utf8mb4 -h127.0.0.1 -P"$PORT" -uworkm -pworkm)
 
 if [ "${1:-}" = stop ]; then
     [ -f "$DATA/mariadb.pid" ] && kill "$(cat "$DATA/mariadb.pid")" 2>/dev/null || true

@@ -5,7 +5,7 @@
 -- K3 task orders, one row an order (orders have no entries: hsubid is 0). 状态: 作废, 结案, 审核, else 计划;
 -- 工序计划单 is the process plan ProcessPlanBill_Add made from the order.
 CREATE VIEW h_v_Sc_ICMOBillList_K3 AS
-SELECT m.HInterID AS hmainid, 0 AS hsubid, m.HInterID AS HMainID, '85' AS HBillType,
+SELECT m.HInterID AS hmainid, 0 AS hsubid, '85' AS HBillType,
   m.HBillNo AS 单据号, m.HDate AS 日期,
   CASE WHEN m.HDeleteMan <> '' THEN '作废' WHEN m.HCloseMan <> '' THEN '结案'
     WHEN m.HChecker <> '' THEN '审核' ELSE '计划' END AS 状态,
@@ -66,7 +66,7 @@ SELECT * FROM h_v_K3_PPBomList;
 -- Routings, one row a process (hsubid 0 for a routing without processes): the routing picker of the
 -- K3 task-order list (filtered by hmaterid).
 CREATE VIEW h_v_Gy_RoutingBillList AS
-SELECT m.HInterID AS hmainid, ifnull(s.HEntryID, 0) AS hsubid, m.HInterID AS HMainID, '3301' AS HBillType,
+SELECT m.HInterID AS hmainid, ifnull(s.HEntryID, 0) AS hsubid, '3301' AS HBillType,
   m.HBillNo AS 单据号, m.HName AS 工艺名称, m.HMaterID AS hmaterid, p.HNumber AS 产品代码, p.HName AS 产品名称,
   s.HProcNo AS 工序号, pr.HNumber AS 工序代码, pr.HName AS 工序, c.HName AS 工作中心, d.HName AS 加工车间,
   s.HWorkRemark AS 加工说明, m.HRemark AS 备注
