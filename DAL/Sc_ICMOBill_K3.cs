@@ -40,6 +40,7 @@ namespace DAL
         public bool ProcessPlanBill_Add(long lngBillKey, long lngRoutingID, ref string sReturn)
         {
             ClsCN oCn = new ClsCN();
+            sReturn = "";
             if (!ShowBill(lngBillKey, ref sReturn)) return false;
             DataSet ds = oCn.RunProcReturn("select count(*) from Sc_ProcessPlanMain where HMainSourceInterID=@p0 and HMainSourceBillType=@p1", "Sc_ProcessPlanMain", ref sReturn, lngBillKey, BillType);
             if (ds == null) return false;
