@@ -22,7 +22,7 @@ namespace Model
     public class ClsQC_POStockInCheckBillSub : ClsXt_BaseBillSub
     {
         public long HProcCheckEmp;
-        public DateTime HProcCheckTime = DateTime.Today;
+        public DateTime HProcCheckTime;
         public long HQCCheckClassID;
         public long HQCCheckItemID;
         public string HQCRelValue = "";

@@ -39,7 +39,7 @@ namespace Model
     public class ClsQC_ProcessCheckBillSub : ClsXt_BaseBillSub
     {
         public long HProcCheckEmp;
-        public DateTime HProcCheckTime = DateTime.Today;
+        public DateTime HProcCheckTime;
         public long HQCCheckClassID;
         public long HQCCheckItemID;
         public string HQCRelValue = "";

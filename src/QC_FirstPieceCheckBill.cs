@@ -697,17 +697,18 @@ namespace WorkM
                 return;
             }
 
-            // IDs go into Tag and display text goes into Text. Sub_SaveBill reads the material ID
-            // from txtHMaterID.Tag, not from its Text.
+            // The material ID goes into Tag and its number into Text; Sub_SaveBill reads the ID
+            // from txtHMaterID.Tag. The work-order and flow-card IDs go into their own ID boxes,
+            // whose Text Sub_SaveBill reads.
             txtHMaterID.Tag = ClsPub.isLong(mDataSet.Tables[0].Rows[0]["HMaterID"]);
             txtHMaterID.Text = ClsPub.isStrNull(mDataSet.Tables[0].Rows[0]["HMaterNumber"]);
             txtHMaterName.Text = ClsPub.isStrNull(mDataSet.Tables[0].Rows[0]["HMaterName"]);
-            txtHICMOBillNo.Tag = (ClsPub.isLong(mDataSet.Tables[0].Rows[0]["HICMOInterID"]));
+            txtHICMOInterID.Text = ClsPub.isStrNull(mDataSet.Tables[0].Rows[0]["HICMOInterID"]);
             txtHICMOBillNo.Text = ClsPub.isStrNull(mDataSet.Tables[0].Rows[0]["HICMOBillNo"]);
             txtHICMOQty.Text = ClsPub.isDoule(mDataSet.Tables[0].Rows[0]["HICMOQty"], 0);
-            txtHProcExchBillNo.Tag = (ClsPub.isLong(mDataSet.Tables[0].Rows[0]["HProcExchInterID"]));
+            txtHProcExchInterID.Text = ClsPub.isStrNull(mDataSet.Tables[0].Rows[0]["HProcExchInterID"]);
             txtHProcExchBillNo.Text = ClsPub.isStrNull(mDataSet.Tables[0].Rows[0]["HProcExchBillNo"]);
-            txtHProcExchEntryID.Tag = (ClsPub.isLong(mDataSet.Tables[0].Rows[0]["HProcExchEntryID"]));
+            txtHProcExchEntryID.Text = ClsPub.isStrNull(mDataSet.Tables[0].Rows[0]["HProcExchEntryID"]);
             txtHProcExchQty.Text = ClsPub.isDoule(mDataSet.Tables[0].Rows[0]["HProcExchQty"], 0);
         }
 
@@ -869,6 +870,101 @@ namespace WorkM
 
             }
         }
+        /// <summary>
+        /// Shows the stored bill that BillOld.omodel.HInterID names, the inverse of Sub_SaveBill.
+        /// Each entry goes back to the grid row its HEntryID came from (row HEntryID - 1), so a
+        /// second save gives the same entry IDs.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            DAL.ClsGy_Source_View mSourceView = new DAL.ClsGy_Source_View();
+            DAL.ClsGy_Material_View mMaterView = new DAL.ClsGy_Material_View();
+            DAL.ClsGy_Employee_View mEmpView = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_QCCheckItem_View mCheckItemView = new DAL.ClsGy_QCCheckItem_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (mSourceView.GetInfoByID(BillOld.omodel.HSourceID))
+            {
+                txtHSourceID.Text = mSourceView.omodel.HName;
+                txtHSourceID.Tag = mSourceView.omodel.HItemID.ToString();
+            }
+            if (mMaterView.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = mMaterView.omodel.HNumber;
+                txtHMaterID.Tag = mMaterView.omodel.HItemID.ToString();
+                txtHMaterName.Text = mMaterView.omodel.HName;
+                txtHMaterModel.Text = mMaterView.omodel.HModel;
+            }
+            if (mEmpView.GetInfoByID(BillOld.omodel.HFirstCheckEmp))
+            {
+                txtHFirstCheckEmp.Text = mEmpView.omodel.HName;
+                txtHFirstCheckEmp.Tag = mEmpView.omodel.HItemID.ToString();
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            txtHICMOQty.Text = BillOld.omodel.HICMOQty.ToString();
+            txtHProcExchInterID.Text = BillOld.omodel.HProcExchInterID.ToString();
+            txtHProcExchEntryID.Text = BillOld.omodel.HProcExchEntryID.ToString();
+            txtHProcExchBillNo.Text = BillOld.omodel.HProcExchBillNo;
+            txtHProcExchQty.Text = BillOld.omodel.HProcExchQty.ToString();
+            radioButton1.Checked = BillOld.omodel.HLastResult;
+            radioButton2.Checked = !BillOld.omodel.HLastResult;
+
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            foreach (ClsQC_FirstPieceCheckBillSub aModel in BillOld.DetailColl)
+            {
+                int i = (int)aModel.HEntryID - 1;
+                // One trailing row always stays unfilled, as in set_GridDisplayCheckItem.
+                while (i >= grdMain.RowCount - 1)
+                    grdMain.Rows.Add();
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HQCCheckItemIDCol].Value = aModel.HQCCheckItemID.ToString();
+                if (mCheckItemView.GetInfoByID(aModel.HQCCheckItemID))
+                {
+                    grdMain.Rows[i].Cells[HQCCheckItemNumberCol].Value = mCheckItemView.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HQCCheckItemNameCol].Value = mCheckItemView.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HQCStdCol].Value = aModel.HQCStd;
+                grdMain.Rows[i].Cells[HUnitCol].Value = aModel.HUnit;
+                grdMain.Rows[i].Cells[HQCNoteCol].Value = aModel.HQCNote;
+                grdMain.Rows[i].Cells[HResultCol].Value = aModel.HResult;
+                grdMain.Rows[i].Cells[HMaxCol].Value = aModel.HMax;
+                grdMain.Rows[i].Cells[HMinCol].Value = aModel.HMin;
+                grdMain.Rows[i].Cells[HAvgCol].Value = aModel.HAvg;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = aModel.HRemark;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = aModel.HSourceInterID.ToString();
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = aModel.HSourceEntryID.ToString();
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = aModel.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = aModel.HSourceBillType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = aModel.HRelationQty.ToString();
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = aModel.HRelationMoney.ToString();
+                grdMain.Rows[i].Cells[HCloseManCol].Value = aModel.HCloseMan;
+                grdMain.Rows[i].Cells[HEntryCloseDateCol].Value = aModel.HCloseMan == "" ? "" : aModel.HEntryCloseDate.ToString();
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = aModel.HCloseType.ToString();
+                grdMain.Rows[i].Cells[HEntryIDCol].Value = aModel.HEntryID.ToString();
+            }
+            DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            // The toolbar is set from the audit labels filled above, so this runs last.
+            Sub_OperStatus();
+        }
+
         /// <summary>
         /// Saving needs a non-empty bill number that the duplicate check accepts, and at least one
         /// grid row with a non-zero item ID.

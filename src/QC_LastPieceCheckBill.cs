@@ -817,6 +817,150 @@ namespace WorkM
         }
         #endregion 单据操作
 
+        #region 单据显示
+        /// <summary>
+        /// Shows the stored sheet that BillOld's HInterID names, the inverse of Sub_SaveBill. Each
+        /// entry goes back to the grid row its HEntryID came from (row HEntryID - 1), so saving
+        /// the sheet again gives the same entry IDs.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsGy_Source_View oSourceView = new ClsGy_Source_View();
+            ClsGy_Material_View oMaterView = new ClsGy_Material_View();
+            ClsGy_Employee_View oEmpView = new ClsGy_Employee_View();
+            ClsGy_Department_View oDeptView = new ClsGy_Department_View();
+            ClsGy_Customer_View oCusView = new ClsGy_Customer_View();
+            ClsGy_AreaSet_View oAreaView = new ClsGy_AreaSet_View();
+            ClsGy_PackType_View oPackView = new ClsGy_PackType_View();
+            ClsGy_QCCheckClass_View oClassView = new ClsGy_QCCheckClass_View();
+            ClsGy_QCCheckItem_View oItemView = new ClsGy_QCCheckItem_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (oSourceView.GetInfoByID(BillOld.omodel.HSourceID))
+            {
+                this.txtHSourceID.Text = oSourceView.oModel.HName;
+                this.txtHSourceID.Tag = oSourceView.oModel.HItemID.ToString();
+            }
+            if (oMaterView.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                this.txtHMaterID.Text = oMaterView.oModel.HItemID.ToString();
+                this.txtHMaterID.Tag = oMaterView.oModel.HItemID.ToString();
+            }
+            if (oEmpView.GetInfoByID(BillOld.omodel.HFirstCheckEmp))
+            {
+                this.txtHFirstCheckEmp.Text = oEmpView.oModel.HName;
+                this.txtHFirstCheckEmp.Tag = oEmpView.oModel.HItemID.ToString();
+            }
+            if (oDeptView.GetInfoByID(BillOld.omodel.HCheckDept))
+            {
+                this.txtHCheckDept.Text = oDeptView.oModel.HItemID.ToString();
+                this.txtHCheckDept.Tag = oDeptView.oModel.HItemID.ToString();
+            }
+            if (oDeptView.GetInfoByID(BillOld.omodel.HCheckDept2))
+            {
+                this.txtHCheckDept2.Text = oDeptView.oModel.HItemID.ToString();
+                this.txtHCheckDept2.Tag = oDeptView.oModel.HItemID.ToString();
+            }
+            if (oCusView.GetInfoByID(BillOld.omodel.HCusID))
+            {
+                this.txtHCusID.Text = oCusView.oModel.HName;
+                this.txtHCusID.Tag = oCusView.oModel.HItemID.ToString();
+            }
+            if (oAreaView.GetInfoByID(BillOld.omodel.HProdAreaID))
+            {
+                this.txtHProdAreaID.Text = oAreaView.oModel.HName;
+                this.txtHProdAreaID.Tag = oAreaView.oModel.HItemID.ToString();
+            }
+            if (oPackView.GetInfoByID(BillOld.omodel.HPackTypeID))
+            {
+                this.txtHPackTypeID.Text = oPackView.oModel.HName;
+                this.txtHPackTypeID.Tag = oPackView.oModel.HItemID.ToString();
+            }
+            // These two have no picker; their IDs are kept in Tag as Sub_SaveBill reads them.
+            this.txtHProdTypeID.Tag = BillOld.omodel.HProdTypeID.ToString();
+            this.txtHRoutingInterID.Tag = BillOld.omodel.HRoutingInterID.ToString();
+            this.txtHBillNo.Text = BillOld.omodel.HBillNo;
+            this.dtpHDate.Value = BillOld.omodel.HDate;
+            this.txtHRemark.Text = BillOld.omodel.HRemark;
+            this.txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
+            this.txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            this.txtHInStockQty.Text = BillOld.omodel.HInStockQty.ToString();
+            this.txtHCheckQty.Text = BillOld.omodel.HCheckQty.ToString();
+            this.txtHRightQty.Text = BillOld.omodel.HRightQty.ToString();
+            this.txtHBadQty.Text = BillOld.omodel.HBadQty.ToString();
+            this.txtHCheckerResult.Text = BillOld.omodel.HCheckerResult;
+            this.txtHCheckDeptResult.Text = BillOld.omodel.HCheckDeptResult;
+            this.txtHCheckDeptResult2.Text = BillOld.omodel.HCheckDeptResult2;
+            this.txtHBarCode.Text = BillOld.omodel.HBarCode;
+            this.txtHStoveBatchNo.Text = BillOld.omodel.HStoveBatchNo;
+            this.txtHSortBillNo.Text = BillOld.omodel.HSortBillNo;
+            this.txtHContrctBatchNo.Text = BillOld.omodel.HContrctBatchNo;
+            this.txtHDrawingDireID.Text = BillOld.omodel.HDrawingDireID;
+
+            this.txtHMaker.Text = BillOld.omodel.HMaker;
+            this.txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            this.txtHChecker.Text = BillOld.omodel.HChecker;
+            this.txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            this.txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            this.txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            this.txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            this.txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            this.txtHUpDater.Text = BillOld.omodel.HUpDater;
+            this.txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            foreach (ClsQC_LastPieceCheckBillSub oSubModel in BillOld.DetailColl)
+            {
+                int i = (int)oSubModel.HEntryID - 1;
+                // One empty row always stays at the bottom of the grid.
+                while (i >= this.grdMain.RowCount - 1)
+                {
+                    this.grdMain.Rows.Add();
+                }
+                this.grdMain[HTagCol, i].Value = "*";
+                this.grdMain[HQCCheckClassIDCol, i].Value = oSubModel.HQCCheckClassID.ToString();
+                if (oClassView.GetInfoByID(oSubModel.HQCCheckClassID))
+                {
+                    this.grdMain[HQCCheckClassNumberCol, i].Value = oClassView.oModel.HNumber;
+                    this.grdMain[HQCCheckClassNameCol, i].Value = oClassView.oModel.HName;
+                }
+                this.grdMain[HQCCheckItemIDCol, i].Value = oSubModel.HQCCheckItemID.ToString();
+                if (oItemView.GetInfoByID(oSubModel.HQCCheckItemID))
+                {
+                    this.grdMain[HQCCheckItemNumberCol, i].Value = oItemView.oModel.HNumber;
+                    this.grdMain[HQCCheckItemNameCol, i].Value = oItemView.oModel.HName;
+                }
+                this.grdMain[HProcCheckEmpCol, i].Value = oSubModel.HProcCheckEmp.ToString();
+                if (oEmpView.GetInfoByID(oSubModel.HProcCheckEmp))
+                {
+                    this.grdMain[HProcCheckEmpNumberCol, i].Value = oEmpView.oModel.HNumber;
+                    this.grdMain[HProcCheckEmpNameCol, i].Value = oEmpView.oModel.HName;
+                }
+                this.grdMain[HProcCheckTimeCol, i].Value = oSubModel.HProcCheckTime == DateTime.MinValue ? "" : oSubModel.HProcCheckTime.ToShortDateString();
+                this.grdMain[HQCStdCol, i].Value = oSubModel.HQCStd;
+                this.grdMain[HQCRelValueCol, i].Value = oSubModel.HQCRelValue;
+                this.grdMain[HResultCol, i].Value = oSubModel.HResult;
+                this.grdMain[HRemarkCol, i].Value = oSubModel.HRemark;
+                this.grdMain[HSourceInterIDCol, i].Value = oSubModel.HSourceInterID.ToString();
+                this.grdMain[HSourceEntryIDCol, i].Value = oSubModel.HSourceEntryID.ToString();
+                this.grdMain[HSourceBillNoCol, i].Value = oSubModel.HSourceBillNo;
+                this.grdMain[HSourceBillTypeCol, i].Value = oSubModel.HSourceBillType;
+                this.grdMain[HRelationQtyCol, i].Value = oSubModel.HRelationQty.ToString();
+                this.grdMain[HRelationMoneyCol, i].Value = oSubModel.HRelationMoney.ToString();
+                this.grdMain[HCloseManCol, i].Value = oSubModel.HCloseMan;
+                this.grdMain[HEntryCloseDateCol, i].Value = oSubModel.HCloseMan == "" ? "" : oSubModel.HEntryCloseDate.ToString();
+                this.grdMain[HCloseTypeCol, i].Value = oSubModel.HCloseType.ToString();
+                this.grdMain[HEntryIDCol, i].Value = oSubModel.HEntryID.ToString();
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            // Last, because the button states are read from the footer labels set above.
+            Sub_OperStatus();
+        }
+        #endregion
+
         #region 单据仓库保存
         private bool Sub_AllowSave()
         {

@@ -835,6 +835,159 @@ namespace WorkM
         }
         #endregion
 
+        #region 显示单据
+        /// <summary>
+        /// Shows the stored bill that BillOld's HInterID names, the inverse of Sub_SaveBill. Each
+        /// line goes back to the grid row its HEntryID came from (row HEntryID - 1), so saving the
+        /// bill again gives the same entry IDs. The flow-card and main-source IDs, kept in fields,
+        /// are set back too.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            DAL.ClsGy_Source_View cSourceView = new DAL.ClsGy_Source_View();
+            DAL.ClsGy_Material_View cMaterView = new DAL.ClsGy_Material_View();
+            DAL.ClsGy_WorkCenter_View cWorkCenterView = new DAL.ClsGy_WorkCenter_View();
+            DAL.ClsIF_Material_View cMaterialView = new DAL.ClsIF_Material_View();
+            DAL.ClsIF_Unit_View cUnitView = new DAL.ClsIF_Unit_View();
+            ClsGy_BadReason_View cBadReasonView = new ClsGy_BadReason_View();
+            ClsGy_Employee_View cEmployeeView = new ClsGy_Employee_View();
+            ClsGy_Process_View cProcessView = new ClsGy_Process_View();
+            ClsGy_QCResult_View cQCResultView = new ClsGy_QCResult_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (cSourceView.GetInfoByID(BillOld.omodel.HSourceID))
+            {
+                txtHSourceID.Text = cSourceView.oModel.HName;
+                txtHSourceID.Tag = cSourceView.oModel.HItemID.ToString();
+            }
+            if (cMaterView.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = cMaterView.oModel.HName;
+                txtHMaterID.Tag = cMaterView.oModel.HItemID.ToString();
+                txtHMaterNumber.Text = cMaterView.oModel.HNumber;
+                txtHModel.Text = cMaterView.oModel.HModel;
+            }
+            if (cProcessView.GetInfoByID(BillOld.omodel.HProcID))
+            {
+                txtHProcID.Text = cProcessView.oModel.HName;
+                txtHProcID.Tag = cProcessView.oModel.HItemID.ToString();
+            }
+            if (cWorkCenterView.GetInfoByID(BillOld.omodel.HWorkCenterID))
+            {
+                txtHWorkCenterID.Text = cWorkCenterView.oModel.HName;
+                txtHWorkCenterID.Tag = cWorkCenterView.oModel.HItemID.ToString();
+            }
+            if (cEmployeeView.GetInfoByID(BillOld.omodel.HFirstCheckEmp))
+            {
+                txtHFirstCheckEmp.Text = cEmployeeView.oModel.HName;
+                txtHFirstCheckEmp.Tag = cEmployeeView.oModel.HItemID.ToString();
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            txtHInStockQty.Text = BillOld.omodel.HInStockQty.ToString();
+            txtHCheckQty.Text = BillOld.omodel.HCheckQty.ToString();
+            txtHRightQty.Text = BillOld.omodel.HRightQty.ToString();
+            txtHBadQty.Text = BillOld.omodel.HBadQty.ToString();
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            txtHBadPNL.Text = BillOld.omodel.HBadPNL.ToString();
+            txtHPlanPNL.Text = BillOld.omodel.HPlanPNL.ToString();
+            txtHCheckerResult.Text = BillOld.omodel.HCheckerResult;
+            txtHNote.Text = BillOld.omodel.HNote;
+            txtHLotNo.Text = BillOld.omodel.HProcExchBillNo;
+            cmbHGroupName.Text = BillOld.omodel.HGroupName;
+            txtHOrderProcNo.Text = BillOld.omodel.HOrderProcNo;
+            txtHProcExchQty.Text = BillOld.omodel.HProcExchQty.ToString();
+            HProcExchInterID = BillOld.omodel.HProcExchInterID;
+            HProcExchEntryID = BillOld.omodel.HProcExchEntryID;
+            HMainSourceInterID = BillOld.omodel.HMainSourceInterID;
+
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            foreach (ClsQC_NoPassProdCheckBillSub Bill_SubForeach_Temp in BillOld.DetailColl)
+            {
+                int iRow = (int)Bill_SubForeach_Temp.HEntryID - 1;
+                // One empty row always stays at the bottom of the grid.
+                while (iRow >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[iRow].Cells[HTagCol].Value = "*";
+                grdMain.Rows[iRow].Cells[HMaterIDCol].Value = Bill_SubForeach_Temp.HMaterID.ToString();
+                if (cMaterialView.GetInfoByID(Bill_SubForeach_Temp.HMaterID))
+                {
+                    grdMain.Rows[iRow].Cells[HMaterNumberCol].Value = cMaterialView.oModel.HNumber;
+                    grdMain.Rows[iRow].Cells[HMaterNameCol].Value = cMaterialView.oModel.HName;
+                    grdMain.Rows[iRow].Cells[HMaterModelCol].Value = cMaterialView.oModel.HModel;
+                }
+                grdMain.Rows[iRow].Cells[HUnitIDCol].Value = Bill_SubForeach_Temp.HUnitID.ToString();
+                if (cUnitView.GetInfoByID(Bill_SubForeach_Temp.HUnitID))
+                {
+                    grdMain.Rows[iRow].Cells[HUnitNumberCol].Value = cUnitView.oModel.HNumber;
+                    grdMain.Rows[iRow].Cells[HUnitNameCol].Value = cUnitView.oModel.HName;
+                }
+                grdMain.Rows[iRow].Cells[HBadReasonIDCol].Value = Bill_SubForeach_Temp.HBadReasonID.ToString();
+                if (cBadReasonView.GetInfoByID(Bill_SubForeach_Temp.HBadReasonID))
+                {
+                    grdMain.Rows[iRow].Cells[HBadReasonNumberCol].Value = cBadReasonView.oModel.HNumber;
+                    grdMain.Rows[iRow].Cells[HBadReasonNameCol].Value = cBadReasonView.oModel.HName;
+                }
+                grdMain.Rows[iRow].Cells[HProcIDCol].Value = Bill_SubForeach_Temp.HProcID.ToString();
+                if (cProcessView.GetInfoByID(Bill_SubForeach_Temp.HProcID))
+                {
+                    grdMain.Rows[iRow].Cells[HProcNumberCol].Value = cProcessView.oModel.HNumber;
+                    grdMain.Rows[iRow].Cells[HProcNameCol].Value = cProcessView.oModel.HName;
+                }
+                grdMain.Rows[iRow].Cells[HQCResultIDCol].Value = Bill_SubForeach_Temp.HQCResultID.ToString();
+                if (cQCResultView.GetInfoByID(Bill_SubForeach_Temp.HQCResultID))
+                {
+                    grdMain.Rows[iRow].Cells[HQCResultNameCol].Value = cQCResultView.oModel.HName;
+                }
+                // The quantities were stored through isLong, so they are shown as whole numbers.
+                grdMain.Rows[iRow].Cells[HMustQtyCol].Value = ((long)Bill_SubForeach_Temp.HMustQty).ToString();
+                grdMain.Rows[iRow].Cells[HBadQtyCol].Value = ((long)Bill_SubForeach_Temp.HBadQty).ToString();
+                grdMain.Rows[iRow].Cells[HBadPCSQtyCol].Value = ((long)Bill_SubForeach_Temp.HBadPCSQty).ToString();
+                grdMain.Rows[iRow].Cells[HEmpNameCol].Value = Bill_SubForeach_Temp.HEmpName;
+                grdMain.Rows[iRow].Cells[HSQProcNameCol].Value = Bill_SubForeach_Temp.HSQProcName;
+                grdMain.Rows[iRow].Cells[HZRProcNameCol].Value = Bill_SubForeach_Temp.HZRProcName;
+                grdMain.Rows[iRow].Cells[HPSProcNameCol].Value = Bill_SubForeach_Temp.HPSProcName;
+                grdMain.Rows[iRow].Cells[HWasterReasonNameCol].Value = Bill_SubForeach_Temp.HWasterReasonName;
+                grdMain.Rows[iRow].Cells[HDisposeNoteCol].Value = Bill_SubForeach_Temp.HDisposeNote;
+                grdMain.Rows[iRow].Cells[HPunishmentBillNoCol].Value = Bill_SubForeach_Temp.HPunishmentBillNo;
+                grdMain.Rows[iRow].Cells[HMRBCheckerCol].Value = Bill_SubForeach_Temp.HMRBChecker;
+                grdMain.Rows[iRow].Cells[HRemarkCol].Value = Bill_SubForeach_Temp.HRemark;
+                grdMain.Rows[iRow].Cells[HSourceInterIDCol].Value = Bill_SubForeach_Temp.HSourceInterID.ToString();
+                grdMain.Rows[iRow].Cells[HSourceEntryIDCol].Value = Bill_SubForeach_Temp.HSourceEntryID.ToString();
+                grdMain.Rows[iRow].Cells[HSourceBillNoCol].Value = Bill_SubForeach_Temp.HSourceBillNo;
+                grdMain.Rows[iRow].Cells[HSourceBillTypeCol].Value = Bill_SubForeach_Temp.HSourceBillType;
+                grdMain.Rows[iRow].Cells[HRelationQtyCol].Value = Bill_SubForeach_Temp.HRelationQty.ToString();
+                grdMain.Rows[iRow].Cells[HRelationMoneyCol].Value = Bill_SubForeach_Temp.HRelationMoney.ToString();
+                grdMain.Rows[iRow].Cells[HCloseManCol].Value = Bill_SubForeach_Temp.HCloseMan;
+                grdMain.Rows[iRow].Cells[HEntryCloseDateCol].Value = Bill_SubForeach_Temp.HCloseMan == "" ? "" : Bill_SubForeach_Temp.HEntryCloseDate.ToString();
+                grdMain.Rows[iRow].Cells[HCloseTypeCol].Value = Bill_SubForeach_Temp.HCloseType.ToString();
+                grdMain.Rows[iRow].Cells[HEntryIDCol].Value = Bill_SubForeach_Temp.HEntryID.ToString();
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            // Last, because the button states are read from the audit labels set above.
+            Sub_OperStatus();
+        }
+        #endregion
+
         #region 保存时判断是否允许保存
 
         private bool Sub_AllowSave()

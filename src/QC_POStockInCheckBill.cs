@@ -747,6 +747,110 @@ namespace WorkM
 
         }
         /// <summary>
+        /// Shows the stored bill that BillOld's HInterID names, the inverse of Sub_SaveBill. Each
+        /// entry goes back to the grid row its HEntryID came from (row HEntryID - 1), so saving
+        /// the bill again gives the same entry IDs.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsGy_Supplier_View oSupV = new ClsGy_Supplier_View();
+            ClsGy_Material_View oMaterV = new ClsGy_Material_View();
+            ClsGy_Employee_View oEmpV = new ClsGy_Employee_View();
+            ClsGy_QCCheckClass_View oClassV = new ClsGy_QCCheckClass_View();
+            ClsGy_QCCheckItem_View oItemV = new ClsGy_QCCheckItem_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                System.Windows.Forms.MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (oSupV.GetInfoByID(BillOld.omodel.HSupID))
+            {
+                txtHSupID.Text = oSupV.oModel.HName;
+                txtHSupID.Tag = oSupV.oModel.HItemID.ToString();
+            }
+            if (oMaterV.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMaterV.oModel.HItemID.ToString();
+                txtHMaterID.Tag = oMaterV.oModel.HItemID.ToString();
+            }
+            if (oEmpV.GetInfoByID(BillOld.omodel.HFirstCheckEmp))
+            {
+                txtHFirstCheckEmp.Text = oEmpV.oModel.HName;
+                txtHFirstCheckEmp.Tag = oEmpV.oModel.HItemID.ToString();
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHInStockQty.Text = BillOld.omodel.HInStockQty.ToString();
+            txtHCheckQty.Text = BillOld.omodel.HCheckQty.ToString();
+            txtHRightQty.Text = BillOld.omodel.HRightQty.ToString();
+            txtHBadQty.Text = BillOld.omodel.HBadQty.ToString();
+            txtHCheckerResult.Text = BillOld.omodel.HCheckerResult;
+            txtHSteelStoveNo.Text = BillOld.omodel.HSteelStoveNo;
+            txtHSteelCompReport.Text = BillOld.omodel.HSteelCompReport;
+            txtHAspect.Text = BillOld.omodel.HAspect;
+            txtHSize.Text = BillOld.omodel.HSize;
+
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            foreach (ClsQC_POStockInCheckBillSub Detail in BillOld.DetailColl)
+            {
+                int i = (int)Detail.HEntryID - 1;
+                // One empty row always stays at the bottom of the grid.
+                while (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HQCCheckClassIDCol].Value = Detail.HQCCheckClassID.ToString();
+                if (oClassV.GetInfoByID(Detail.HQCCheckClassID))
+                {
+                    grdMain.Rows[i].Cells[HQCCheckClassNumberCol].Value = oClassV.oModel.HNumber;
+                    grdMain.Rows[i].Cells[HQCCheckClassNameCol].Value = oClassV.oModel.HName;
+                }
+                grdMain.Rows[i].Cells[HQCCheckItemIDCol].Value = Detail.HQCCheckItemID.ToString();
+                if (oItemV.GetInfoByID(Detail.HQCCheckItemID))
+                {
+                    grdMain.Rows[i].Cells[HQCCheckItemNumberCol].Value = oItemV.oModel.HNumber;
+                    grdMain.Rows[i].Cells[HQCCheckItemNameCol].Value = oItemV.oModel.HName;
+                }
+                grdMain.Rows[i].Cells[HProcCheckEmpCol].Value = Detail.HProcCheckEmp.ToString();
+                if (oEmpV.GetInfoByID(Detail.HProcCheckEmp))
+                {
+                    grdMain.Rows[i].Cells[HProcCheckEmpNumberCol].Value = oEmpV.oModel.HNumber;
+                    grdMain.Rows[i].Cells[HProcCheckEmpNameCol].Value = oEmpV.oModel.HName;
+                }
+                grdMain.Rows[i].Cells[HProcCheckTimeCol].Value = Detail.HProcCheckTime == DateTime.MinValue ? "" : Detail.HProcCheckTime.ToShortDateString();
+                grdMain.Rows[i].Cells[HQCStdCol].Value = Detail.HQCStd;
+                grdMain.Rows[i].Cells[HQCRelValueCol].Value = Detail.HQCRelValue;
+                grdMain.Rows[i].Cells[HResultCol].Value = Detail.HResult;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = Detail.HRemark;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = Detail.HSourceInterID.ToString();
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = Detail.HSourceEntryID.ToString();
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = Detail.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = Detail.HSourceBillType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = Detail.HRelationQty.ToString();
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = Detail.HRelationMoney.ToString();
+                grdMain.Rows[i].Cells[HCloseManCol].Value = Detail.HCloseMan;
+                grdMain.Rows[i].Cells[HEntryCloseDateCol].Value = Detail.HCloseMan == "" ? "" : Detail.HEntryCloseDate.ToString();
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = Detail.HCloseType.ToString();
+                grdMain.Rows[i].Cells[HEntryIDCol].Value = Detail.HEntryID.ToString();
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            // Last, because the button states are read from the footer labels set above.
+            Sub_OperStatus();
+        }
+        /// <summary>
         /// Rules checked before any save: bill number not blank, not used by another bill, and at
         /// least one detail row.
         /// </summary>

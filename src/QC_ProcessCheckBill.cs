@@ -63,8 +63,8 @@ namespace  WorkM
         // 定义刷新窗体标志
         public bool BillChange = false;
         /// <summary>
-        /// Mode values used in this form: 1 is add, 2 is edit, 4 is browse. Sub_SaveBill also
-        /// treats 8 as an edit of an existing bill.
+        /// Modes used in this form: Add, Edit and Browse. Sub_SaveBill also treats Redwordsed as an
+        /// edit of an existing bill.
         /// </summary>
         public ClsPub.Enum_BillStatus BillStatus;
 		public long KeyID;
@@ -131,7 +131,7 @@ namespace  WorkM
             }
 
             //修改当前单据
-            BillStatus = (ClsPub.Enum_BillStatus)(2);
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number is locked while editing and reopened only in add or copy mode.
@@ -190,7 +190,7 @@ namespace  WorkM
                 {
                     Sub_ClearBill();
                 }
-                BillStatus = (ClsPub.Enum_BillStatus)(4);
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -220,7 +220,7 @@ namespace  WorkM
         {
             // The prompt appears only in add or edit mode. Abandoning reloads the first bill, and
             // Sub_First falls back to a new bill when none exist.
-            if (BillStatus == (ClsPub.Enum_BillStatus)(1) || BillStatus == (ClsPub.Enum_BillStatus)(2))
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
                 {
@@ -272,7 +272,7 @@ namespace  WorkM
         private void Sub_First()              //第一张
         {
             // 显示第一张单据
-            BillStatus = (ClsPub.Enum_BillStatus)(4);
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_ProcessCheckBill();
 
             // With no bill on file, the form drops into add mode instead of showing an empty
@@ -286,7 +286,7 @@ namespace  WorkM
         }
         private void Sub_Prev()               // 前一张
         {
-            BillStatus = (ClsPub.Enum_BillStatus)(4);
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Navigation is relative to the number shown in txtHBillNo. If there is no previous
             // bill, the form is left unchanged, though BillStatus is already 4.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -296,7 +296,7 @@ namespace  WorkM
         }
         private void Sub_Next()               // 后一张
         {
-            BillStatus = (ClsPub.Enum_BillStatus)(4);
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -304,7 +304,7 @@ namespace  WorkM
         }
         private void Sub_Last()                // 最后一张
         {
-            BillStatus = (ClsPub.Enum_BillStatus)(4);
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_ProcessCheckBill();
             // With no bill on file, the form is left as it was.
             if (!BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -573,7 +573,7 @@ namespace  WorkM
         /// </summary>
         private void Sub_CopyBill()            // 复制单据
         {
-            BillStatus = (ClsPub.Enum_BillStatus)(1);
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, false);
             txtHBillNo.Enabled = true;
@@ -598,12 +598,12 @@ namespace  WorkM
         private void timer1_Tick(object sender, EventArgs e)
         {
             // One-shot start-up step: the timer is switched off first so this body runs only once,
-            // after the form is up. A caller that set BillStatus to 4 before showing the form gets
-            // that bill displayed. Any other value, including the field's default of 0, opens a
-            // new bill.
+            // after the form is up. A caller that set BillStatus to Browse before showing the form
+            // gets that bill displayed. Any other value, including the field's default of 0, opens
+            // a new bill.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == (ClsPub.Enum_BillStatus)(4))
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -619,7 +619,7 @@ namespace  WorkM
         /// </summary>
         private void QC_ProcessCheckBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = (ClsPub.Enum_BillStatus)(1);
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, (this.Name));
         }
         //初始化新增单据
@@ -629,7 +629,7 @@ namespace  WorkM
             // the add path.
             BillNew = new ClsQC_ProcessCheckBill();
             BillOld = new ClsQC_ProcessCheckBill();
-            BillStatus = (ClsPub.Enum_BillStatus)(1);
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             // Clearing comes after the mode switch and rebuilds the grid through initGrid,
@@ -644,11 +644,11 @@ namespace  WorkM
  #region 状态栏状态控制
         public void Sub_OperStatus()
         {
-            // Button states are driven by BillStatus. Values other than 1, 2 and 4 match no case
-            // and leave every button as it was.
+            // Button states are driven by BillStatus. Values other than Add, Edit and Browse match
+            // no case and leave every button as it was.
             switch (BillStatus)
             {
-                case (ClsPub.Enum_BillStatus)(4):   //浏览状态
+                case ClsPub.Enum_BillStatus.Browse:   //浏览状态
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -719,9 +719,9 @@ namespace  WorkM
                     grdStatus = false;
                     break;
 
-                // Add mode (1) and edit mode (2) set identical button states. Navigation and
+                // Add mode and edit mode set identical button states. Navigation and
                 // new/edit/delete are locked until the bill is saved or abandoned.
-                case (ClsPub.Enum_BillStatus)(1):
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -743,7 +743,7 @@ namespace  WorkM
                     pic1.Image = null;
                     break;
 
-                case (ClsPub.Enum_BillStatus)(2):
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -767,6 +767,150 @@ namespace  WorkM
             }
         }
 #endregion
+        // 显示单据: the stored bill that BillOld's HInterID names, the inverse of Sub_SaveBill.
+        // Each entry goes back to the grid row its HEntryID came from (row HEntryID - 1), so
+        // saving the bill again gives the same entry IDs.
+        public void Sub_ShowBill()
+        {
+            DAL.ClsGy_Source_View oClsGy_Source_View = new DAL.ClsGy_Source_View();
+            DAL.ClsGy_Material_View oClsGy_Material_View = new DAL.ClsGy_Material_View();
+            DAL.ClsGy_Employee_View oClsGy_Employee_View = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_Process_View oClsGy_Process_View = new DAL.ClsGy_Process_View();
+            DAL.ClsGy_Customer_View oClsGy_Customer_View = new DAL.ClsGy_Customer_View();
+            DAL.ClsGy_AreaSet_View oClsGy_AreaSet_View = new DAL.ClsGy_AreaSet_View();
+            DAL.ClsGy_PackType_View oClsGy_PackType_View = new DAL.ClsGy_PackType_View();
+            DAL.ClsGy_QCCheckClass_View oClsGy_QCCheckClass_View = new DAL.ClsGy_QCCheckClass_View();
+            DAL.ClsGy_QCCheckItem_View oClsGy_QCCheckItem_View = new DAL.ClsGy_QCCheckItem_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (oClsGy_Source_View.GetInfoByID(BillOld.omodel.HSourceID))
+            {
+                txtHSourceID.Text = oClsGy_Source_View.oModel.HName;
+                txtHSourceID.Tag = oClsGy_Source_View.oModel.HItemID.ToString();
+            }
+            if (oClsGy_Material_View.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oClsGy_Material_View.oModel.HItemID.ToString();
+                txtHMaterID.Tag = oClsGy_Material_View.oModel.HItemID.ToString();
+            }
+            if (oClsGy_Employee_View.GetInfoByID(BillOld.omodel.HFirstCheckEmp))
+            {
+                txtHFirstCheckEmp.Text = oClsGy_Employee_View.oModel.HName;
+                txtHFirstCheckEmp.Tag = oClsGy_Employee_View.oModel.HItemID.ToString();
+            }
+            if (oClsGy_Employee_View.GetInfoByID(BillOld.omodel.HEmpID))
+            {
+                txtHEmpID.Text = oClsGy_Employee_View.oModel.HName;
+                txtHEmpID.Tag = oClsGy_Employee_View.oModel.HItemID.ToString();
+            }
+            if (oClsGy_Process_View.GetInfoByID(BillOld.omodel.HProcID))
+            {
+                txtHProcID.Text = oClsGy_Process_View.oModel.HName;
+                txtHProcID.Tag = oClsGy_Process_View.oModel.HItemID.ToString();
+            }
+            if (oClsGy_Customer_View.GetInfoByID(BillOld.omodel.HCusID))
+            {
+                txtHCusID.Text = oClsGy_Customer_View.oModel.HName;
+                txtHCusID.Tag = oClsGy_Customer_View.oModel.HItemID.ToString();
+            }
+            if (oClsGy_AreaSet_View.GetInfoByID(BillOld.omodel.HProdAreaID))
+            {
+                txtHProdAreaID.Text = oClsGy_AreaSet_View.oModel.HName;
+                txtHProdAreaID.Tag = oClsGy_AreaSet_View.oModel.HItemID.ToString();
+            }
+            if (oClsGy_PackType_View.GetInfoByID(BillOld.omodel.HPackTypeID))
+            {
+                txtHPackTypeID.Text = oClsGy_PackType_View.oModel.HName;
+                txtHPackTypeID.Tag = oClsGy_PackType_View.oModel.HItemID.ToString();
+            }
+            // These three have no picker; their IDs are kept in Tag as Sub_SaveBill reads them.
+            txtHProdTypeID.Tag = BillOld.omodel.HProdTypeID.ToString();
+            txtHRoutingInterID.Tag = BillOld.omodel.HRoutingInterID.ToString();
+            txtHRecipeID.Tag = BillOld.omodel.HRecipeID.ToString();
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            txtHProcExchInterID.Text = BillOld.omodel.HProcExchInterID.ToString();
+            txtHProcExchEntryID.Text = BillOld.omodel.HProcExchEntryID.ToString();
+            txtHProcExchBillNo.Text = BillOld.omodel.HProcExchBillNo;
+            txtHInStockQty.Text = BillOld.omodel.HInStockQty.ToString();
+            txtHCheckQty.Text = BillOld.omodel.HCheckQty.ToString();
+            txtHRightQty.Text = BillOld.omodel.HRightQty.ToString();
+            txtHBadQty.Text = BillOld.omodel.HBadQty.ToString();
+            txtHCheckerResult.Text = BillOld.omodel.HCheckerResult;
+            txtHBarCode.Text = BillOld.omodel.HBarCode;
+            txtHLBatchNo.Text = BillOld.omodel.HLBatchNo;
+            txtHSortBillNo.Text = BillOld.omodel.HSortBillNo;
+            txtHContrctBatchNo.Text = BillOld.omodel.HContrctBatchNo;
+            txtHProdStoveNo.Text = BillOld.omodel.HProdStoveNo;
+            txtHDiameter1.Text = BillOld.omodel.HDiameter1.ToString();
+            txtHDiameter2.Text = BillOld.omodel.HDiameter2.ToString();
+            txtHDrawingDireID.Text = BillOld.omodel.HDrawingDireID;
+
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            foreach (ClsQC_ProcessCheckBillSub oSubModel in BillOld.DetailColl)
+            {
+                int i = (int)oSubModel.HEntryID - 1;
+                // One empty row always stays at the bottom of the grid.
+                while (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HQCCheckClassIDCol].Value = oSubModel.HQCCheckClassID.ToString();
+                if (oClsGy_QCCheckClass_View.GetInfoByID(oSubModel.HQCCheckClassID))
+                {
+                    grdMain.Rows[i].Cells[HQCCheckClassNumberCol].Value = oClsGy_QCCheckClass_View.oModel.HNumber;
+                    grdMain.Rows[i].Cells[HQCCheckClassNameCol].Value = oClsGy_QCCheckClass_View.oModel.HName;
+                }
+                grdMain.Rows[i].Cells[HQCCheckItemIDCol].Value = oSubModel.HQCCheckItemID.ToString();
+                if (oClsGy_QCCheckItem_View.GetInfoByID(oSubModel.HQCCheckItemID))
+                {
+                    grdMain.Rows[i].Cells[HQCCheckItemNumberCol].Value = oClsGy_QCCheckItem_View.oModel.HNumber;
+                    grdMain.Rows[i].Cells[HQCCheckItemNameCol].Value = oClsGy_QCCheckItem_View.oModel.HName;
+                }
+                grdMain.Rows[i].Cells[HProcCheckEmpCol].Value = oSubModel.HProcCheckEmp.ToString();
+                if (oClsGy_Employee_View.GetInfoByID(oSubModel.HProcCheckEmp))
+                {
+                    grdMain.Rows[i].Cells[HProcCheckEmpNumberCol].Value = oClsGy_Employee_View.oModel.HNumber;
+                    grdMain.Rows[i].Cells[HProcCheckEmpNameCol].Value = oClsGy_Employee_View.oModel.HName;
+                }
+                grdMain.Rows[i].Cells[HProcCheckTimeCol].Value = oSubModel.HProcCheckTime == DateTime.MinValue ? "" : oSubModel.HProcCheckTime.ToShortDateString();
+                grdMain.Rows[i].Cells[HQCStdCol].Value = oSubModel.HQCStd;
+                grdMain.Rows[i].Cells[HQCRelValueCol].Value = oSubModel.HQCRelValue;
+                grdMain.Rows[i].Cells[HResultCol].Value = oSubModel.HResult;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = oSubModel.HRemark;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oSubModel.HSourceInterID.ToString();
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oSubModel.HSourceEntryID.ToString();
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oSubModel.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oSubModel.HSourceBillType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = oSubModel.HRelationQty.ToString();
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = oSubModel.HRelationMoney.ToString();
+                grdMain.Rows[i].Cells[HCloseManCol].Value = oSubModel.HCloseMan;
+                grdMain.Rows[i].Cells[HEntryCloseDateCol].Value = oSubModel.HCloseMan == "" ? "" : oSubModel.HEntryCloseDate.ToString();
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = oSubModel.HCloseType.ToString();
+                grdMain.Rows[i].Cells[HEntryIDCol].Value = oSubModel.HEntryID.ToString();
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            // Last, because the button states are read from the footer labels set above.
+            Sub_OperStatus();
+        }
         private bool Sub_AllowSave()           // 保存单据
         {
             if ((ClsPub.isStrNull(txtHBillNo.Text) == ""))
@@ -815,13 +959,13 @@ namespace  WorkM
             {
                 return false;
             }
-            // Only edit mode (2) and status 8 carry the existing HInterID over. In add mode it
+            // Only edit mode and Redwordsed carry the existing HInterID over. In add mode it
             // stays 0, and AddBill below decides the key.
-            if (BillStatus == (ClsPub.Enum_BillStatus)(2))
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == (ClsPub.Enum_BillStatus)(8))
+            else if (BillStatus == ClsPub.Enum_BillStatus.Redwordsed)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -906,7 +1050,7 @@ namespace  WorkM
                 }
             }
             bool bAnswer;
-            if (BillStatus == (ClsPub.Enum_BillStatus)(1))
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 bAnswer = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -918,19 +1062,19 @@ namespace  WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                // A successful save always returns to browse mode (4).
-                if (BillStatus == (ClsPub.Enum_BillStatus)(1))
+                // A successful save always returns to browse mode.
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = (ClsPub.Enum_BillStatus)(4);
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // Copies the key that AddBill left on BillNew so that Sub_ShowBill reloads the
                     // just-saved bill from the database. An edited bill is not reloaded; the form
                     // keeps what was typed.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == (ClsPub.Enum_BillStatus)(2))
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = (ClsPub.Enum_BillStatus)(4);
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1519,7 +1663,7 @@ namespace  WorkM
         {
             // Only in add or edit mode, and after confirmation, is the unsaved bill dropped and a
             // new one started. In browse mode this does nothing.
-            if (BillStatus == (ClsPub.Enum_BillStatus)(1) || BillStatus == (ClsPub.Enum_BillStatus)(2))
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,确定要更换红蓝字?", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {

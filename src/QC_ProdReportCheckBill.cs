@@ -838,6 +838,149 @@ namespace WorkM
 
 
         /// <summary>
+        /// 显示单据：the stored bill that BillOld's HInterID names, the inverse of Sub_SaveBill.
+        /// Each entry goes back to the grid row its HEntryID came from (row HEntryID - 1), so
+        /// saving the bill again gives the same entry IDs.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsGy_Source_View oSource = new ClsGy_Source_View();
+            ClsGy_Material_View oMater = new ClsGy_Material_View();
+            ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
+            ClsGy_Customer_View oCus = new ClsGy_Customer_View();
+            ClsGy_AreaSet_View oArea = new ClsGy_AreaSet_View();
+            ClsGy_PackType_View oPack = new ClsGy_PackType_View();
+            ClsGy_QCCheckClass_View oClass = new ClsGy_QCCheckClass_View();
+            ClsGy_QCCheckItem_View oItem = new ClsGy_QCCheckItem_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (oSource.GetInfoByID(BillOld.omodel.HSourceID))
+            {
+                txtHSourceID.Text = oSource.oModel.HName;
+                txtHSourceID.Tag = (object)oSource.oModel.HItemID.ToString();
+            }
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMater.oModel.HItemID.ToString();
+                txtHMaterID.Tag = (object)oMater.oModel.HItemID.ToString();
+            }
+            if (oEmp.GetInfoByID(BillOld.omodel.HFirstCheckEmp))
+            {
+                txtHFirstCheckEmp.Text = oEmp.oModel.HName;
+                txtHFirstCheckEmp.Tag = (object)oEmp.oModel.HItemID.ToString();
+            }
+            if (oCus.GetInfoByID(BillOld.omodel.HCusID))
+            {
+                txtHCusID.Text = oCus.oModel.HName;
+                txtHCusID.Tag = (object)oCus.oModel.HItemID.ToString();
+            }
+            if (oArea.GetInfoByID(BillOld.omodel.HProdAreaID))
+            {
+                txtHProdAreaID.Text = oArea.oModel.HName;
+                txtHProdAreaID.Tag = (object)oArea.oModel.HItemID.ToString();
+            }
+            if (oPack.GetInfoByID(BillOld.omodel.HPackTypeID))
+            {
+                txtHPackTypeID.Text = oPack.oModel.HName;
+                txtHPackTypeID.Tag = (object)oPack.oModel.HItemID.ToString();
+            }
+            // These two have no picker; their IDs are kept in Tag as Sub_SaveBill reads them.
+            txtHProdTypeID.Tag = (object)BillOld.omodel.HProdTypeID.ToString();
+            txtHRoutingInterID.Tag = (object)BillOld.omodel.HRoutingInterID.ToString();
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            txtHInStockQty.Text = BillOld.omodel.HInStockQty.ToString();
+            txtHCheckQty.Text = BillOld.omodel.HCheckQty.ToString();
+            txtHRightQty.Text = BillOld.omodel.HRightQty.ToString();
+            txtHBadQty.Text = BillOld.omodel.HBadQty.ToString();
+            txtHCheckerResult.Text = BillOld.omodel.HCheckerResult;
+            txtHBarCode.Text = BillOld.omodel.HBarCode;
+            txtHSortBillNo.Text = BillOld.omodel.HSortBillNo;
+            txtHContrctBatchNo.Text = BillOld.omodel.HContrctBatchNo;
+            txtHDrawingDireID.Text = BillOld.omodel.HDrawingDireID;
+            txtHProdWorkNo.Text = BillOld.omodel.HProdWorkNo;
+            txtHConstituent.Text = BillOld.omodel.HConstituent;
+            txtHStoveBatchNo.Text = BillOld.omodel.HStoveBatchNo;
+            txtHHaveC.Text = BillOld.omodel.HHaveC.ToString();
+            txtHHaveSi.Text = BillOld.omodel.HHaveSi.ToString();
+            txtHHaveMn.Text = BillOld.omodel.HHaveMn.ToString();
+            txtHHaveP.Text = BillOld.omodel.HHaveP.ToString();
+            txtHHaveS.Text = BillOld.omodel.HHaveS.ToString();
+            txtHHaveCr.Text = BillOld.omodel.HHaveCr.ToString();
+            txtHHaveNi.Text = BillOld.omodel.HHaveNi.ToString();
+            txtHHaveCu.Text = BillOld.omodel.HHaveCu.ToString();
+            txtHHaveMo.Text = BillOld.omodel.HHaveMo.ToString();
+            txtHHaveB.Text = BillOld.omodel.HHaveB.ToString();
+            txtHHaveV.Text = BillOld.omodel.HHaveV.ToString();
+            txtHHaveAi.Text = BillOld.omodel.HHaveAi.ToString();
+
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            foreach (ClsQC_ProdReportBillSub m in BillOld.DetailColl)
+            {
+                int j = (int)m.HEntryID - 1;
+                // One empty row always stays at the bottom of the grid.
+                while (j >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[j].Cells[HTagCol].Value = "*";
+                grdMain.Rows[j].Cells[HQCCheckClassIDCol].Value = m.HQCCheckClassID.ToString();
+                if (oClass.GetInfoByID(m.HQCCheckClassID))
+                {
+                    grdMain.Rows[j].Cells[HQCCheckClassNumberCol].Value = oClass.oModel.HNumber;
+                    grdMain.Rows[j].Cells[HQCCheckClassNameCol].Value = oClass.oModel.HName;
+                }
+                grdMain.Rows[j].Cells[HQCCheckItemIDCol].Value = m.HQCCheckItemID.ToString();
+                if (oItem.GetInfoByID(m.HQCCheckItemID))
+                {
+                    grdMain.Rows[j].Cells[HQCCheckItemNumberCol].Value = oItem.oModel.HNumber;
+                    grdMain.Rows[j].Cells[HQCCheckItemNameCol].Value = oItem.oModel.HName;
+                }
+                grdMain.Rows[j].Cells[HProcCheckEmpCol].Value = m.HProcCheckEmp.ToString();
+                if (oEmp.GetInfoByID(m.HProcCheckEmp))
+                {
+                    grdMain.Rows[j].Cells[HProcCheckEmpNumberCol].Value = oEmp.oModel.HNumber;
+                    grdMain.Rows[j].Cells[HProcCheckEmpNameCol].Value = oEmp.oModel.HName;
+                }
+                grdMain.Rows[j].Cells[HProcCheckTimeCol].Value = m.HProcCheckTime == DateTime.MinValue ? "" : m.HProcCheckTime.ToShortDateString();
+                grdMain.Rows[j].Cells[HQCStdCol].Value = m.HQCStd;
+                grdMain.Rows[j].Cells[HQCRelValueCol].Value = m.HQCRelValue;
+                grdMain.Rows[j].Cells[HResultCol].Value = m.HResult;
+                grdMain.Rows[j].Cells[HRemarkCol].Value = m.HRemark;
+                grdMain.Rows[j].Cells[HSourceInterIDCol].Value = m.HSourceInterID.ToString();
+                grdMain.Rows[j].Cells[HSourceEntryIDCol].Value = m.HSourceEntryID.ToString();
+                grdMain.Rows[j].Cells[HSourceBillNoCol].Value = m.HSourceBillNo;
+                grdMain.Rows[j].Cells[HSourceBillTypeCol].Value = m.HSourceBillType;
+                grdMain.Rows[j].Cells[HRelationQtyCol].Value = m.HRelationQty.ToString();
+                grdMain.Rows[j].Cells[HRelationMoneyCol].Value = m.HRelationMoney.ToString();
+                grdMain.Rows[j].Cells[HCloseManCol].Value = m.HCloseMan;
+                grdMain.Rows[j].Cells[HEntryCloseDateCol].Value = m.HCloseMan == "" ? "" : m.HEntryCloseDate.ToString();
+                grdMain.Rows[j].Cells[HCloseTypeCol].Value = m.HCloseType.ToString();
+                grdMain.Rows[j].Cells[HEntryIDCol].Value = m.HEntryID.ToString();
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            // Last, because the button states are read from the footer labels set above.
+            Sub_OperStatus();
+        }
+
+        /// <summary>
         /// 保存前检查
         /// </summary>
         private bool Sub_AllowSave()
