@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Pub_Class;
@@ -41,6 +42,19 @@ namespace WorkM.Tests
             return string.Join(";", Db.Table(sSql).Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray)));
         }
 
+        /// <summary>Previews, then prints, through the first template; returns what preview showed.</summary>
+        private static string Printed(Form oForm)
+        {
+            string sPrint = Path.Combine(ClsPub.AppPath, "Print");
+            if (Directory.Exists(sPrint)) Directory.Delete(sPrint, true);
+            Ui.Answer(DialogResult.OK, DialogResult.OK);
+            Ui.Call(oForm, "yl_Click");
+            string sPreview = Ui.Told.Last();
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "dy_Click");
+            return sPreview;
+        }
+
         [Fact]
         public void FirstPieceBillTakesItsItemsFromACheckProjectAndSavesTheRowsWithAnItem()
         {
@@ -58,6 +72,9 @@ namespace WorkM.Tests
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("2,20,20,mm,合格", Rows("select HEntryID, HQCStd, HMax, HUnit, HResult from QC_FirstPieceCheckBillSub"));
             Assert.Equal(new object[] { null, "长度" }, Enumerable.Range(0, 2).Select(i => grd.Rows[i].Cells[QC_FirstPieceCheckBill.HQCCheckItemNameCol].Value));
+            // preview and print show it (the printing stand-in writes the page to a file)
+            Assert.StartsWith("打印预览", Printed(oForm));
+            Assert.Contains("单据号=" + Text(oForm, "txtHBillNo"), File.ReadAllText(Directory.GetFiles(Path.Combine(ClsPub.AppPath, "Print")).Single()));
         }
 
         [Fact]
@@ -217,6 +234,8 @@ namespace WorkM.Tests
             DataGridView grd = Grid(oList);
             Assert.Equal("划伤,1;划伤,2", string.Join(";", grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["不良原因"].Value + "," + Convert.ToInt32(r.Cells["不良数量"].Value))));
             Assert.Equal("查询出 1 张单据", Ui.Get<Label>(oList, "lbldj").Text);
+            Assert.StartsWith("打印预览", Printed(oList));
+            Assert.Contains("划伤", File.ReadAllText(Directory.GetFiles(Path.Combine(ClsPub.AppPath, "Print")).Single()));
 
             // the bill opens from the selected row; a check there refreshes the list
             Ui.OnModal(f =>
