@@ -94,24 +94,30 @@ namespace WorkM.Tests
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("5,30,MO-30,500,40,2,LZK-40,120", Rows("select HMaterID, HICMOInterID, HICMOBillNo, HICMOQty, HProcExchInterID, HProcExchEntryID, HProcExchBillNo, HProcExchQty from QC_FirstPieceCheckBillMain"));
         }
+
         // The four inspection bills whose lines need a check class: a line without one is not
         // saved, the saved line keeps the grid row as its entry ID and comes back to that row,
         // and an edit of the bill saves it again under its own number.
         [Theory]
-        [InlineData(typeof(QC_LastPieceCheckBill), "QC_LastPieceCheckBill")]
-        [InlineData(typeof(QC_POStockInCheckBill), "QC_POStockInCheckBill")]
-        [InlineData(typeof(QC_ProcessCheckBill), "QC_ProcessCheckBill")]
-        [InlineData(typeof(QC_ProdReportCheckBill), "QC_ProdReportCheckBill")]
-        public void InspectionBillSavesTheLinesWithACheckClassAndShowsThemAgain(Type tScreen, string sTable)
+        [InlineData(typeof(QC_LastPieceCheckBill))]
+        [InlineData(typeof(QC_POStockInCheckBill))]
+        [InlineData(typeof(QC_ProcessCheckBill))]
+        [InlineData(typeof(QC_ProdReportCheckBill))]
+        public void InspectionBillSavesTheLinesWithACheckClassAndShowsThemAgain(Type tScreen)
         {
+            string sTable = tScreen.Name;
             Db.Exec("insert into Gy_QCCheckClass (HItemID, HNumber, HName) values (2, 'C2', '尺寸')");
             Db.Exec("insert into Gy_Employee (HItemID, HNumber, HName) values (4, 'E4', '李四')");
             Session.Start();
             Form oForm = Program.OpenScreen(tScreen);
             Ui.Call(oForm, "timer1_Tick");
             DataGridView grd = Grid(oForm);
+            // the four screens number their columns alike: class 2, item 5, data 9, result 10, inspector 11
             grd.Rows[0].Cells[5].Value = "7";
-            foreach (int iCol in new[] { 2, 5, 11, 9 }) grd.Rows[1].Cells[iCol].Value = iCol == 2 ? "2" : iCol == 5 ? "8" : iCol == 11 ? "4" : "19.8";
+            grd.Rows[1].Cells[2].Value = "2";
+            grd.Rows[1].Cells[5].Value = "8";
+            grd.Rows[1].Cells[9].Value = "19.8";
+            grd.Rows[1].Cells[11].Value = "4";
             Ui.Get<TextBox>(oForm, "txtHMaterID").Tag = "5";
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("2,2,8,4,19.8,5", Rows("select HEntryID, HQCCheckClassID, HQCCheckItemID, HProcCheckEmp, HQCRelValue, HMaterID from " + sTable + "Sub s join " + sTable + "Main m on m.HInterID = s.HInterID"));
