@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,13 +21,6 @@ namespace WorkM.Tests
         {
             Db.Clear();
             Session.Start();
-            // the state stamps the bill screens load (Pic/*.jpg under the program's folder)
-            Directory.CreateDirectory(Path.Combine(ClsPub.AppPath, "Pic"));
-            foreach (string s in new[] { "Checked", "Closed", "Deleted" })
-            {
-                string sFile = Path.Combine(ClsPub.AppPath, "Pic", s + ".jpg");
-                if (!File.Exists(sFile)) using (Bitmap b = new Bitmap(1, 1)) b.Save(sFile, ImageFormat.Jpeg);
-            }
             foreach (string sTable in new[] { "Department", "Unit", "Customer", "Employee", "Warehouse" })
                 Db.Exec("insert into " + sTable + " (HItemID,HNumber,HName) values (1,'01','一" + sTable + "'),(2,'02','二" + sTable + "')", k3: true);
             Db.Exec("insert into Material (HItemID,HNumber,HName,HModel,HUnitID) values (5,'M5','轴','Φ5',2),(6,'M6','套','Φ6',1)", k3: true);
