@@ -39,7 +39,7 @@ namespace WorkM
 
         public static FieldInfo ModCaptionField(Type t)
         {
-            return t.GetField("ModCaption", BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+            return t.GetField("ModCaption", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
         }
 
         public static Form OpenScreen(Type t)
@@ -74,13 +74,32 @@ namespace WorkM
             Controls.Add(lvScreens);
         }
 
-        /// <summary>The caption a screen sets when it is made, read from a new instance.</summary>
+        /// <summary>
+        /// The caption a screen declares: a constant, or the text its constructor stores in ModCaption
+        /// (read from the constructor's code, ldstr then stfld, so no screen is made to list it).
+        /// </summary>
         public static string CaptionOf(Type t)
         {
-            using (Form oForm = (Form)Activator.CreateInstance(t))
+            FieldInfo oField = Program.ModCaptionField(t);
+            if (oField.IsLiteral) return (string)oField.GetRawConstantValue();
+            foreach (ConstructorInfo oCtor in t.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
             {
-                return (string)Program.ModCaptionField(t).GetValue(oForm);
+                byte[] il = oCtor.GetMethodBody().GetILAsByteArray();
+                for (int i = 0; i + 10 <= il.Length; i++)
+                {
+                    if (il[i] != 0x72 || il[i + 5] != 0x7D) continue;
+                    try
+                    {
+                        if (t.Module.ResolveField(BitConverter.ToInt32(il, i + 6)) == oField)
+                            return t.Module.ResolveString(BitConverter.ToInt32(il, i + 1));
+                    }
+                    catch (ArgumentException)
+                    {
+                        // the two bytes were inside another instruction's operand
+                    }
+                }
             }
+            return "";
         }
 
         public Form OpenSelected()
