@@ -1,19 +1,8 @@
-using System;
-using DBUtility;
-
 namespace Model
 {
-    public class ClsXt_SystemParameterMain : ClsXt_BaseBillMain
+    /// <summary>The system parameters the screens read, each under its key in Xt_SystemParameter.</summary>
+    public class ClsXt_SystemParameterMain
     {
-        public long HItemID;
-        public string HModel = "";
-        public string HName = "";
-        public string HNumber = "";
-        public long HUnitID;
         public string WMS_CampanyName = "";
-    }
-
-    public class ClsXt_SystemParameterSub : ClsXt_BaseBillSub
-    {
     }
 }

@@ -1,4 +1,5 @@
--- Sc_ProcessExchangeBillMain: header table of ClsSc_ProcessExchangeBill
+-- Sc_ProcessExchangeBillMain: header table of ClsSc_ProcessExchangeBill and of the rework cards
+-- (ClsSc_ProcessExchangeBackBill, HCheckFlowID); HBillSubType marks split cards, HPrintQty counts prints
 CREATE TABLE Sc_ProcessExchangeBillMain (
   HInterID BIGINT NOT NULL AUTO_INCREMENT,
   HBillNo VARCHAR(100) NOT NULL DEFAULT '',
@@ -71,6 +72,9 @@ CREATE TABLE Sc_ProcessExchangeBillMain (
   HWorkRemark TEXT NULL,
   HWorkShopID BIGINT NOT NULL DEFAULT 0,
   HWorkTypeNum VARCHAR(100) NOT NULL DEFAULT '',
+  HCheckFlowID BIGINT NOT NULL DEFAULT 0,
+  HBillSubType VARCHAR(100) NOT NULL DEFAULT '',
+  HPrintQty INT NOT NULL DEFAULT 0,
   PRIMARY KEY (HInterID)
 );
 -- Sc_ProcessExchangeBillSub: entry table of ClsSc_ProcessExchangeBill
@@ -184,5 +188,6 @@ CREATE TABLE Sc_ProcessExchangeBillSub (
   HWorkShopID BIGINT NOT NULL DEFAULT 0,
   HWorkerID BIGINT NOT NULL DEFAULT 0,
   HWorkerNumber VARCHAR(100) NOT NULL DEFAULT '',
+  HSupName VARCHAR(100) NOT NULL DEFAULT '',
   KEY (HInterID)
 );

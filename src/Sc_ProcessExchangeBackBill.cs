@@ -363,7 +363,7 @@ namespace WorkM {
         int RelCheckFlowID = 0;
         // The check flow must report exactly 1 to continue. Any other result returns with no
         // message from this form.
-        if (DBUtility.ClsPub.Xt_BillCheckFlowStatus(BillOld.omodel.HInterID, BillOld.omodel.HBillNo, ModName,
+        if (ClsPub.Xt_BillCheckFlowStatus(BillOld.omodel.HInterID, BillOld.omodel.HBillNo, ModName,
                 BillOld.omodel.HCheckFlowID, BillMain) != 1) {
             return;
         }
@@ -383,7 +383,7 @@ namespace WorkM {
     private void Sub_AbandonCheck() {
         int RelCheckFlowID = 0;
         // Same gate for unchecking: anything but 1 ends here silently.
-        if (DBUtility.ClsPub.Xt_BillCheckFlowStatusback1(BillOld.omodel.HInterID, BillOld.omodel.HBillNo, ModName,
+        if (ClsPub.Xt_BillCheckFlowStatusback1(BillOld.omodel.HInterID, BillOld.omodel.HBillNo, ModName,
                 BillOld.omodel.HCheckFlowID, BillMain) != 1) {
             return;
         }
@@ -736,6 +736,199 @@ namespace WorkM {
         }
     }
     #endregion
+    #region 显示单据
+    /// <summary>
+    /// Reloads BillOld by its HInterID and writes it into the form, the inverse of Sub_SaveBill.
+    /// </summary>
+    public void Sub_ShowBill() {
+        if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo)) {
+            MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+            return;
+        }
+        Sub_ClearBill();
+        txtHBillNo.Text = BillOld.omodel.HBillNo;
+        dtpHDate.Value = BillOld.omodel.HDate;
+        txtHRemark.Text = BillOld.omodel.HRemark;
+        HMainProcExchInterID = BillOld.omodel.HMainSourceInterID;
+        HMainProcExchEntryID = BillOld.omodel.HMainSourceEntryID;
+        Sub_ShowBillData(BillOld, false);
+        txtHMaker.Text = BillOld.omodel.HMaker;
+        txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+        txtHChecker.Text = BillOld.omodel.HChecker;
+        txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+        txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+        txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+        txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+        txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+        txtHUpDater.Text = BillOld.omodel.HUpDater;
+        txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+        Sub_OperStatus();
+    }
+
+    /// <summary>
+    /// A new rework card opened on a process card (HSourceInterID) takes that card's header and
+    /// processes; its rows point back to the card's entries, the rework flags start unticked, and
+    /// the card is kept as the main card (HMainProcExchInterID). Without a source nothing is done.
+    /// </summary>
+    private void Sub_ShowSourceBill() {
+        if (HSourceInterID == 0) {
+            return;
+        }
+        ClsSc_ProcessExchangeBackBill oSource = new ClsSc_ProcessExchangeBackBill();
+        if (!oSource.ShowBill(HSourceInterID, ref ClsPub.sExeReturnInfo)) {
+            MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+            return;
+        }
+        HMainProcExchInterID = HSourceInterID;
+        HMainProcExchEntryID = 0;
+        Sub_ShowBillData(oSource, true);
+    }
+
+    /// <summary>
+    /// Writes a card's header fields and rows into the form; bSource writes them as the source of a
+    /// new card (no entry ids, row sources pointing at the card, rework flags off).
+    /// </summary>
+    private void Sub_ShowBillData(ClsSc_ProcessExchangeBackBill oBill, bool bSource) {
+        ClsIF_Material_View oMater = new ClsIF_Material_View();
+        ClsIF_Unit_View oUnit = new ClsIF_Unit_View();
+        ClsIF_Department_View oDept = new ClsIF_Department_View();
+        ClsIF_Supplier_View oSup = new ClsIF_Supplier_View();
+        ClsGy_Process_View oProc = new ClsGy_Process_View();
+        ClsGy_WorkCenter_View oCenter = new ClsGy_WorkCenter_View();
+        ClsGy_Group_View oGroup = new ClsGy_Group_View();
+        ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
+        ClsGy_Source_View oSource = new ClsGy_Source_View();
+        txtHWWOrderInterID.Text = oBill.omodel.HWWOrderInterID.ToString();
+        txtHWWOrderEntryID.Text = oBill.omodel.HWWOrderEntryID.ToString();
+        txtHWWOrderBillNo.Text = oBill.omodel.HWWOrderBillNo;
+        txtHICMOBillNo.Tag = oBill.omodel.HICMOInterID.ToString();
+        txtHICMOEntryID.Text = oBill.omodel.HICMOEntryID.ToString();
+        txtHICMOBillNo.Text = oBill.omodel.HICMOBillNo;
+        if (oMater.GetInfoByID(oBill.omodel.HMaterID)) {
+            txtHMaterID.Text = oMater.omodel.HName;
+            txtHModel.Text = oMater.omodel.HModel;
+        }
+        txtHMaterID.Tag = oBill.omodel.HMaterID.ToString();
+        txtHMaterNumber.Text = oBill.omodel.HMaterNumber;
+        if (oUnit.GetInfoByID(oBill.omodel.HUnitID)) {
+            txtHUnitID.Text = oUnit.omodel.HName;
+        }
+        txtHUnitID.Tag = oBill.omodel.HUnitID.ToString();
+        txtHUnitNumber.Text = oBill.omodel.HUnitNumber;
+        txtHBatchNo.Text = oBill.omodel.HBatchNo;
+        txtHQty.Text = oBill.omodel.HQty.ToString();
+        txtHPlanQty.Text = oBill.omodel.HPlanQty.ToString();
+        dtpHPlanBeginDate.Value = oBill.omodel.HPlanBeginDate;
+        dtpHPlanEndDate.Value = oBill.omodel.HPlanEndDate;
+        txtHExplanation.Text = oBill.omodel.HExplanation;
+        txtHInnerBillNo.Text = oBill.omodel.HInnerBillNo;
+        if (oDept.GetInfoByID(oBill.omodel.HWorkShopID)) {
+            txtHWorkShopID.Text = oDept.omodel.HName;
+            txtHWorkShopID.Tag = oDept.omodel.HItemID.ToString();
+        }
+        if (oSup.GetInfoByID(oBill.omodel.HSupID)) {
+            txtHSupID.Text = oSup.omodel.HName;
+            txtHSupID.Tag = oSup.omodel.HItemID.ToString();
+        }
+        txtHOrderProcNO.Text = oBill.omodel.HOrderProcNO;
+        int i = 0;
+        foreach (ClsSc_ProcessExchangeBackBillSub oSub in oBill.DetailColl) {
+            if (i >= grdMain.RowCount - 1) {
+                grdMain.Rows.Add();
+            }
+            DataGridViewRow oRow = grdMain.Rows[i];
+            oRow.Cells[HTagCol].Value = "*";
+            oRow.Cells[HProcNoCol].Value = oSub.HProcNo.ToString();
+            oRow.Cells[HProcIDCol].Value = oSub.HProcID.ToString();
+            oRow.Cells[HProcNumberCol].Value = oSub.HProcNumber;
+            if (oProc.GetInfoByID(oSub.HProcID)) {
+                oRow.Cells[HProcNameCol].Value = oProc.omodel.HName;
+            }
+            oRow.Cells[HBackProcCol].Value = bSource ? false : oSub.HBackProc;
+            oRow.Cells[HWorkRemarkCol].Value = oSub.HWorkRemark;
+            oRow.Cells[HCenterIDCol].Value = oSub.HCenterID.ToString();
+            if (oCenter.GetInfoByID(oSub.HCenterID)) {
+                oRow.Cells[HCenterNumberCol].Value = oCenter.omodel.HNumber;
+                oRow.Cells[HCenterNameCol].Value = oCenter.omodel.HName;
+            }
+            if (oSup.GetInfoByID(oSub.HSupID)) {
+                oRow.Cells[HSupNumberCol].Value = oSup.omodel.HNumber;
+            }
+            oRow.Cells[HSupNameCol].Value = oSub.HSupName;
+            oRow.Cells[HSupFlagCol].Value = oSub.HSupFlag;
+            oRow.Cells[HGroupIDCol].Value = oSub.HGroupID.ToString();
+            oRow.Cells[HGroupNumberCol].Value = oSub.HGroupNumber;
+            if (oGroup.GetInfoByID(oSub.HGroupID)) {
+                oRow.Cells[HGroupNameCol].Value = oGroup.omodel.HName;
+            }
+            oRow.Cells[HWorkerIDCol].Value = oSub.HWorkerID.ToString();
+            oRow.Cells[HWorkerNumberCol].Value = oSub.HWorkerNumber;
+            if (oEmp.GetInfoByID(oSub.HWorkerID)) {
+                oRow.Cells[HWorkerNameCol].Value = oEmp.omodel.HName;
+            }
+            oRow.Cells[HSourceIDCol].Value = oSub.HSourceID.ToString();
+            if (oSource.GetInfoByID(oSub.HSourceID)) {
+                oRow.Cells[HSourceNumberCol].Value = oSource.omodel.HNumber;
+                oRow.Cells[HSourceNameCol].Value = oSource.omodel.HName;
+            }
+            oRow.Cells[HQtyCol].Value = oSub.HQty.ToString();
+            oRow.Cells[HTimeUnitCol].Value = oSub.HTimeUnit;
+            oRow.Cells[HPlanWorkTimesCol].Value = oSub.HPlanWorkTimes.ToString();
+            oRow.Cells[HPlanBeginDateCol].Value = oSub.HPlanBeginDate.ToShortDateString();
+            oRow.Cells[HPlanEndDateCol].Value = oSub.HPlanEndDate.ToShortDateString();
+            oRow.Cells[HRelBeginDateCol].Value = oSub.HRelBeginDate.ToShortDateString();
+            oRow.Cells[HRelEndDateCol].Value = oSub.HRelEndDate.ToShortDateString();
+            oRow.Cells[HReadyTimeCol].Value = oSub.HReadyTime.ToString();
+            oRow.Cells[HQueueTimeCol].Value = oSub.HQueueTime.ToString();
+            oRow.Cells[HMoveTimeCol].Value = oSub.HMoveTime.ToString();
+            oRow.Cells[HBeginDayQtyCol].Value = oSub.HBeginDayQty.ToString();
+            oRow.Cells[HBeginFixQtyCol].Value = oSub.HBeginFixQty.ToString();
+            oRow.Cells[HFixWorkDaysCol].Value = oSub.HFixWorkDays.ToString();
+            oRow.Cells[HTrunWorkDaysCol].Value = oSub.HTrunWorkDays.ToString();
+            oRow.Cells[HReadyTimesCol].Value = oSub.HReadyTimes.ToString();
+            oRow.Cells[HMyWorkDaysCol].Value = oSub.HMyWorkDays.ToString();
+            oRow.Cells[HOutPriceCol].Value = oSub.HOutPrice.ToString();
+            oRow.Cells[HOutMoneyCol].Value = oSub.HOutMoney.ToString();
+            oRow.Cells[HLastProcCol].Value = oSub.HLastProc;
+            oRow.Cells[HFstProcCol].Value = oSub.HFstProc;
+            oRow.Cells[HRemarkCol].Value = oSub.HRemark;
+            if (bSource) {
+                oRow.Cells[HSourceInterIDCol].Value = oBill.omodel.HInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oBill.omodel.HBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oBill.omodel.HBillType;
+            } else {
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                oRow.Cells[HEntryIDCol].Value = oSub.HEntryID.ToString();
+                oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
+            }
+            oRow.Cells[HICMOInterIDCol].Value = oSub.HICMOInterID.ToString();
+            oRow.Cells[HICMOBillNoCol].Value = oSub.HICMOBillNo;
+            oRow.Cells[HSeOrderInterIDCol].Value = oSub.HSeOrderInterID.ToString();
+            oRow.Cells[HSeOrderEntryIDCol].Value = oSub.HSeOrderEntryID.ToString();
+            oRow.Cells[HSeOrderBillNoCol].Value = oSub.HSeOrderBillNo;
+            oRow.Cells[HWWOrderInterIDCol].Value = oSub.HWWOrderInterID.ToString();
+            oRow.Cells[HWWOrderEntryIDCol].Value = oSub.HWWOrderEntryID.ToString();
+            oRow.Cells[HWWOrderBillNoCol].Value = oSub.HWWOrderBillNo;
+            oRow.Cells[HSupIDCol].Value = oSub.HSupID.ToString();
+            oRow.Cells[HDeptIDCol].Value = oSub.HDeptID.ToString();
+            oRow.Cells[HDeptNumberCol].Value = oSub.HDeptNumber;
+            if (oDept.GetInfoByID(oSub.HDeptID)) {
+                oRow.Cells[HDeptNameCol].Value = oDept.omodel.HName;
+            }
+            oRow.Cells[HKeyProcCol].Value = oSub.HKeyProc;
+            i++;
+        }
+        Xt_BaseBillFun.SetSumGrid(oSumGrid);
+    }
+    #endregion
     #region 是否允许保存
     /// <summary>
     /// Rules are checked in order, and the first failure stops with a message. The product and unit
@@ -853,8 +1046,8 @@ namespace WorkM {
         BillNew.omodel.HSupID = ClsPub.isLong(txtHSupID.Tag.ToString());
         BillNew.omodel.HOrderProcNO = ClsPub.isStrNull(txtHOrderProcNO.Text.ToString());
 
-        // Links to the main process card come from the public fields, which nothing in this form
-        // assigns.
+        // Links to the main process card come from the public fields, which Sub_ShowSourceBill and
+        // Sub_ShowBill assign.
         BillNew.omodel.HMainSourceInterID = HMainProcExchInterID;
         BillNew.omodel.HMainSourceEntryID = HMainProcExchEntryID;
 

@@ -165,6 +165,230 @@ namespace WorkM
         }
 
         /// <summary>
+        /// 显示单据: reloads BillOld by its HInterID and writes header, audit labels and rows into
+        /// the form, the inverse of Sub_SaveBill; names are looked up from the stored IDs.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsIF_Material_View oMater = new ClsIF_Material_View();
+            ClsIF_Unit_View oUnit = new ClsIF_Unit_View();
+            ClsIF_Department_View oDept = new ClsIF_Department_View();
+            ClsIF_Supplier_View oSup = new ClsIF_Supplier_View();
+            ClsGy_EquipMent_View oEquip = new ClsGy_EquipMent_View();
+            ClsGy_Process_View oProc = new ClsGy_Process_View();
+            ClsGy_WorkCenter_View oCenter = new ClsGy_WorkCenter_View();
+            ClsGy_Group_View oGroup = new ClsGy_Group_View();
+            ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
+            ClsGy_Source_View oSource = new ClsGy_Source_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHWWOrderInterID.Text = BillOld.omodel.HWWOrderInterID.ToString();
+            txtHWWOrderEntryID.Text = BillOld.omodel.HWWOrderEntryID.ToString();
+            txtHWWOrderBillNo.Text = BillOld.omodel.HWWOrderBillNo;
+            txtHICMOBillNo.Tag = BillOld.omodel.HICMOInterID.ToString();
+            txtHICMOEntryID.Text = BillOld.omodel.HICMOEntryID.ToString();
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMater.omodel.HName;
+                txtHModel.Text = oMater.omodel.HModel;
+            }
+            txtHMaterID.Tag = BillOld.omodel.HMaterID.ToString();
+            txtHMaterNumber.Text = BillOld.omodel.HMaterNumber;
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID2))
+            {
+                txtHMaterID2.Text = oMater.omodel.HName;
+                txtHMaterNumber2.Text = oMater.omodel.HNumber;
+                txtHModel2.Text = oMater.omodel.HModel;
+            }
+            txtHMaterID2.Tag = BillOld.omodel.HMaterID2.ToString();
+            txtHBatchNo.Text = BillOld.omodel.HBatchNo;
+            if (oUnit.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                txtHUnitID.Text = oUnit.omodel.HName;
+            }
+            txtHUnitID.Tag = BillOld.omodel.HUnitID.ToString();
+            txtHUnitNumber.Text = BillOld.omodel.HUnitNumber;
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            // Set while the grid is still empty, so txtHQty_TextChanged leaves the stored rows alone.
+            txtHQty.Text = BillOld.omodel.HQty.ToString();
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            if (oDept.GetInfoByID(BillOld.omodel.HWorkShopID))
+            {
+                txtHWorkShopID.Text = oDept.omodel.HName;
+                txtHWorkShopID.Tag = oDept.omodel.HItemID.ToString();
+            }
+            if (oSup.GetInfoByID(BillOld.omodel.HSupID))
+            {
+                txtHSupID.Text = oSup.omodel.HName;
+                txtHSupID.Tag = oSup.omodel.HItemID.ToString();
+            }
+            chkHBLFlag.Checked = BillOld.omodel.HBLFlag;
+            txtHMainMaterID.Text = BillOld.omodel.HMainMaterID.ToString();
+            txtHKeyMaterID.Text = BillOld.omodel.HKeyMaterID.ToString();
+            txtHOrderProcNO.Text = BillOld.omodel.HOrderProcNO;
+            if (oEquip.GetInfoByID(BillOld.omodel.HEquipMentID))
+            {
+                txtHEquipMentID.Text = oEquip.omodel.HName;
+                txtHEquipMentID.Tag = oEquip.omodel.HItemID.ToString();
+            }
+            txtHMateOutBatchNo.Text = BillOld.omodel.HMateOutBatchNo;
+            txtHProjectNum.Text = BillOld.omodel.HProjectNum;
+            txtHProdMaterCode.Text = BillOld.omodel.HProdMaterCode;
+            txtHSeOrderBillNo.Text = BillOld.omodel.HSeOrderBillNo;
+            txtHCusShortName.Text = BillOld.omodel.HCusShortName;
+            txtHCusNeedMaterial.Text = BillOld.omodel.HCusNeedMaterial;
+            txtHPlanSendGoodsDate.Text = BillOld.omodel.HPlanSendGoodsDate;
+            txtHProdMaterName.Text = BillOld.omodel.HProdMaterName;
+            txtHCusName.Text = BillOld.omodel.HCusName;
+            txtHWorkRemark.Text = BillOld.omodel.HWorkRemark;
+            txtHImportNote.Text = BillOld.omodel.HImportNote;
+            txtHMaterNumber_A.Text = BillOld.omodel.HMaterNumber_A;
+            txtHMaterNumber_B.Text = BillOld.omodel.HMaterNumber_B;
+            txtHMaterNumber_C.Text = BillOld.omodel.HMaterNumber_C;
+            txtHMaterNumber_D.Text = BillOld.omodel.HMaterNumber_D;
+            txtHProdType.Text = BillOld.omodel.HProdType;
+            txtHMaterShortName.Text = BillOld.omodel.HMaterShortName;
+            txtHMaterIDA.Text = BillOld.omodel.HMaterIDA;
+            txtHMaterIDB.Text = BillOld.omodel.HMaterIDB;
+            txtHMaterIDC.Text = BillOld.omodel.HMaterIDC;
+            txtHMaterIDD.Text = BillOld.omodel.HMaterIDD;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //表体
+            int i = 0;
+            foreach (ClsSc_ProcessExchangeBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HProcNoCol].Value = oSub.HProcNo.ToString();
+                oRow.Cells[HProcIDCol].Value = oSub.HProcID.ToString();
+                oRow.Cells[HProcNumberCol].Value = oSub.HProcNumber;
+                if (oProc.GetInfoByID(oSub.HProcID))
+                {
+                    oRow.Cells[HProcNameCol].Value = oProc.omodel.HName;
+                }
+                oRow.Cells[HWorkRemarkCol].Value = oSub.HWorkRemark;
+                oRow.Cells[HCenterIDCol].Value = oSub.HCenterID.ToString();
+                if (oCenter.GetInfoByID(oSub.HCenterID))
+                {
+                    oRow.Cells[HCenterNumberCol].Value = oCenter.omodel.HNumber;
+                    oRow.Cells[HCenterNameCol].Value = oCenter.omodel.HName;
+                }
+                if (oSup.GetInfoByID(oSub.HSupID))
+                {
+                    oRow.Cells[HSupNumberCol].Value = oSup.omodel.HNumber;
+                    oRow.Cells[HSupNameCol].Value = oSup.omodel.HName;
+                }
+                oRow.Cells[HSupFlagCol].Value = oSub.HSupFlag;
+                oRow.Cells[HDeptIDCol].Value = oSub.HDeptID.ToString();
+                oRow.Cells[HDeptNumberCol].Value = oSub.HDeptNumber;
+                if (oDept.GetInfoByID(oSub.HDeptID))
+                {
+                    oRow.Cells[HDeptNameCol].Value = oDept.omodel.HName;
+                }
+                oRow.Cells[HWorkerIDCol].Value = oSub.HWorkerID.ToString();
+                oRow.Cells[HWorkerNumberCol].Value = oSub.HWorkerNumber;
+                if (oEmp.GetInfoByID(oSub.HWorkerID))
+                {
+                    oRow.Cells[HWorkerNameCol].Value = oEmp.omodel.HName;
+                }
+                oRow.Cells[HSourceIDCol].Value = oSub.HSourceID.ToString();
+                if (oSource.GetInfoByID(oSub.HSourceID))
+                {
+                    oRow.Cells[HSourceNumberCol].Value = oSource.omodel.HNumber;
+                    oRow.Cells[HSourceNameCol].Value = oSource.omodel.HName;
+                }
+                oRow.Cells[HQtyCol].Value = oSub.HQty.ToString();
+                oRow.Cells[HTimeUnitCol].Value = oSub.HTimeUnit;
+                oRow.Cells[HPlanWorkTimesCol].Value = oSub.HPlanWorkTimes.ToString();
+                oRow.Cells[HPlanBeginDateCol].Value = oSub.HPlanBeginDate.ToShortDateString();
+                oRow.Cells[HPlanEndDateCol].Value = oSub.HPlanEndDate.ToShortDateString();
+                oRow.Cells[HRelBeginDateCol].Value = oSub.HRelBeginDate.ToShortDateString();
+                oRow.Cells[HRelEndDateCol].Value = oSub.HRelEndDate.ToShortDateString();
+                oRow.Cells[HReadyTimeCol].Value = oSub.HReadyTime.ToString();
+                oRow.Cells[HQueueTimeCol].Value = oSub.HQueueTime.ToString();
+                oRow.Cells[HMoveTimeCol].Value = oSub.HMoveTime.ToString();
+                oRow.Cells[HBeginDayQtyCol].Value = oSub.HBeginDayQty.ToString();
+                oRow.Cells[HBeginFixQtyCol].Value = oSub.HBeginFixQty.ToString();
+                oRow.Cells[HFixWorkDaysCol].Value = oSub.HFixWorkDays.ToString();
+                oRow.Cells[HTrunWorkDaysCol].Value = oSub.HTrunWorkDays.ToString();
+                oRow.Cells[HReadyTimesCol].Value = oSub.HReadyTimes.ToString();
+                oRow.Cells[HMyWorkDaysCol].Value = oSub.HMyWorkDays.ToString();
+                oRow.Cells[HOutPriceCol].Value = oSub.HOutPrice.ToString();
+                oRow.Cells[HOutMoneyCol].Value = oSub.HOutMoney.ToString();
+                oRow.Cells[HLastProcCol].Value = oSub.HLastProc;
+                oRow.Cells[HFstProcCol].Value = oSub.HFstProc;
+                oRow.Cells[HRemarkCol].Value = oSub.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                oRow.Cells[HICMOInterIDCol].Value = oSub.HICMOInterID.ToString();
+                oRow.Cells[HICMOBillNoCol].Value = oSub.HICMOBillNo;
+                oRow.Cells[HSeOrderInterIDCol].Value = oSub.HSeOrderInterID.ToString();
+                oRow.Cells[HSeOrderEntryIDCol].Value = oSub.HSeOrderEntryID.ToString();
+                oRow.Cells[HSeOrderBillNoCol].Value = oSub.HSeOrderBillNo;
+                oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                oRow.Cells[HEntryIDCol].Value = oSub.HEntryID.ToString();
+                oRow.Cells[HWWOrderInterIDCol].Value = oSub.HWWOrderInterID.ToString();
+                oRow.Cells[HWWOrderEntryIDCol].Value = oSub.HWWOrderEntryID.ToString();
+                oRow.Cells[HWWOrderBillNoCol].Value = oSub.HWWOrderBillNo;
+                oRow.Cells[HKeyProcCol].Value = oSub.HKeyProc;
+                oRow.Cells[HSupIDCol].Value = oSub.HSupID.ToString();
+                oRow.Cells[HGroupIDCol].Value = oSub.HGroupID.ToString();
+                oRow.Cells[HGroupNumberCol].Value = oSub.HGroupNumber;
+                if (oGroup.GetInfoByID(oSub.HGroupID))
+                {
+                    oRow.Cells[HGroupNameCol].Value = oGroup.omodel.HName;
+                }
+                oRow.Cells[HRelationQty_InCol].Value = oSub.HRelationQty_In.ToString();
+                oRow.Cells[HRelationQty_OutCol].Value = oSub.HRelationQty_Out.ToString();
+                oRow.Cells[HRelationQty_WWOrderCol].Value = oSub.HRelationQty_WWOrder.ToString();
+                oRow.Cells[HRelationQty_BadCol].Value = oSub.HRelationQty_Bad.ToString();
+                oRow.Cells[HBackProcCol].Value = oSub.HBackProc;
+                oRow.Cells[HOverRateCol].Value = oSub.HOverRate.ToString();
+                oRow.Cells[HMaxQtyCol].Value = oSub.HMaxQty.ToString();
+                oRow.Cells[HEditCol].Value = oSub.HEdit;
+                oRow.Cells[HPassRateCol].Value = oSub.HPassRate.ToString();
+                oRow.Cells[HSumPassRateCol].Value = oSub.HSumPassRate.ToString();
+                oRow.Cells[HTechnologyParameterCol].Value = oSub.HTechnologyParameter;
+                oRow.Cells[HPicNumCol].Value = oSub.HPicNum;
+                oRow.Cells[HProcCheckNoteCol].Value = oSub.HProcCheckNote;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
+        /// <summary>
         /// 允许保存
         /// </summary>
         /// <returns></returns>

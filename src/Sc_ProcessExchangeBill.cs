@@ -448,6 +448,59 @@ namespace WorkM
         }
 
         /// <summary>
+        /// Deletes the shown card after the same reload and rules as editing and a confirmation;
+        /// then the next card is shown, else the previous one, else an empty form.
+        /// </summary>
+        private void Sub_DeleteBill()
+        {
+            string sExeReturnInfo = "";
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sExeReturnInfo, false))
+            {
+                MessageBox.Show("此单据有错误！", "提示");
+                return;
+            }
+            if (BillOld.omodel.HChecker != "")
+            {
+                MessageBox.Show("此单据已经被审核，不允许删除", "提示");
+                return;
+            }
+            if (BillOld.omodel.HBillStatus > 1)
+            {
+                MessageBox.Show("此单据处于不可删除状态，不允许删除", "提示");
+                return;
+            }
+            if (!Xt_BaseBillFun.Fun_AllowDeleteBill(BillOld.omodel.HMaker, ref sExeReturnInfo))
+            {
+                MessageBox.Show("当前操作员与制单人不一致，不允许删除！", "提示");
+                return;
+            }
+            if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+            {
+                if (!BillOld.DeleteBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+                {
+                    MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
+                }
+                else
+                {
+                    BillChange = true;
+                    MessageBox.Show("删除成功", "提示");
+                    BillOld = new DAL.ClsSc_ProcessExchangeBill();
+                    Sub_Next();
+                    if (BillOld.omodel.HInterID == 0)
+                    {
+                        Sub_Prev();
+                    }
+                    if (BillOld.omodel.HInterID == 0)
+                    {
+                        Sub_ClearBill();
+                    }
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
+                    Sub_OperStatus();
+                }
+            }
+        }
+
+        /// <summary>
         /// Saves the column layout under this.Name; renaming the form loses the saved layout, since
         /// mrlk_Click and FormClosing use the same key.
         /// </summary>
