@@ -9,8 +9,8 @@ namespace DAL
         {
             MvarItemKey = "Sc_ProcessMoveBillMain";
             MvarItemKeySub = "Sc_ProcessMoveBillSub";
-            MvarReportTitle = "";
-            BillType = "";
+            MvarReportTitle = "工序移转单";
+            BillType = "3770";
         }
     }
 }

@@ -756,6 +756,105 @@ namespace WorkM
         }
         #endregion
 
+        #region 单据显示
+        /// <summary>
+        /// Reloads BillOld by its HInterID and writes header, audit labels and rows into the form,
+        /// the inverse of Sub_SaveBill; codes and names come from the stored IDs.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsGy_Department_View oDept = new ClsGy_Department_View();
+            ClsGy_Material_View oMater = new ClsGy_Material_View();
+            ClsGy_Source_View oSource = new ClsGy_Source_View();
+            ClsGy_Employee_View oEmp = new ClsGy_Employee_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHBatchNo.Text = BillOld.omodel.HBatchNo;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            if (oDept.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = oDept.omodel.HName;
+                txtHDeptID.Tag = oDept.omodel.HItemID.ToString();
+            }
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMater.omodel.HNumber;
+                txtHMaterID.Tag = oMater.omodel.HItemID.ToString();
+                txtHMaterName.Text = oMater.omodel.HName;
+                txtHMaterModel.Text = oMater.omodel.HModel;
+            }
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterProdID))
+            {
+                txtHMaterProdID.Text = oMater.omodel.HNumber;
+                txtHMaterProdID.Tag = oMater.omodel.HItemID.ToString();
+                txtHMaterProdName.Text = oMater.omodel.HName;
+                txtHMaterProdModel.Text = oMater.omodel.HModel;
+            }
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+
+            int i = 0;
+            foreach (ClsSc_CutMaterProcExchBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HQtyCol].Value = oSub.HQty.ToString();
+                grdMain.Rows[i].Cells[HDateCol].Value = oSub.HDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HWeightCol].Value = oSub.HWeight.ToString();
+                Sub_ShowGridItem(oSource, oSub.HSourceID_Cut, i, HSourceID_CutCol);
+                Sub_ShowGridItem(oEmp, oSub.HEmpID_Cut, i, HEmpID_CutCol);
+                grdMain.Rows[i].Cells[HBatchNoCol].Value = oSub.HBatchNo;
+                Sub_ShowGridItem(oSource, oSub.HSourceID_Put, i, HSourceID_PutCol);
+                Sub_ShowGridItem(oEmp, oSub.HEmpID_Put, i, HEmpID_PutCol);
+                Sub_ShowGridItem(oEmp, oSub.HEmpID_Mater, i, HEmpID_MaterCol);
+                grdMain.Rows[i].Cells[HRemarkCol].Value = oSub.HRemark;
+                grdMain.Rows[i].Cells[HCloseManCol].Value = oSub.HCloseMan;
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
+        /// <summary>
+        /// Writes a base-data ID and its code and name into the three grid columns from iIDCol on,
+        /// as the F7 pickers do.
+        /// </summary>
+        private void Sub_ShowGridItem(ClsGy_Base_View oView, long lngID, int iRow, int iIDCol)
+        {
+            grdMain.Rows[iRow].Cells[iIDCol].Value = lngID.ToString();
+            if (oView.GetInfoByID(lngID))
+            {
+                grdMain.Rows[iRow].Cells[iIDCol + 1].Value = oView.omodel.HNumber;
+                grdMain.Rows[iRow].Cells[iIDCol + 2].Value = oView.omodel.HName;
+            }
+        }
+        #endregion
+
         #region 单据保存
         private bool Sub_AllowSave()
         {

@@ -689,6 +689,112 @@ namespace WorkM
             }
         }
         /// <summary>
+        /// 显示单据: reloads BillOld by its HInterID and writes header, audit labels and rows into
+        /// the form, the inverse of Sub_SaveBill; codes and names come from the stored IDs.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsGy_Process_View oProcess = new ClsGy_Process_View();
+            ClsK3_Material_View oM = new ClsK3_Material_View();
+            ClsK3_Unit_View oU = new ClsK3_Unit_View();
+            ClsGy_WorkCenter_View oWorkCenter = new ClsGy_WorkCenter_View();
+            ClsGy_Source_View oSource = new ClsGy_Source_View();
+            ClsK3_Employee_View oE = new ClsK3_Employee_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            if (oProcess.GetInfoByID(BillOld.omodel.HOutProcID))
+            {
+                txtHOutProcID.Tag = oProcess.omodel.HItemID.ToString();
+                txtHOutProcID.Text = oProcess.omodel.HName;
+            }
+            if (oProcess.GetInfoByID(BillOld.omodel.HInProcID))
+            {
+                txtHInProcID.Tag = oProcess.omodel.HItemID.ToString();
+                txtHInProcID.Text = oProcess.omodel.HName;
+            }
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            int i = 0;
+            foreach (ClsSc_ProcProdMoveBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HOutProcPlanBillNoCol].Value = oSub.HOutProcPlanBillNo;
+                oRow.Cells[HOutProcPlanInterIDCol].Value = oSub.HOutProcPlanInterID.ToString();
+                oRow.Cells[HOutProcPlanEntryIDCol].Value = oSub.HOutProcPlanEntryID.ToString();
+                oRow.Cells[HInProcPlanBillNoCol].Value = oSub.HInProcPlanBillNo;
+                oRow.Cells[HInProcPlanInterIDCol].Value = oSub.HInProcPlanInterID.ToString();
+                oRow.Cells[HInProcPlanEntryIDCol].Value = oSub.HInProcPlanEntryID.ToString();
+                oRow.Cells[HMaterIDCol].Value = oSub.HMaterID.ToString();
+                if (oM.GetInfoByID(oSub.HMaterID))
+                {
+                    oRow.Cells[HMaterNumberCol].Value = oM.omodel.HNumber;
+                    oRow.Cells[HMaterNameCol].Value = oM.omodel.HName;
+                    oRow.Cells[HMaterModelCol].Value = oM.omodel.HModel;
+                }
+                Sub_ShowGridItem(oU, oSub.HUnitID, oRow, HUnitIDCol);
+                oRow.Cells[HBatchNoCol].Value = oSub.HBatchNo;
+                Sub_ShowGridItem(oWorkCenter, oSub.HOutCenterID, oRow, HOutCenterIDCol);
+                Sub_ShowGridItem(oWorkCenter, oSub.HInCenterID, oRow, HInCenterIDCol);
+                Sub_ShowGridItem(oSource, oSub.HOutSourceID, oRow, HOutSourceIDCol);
+                Sub_ShowGridItem(oSource, oSub.HInSourceID, oRow, HInSourceIDCol);
+                oRow.Cells[HQtyCol].Value = oSub.HQty.ToString();
+                oRow.Cells[HMoveTypeCol].Value = oSub.HMoveType;
+                Sub_ShowGridItem(oE, oSub.HOutEmpID, oRow, HOutEmpIDCol);
+                Sub_ShowGridItem(oE, oSub.HInEmpID, oRow, HInEmpIDCol);
+                oRow.Cells[HRemarkCol].Value = oSub.HRemark;
+                oRow.Cells[HICMOInterIDCol].Value = oSub.HICMOInterID.ToString();
+                oRow.Cells[HICMOBillNoCol].Value = oSub.HICMOBillNo;
+                oRow.Cells[HSeOrderInterIDCol].Value = oSub.HSeOrderInterID.ToString();
+                oRow.Cells[HSeOrderEntryIDCol].Value = oSub.HSeOrderEntryID.ToString();
+                oRow.Cells[HSeOrderBillNoCol].Value = oSub.HSeOrderBillNo;
+                oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
+                oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
+        /// <summary>
+        /// Writes a base-data ID and its code and name into the three grid cells from iIDCol on.
+        /// </summary>
+        private void Sub_ShowGridItem(ClsGy_Base_View oView, long lngID, DataGridViewRow oRow, int iIDCol)
+        {
+            oRow.Cells[iIDCol].Value = lngID.ToString();
+            if (oView.GetInfoByID(lngID))
+            {
+                oRow.Cells[iIDCol + 1].Value = oView.omodel.HNumber;
+                oRow.Cells[iIDCol + 2].Value = oView.omodel.HName;
+            }
+        }
+
+        /// <summary>
         /// Runs before anything is written. It rejects a bill number that IsExistBillNo reports as
         /// taken, and it rejects a bill whose grid has no row with a material ID.
         /// </summary>

@@ -552,6 +552,208 @@ namespace WorkM
         }
 
         /// <summary>
+        /// 显示单据. In view mode the card in BillOld is shown as saved. In new mode BillOld is the
+        /// card being split: its header and processes are written in as the source of the new card,
+        /// which keeps its own number; each row's splittable quantity is the source row's quantity.
+        /// A saved card's splittable quantities are read again from the card it was split from.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            DAL.ClsIF_Material_View oMater = new DAL.ClsIF_Material_View();
+            DAL.ClsIF_Unit_View oUnit = new DAL.ClsIF_Unit_View();
+            DAL.ClsIF_Department_View oDept = new DAL.ClsIF_Department_View();
+            DAL.ClsIF_Supplier_View oSup = new DAL.ClsIF_Supplier_View();
+            DAL.ClsGy_Process_View oProc = new DAL.ClsGy_Process_View();
+            DAL.ClsGy_WorkCenter_View oCenter = new DAL.ClsGy_WorkCenter_View();
+            DAL.ClsGy_Group_View oGroup = new DAL.ClsGy_Group_View();
+            DAL.ClsGy_Employee_View oEmp = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_Source_View oSource = new DAL.ClsGy_Source_View();
+            DAL.ClsSc_ProcessExchangeBill oPrev = new DAL.ClsSc_ProcessExchangeBill();
+            bool bSplit = BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
+            if (bSplit && ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0)
+            {
+                return;
+            }
+            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            string sBillNo = this.txtHBillNo.Text;
+            Sub_ClearBill();
+            if (bSplit)
+            {
+                this.txtHBillNo.Text = sBillNo;
+                this.txtHPrevMainSourceInterID.Text = BillOld.omodel.HInterID.ToString();
+                this.txtHMainSourceInterID.Text = (BillOld.omodel.HMainSourceInterID != 0 ? BillOld.omodel.HMainSourceInterID : BillOld.omodel.HInterID).ToString();
+                this.txtHMainSourceEntryID.Text = BillOld.omodel.HMainSourceEntryID.ToString();
+                this.txtHMainSourceBillNo.Text = BillOld.omodel.HMainSourceBillNo != "" ? BillOld.omodel.HMainSourceBillNo : BillOld.omodel.HBillNo;
+                oPrev = BillOld;
+            }
+            else
+            {
+                this.txtHBillNo.Text = BillOld.omodel.HBillNo;
+                this.dtpHDate.Value = BillOld.omodel.HDate;
+                this.txtHRemark.Text = BillOld.omodel.HRemark;
+                this.txtHPrevMainSourceInterID.Text = BillOld.omodel.HPrevMainSourceInterID.ToString();
+                this.txtHMainSourceInterID.Text = BillOld.omodel.HMainSourceInterID.ToString();
+                this.txtHMainSourceEntryID.Text = BillOld.omodel.HMainSourceEntryID.ToString();
+                this.txtHMainSourceBillNo.Text = BillOld.omodel.HMainSourceBillNo;
+                this.txtHQty.Text = BillOld.omodel.HQty.ToString();
+                this.txtHMaker.Text = BillOld.omodel.HMaker;
+                this.txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+                this.txtHChecker.Text = BillOld.omodel.HChecker;
+                this.txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+                this.txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+                this.txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+                this.txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+                this.txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+                this.txtHUpDater.Text = BillOld.omodel.HUpDater;
+                this.txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+                string sErr = "";
+                oPrev.ShowBill(BillOld.omodel.HPrevMainSourceInterID, ref sErr);
+            }
+            this.txtHWWOrderInterID.Text = BillOld.omodel.HWWOrderInterID.ToString();
+            this.txtHWWOrderEntryID.Text = BillOld.omodel.HWWOrderEntryID.ToString();
+            this.txtHWWOrderBillNo.Text = BillOld.omodel.HWWOrderBillNo;
+            this.txtHICMOBillNo.Tag = BillOld.omodel.HICMOInterID.ToString();
+            this.txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                this.txtHMaterID.Text = oMater.omodel.HName;
+                this.txtHModel.Text = oMater.omodel.HModel;
+            }
+            this.txtHMaterID.Tag = BillOld.omodel.HMaterID.ToString();
+            this.txtHMaterNumber.Text = BillOld.omodel.HMaterNumber;
+            this.txtHBatchNo.Text = BillOld.omodel.HBatchNo;
+            if (oUnit.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                this.txtHUnitID.Text = oUnit.omodel.HName;
+            }
+            this.txtHUnitID.Tag = BillOld.omodel.HUnitID.ToString();
+            this.txtHUnitNumber.Text = BillOld.omodel.HUnitNumber;
+            this.txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            this.dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            this.dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            this.txtHExplanation.Text = BillOld.omodel.HExplanation;
+            this.txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            if (oDept.GetInfoByID(BillOld.omodel.HWorkShopID))
+            {
+                this.txtHWorkShopID.Text = oDept.omodel.HName;
+                this.txtHWorkShopID.Tag = oDept.omodel.HItemID.ToString();
+            }
+            if (oSup.GetInfoByID(BillOld.omodel.HSupID))
+            {
+                this.txtHSupID.Text = oSup.omodel.HName;
+                this.txtHSupID.Tag = oSup.omodel.HItemID.ToString();
+            }
+            this.txtHOrderProcNO.Text = BillOld.omodel.HOrderProcNO;
+            int i = 0;
+            foreach (Model.ClsSc_ProcessExchangeBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HProcNoCol].Value = oSub.HProcNo.ToString();
+                oRow.Cells[HProcIDCol].Value = oSub.HProcID.ToString();
+                oRow.Cells[HProcNumberCol].Value = oSub.HProcNumber;
+                if (oProc.GetInfoByID(oSub.HProcID))
+                {
+                    oRow.Cells[HProcNameCol].Value = oProc.omodel.HName;
+                }
+                oRow.Cells[HBackProcCol].Value = oSub.HBackProc;
+                oRow.Cells[HWorkRemarkCol].Value = oSub.HWorkRemark;
+                oRow.Cells[HCenterIDCol].Value = oSub.HCenterID.ToString();
+                if (oCenter.GetInfoByID(oSub.HCenterID))
+                {
+                    oRow.Cells[HCenterNumberCol].Value = oCenter.omodel.HNumber;
+                    oRow.Cells[HCenterNameCol].Value = oCenter.omodel.HName;
+                }
+                oRow.Cells[HDeptIDCol].Value = oSub.HDeptID.ToString();
+                oRow.Cells[HDeptNumberCol].Value = oSub.HDeptNumber;
+                if (oDept.GetInfoByID(oSub.HDeptID))
+                {
+                    oRow.Cells[HDeptNameCol].Value = oDept.omodel.HName;
+                }
+                oRow.Cells[HGroupIDCol].Value = oSub.HGroupID.ToString();
+                oRow.Cells[HGroupNumberCol].Value = oSub.HGroupNumber;
+                if (oGroup.GetInfoByID(oSub.HGroupID))
+                {
+                    oRow.Cells[HGroupNameCol].Value = oGroup.omodel.HName;
+                }
+                oRow.Cells[HWorkerIDCol].Value = oSub.HWorkerID.ToString();
+                oRow.Cells[HWorkerNumberCol].Value = oSub.HWorkerNumber;
+                if (oEmp.GetInfoByID(oSub.HWorkerID))
+                {
+                    oRow.Cells[HWorkerNameCol].Value = oEmp.omodel.HName;
+                }
+                oRow.Cells[HSourceIDCol].Value = oSub.HSourceID.ToString();
+                if (oSource.GetInfoByID(oSub.HSourceID))
+                {
+                    oRow.Cells[HSourceNumberCol].Value = oSource.omodel.HNumber;
+                    oRow.Cells[HSourceNameCol].Value = oSource.omodel.HName;
+                }
+                Model.ClsSc_ProcessExchangeBillSub oPrevSub = bSplit ? oSub : oPrev.DetailColl.Find(p => p.HEntryID == oSub.HPrevSourceEntryID);
+                oRow.Cells[HMustQtyCol].Value = oPrevSub == null ? "" : oPrevSub.HQty.ToString();
+                oRow.Cells[HSplitQtyCol].Value = bSplit ? "" : oSub.HSplitQty.ToString();
+                oRow.Cells[HQtyCol].Value = bSplit ? "" : oSub.HQty.ToString();
+                oRow.Cells[HReportQtyCol].Value = oSub.HReportQty.ToString();
+                oRow.Cells[HTimeUnitCol].Value = oSub.HTimeUnit;
+                oRow.Cells[HPlanWorkTimesCol].Value = oSub.HPlanWorkTimes.ToString();
+                oRow.Cells[HPlanBeginDateCol].Value = oSub.HPlanBeginDate.ToShortDateString();
+                oRow.Cells[HPlanEndDateCol].Value = oSub.HPlanEndDate.ToShortDateString();
+                oRow.Cells[HRelBeginDateCol].Value = oSub.HRelBeginDate.ToShortDateString();
+                oRow.Cells[HRelEndDateCol].Value = oSub.HRelEndDate.ToShortDateString();
+                oRow.Cells[HReadyTimeCol].Value = oSub.HReadyTime.ToString();
+                oRow.Cells[HQueueTimeCol].Value = oSub.HQueueTime.ToString();
+                oRow.Cells[HMoveTimeCol].Value = oSub.HMoveTime.ToString();
+                oRow.Cells[HBeginDayQtyCol].Value = oSub.HBeginDayQty.ToString();
+                oRow.Cells[HBeginFixQtyCol].Value = oSub.HBeginFixQty.ToString();
+                oRow.Cells[HFixWorkDaysCol].Value = oSub.HFixWorkDays.ToString();
+                oRow.Cells[HTrunWorkDaysCol].Value = oSub.HTrunWorkDays.ToString();
+                oRow.Cells[HReadyTimesCol].Value = oSub.HReadyTimes.ToString();
+                oRow.Cells[HMyWorkDaysCol].Value = oSub.HMyWorkDays.ToString();
+                oRow.Cells[HOutPriceCol].Value = oSub.HOutPrice.ToString();
+                oRow.Cells[HOutMoneyCol].Value = oSub.HOutMoney.ToString();
+                oRow.Cells[HLastProcCol].Value = oSub.HLastProc;
+                oRow.Cells[HFstProcCol].Value = oSub.HFstProc;
+                oRow.Cells[HRemarkCol].Value = oSub.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                oRow.Cells[HICMOInterIDCol].Value = oSub.HICMOInterID.ToString();
+                oRow.Cells[HICMOBillNoCol].Value = oSub.HICMOBillNo;
+                oRow.Cells[HSeOrderInterIDCol].Value = oSub.HSeOrderInterID.ToString();
+                oRow.Cells[HSeOrderEntryIDCol].Value = oSub.HSeOrderEntryID.ToString();
+                oRow.Cells[HSeOrderBillNoCol].Value = oSub.HSeOrderBillNo;
+                oRow.Cells[HWWOrderInterIDCol].Value = oSub.HWWOrderInterID.ToString();
+                oRow.Cells[HWWOrderEntryIDCol].Value = oSub.HWWOrderEntryID.ToString();
+                oRow.Cells[HWWOrderBillNoCol].Value = oSub.HWWOrderBillNo;
+                oRow.Cells[HPrevSourceInterIDCol].Value = bSplit ? BillOld.omodel.HInterID.ToString() : oSub.HPrevSourceInterID.ToString();
+                oRow.Cells[HPrevSourceEntryIDCol].Value = bSplit ? oSub.HEntryID.ToString() : oSub.HPrevSourceEntryID.ToString();
+                oRow.Cells[HSupIDCol].Value = oSub.HSupID.ToString();
+                oRow.Cells[HPassRateCol].Value = oSub.HPassRate.ToString();
+                oRow.Cells[HSumPassRateCol].Value = oSub.HSumPassRate.ToString();
+                if (!bSplit)
+                {
+                    oRow.Cells[HEntryIDCol].Value = oSub.HEntryID.ToString();
+                    oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
+                    oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
+                    oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
+                    oRow.Cells[HEntryCloseDateCol].Value = oSub.HEntryCloseDate.ToShortDateString();
+                    oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                }
+                i++;
+            }
+            DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
+        /// <summary>
         /// 单据数据有效性检查
         /// </summary>
         /// <returns></returns>

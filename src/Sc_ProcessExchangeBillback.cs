@@ -623,8 +623,8 @@ namespace WorkM
 
 
         /// <summary>
-        /// Set by the opener before the first timer tick. Sub_SaveBill reads Tables[0].Rows[0], so
-        /// saving needs it set and non-empty.
+        /// Set by the opener before the first timer tick, or by FillSelectData to the task chosen in
+        /// the selector. Sub_SaveBill reads Tables[0].Rows[0], so saving needs it set and non-empty.
         /// </summary>
         public DataSet oXT;
 
@@ -781,6 +781,153 @@ namespace WorkM
 
 
         }
+        /// <summary>
+        /// 显示单据: reloads BillOld by its HInterID and writes the card into the form.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            DAL.ClsIF_Material_View oMater = new DAL.ClsIF_Material_View();
+            DAL.ClsIF_Unit_View oUnit = new DAL.ClsIF_Unit_View();
+            DAL.ClsIF_Department_View oDept = new DAL.ClsIF_Department_View();
+            DAL.ClsIF_Supplier_View oSup = new DAL.ClsIF_Supplier_View();
+            DAL.ClsIF_WorkType_View oWorkType = new DAL.ClsIF_WorkType_View();
+            DAL.ClsIF_Process_View oProc = new DAL.ClsIF_Process_View();
+            DAL.ClsIF_WorkCenter_View oCenter = new DAL.ClsIF_WorkCenter_View();
+            DAL.ClsIF_Group_View oGroup = new DAL.ClsIF_Group_View();
+            DAL.ClsIF_Employee_View oEmp = new DAL.ClsIF_Employee_View();
+            DAL.ClsIF_Source_View oSource = new DAL.ClsIF_Source_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHWWOrderInterID.Text = BillOld.omodel.HWWOrderInterID.ToString();
+            txtHWWOrderEntryID.Text = BillOld.omodel.HWWOrderEntryID.ToString();
+            txtHWWOrderBillNo.Text = BillOld.omodel.HWWOrderBillNo;
+            txtHICMOBillNo.Tag = BillOld.omodel.HICMOInterID.ToString();
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMater.omodel.HName;
+                txtHMaterNumber.Text = oMater.omodel.HNumber;
+                txtHModel.Text = oMater.omodel.HModel;
+            }
+            txtHMaterID.Tag = BillOld.omodel.HMaterID.ToString();
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID2))
+            {
+                txtHMaterID2.Text = oMater.omodel.HName;
+                txtHMaterNumber2.Text = oMater.omodel.HNumber;
+                txtHModel2.Text = oMater.omodel.HModel;
+            }
+            txtHMaterID2.Tag = BillOld.omodel.HMaterID2.ToString();
+            txtHBatchNo.Text = BillOld.omodel.HBatchNo;
+            if (oUnit.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                txtHUnitID.Text = oUnit.omodel.HName;
+                txtHUnitNumber.Text = oUnit.omodel.HNumber;
+            }
+            txtHUnitID.Tag = BillOld.omodel.HUnitID.ToString();
+            txtHQty.Text = BillOld.omodel.HQty.ToString();
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            if (oDept.GetInfoByID(BillOld.omodel.HWorkShopID))
+            {
+                txtHWorkShopID.Text = oDept.omodel.HName;
+                txtHWorkShopID.Tag = oDept.omodel.HItemID.ToString();
+            }
+            if (oSup.GetInfoByID(BillOld.omodel.HSupID))
+            {
+                txtHSupID.Text = oSup.omodel.HName;
+                txtHSupID.Tag = oSup.omodel.HItemID.ToString();
+            }
+            if (oWorkType.GetInfoByNumber(BillOld.omodel.HWorkTypeNum))
+            {
+                txtHWorkTypeID.Text = oWorkType.omodel.HName;
+                txtHWorkTypeID.Tag = oWorkType.omodel.HNumber;
+            }
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            int i = 0;
+            foreach (ClsSc_ProcessExchangeBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HProcNoCol].Value = oSub.HProcNo.ToString();
+                oRow.Cells[HProcIDCol].Value = oSub.HProcID.ToString();
+                if (oProc.GetInfoByID(oSub.HProcID))
+                {
+                    oRow.Cells[HProcNumberCol].Value = oProc.omodel.HNumber;
+                    oRow.Cells[HProcNameCol].Value = oProc.omodel.HName;
+                }
+                oRow.Cells[HWorkRemarkCol].Value = oSub.HWorkRemark;
+                oRow.Cells[HCenterIDCol].Value = oSub.HCenterID.ToString();
+                if (oCenter.GetInfoByID(oSub.HCenterID))
+                {
+                    oRow.Cells[HCenterNumberCol].Value = oCenter.omodel.HNumber;
+                    oRow.Cells[HCenterNameCol].Value = oCenter.omodel.HName;
+                }
+                oRow.Cells[HDeptIDCol].Value = oSub.HDeptID.ToString();
+                if (oDept.GetInfoByID(oSub.HDeptID))
+                {
+                    oRow.Cells[HDeptNumberCol].Value = oDept.omodel.HNumber;
+                    oRow.Cells[HDeptNameCol].Value = oDept.omodel.HName;
+                }
+                oRow.Cells[HGroupIDCol].Value = oSub.HGroupID.ToString();
+                if (oGroup.GetInfoByID(oSub.HGroupID))
+                {
+                    oRow.Cells[HGroupNumberCol].Value = oGroup.omodel.HNumber;
+                    oRow.Cells[HGroupNameCol].Value = oGroup.omodel.HName;
+                }
+                oRow.Cells[HWorkerIDCol].Value = oSub.HWorkerID.ToString();
+                if (oEmp.GetInfoByID(oSub.HWorkerID))
+                {
+                    oRow.Cells[HWorkerNumberCol].Value = oEmp.omodel.HNumber;
+                    oRow.Cells[HWorkerNameCol].Value = oEmp.omodel.HName;
+                }
+                oRow.Cells[HSourceIDCol].Value = oSub.HSourceID.ToString();
+                if (oSource.GetInfoByID(oSub.HSourceID))
+                {
+                    oRow.Cells[HSourceNumberCol].Value = oSource.omodel.HNumber;
+                    oRow.Cells[HSourceNameCol].Value = oSource.omodel.HName;
+                }
+                oRow.Cells[HQtyCol].Value = oSub.HQty.ToString();
+                oRow.Cells[HTimeUnitCol].Value = oSub.HTimeUnit;
+                oRow.Cells[HPlanBeginDateCol].Value = oSub.HPlanBeginDate.ToShortDateString();
+                oRow.Cells[HPlanEndDateCol].Value = oSub.HPlanEndDate.ToShortDateString();
+                oRow.Cells[HOutPriceCol].Value = oSub.HOutPrice.ToString();
+                oRow.Cells[HOutMoneyCol].Value = oSub.HOutMoney.ToString();
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                oRow.Cells[HICMOInterIDCol].Value = oSub.HICMOInterID.ToString();
+                oRow.Cells[HICMOBillNoCol].Value = oSub.HICMOBillNo;
+                oRow.Cells[HEntryIDCol].Value = oSub.HEntryID.ToString();
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         private bool Sub_AllowSave()
         {
 
@@ -1820,6 +1967,7 @@ namespace WorkM
                     grdMain.Rows.Add();
                     Application.DoEvents();
                     DS_BarCode  = SqlHelp.RunProcReturn("select * from h_v_S_Sc_ICMOBillList_K3 where hmainid=" + oItem.BillMainID + "", "h_v_S_Sc_ICMOBillList_K3");
+                    oXT = DS_BarCode;
                     Sub_WriteInForm(DS_BarCode.Tables[0], k);
                     Application.DoEvents();
                 }
