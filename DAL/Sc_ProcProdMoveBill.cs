@@ -29,7 +29,8 @@ namespace DAL
                     "select n.HEntryID,n.HProcID,n.HCenterID,n.HSourceID,m.HBillNo from Sc_ProcessPlanSub c"
                     + " join Sc_ProcessPlanSub n on n.HInterID=c.HInterID and n.HProcNo>c.HProcNo"
                     + " join Sc_ProcessPlanMain m on m.HInterID=c.HInterID"
-                    + " where c.HInterID=@p0 and c.HEntryID=@p1 order by n.HProcNo,n.HEntryID limit 1", "Sc_ProcessPlanSub", lngInterID, lngEntryID);
+                    + " where c.HInterID=@p0 and c.HEntryID=@p1 order by n.HProcNo,n.HEntryID limit 1", "Sc_ProcessPlanSub", ref sReturn, lngInterID, lngEntryID);
+                if (ds == null) return false;
                 if (ds.Tables[0].Rows.Count == 0)
                 {
                     sReturn = "没有下道工序计划";

@@ -27,15 +27,8 @@ namespace DAL
         //打印次数加一
         public bool Set_PrintQty(long lngBillKey)
         {
-            try
-            {
-                new SQLHelper.ClsCN().RunProc("update " + MvarItemKey + " set HPrintQty=HPrintQty+1 where HInterID=@p0", lngBillKey);
-                return true;
-            }
-            catch (System.Exception)
-            {
-                return false;
-            }
+            string sReturn = "";
+            return new SQLHelper.ClsCN().RunProc("update " + MvarItemKey + " set HPrintQty=HPrintQty+1 where HInterID=@p0", ref sReturn, lngBillKey);
         }
     }
 }
