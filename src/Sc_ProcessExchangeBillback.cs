@@ -1027,13 +1027,13 @@ namespace WorkM
                     // AddBill, so cards saved earlier in this same loop are counted and numbers
                     // keep rising. Ordering by length first keeps a longer number above a shorter
                     // one that would sort higher as plain text.
-                    DataSet dt = SqlHelp.RunProcReturn("select top 1 HNo  from Sc_ProcessExchangeBillmain where hicmointerid=" + icmointerid + "  order by LEN(HBillno) desc, HbillNo desc", "Sc_ProcessExchangeBillmain");
+                    DataSet dt = SqlHelp.RunProcReturn("select top 1 HBillNo  from Sc_ProcessExchangeBillmain where hicmointerid=" + icmointerid + "  order by LEN(HBillno) desc, HbillNo desc", "Sc_ProcessExchangeBillmain");
 
                     if (dt != null && dt.Tables[0].Rows.Count > 0)
                     {
-                        ficmobillno = ClsPub.isStrNull(dt.Tables[0].Rows[0]["HNo"]);
+                        ficmobillno = ClsPub.isStrNull(dt.Tables[0].Rows[0]["HBillNo"]);
                         // Keeps the last three characters as the sequence, drops up to two leading
-                        // zeros, parses it and adds one. The stored HNo must be at least three
+                        // zeros, parses it and adds one. The stored HBillNo must be at least three
                         // characters long or Substring throws. For example "...-007" becomes "7",
                         // then 8, and "...-120" stays "120", then 121.
                         ficmobillno = ficmobillno.Substring(ficmobillno.Length - 3, 3);
@@ -1987,7 +1987,7 @@ namespace WorkM
             int iii = ClsPub.isInt(oTable.Rows.Count - 1);
             string ffbillno = "";
             // This number is only shown on screen. Sub_SaveBill builds the stored number again for
-            // each card, from HNo with a length-first order.
+            // each card, from HBillNo with a length-first order.
             DS_BarCode  = SqlHelp.RunProcReturn("select top 1 HBillNo  from Sc_ProcessExchangeBillmain where  hicmointerid=" + ClsPub.isLong(oTable.Rows[iii]["hmainid"]) + "   order by HbillNo desc ", "Sc_ProcessExchangeBillmain");
             if (DS_BarCode == null || DS_BarCode.Tables[0].Rows.Count == 0)
                 fbillno = "00001";
