@@ -137,6 +137,16 @@ namespace WorkM.Tests
             Assert.Equal("车", grd.Rows[0].Cells["工序"].Value);
             Assert.Equal("铣", grd.Rows[0].Cells["下道工序"].Value);
             grd.CurrentCell = grd.Rows[0].Cells["单据号"];
+            InModal(f =>
+            {
+                Ui.Call(f, "timer1_Tick");
+                Ui.Call(f, "xg_Click");
+                Ui.Get<TextBox>(f, "txtHRemark").Text = "改";
+                Ui.Call(f, "bc_Click");
+            });
+            Ui.Call(oList, "dj_Click");
+            Assert.Equal("改", Db.Scalar("select HRemark from Sc_ProcessExchangeBillMain where HBillNo='LZK-5'"));
+            Assert.True(Ui.Get<Timer>(oList, "timer1").Enabled);
 
             InModal(f =>
             {
