@@ -1,31 +1,34 @@
-using System;
 using System.Data;
 using System.Reflection;
-using DBUtility;
 using Model;
 
 namespace DAL
 {
-    public class ClsXt_SystemParameter : ClsXt_BaseBill<ClsXt_SystemParameterMain, ClsXt_SystemParameterSub>
+    /// <summary>
+    /// The system parameters: table Xt_SystemParameter holds one row a parameter (HKey, HValue).
+    /// </summary>
+    public class ClsXt_SystemParameter
     {
-        public ClsXt_SystemParameter()
-        {
-            MvarItemKey = "Xt_SystemParameterMain";
-            MvarItemKeySub = "Xt_SystemParameterSub";
-            MvarReportTitle = "";
-            BillType = "";
-        }
+        public ClsXt_SystemParameterMain omodel = new ClsXt_SystemParameterMain();
 
-        /// <summary>Reads the system parameters (Xt_SystemParameter: HKey, HValue) into the fields of omodel named as the keys.</summary>
+        /// <summary>
+        /// Reads every parameter into the omodel field named as its key; false when the table can't
+        /// be read or holds no parameter.
+        /// </summary>
         public bool ShowBill(ref string sReturn)
         {
             DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select HKey,HValue from Xt_SystemParameter", "Xt_SystemParameter", ref sReturn);
             if (ds == null) return false;
+            if (ds.Tables[0].Rows.Count == 0)
+            {
+                sReturn = "系统参数不存在";
+                return false;
+            }
             omodel = new ClsXt_SystemParameterMain();
             foreach (DataRow oRow in ds.Tables[0].Rows)
             {
-                FieldInfo f = typeof(ClsXt_SystemParameterMain).GetField(Convert.ToString(oRow["HKey"]));
-                if (f != null && f.FieldType == typeof(string)) f.SetValue(omodel, Convert.ToString(oRow["HValue"]));
+                FieldInfo oField = typeof(ClsXt_SystemParameterMain).GetField(oRow["HKey"].ToString());
+                if (oField != null) oField.SetValue(omodel, oRow["HValue"].ToString());
             }
             return true;
         }
