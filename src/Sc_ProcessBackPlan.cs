@@ -640,6 +640,137 @@ namespace WorkM
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            ClsGy_Material_View oMaterial_View = new ClsGy_Material_View();
+            ClsGy_Unit_View oUnit_View = new ClsGy_Unit_View();
+            ClsGy_RoutingGroup_View oRoutingGroup_View = new ClsGy_RoutingGroup_View();
+            ClsGy_WorkCenter_View oWorkCenter_View = new ClsGy_WorkCenter_View();
+            ClsGy_Department_View oDepartment_View = new ClsGy_Department_View();
+            ClsGy_Source_View oSource_View = new ClsGy_Source_View();
+            ClsGy_Employee_View oEmployee_View = new ClsGy_Employee_View();
+
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (oMaterial_View.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMaterial_View.omodel.HName;
+                txtHMaterID.Tag = oMaterial_View.omodel.HItemID.ToString();
+            }
+            txtHMaterNumber.Text = BillOld.omodel.HMaterNumber;
+            if (oUnit_View.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                txtHUnitID.Text = oUnit_View.omodel.HName;
+                txtHUnitID.Tag = oUnit_View.omodel.HItemID.ToString();
+            }
+            txtHUnitNumber.Text = BillOld.omodel.HUnitNumber;
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //明细表
+            int i = 0;
+            foreach (ClsSc_ProcessBackPlanSub SubModels in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HEntryIDCol].Value = SubModels.HEntryID;
+                grdMain.Rows[i].Cells[HBillNoCol].Value = SubModels.HBillNo;
+                grdMain.Rows[i].Cells[HMaterIDCol].Value = SubModels.HMaterID;
+                if (oMaterial_View.GetInfoByID(SubModels.HMaterID))
+                {
+                    grdMain.Rows[i].Cells[HMaterNumberCol].Value = oMaterial_View.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HMaterNameCol].Value = oMaterial_View.omodel.HName;
+                    grdMain.Rows[i].Cells[HMaterModCol].Value = oMaterial_View.omodel.HModel;
+                    if (oUnit_View.GetInfoByID(oMaterial_View.omodel.HUnitID))
+                    {
+                        grdMain.Rows[i].Cells[HUintIDCol].Value = oUnit_View.omodel.HItemID;
+                        grdMain.Rows[i].Cells[HUintCol].Value = oUnit_View.omodel.HName;
+                    }
+                }
+                grdMain.Rows[i].Cells[HProcNoCol].Value = SubModels.HProcNo;
+                grdMain.Rows[i].Cells[HProcIDCol].Value = SubModels.HProcID;
+                grdMain.Rows[i].Cells[HProcNumberCol].Value = SubModels.HProcNumber;
+                grdMain.Rows[i].Cells[HWorkRemarkCol].Value = SubModels.HWorkRemark;
+                grdMain.Rows[i].Cells[HCenterIDCol].Value = SubModels.HCenterID;
+                if (oWorkCenter_View.GetInfoByID(SubModels.HCenterID))
+                {
+                    grdMain.Rows[i].Cells[HCenterNumberCol].Value = oWorkCenter_View.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HCenterNameCol].Value = oWorkCenter_View.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HDeptIDCol].Value = SubModels.HDeptID;
+                grdMain.Rows[i].Cells[HDeptNumberCol].Value = SubModels.HDeptNumber;
+                if (oDepartment_View.GetInfoByID(SubModels.HDeptID))
+                {
+                    grdMain.Rows[i].Cells[HDeptNameCol].Value = oDepartment_View.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HGroupIDCol].Value = SubModels.HGroupID;
+                grdMain.Rows[i].Cells[HGroupNumberCol].Value = SubModels.HGroupNumber;
+                if (oRoutingGroup_View.GetInfoByID(SubModels.HGroupID))
+                {
+                    grdMain.Rows[i].Cells[HGroupNameCol].Value = oRoutingGroup_View.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HWorkerIDCol].Value = SubModels.HWorkerID;
+                grdMain.Rows[i].Cells[HWorkerNumberCol].Value = SubModels.HWorkerNumber;
+                if (oEmployee_View.GetInfoByID(SubModels.HWorkerID))
+                {
+                    grdMain.Rows[i].Cells[HWorkerNameCol].Value = oEmployee_View.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HSourceIDCol].Value = SubModels.HSourceID;
+                if (oSource_View.GetInfoByID(SubModels.HSourceID))
+                {
+                    grdMain.Rows[i].Cells[HSourceNumberCol].Value = oSource_View.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HSourceNameCol].Value = oSource_View.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HQtyCol].Value = SubModels.HQty;
+                grdMain.Rows[i].Cells[HTimeUnitCol].Value = SubModels.HTimeUnit;
+                grdMain.Rows[i].Cells[HPlanWorkTimesCol].Value = SubModels.HPlanWorkTimes;
+                grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = SubModels.HPlanBeginDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HPlanEndDateCol].Value = SubModels.HPlanEndDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HICMOInterIDCol].Value = SubModels.HICMOInterID;
+                grdMain.Rows[i].Cells[HICMOBillNoCol].Value = SubModels.HICMOBillNo;
+                grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value = SubModels.HSeOrderInterID;
+                grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value = SubModels.HSeOrderEntryID;
+                grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value = SubModels.HSeOrderBillNo;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = SubModels.HRemark;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = SubModels.HSourceInterID;
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = SubModels.HSourceEntryID;
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = SubModels.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = SubModels.HSourceBillType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = SubModels.HRelationQty;
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = SubModels.HRelationMoney;
+                grdMain.Rows[i].Cells[HCloseManCol].Value = SubModels.HCloseMan;
+                grdMain.Rows[i].Cells[HEntryCloseDateCol].Value = SubModels.HEntryCloseDate;
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = SubModels.HCloseType;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         /**********************************
          * 其他子程序
          **********************************/

@@ -709,6 +709,136 @@ namespace WorkM
         }
         #endregion
 
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            DAL.ClsK3_Material_View imodel = new ClsK3_Material_View();//产品
+            DAL.ClsK3_Unit_View umodel = new ClsK3_Unit_View();//单位
+            DAL.ClsGy_Process_View omodel = new ClsGy_Process_View();//工序
+            DAL.ClsGy_WorkCenter_View cmodel = new ClsGy_WorkCenter_View();//工作中心
+            DAL.ClsK3_Department_View dmodel = new ClsK3_Department_View();//加工车间
+            DAL.ClsGy_Group_View gmodel = new ClsGy_Group_View();//班组
+            DAL.ClsK3_Employee_View emodel = new ClsK3_Employee_View();//操作工
+            DAL.ClsGy_Source_View semodel = new ClsGy_Source_View();//生产资源
+
+            if (BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo) == false)
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (imodel.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = imodel.omodel.HName;
+                txtHMaterID.Tag = imodel.omodel.HItemID.ToString();
+                txtHMaterNumber.Text = imodel.omodel.HNumber;
+                txtHMaterModel.Text = imodel.omodel.HModel;
+            }
+            if (umodel.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                txtHUnitID.Text = umodel.omodel.HName;
+                txtHUnitID.Tag = umodel.omodel.HItemID.ToString();
+                txtHUnitNumber.Text = umodel.omodel.HNumber;
+            }
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //表体
+            int i = 0;
+            foreach (ClsSc_ProcessPlanSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HBillNoCol].Value = oSub.HBillNo;
+                grdMain.Rows[i].Cells[HProcNoCol].Value = oSub.HProcNo;
+                grdMain.Rows[i].Cells[HProcIDCol].Value = oSub.HProcID;
+                grdMain.Rows[i].Cells[HProcNumberCol].Value = oSub.HProcNumber;
+                if (omodel.GetInfoByID(oSub.HProcID))
+                {
+                    grdMain.Rows[i].Cells[HProcNameCol].Value = omodel.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HWorkRemarkCol].Value = oSub.HWorkRemark;
+                grdMain.Rows[i].Cells[HCenterIDCol].Value = oSub.HCenterID;
+                if (cmodel.GetInfoByID(oSub.HCenterID))
+                {
+                    grdMain.Rows[i].Cells[HCenterNumberCol].Value = cmodel.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HCenterNameCol].Value = cmodel.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HDeptIDCol].Value = oSub.HDeptID;
+                grdMain.Rows[i].Cells[HDeptNumberCol].Value = oSub.HDeptNumber;
+                if (dmodel.GetInfoByID(oSub.HDeptID))
+                {
+                    grdMain.Rows[i].Cells[HDeptNameCol].Value = dmodel.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HGroupIDCol].Value = oSub.HGroupID;
+                grdMain.Rows[i].Cells[HGroupNumberCol].Value = oSub.HGroupNumber;
+                if (gmodel.GetInfoByID(oSub.HGroupID))
+                {
+                    grdMain.Rows[i].Cells[HGroupNameCol].Value = gmodel.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HWorkerIDCol].Value = oSub.HWorkerID;
+                grdMain.Rows[i].Cells[HWorkerNumberCol].Value = oSub.HWorkerNumber;
+                if (emodel.GetInfoByID(oSub.HWorkerID))
+                {
+                    grdMain.Rows[i].Cells[HWorkerNameCol].Value = emodel.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HSourceIDCol].Value = oSub.HSourceID;
+                if (semodel.GetInfoByID(oSub.HSourceID))
+                {
+                    grdMain.Rows[i].Cells[HSourceNumberCol].Value = semodel.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HSourceNameCol].Value = semodel.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HQtyCol].Value = oSub.HQty;
+                grdMain.Rows[i].Cells[HWorkingQtyCol].Value = oSub.HWorkingQty;
+                grdMain.Rows[i].Cells[HTimeUnitCol].Value = oSub.HTimeUnit;
+                grdMain.Rows[i].Cells[HPlanWorkTimesCol].Value = oSub.HPlanWorkTimes;
+                grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = oSub.HPlanBeginDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HPlanEndDateCol].Value = oSub.HPlanEndDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oSub.HICMOInterID;
+                grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oSub.HICMOBillNo;
+                grdMain.Rows[i].Cells[HBeginDayQtyCol].Value = oSub.HBeginDayQty;
+                grdMain.Rows[i].Cells[HBeginFixQtyCol].Value = oSub.HBeginFixQty;
+                grdMain.Rows[i].Cells[HFixWorkDaysCol].Value = oSub.HFixWorkDays;
+                grdMain.Rows[i].Cells[HTrunWorkDaysCol].Value = oSub.HTrunWorkDays;
+                grdMain.Rows[i].Cells[HReadyTimesCol].Value = oSub.HReadyTimes;
+                grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value = oSub.HSeOrderInterID;
+                grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value = oSub.HSeOrderEntryID;
+                grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value = oSub.HSeOrderBillNo;
+                grdMain.Rows[i].Cells[HCloseManCol].Value = oSub.HCloseMan;
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = oSub.HRelationQty;
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = oSub.HRelationMoney;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oSub.HSourceInterID;
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID;
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = oSub.HRemark;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         //新建单据，界面上的一些初始化
         private void Sub_AddBill() 
         {

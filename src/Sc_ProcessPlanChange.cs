@@ -607,6 +607,145 @@ namespace WorkM
         }
 
         #region "单据的保存、新增、修改、删除等功能"
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            DAL.ClsK3_Material_View oMaterial = new DAL.ClsK3_Material_View();
+            DAL.ClsK3_Unit_View oUnit = new DAL.ClsK3_Unit_View();
+            DAL.ClsGy_Process_View oProcess = new DAL.ClsGy_Process_View();
+            DAL.ClsGy_WorkCenter_View oWorkCenter = new DAL.ClsGy_WorkCenter_View();
+            DAL.ClsK3_Department_View oDept = new DAL.ClsK3_Department_View();
+            DAL.ClsGy_Group_View oGroup = new DAL.ClsGy_Group_View();
+            DAL.ClsK3_Employee_View oEmp = new DAL.ClsK3_Employee_View();
+            DAL.ClsGy_Source_View oSourse = new DAL.ClsGy_Source_View();
+
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (oMaterial.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMaterial.omodel.HName;
+                txtHMaterID.Tag = oMaterial.omodel.HItemID.ToString();
+                txtHMaterNumber.Text = oMaterial.omodel.HNumber;
+                txtHMaterModel.Text = oMaterial.omodel.HModel;
+            }
+            if (oUnit.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                txtHUnitID.Text = oUnit.omodel.HName;
+                txtHUnitID.Tag = oUnit.omodel.HItemID.ToString();
+                txtHUnitNumber.Text = oUnit.omodel.HNumber;
+            }
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //表体
+            int i = 0;
+            foreach (Model.ClsSc_ProcessPlanChangeSub oDetail in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HBillNoCol].Value = oDetail.HBillNo;
+                grdMain.Rows[i].Cells[HMaterIDCol].Value = oDetail.HMaterID;
+                grdMain.Rows[i].Cells[HMaterNumberCol].Value = oDetail.HMaterNumber;
+                if (oMaterial.GetInfoByID(oDetail.HMaterID))
+                {
+                    grdMain.Rows[i].Cells[HMaterNameCol].Value = oMaterial.omodel.HName;
+                    grdMain.Rows[i].Cells[HMaterModelCol].Value = oMaterial.omodel.HModel;
+                }
+                grdMain.Rows[i].Cells[HUintIDCol].Value = oDetail.HUnitID;
+                grdMain.Rows[i].Cells[HUintNumberCol].Value = oDetail.HUnitNumber;
+                if (oUnit.GetInfoByID(oDetail.HUnitID))
+                {
+                    grdMain.Rows[i].Cells[HUintNameCol].Value = oUnit.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HPlanQtyIDCol].Value = oDetail.HPlanQty;
+                grdMain.Rows[i].Cells[HProcNoCol].Value = oDetail.HProcNo;
+                grdMain.Rows[i].Cells[HProcIDCol].Value = oDetail.HProcID;
+                grdMain.Rows[i].Cells[HProcNumberCol].Value = oDetail.HProcNumber;
+                if (oProcess.GetInfoByID(oDetail.HProcID))
+                {
+                    grdMain.Rows[i].Cells[HProcNameCol].Value = oProcess.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HWorkRemarkCol].Value = oDetail.HWorkRemark;
+                grdMain.Rows[i].Cells[HCenterIDCol].Value = oDetail.HCenterID;
+                if (oWorkCenter.GetInfoByID(oDetail.HCenterID))
+                {
+                    grdMain.Rows[i].Cells[HCenterNumberCol].Value = oWorkCenter.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HCenterNameCol].Value = oWorkCenter.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HDeptIDCol].Value = oDetail.HDeptID;
+                grdMain.Rows[i].Cells[HDeptNumberCol].Value = oDetail.HDeptNumber;
+                if (oDept.GetInfoByID(oDetail.HDeptID))
+                {
+                    grdMain.Rows[i].Cells[HDeptNameCol].Value = oDept.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HGroupIDCol].Value = oDetail.HGroupID;
+                grdMain.Rows[i].Cells[HGroupNumberCol].Value = oDetail.HGroupNumber;
+                if (oGroup.GetInfoByID(oDetail.HGroupID))
+                {
+                    grdMain.Rows[i].Cells[HGroupNameCol].Value = oGroup.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HWorkerIDCol].Value = oDetail.HWorkerID;
+                grdMain.Rows[i].Cells[HWorkerNumberCol].Value = oDetail.HWorkerNumber;
+                if (oEmp.GetInfoByID(oDetail.HWorkerID))
+                {
+                    grdMain.Rows[i].Cells[HWorkerNameCol].Value = oEmp.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HSourceIDCol].Value = oDetail.HSourceID;
+                if (oSourse.GetInfoByID(oDetail.HSourceID))
+                {
+                    grdMain.Rows[i].Cells[HSourceNumberCol].Value = oSourse.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HSourceNameCol].Value = oSourse.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HQtyCol].Value = oDetail.HQty;
+                grdMain.Rows[i].Cells[HWorkingQtyCol].Value = oDetail.HWorkingQty;
+                grdMain.Rows[i].Cells[HTimeUnitCol].Value = oDetail.HTimeUnit;
+                grdMain.Rows[i].Cells[HPlanWorkTimesCol].Value = oDetail.HPlanWorkTimes;
+                grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = oDetail.HPlanBeginDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HPlanEndDateCol].Value = oDetail.HPlanEndDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oDetail.HICMOInterID;
+                grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oDetail.HICMOBillNo;
+                grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value = oDetail.HSeOrderInterID;
+                grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value = oDetail.HSeOrderEntryID;
+                grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value = oDetail.HSeOrderBillNo;
+                grdMain.Rows[i].Cells[HCloseManCol].Value = oDetail.HCloseMan;
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = oDetail.HCloseType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = oDetail.HRelationQty;
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = oDetail.HRelationMoney;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oDetail.HSourceInterID;
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oDetail.HSourceEntryID;
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oDetail.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oDetail.HSourceBillType;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = oDetail.HRemark;
+                i++;
+            }
+            DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         //增加新单据
         private void Sub_AddBill()
         {

@@ -555,6 +555,132 @@ namespace WorkM
             DBUtility.Xt_BaseBillFun. SaveGrid(grdMain,this.Name) ;
         }
 
+        public void Sub_ShowBill()
+        {
+            DAL.ClsK3_Material_View oClsK3_Material_View = new DAL.ClsK3_Material_View();
+            DAL.ClsK3_Unit_View oClsK3_Unit_View = new DAL.ClsK3_Unit_View();
+            DAL.ClsGy_Process_View oProcess = new DAL.ClsGy_Process_View();
+            DAL.ClsGy_WorkCenter_View oWorkCenter = new DAL.ClsGy_WorkCenter_View();
+            DAL.ClsK3_Department_View oDept = new DAL.ClsK3_Department_View();
+            DAL.ClsGy_Group_View oGroup = new DAL.ClsGy_Group_View();
+            DAL.ClsK3_Employee_View oEmp = new DAL.ClsK3_Employee_View();
+            DAL.ClsGy_Source_View oSource = new DAL.ClsGy_Source_View();
+            if (BillOld.ShowBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo) == false)
+            {
+                MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //'表头信息
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            txtHBillNo.Tag = BillOld.omodel.HInterID;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            txtHICMOBillNo.Tag = BillOld.omodel.HICMOInterID;
+            if (oClsK3_Material_View.GetInfoByID(BillOld.omodel.HMaterID) == true)
+            {
+                txtHMaterID.Text = oClsK3_Material_View.omodel.HName;
+                txtHMaterID.Tag = oClsK3_Material_View.omodel.HItemID.ToString();
+                txtHMaterNumber.Text = oClsK3_Material_View.omodel.HNumber;
+                txtHMaterModel.Text = oClsK3_Material_View.omodel.HModel;
+            }
+            if (oClsK3_Unit_View.GetInfoByID(BillOld.omodel.HUnitID) == true)
+            {
+                txtHUnitID.Text = oClsK3_Unit_View.omodel.HName;
+                txtHUnitID.Tag = oClsK3_Unit_View.omodel.HItemID.ToString();
+                txtHUnitNumber.Text = oClsK3_Unit_View.omodel.HNumber;
+            }
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //'物料信息
+            int i = 0;
+            foreach (Model.ClsSc_ProcessPlanSub omodel in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                grdMain.Rows[i].Cells[HBillNoCol].Value = omodel.HBillNo;
+                grdMain.Rows[i].Cells[HProcNoCol].Value = omodel.HProcNo;
+                grdMain.Rows[i].Cells[HProcIDCol].Value = omodel.HProcID;
+                grdMain.Rows[i].Cells[HProcNumberCol].Value = omodel.HProcNumber;
+                if (oProcess.GetInfoByID(omodel.HProcID) == true)
+                {
+                    grdMain.Rows[i].Cells[HProcNameCol].Value = oProcess.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HWorkRemarkCol].Value = omodel.HWorkRemark;
+                grdMain.Rows[i].Cells[HCenterIDCol].Value = omodel.HCenterID;
+                if (oWorkCenter.GetInfoByID(omodel.HCenterID) == true)
+                {
+                    grdMain.Rows[i].Cells[HCenterNumberCol].Value = oWorkCenter.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HCenterNameCol].Value = oWorkCenter.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HDeptIDCol].Value = omodel.HDeptID;
+                grdMain.Rows[i].Cells[HDeptNumberCol].Value = omodel.HDeptNumber;
+                if (oDept.GetInfoByID(omodel.HDeptID) == true)
+                {
+                    grdMain.Rows[i].Cells[HDeptNameCol].Value = oDept.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HGroupIDCol].Value = omodel.HGroupID;
+                grdMain.Rows[i].Cells[HGroupNumberCol].Value = omodel.HGroupNumber;
+                if (oGroup.GetInfoByID(omodel.HGroupID) == true)
+                {
+                    grdMain.Rows[i].Cells[HGroupNameCol].Value = oGroup.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HWorkerIDCol].Value = omodel.HWorkerID;
+                grdMain.Rows[i].Cells[HWorkerNumberCol].Value = omodel.HWorkerNumber;
+                if (oEmp.GetInfoByID(omodel.HWorkerID) == true)
+                {
+                    grdMain.Rows[i].Cells[HWorkerNameCol].Value = oEmp.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HSourceIDCol].Value = omodel.HSourceID;
+                if (oSource.GetInfoByID(omodel.HSourceID) == true)
+                {
+                    grdMain.Rows[i].Cells[HSourceNumberCol].Value = oSource.omodel.HNumber;
+                    grdMain.Rows[i].Cells[HSourceNameCol].Value = oSource.omodel.HName;
+                }
+                grdMain.Rows[i].Cells[HQtyCol].Value = omodel.HQty;
+                grdMain.Rows[i].Cells[HWorkingQtyCol].Value = omodel.HWorkingQty;
+                grdMain.Rows[i].Cells[HTimeUnitCol].Value = omodel.HTimeUnit;
+                grdMain.Rows[i].Cells[HPlanWorkTimesCol].Value = omodel.HPlanWorkTimes;
+                grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = omodel.HPlanBeginDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HPlanEndDateCol].Value = omodel.HPlanEndDate.ToShortDateString();
+                grdMain.Rows[i].Cells[HICMOInterIDCol].Value = omodel.HICMOInterID;
+                grdMain.Rows[i].Cells[HICMOBillNoCol].Value = omodel.HICMOBillNo;
+                grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value = omodel.HSeOrderInterID;
+                grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value = omodel.HSeOrderEntryID;
+                grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value = omodel.HSeOrderBillNo;
+                grdMain.Rows[i].Cells[HCloseManCol].Value = omodel.HCloseMan;
+                grdMain.Rows[i].Cells[HCloseTypeCol].Value = omodel.HCloseType;
+                grdMain.Rows[i].Cells[HRelationQtyCol].Value = omodel.HRelationQty;
+                grdMain.Rows[i].Cells[HRelationMoneyCol].Value = omodel.HRelationMoney;
+                grdMain.Rows[i].Cells[HSourceInterIDCol].Value = omodel.HSourceInterID;
+                grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = omodel.HSourceEntryID;
+                grdMain.Rows[i].Cells[HSourceBillNoCol].Value = omodel.HSourceBillNo;
+                grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = omodel.HSourceBillType;
+                grdMain.Rows[i].Cells[HRemarkCol].Value = omodel.HRemark;
+                i++;
+            }
+            //'刷新合计行
+            DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         private void Sub_AddBill()
         {
             BillNew = new DAL.ClsSc_ProcessPlanChangeSec  ();
@@ -770,6 +896,7 @@ namespace WorkM
 
             //'基础信息
             BillNew.omodel.HICMOBillNo = txtHICMOBillNo.Text.Trim();
+            BillNew.omodel.HICMOInterID = Pub_Class.ClsPub.isLong(txtHICMOBillNo.Tag);
             BillNew.omodel.HMaterID = Pub_Class.ClsPub.isLong(txtHMaterID.Tag);
             BillNew.omodel.HMaterNumber = txtHMaterNumber.Text.Trim();
             BillNew.omodel.HUnitID = Pub_Class.ClsPub.isLong(txtHUnitID.Tag);

@@ -672,6 +672,142 @@ namespace WorkM
         }
         //---------------------------END-----------------------------
         //------------------------------------------------
+        /// <summary>
+        /// Shows the bill held in BillOld as it is stored: header, stamps and the dispatch rows.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsK3_Department_View oDeptView = new ClsK3_Department_View();
+            ClsGy_Group_View oGroupView = new ClsGy_Group_View();
+            ClsK3_Material_View oMaterView = new ClsK3_Material_View();
+            ClsK3_Unit_View oUnitView = new ClsK3_Unit_View();
+            ClsGy_Process_View oView = new ClsGy_Process_View();
+            ClsGy_Source_View oResourceView = new ClsGy_Source_View();
+            ClsGy_Employee_View oWorkerView = new ClsGy_Employee_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            txtHProcPlanBillNo.Text = BillOld.omodel.HProcPlanBillNo;
+            dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
+            dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
+            txtHBatchNo.Text = BillOld.omodel.HBatchNo;
+            txtHSeOrderInterID.Tag = BillOld.omodel.HSeOrderInterID.ToString();
+            txtHSeOrderInterID.Text = BillOld.omodel.HSeOrderInterID.ToString();
+            txtHSeOrderEntryID.Tag = BillOld.omodel.HSeOrderEntryID.ToString();
+            txtHSeOrderEntryID.Text = BillOld.omodel.HSeOrderEntryID.ToString();
+            txtHSeOrderBillNo.Text = BillOld.omodel.HSeOrderBillNo;
+            if (oView.GetInfoByID(BillOld.omodel.HProcID))
+            {
+                txtHProcID.Text = oView.oModel.HName;
+                txtHProcID.Tag = oView.oModel.HItemID.ToString();
+            }
+            txtHProcNumber.Text = BillOld.omodel.HProcNumber;
+            if (oDeptView.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = oDeptView.oModel.HName;
+                txtHDeptID.Tag = oDeptView.oModel.HItemID.ToString();
+            }
+            txtHDeptNumber.Text = BillOld.omodel.HDeptNumber;
+            if (oGroupView.GetInfoByID(BillOld.omodel.HGroupID))
+            {
+                txtHGroupID.Text = oGroupView.oModel.HName;
+                txtHGroupID.Tag = oGroupView.oModel.HItemID.ToString();
+            }
+            txtHGroupNumber.Text = BillOld.omodel.HGroupNumber;
+            if (oMaterView.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMaterView.omodel.HName;
+                txtHMaterID.Tag = oMaterView.omodel.HItemID.ToString();
+                txtHMaterModel.Text = oMaterView.omodel.HModel;
+            }
+            txtHMaterNumber.Text = BillOld.omodel.HMaterNumber;
+            if (oUnitView.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                txtHUnitID.Text = oUnitView.omodel.HName;
+                txtHUnitID.Tag = oUnitView.omodel.HItemID.ToString();
+            }
+            txtHUnitNumber.Text = BillOld.omodel.HUnitNumber;
+            txtHRoutingInterID.Tag = BillOld.omodel.HRoutingInterID.ToString();
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //表体
+            int i = 0;
+            foreach (ClsSc_ProcessSendWorkSub oDetailModel1 in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                this.grdMain.Rows[i].Cells[HTagCol].Value = "*";
+                this.grdMain.Rows[i].Cells[HProcIDCol].Value = oDetailModel1.HProcID;
+                this.grdMain.Rows[i].Cells[HProcNumberCol].Value = oDetailModel1.HProcNumber;
+                if (oView.GetInfoByID(oDetailModel1.HProcID))
+                {
+                    this.grdMain.Rows[i].Cells[HProcNameCol].Value = oView.oModel.HName;
+                }
+                this.grdMain.Rows[i].Cells[HGroupIDCol].Value = oDetailModel1.HGroupID;
+                this.grdMain.Rows[i].Cells[HGroupNumberCol].Value = oDetailModel1.HGroupNumber;
+                if (oGroupView.GetInfoByID(oDetailModel1.HGroupID))
+                {
+                    this.grdMain.Rows[i].Cells[HGroupNameCol].Value = oGroupView.oModel.HName;
+                }
+                this.grdMain.Rows[i].Cells[HSourceIDCol].Value = oDetailModel1.HSourceID;
+                this.grdMain.Rows[i].Cells[HSourceNumberCol].Value = oDetailModel1.HSourceNumber;
+                if (oResourceView.GetInfoByID(oDetailModel1.HSourceID))
+                {
+                    this.grdMain.Rows[i].Cells[HSourceNameCol].Value = oResourceView.oModel.HName;
+                }
+                this.grdMain.Rows[i].Cells[HWorkerIDCol].Value = oDetailModel1.HWorkerID;
+                this.grdMain.Rows[i].Cells[HWorkerNumberCol].Value = oDetailModel1.HWorkerNumber;
+                if (oWorkerView.GetInfoByID(oDetailModel1.HWorkerID))
+                {
+                    this.grdMain.Rows[i].Cells[HWorkerNameCol].Value = oWorkerView.oModel.HName;
+                }
+                this.grdMain.Rows[i].Cells[HQtyCol].Value = oDetailModel1.HQty;
+                this.grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = oDetailModel1.HPlanBeginDate;
+                this.grdMain.Rows[i].Cells[HPlanEndDateCol].Value = oDetailModel1.HPlanEndDate;
+                this.grdMain.Rows[i].Cells[HPlanTimesCol].Value = oDetailModel1.HPlanTimes;
+                this.grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value = oDetailModel1.HSeOrderInterID;
+                this.grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value = oDetailModel1.HSeOrderEntryID;
+                this.grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value = oDetailModel1.HSeOrderBillNo;
+                this.grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oDetailModel1.HICMOBillNo;
+                this.grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oDetailModel1.HICMOInterID;
+                this.grdMain.Rows[i].Cells[HProcPlanInterIDCol].Value = oDetailModel1.HProcPlanInterID;
+                this.grdMain.Rows[i].Cells[HProcPlanEntryIDCol].Value = oDetailModel1.HProcPlanEntryID;
+                this.grdMain.Rows[i].Cells[HProcPlanBillNoCol].Value = oDetailModel1.HProcPlanBillNo;
+                this.grdMain.Rows[i].Cells[HRemarkCol].Value = oDetailModel1.HRemark;
+                this.grdMain.Rows[i].Cells[HCloseManCol].Value = oDetailModel1.HCloseMan;
+                this.grdMain.Rows[i].Cells[HCloseTypeCol].Value = oDetailModel1.HCloseType;
+                this.grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oDetailModel1.HSourceInterID;
+                this.grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oDetailModel1.HSourceEntryID;
+                this.grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oDetailModel1.HSourceBillNo;
+                this.grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oDetailModel1.HSourceBillType;
+                this.grdMain.Rows[i].Cells[HRelationQtyCol].Value = oDetailModel1.HRelationQty;
+                this.grdMain.Rows[i].Cells[HRelationMoneyCol].Value = oDetailModel1.HRelationMoney;
+                i++;
+            }
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
         private void Sub_AddBill()
         {
             // Both bill objects are replaced so that no ID from an earlier bill is carried into
