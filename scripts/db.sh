@@ -3,7 +3,7 @@
 #   scripts/db.sh                      start if not running; create WorkM and K3 where missing
 #   scripts/db.sh --fresh [WORKM K3]   drop and reload the named databases (default WorkM K3)
 #   scripts/db.sh stop                 stop the server that this checkout started
-# K3 gets every stubs/K3/*.sql, then WorkM every sql/*.sql (its views may read K3), each sorted by name.
+# WorkM gets every sql/*.sql, K3 every stubs/K3/*.sql, each sorted by name.
 # The server: 127.0.0.1 port 3317, data in .db/ (gitignored), user workm/workm (see src/App.config).
 # WORKM_DB_PORT and WORKM_DB_DIR choose another port and data folder (the tests' server uses them).
 set -euo pipefail
@@ -55,5 +55,6 @@ load() { # database, folder
         "${CLIENT[@]}" "$1" <"$f" || { echo "db.sh: loading $f into $1 failed" >&2; exit 1; }
     done
 }
+# K3 first: the project's views read its tables (K3.<table>).
 load "$K3_DB" "$ROOT/stubs/K3"
 load "$WORKM_DB" "$ROOT/sql"
