@@ -13,8 +13,8 @@ SELECT t.HInterID AS hmainid, ROW_NUMBER() OVER (PARTITION BY t.HInterID ORDER B
 FROM K3.Sc_ICMOBill_K3Main t
 JOIN Gy_RoutingBillMain r ON r.HMaterID = t.HMaterID
 JOIN Gy_RoutingBillSub rs ON rs.HInterID = r.HInterID
-LEFT JOIN Gy_Material mt ON mt.HItemID = t.HMaterID
-LEFT JOIN Gy_Unit u ON u.HItemID = t.HUnitID
+LEFT JOIN K3.Material mt ON mt.HItemID = t.HMaterID
+LEFT JOIN K3.Unit u ON u.HItemID = t.HUnitID
 LEFT JOIN Gy_Process p ON p.HItemID = rs.HProcID
 LEFT JOIN Gy_WorkCenter w ON w.HItemID = rs.HCenterID
 LEFT JOIN Gy_Department d ON d.HItemID = IF(rs.HDeptID <> 0, rs.HDeptID, t.HDeptID);

@@ -1,7 +1,8 @@
 -- Views of the process plans (工序计划单, 3715) and dispatch bills (工序派工单, 3712): one row an entry,
 -- hmainid/hsubid its bill's HInterID and the entry's HEntryID. The stations, MES start/stop/end,
 -- process reports, moves and rework plans pick their source lines from them.
--- No material table keeps a quantity or price precision: HQtyDecimal and HPriceDecimal give 2 places.
+-- Materials, units and the quantity and price decimals come from K3's material (K3 hands its base data
+-- over with the same HItemID).
 
 CREATE VIEW h_v_Sc_ProcessPlanList AS
 SELECT m.HInterID AS hmainid, s.HEntryID AS hsubid, m.HBillType AS hbilltype,
@@ -22,12 +23,11 @@ SELECT m.HInterID AS hmainid, s.HEntryID AS hsubid, m.HBillType AS hbilltype,
   s.HSeOrderInterID AS 销售订单主ID, s.HSeOrderEntryID AS 销售订单子ID, s.HSeOrderBillNo AS 销售订单号,
   s.HSourceInterID AS 源单主内码, s.HSourceEntryID AS 源单子内码, s.HSourceBillType AS 源单类型, s.HSourceBillNo AS 源单单号,
   m.HMaker AS 制单人, m.HMakeDate AS 制单日期, m.HChecker AS 审核人, m.HCheckDate AS 审核日期,
-  m.HCloseMan AS 关闭人, m.HDeleteMan AS 作废人, s.HRemark AS 备注,
-  2 AS HQtyDecimal, 2 AS HPriceDecimal
+  m.HCloseMan AS 关闭人, m.HDeleteMan AS 作废人, s.HRemark AS 备注, mt.HQtyDecimal, mt.HPriceDecimal
 FROM Sc_ProcessPlanMain m
 JOIN Sc_ProcessPlanSub s ON s.HInterID = m.HInterID
-LEFT JOIN Gy_Material mt ON mt.HItemID = m.HMaterID
-LEFT JOIN Gy_Unit u ON u.HItemID = m.HUnitID
+LEFT JOIN K3.Material mt ON mt.HItemID = m.HMaterID
+LEFT JOIN K3.Unit u ON u.HItemID = m.HUnitID
 LEFT JOIN Gy_Process p ON p.HItemID = s.HProcID
 LEFT JOIN Gy_WorkCenter w ON w.HItemID = s.HCenterID
 LEFT JOIN Gy_Department d ON d.HItemID = s.HDeptID
@@ -49,11 +49,11 @@ SELECT m.HInterID AS hmainid, s.HEntryID AS hsubid, m.HBillType AS hbilltype,
   s.HQty AS 数量, s.HRelationQty AS 关联数量, s.HPlanTimes AS 计划工时,
   s.HPlanBeginDate AS 计划开工日期, s.HPlanEndDate AS 计划完工日期,
   m.HMaker AS 制单人, m.HChecker AS 审核人, m.HCloseMan AS 关闭人, m.HDeleteMan AS 作废人, s.HRemark AS 备注,
-  2 AS HQtyDecimal, 2 AS HPriceDecimal
+  mt.HQtyDecimal, mt.HPriceDecimal
 FROM Sc_ProcessSendWorkMain m
 JOIN Sc_ProcessSendWorkSub s ON s.HInterID = m.HInterID
-LEFT JOIN Gy_Material mt ON mt.HItemID = m.HMaterID
-LEFT JOIN Gy_Unit u ON u.HItemID = m.HUnitID
+LEFT JOIN K3.Material mt ON mt.HItemID = m.HMaterID
+LEFT JOIN K3.Unit u ON u.HItemID = m.HUnitID
 LEFT JOIN Gy_Department d ON d.HItemID = m.HDeptID
 LEFT JOIN Gy_Group g ON g.HItemID = s.HGroupID
 LEFT JOIN Gy_Process p ON p.HItemID = s.HProcID
