@@ -145,6 +145,17 @@ namespace WorkM.Tests
         }
 
         [Fact]
+        public void StationInBillTakesAFlowCardProcessAsItsSource()
+        {
+            Sc_StationInBill f = Session.Open<Sc_StationInBill>();
+            Ui.Call(f, "timer1_Tick");
+            Ui.OnModal(d => { DataGridView g = Ui.Get<DataGridView>(d, "grdMain"); g.Rows[Convert.ToInt32(Cell(g, 0, "hsubid")) == 2 ? 0 : 1].Selected = true; d.DialogResult = DialogResult.OK; });
+            Ui.Call(f, "cmdHProcExchBillNo_Click");
+            Assert.Equal("LOT1|10|2", Text(f, "txtHProcExchBillNo") + "|" + Text(f, "txtHProcExchInterID") + "|" + Text(f, "txtHProcExchEntryID"));
+            f.Close();
+        }
+
+        [Fact]
         public void EntrustBillTakesOnlyAnOutsourcedCardProcess()
         {
             MES_StationEntrustInBill f = Session.Open<MES_StationEntrustInBill>();
