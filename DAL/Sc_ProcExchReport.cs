@@ -8,9 +8,9 @@ namespace DAL
         public ClsSc_ProcExchReport()
         {
             MvarItemKey = "Sc_ProcExchReportMain";
-            MvarItemKeySub = "Sc_ProcExchReportSub";
-            MvarReportTitle = "";
-            BillType = "";
+            MvarItemKeySub = "";
+            MvarReportTitle = "产量汇报单";
+            BillType = "3773";
         }
     }
 }

@@ -55,5 +55,6 @@ load() { # database, folder
         "${CLIENT[@]}" "$1" <"$f" || { echo "db.sh: loading $f into $1 failed" >&2; exit 1; }
     done
 }
-load "$WORKM_DB" "$ROOT/sql"
+# K3 first: views in sql/ read K3's tables (K3.Material, ...).
 load "$K3_DB" "$ROOT/stubs/K3"
+load "$WORKM_DB" "$ROOT/sql"

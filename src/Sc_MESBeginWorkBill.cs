@@ -1768,6 +1768,14 @@ namespace WorkM
             this.Text = "开工单编辑";
             this.WindowState = FormWindowState.Maximized;
             this.Load += new EventHandler(this.Sc_MESBeginWorkBill_Load);
+            this.Paint += new PaintEventHandler(this.Sc_MESBeginWorkBill_Paint);
+            this.FormClosing += new FormClosingEventHandler(this.Sc_MESBeginWorkBill_FormClosing);
+            this.txtHMaterID.TextChanged += new EventHandler(this.txtHMaterID_TextChanged);
+            this.txtHDeptID.TextChanged += new EventHandler(this.txtHDeptID_TextChanged);
+            this.txtHProcID.TextChanged += new EventHandler(this.txtHprocID_TextChanged);
+            this.txtHGroupID.TextChanged += new EventHandler(this.txtHGroupID_TextChanged);
+            this.txtHSourceID.TextChanged += new EventHandler(this.txtHSourceID_TextChanged);
+            this.txtHEmpID.TextChanged += new EventHandler(this.txtHEmpID_TextChanged);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.P1.ResumeLayout(false);

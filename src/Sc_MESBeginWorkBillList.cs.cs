@@ -1548,6 +1548,7 @@ namespace WorkM
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.TextBox txtHBillNo;
         private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ToolStripButton toolStripButton1;
 
         #endregion
     }

@@ -1734,6 +1734,14 @@ namespace WorkM
             this.Text = "完工单编辑";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Sc_MESEndWorkBill_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Sc_MESEndWorkBill_Paint);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sc_MESEndWorkBill_FormClosing);
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+            this.txtHDeptID.TextChanged += new System.EventHandler(this.txtHDeptID_TextChanged);
+            this.txtHProcID.TextChanged += new System.EventHandler(this.txtHprocID_TextChanged);
+            this.txtHGroupID.TextChanged += new System.EventHandler(this.txtHGroupID_TextChanged);
+            this.txtHSourceID.TextChanged += new System.EventHandler(this.txtHSourceID_TextChanged);
+            this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.P1.ResumeLayout(false);

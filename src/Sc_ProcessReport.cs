@@ -926,6 +926,170 @@ namespace WorkM
             MessageBox.Show("保存失败!原因:" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
             return false;
         }
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            DAL.ClsK3_Department_View oDept = new DAL.ClsK3_Department_View();
+            DAL.ClsGy_Group_View oGroup = new DAL.ClsGy_Group_View();
+            DAL.ClsK3_Material_View oMater = new DAL.ClsK3_Material_View();
+            DAL.ClsK3_Unit_View oUnit = new DAL.ClsK3_Unit_View();
+            DAL.ClsGy_Process_View oProcess = new DAL.ClsGy_Process_View();
+            DAL.ClsGy_Employee_View oEmp = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_Source_View oSource = new DAL.ClsGy_Source_View();
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (oDept.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = oDept.omodel.HName;
+                txtHDeptID.Tag = oDept.omodel.HItemID.ToString();
+            }
+            txtHDeptNumber.Text = BillOld.omodel.HDeptNumber;
+            if (oGroup.GetInfoByID(BillOld.omodel.HGroupID))
+            {
+                txtHGroupID.Text = oGroup.omodel.HName;
+                txtHGroupID.Tag = oGroup.omodel.HItemID.ToString();
+            }
+            txtHGroupNumber.Text = BillOld.omodel.HGroupNumber;
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMater.omodel.HName;
+                txtHMaterID.Tag = oMater.omodel.HItemID.ToString();
+                txtHMaterModel.Text = oMater.omodel.HModel;
+            }
+            txtHMaterNumber.Text = BillOld.omodel.HMaterNumber;
+            if (oUnit.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                txtHUnitID.Text = oUnit.omodel.HName;
+                txtHUnitID.Tag = oUnit.omodel.HItemID.ToString();
+            }
+            txtHUnitNumber.Text = BillOld.omodel.HUnitNumber;
+            txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
+            txtHInStockQty.Text = BillOld.omodel.HInStockQty.ToString();
+            txtHSumTimes.Text = BillOld.omodel.HSumTimes.ToString();
+            txtHExplanation.Text = BillOld.omodel.HExplanation;
+            txtHInnerBillNo.Text = BillOld.omodel.HInnerBillNo;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            //表体
+            int i = 0;
+            SQLHelper.ClsCNK3 oCnK3 = new SQLHelper.ClsCNK3();
+            foreach (Model.ClsSc_ProcessReportSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HMaterIDCol].Value = oSub.HMaterID.ToString();
+                oRow.Cells[HMaterNumberCol].Value = oSub.HMaterNumber;
+                if (oMater.GetInfoByID(oSub.HMaterID))
+                {
+                    oRow.Cells[HMaterNameCol].Value = oMater.omodel.HName;
+                    oRow.Cells[HMaterModelCol].Value = oMater.omodel.HModel;
+                    //数量、单价小数位
+                    DataSet ds = oCnK3.RunProcReturn("select HQtyDecimal, HPriceDecimal from h_v_K3_Material where HItemID = @p0", "h_v_K3_Material", ref Pub_Class.ClsPub.sExeReturnInfo, oSub.HMaterID);
+                    if (ds != null && ds.Tables[0].Rows.Count > 0)
+                    {
+                        oRow.Cells[HQtyDecimalCol].Value = ds.Tables[0].Rows[0]["HQtyDecimal"].ToString();
+                        oRow.Cells[HPriceDecimalCol].Value = ds.Tables[0].Rows[0]["HPriceDecimal"].ToString();
+                    }
+                }
+                oRow.Cells[HProcIDCol].Value = oSub.HProcID.ToString();
+                oRow.Cells[HProcNumberCol].Value = oSub.HProcNumber;
+                if (oProcess.GetInfoByID(oSub.HProcID))
+                {
+                    oRow.Cells[HProcNameCol].Value = oProcess.omodel.HName;
+                }
+                oRow.Cells[HEmpIDCol].Value = oSub.HEmpID.ToString();
+                oRow.Cells[HEmpNumberCol].Value = oSub.HEmpNumber;
+                if (oEmp.GetInfoByID(oSub.HEmpID))
+                {
+                    oRow.Cells[HEmpNameCol].Value = oEmp.omodel.HName;
+                }
+                oRow.Cells[HCheckEmpIDCol].Value = oSub.HCheckEmpID.ToString();
+                if (oEmp.GetInfoByID(oSub.HCheckEmpID))
+                {
+                    oRow.Cells[HCheckEmpNumberCol].Value = oEmp.omodel.HNumber;
+                    oRow.Cells[HCheckEmpNameCol].Value = oEmp.omodel.HName;
+                }
+                oRow.Cells[HSourceIDCol].Value = oSub.HSourceID.ToString();
+                if (oSource.GetInfoByID(oSub.HSourceID))
+                {
+                    oRow.Cells[HSourceNumberCol].Value = oSource.omodel.HNumber;
+                    oRow.Cells[HSourceNameCol].Value = oSource.omodel.HName;
+                }
+                oRow.Cells[HRelBeginDateCol].Value = oSub.HRelBeginDate.ToShortDateString();
+                oRow.Cells[HRelEndDateCol].Value = oSub.HRelEndDate.ToShortDateString();
+                oRow.Cells[HTimesCol].Value = oSub.HTimes.ToString();
+                oRow.Cells[HQtyCol].Value = oSub.HQty.ToString();
+                oRow.Cells[HCheckQtyCol].Value = oSub.HCheckQty.ToString();
+                oRow.Cells[HBadCountCol].Value = oSub.HBadCount.ToString();
+                oRow.Cells[HWasterQtyCol].Value = oSub.HWasterQty.ToString();
+                oRow.Cells[HWasterQty2Col].Value = oSub.HWasterQty2.ToString();
+                oRow.Cells[HPriceCol].Value = oSub.HPrice.ToString();
+                oRow.Cells[HMoneyCol].Value = oSub.HMoney.ToString();
+                oRow.Cells[HBadPrirceCol].Value = oSub.HBadPrirce.ToString();
+                oRow.Cells[HBadMoneyCol].Value = oSub.HBadMoney.ToString();
+                oRow.Cells[HWasterPriceCol].Value = oSub.HWasterPrice.ToString();
+                oRow.Cells[HWasterMoneyCol].Value = oSub.HWasterMoney.ToString();
+                oRow.Cells[HQualityRateCol].Value = oSub.HQualityRate.ToString();
+                oRow.Cells[HSecUnitQty1Col].Value = oSub.HSecUnitQty1.ToString();
+                oRow.Cells[HSecUnitRate1Col].Value = oSub.HSecUnitRate1.ToString();
+                oRow.Cells[HSecUnitQty2Col].Value = oSub.HSecUnitQty2.ToString();
+                oRow.Cells[HSecUnitRate2Col].Value = oSub.HSecUnitRate2.ToString();
+                oRow.Cells[HUsingQtyCol].Value = oSub.HUsingQty.ToString();
+                oRow.Cells[HSelfBadCountCol].Value = oSub.HSelfBadCount.ToString();
+                oRow.Cells[HPreBadCountCol].Value = oSub.HPreBadCount.ToString();
+                oRow.Cells[HPayMentQtyCol].Value = oSub.HPayMentQty.ToString();
+                oRow.Cells[HOtherDeductCol].Value = oSub.HOtherDeduct.ToString();
+                oRow.Cells[HRelPayCol].Value = oSub.HRelPay.ToString();
+                oRow.Cells[HOtherItem1Col].Value = oSub.HOtherItem1;
+                oRow.Cells[HOtherItem2Col].Value = oSub.HOtherItem2;
+                oRow.Cells[HOtherItem3Col].Value = oSub.HOtherItem3;
+                oRow.Cells[HOtherItem4Col].Value = oSub.HOtherItem4;
+                oRow.Cells[HOtherItem5Col].Value = oSub.HOtherItem5;
+                oRow.Cells[HPackTypeCol].Value = oSub.HPackType;
+                oRow.Cells[HProcPlanInterIDCol].Value = oSub.HProcPlanInterID.ToString();
+                oRow.Cells[HProcPlanEntryIDCol].Value = oSub.HProcPlanEntryID.ToString();
+                oRow.Cells[HProcPlanBillNoCol].Value = oSub.HProcPlanBillNo;
+                oRow.Cells[HICMOInterIDCol].Value = oSub.HICMOInterID.ToString();
+                oRow.Cells[HICMOBillNoCol].Value = oSub.HICMOBillNo;
+                oRow.Cells[HSeOrderInterIDCol].Value = oSub.HSeOrderInterID.ToString();
+                oRow.Cells[HSeOrderEntryIDCol].Value = oSub.HSeOrderEntryID.ToString();
+                oRow.Cells[HSeOrderBillNoCol].Value = oSub.HSeOrderBillNo;
+                oRow.Cells[HRemarkCol].Value = oSub.HRemark;
+                oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
+                oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
+                i++;
+            }
+            DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
         #region "初始化Grid"
         //初始化Grid
         void initGrid()
