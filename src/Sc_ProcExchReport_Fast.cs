@@ -220,13 +220,13 @@ namespace WorkM
             return true;
         }
 
-        //选流转卡的工序行: 流转卡号、任务单、产品与工序取自流转卡
+        //选流转卡的工序行: 流转卡号、任务单、产品(流转卡的产品, 没有时是其物料)与工序取自流转卡
         private void cmdHProcExchBillNo_Click(object sender, EventArgs e)
         {
             DAL.Cls_S_Sc_ProcessExchangeBill oSelect = new DAL.Cls_S_Sc_ProcessExchangeBill();
             if (!oSelect.Refresh("")) return;
             DBUtility.BillSelect oBill = oSelect.oBillSelectColl[0];
-            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select m.HBillNo, m.HICMOInterID, m.HICMOBillNo, m.HMaterID, s.HProcID from Sc_ProcessExchangeBillMain m"
+            DataSet ds = new SQLHelper.ClsCN().RunProcReturn("select m.HBillNo, m.HICMOInterID, m.HICMOBillNo, CASE WHEN m.HMaterID2 <> 0 THEN m.HMaterID2 ELSE m.HMaterID END AS HMaterID, s.HProcID from Sc_ProcessExchangeBillMain m"
                 + " join Sc_ProcessExchangeBillSub s on s.HInterID = m.HInterID where m.HInterID = @p0 and s.HEntryID = @p1", "Sc_ProcessExchangeBillMain", ref ClsPub.sExeReturnInfo, oBill.BillMainID, oBill.BillSubID);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {

@@ -14,10 +14,10 @@ namespace WorkM.Tests
         public ReportTests()
         {
             Db.Clear();
-            Db.Exec("insert into Gy_Group (HItemID,HNumber,HName) values (1,'G1','一班');"
+            Db.Exec("insert into Gy_Group (HItemID,HNumber,HName) values (1,'G1','一班'); insert into Gy_Department (HItemID,HNumber,HName) values (1,'D1','装配车间');"
                 + "insert into Gy_Employee (HItemID,HNumber,HName) values (1,'E1','张三');"
                 + "insert into Gy_Process (HItemID,HNumber,HName) values (1,'P1','车削'),(2,'P2','磨削');"
-                + "insert into Gy_Material (HItemID,HNumber,HName,HModel) values (1,'M1','轴承','6204');"
+                + "insert into Gy_Material (HItemID,HNumber,HName,HModel) values (1,'M1','轴承','6204'); insert into Gy_Unit (HItemID,HNumber,HName) values (1,'PCS','个');"
                 + "insert into Gy_Source (HItemID,HNumber,HName) values (1,'S1','车床');"
                 + "insert into Gy_UserRight (HUserName,HRightName) values "
                 + string.Join(",", new[] { "Sc_MESBeginWorkBill", "Sc_ProcExchReport" }.SelectMany(b => new[] { "_Edit", "_Check", "_Close", "_Delete" }.Select(s => "('admin','" + b + s + "')"))));
@@ -127,6 +127,39 @@ namespace WorkM.Tests
             oForm.Close();
         }
 
+        /// <summary>A process plan of task order 7 (processes 磨削 20, 车削 10) and a dispatch bill of its 磨削 step.</summary>
+        private static void Plan()
+        {
+            Db.Exec("insert into Sc_ProcessPlanMain (HInterID,HBillNo,HBillType,HMaterID,HUnitID,HPlanQty) values (1,'GXJH1','3715',1,1,100);"
+                + "insert into Sc_ProcessPlanSub (HInterID,HEntryID,HICMOInterID,HICMOBillNo,HProcID,HProcNo,HDeptID,HGroupID,HWorkerID,HQty,HRelationQty) values"
+                + " (1,1,7,'ICMO7',2,20,1,1,1,100,0),(1,2,7,'ICMO7',1,10,1,1,1,100,30);"
+                + "insert into Sc_ProcessSendWorkMain (HInterID,HBillNo,HBillType,HMaterID,HUnitID,HDeptID) values (1,'PG1','3712',1,1,1);"
+                + "insert into Sc_ProcessSendWorkSub (HInterID,HEntryID,HICMOInterID,HICMOBillNo,HProcID,HGroupID,HWorkerID,HQty) values (1,1,7,'ICMO7',2,1,1,40)");
+        }
+
+        [Fact]
+        public void ProcessReportTakesItsLinesFromAProcessPlanOrADispatchBill()
+        {
+            Plan();
+            Sc_ProcessReport oForm = Open<Sc_ProcessReport>();
+            DataGridView grd = Ui.Get<DataGridView>(oForm, "grdMain");
+            Func<int, string> Line = i => string.Join("/", new[] { Sc_ProcessReport.HProcNameCol, Sc_ProcessReport.HEmpNameCol, Sc_ProcessReport.HQtyCol, Sc_ProcessReport.HSourceBillNoCol, Sc_ProcessReport.HICMOBillNoCol }.Select(c => grd.Rows[i].Cells[c].Value));
+            foreach (string sType in new[] { "工序计划单", "工序派工单" })
+            {
+                Ui.Get<ComboBox>(oForm, "cmbHSourceBillType").Text = sType;
+                Ui.OnModal(f => { Ui.Get<DataGridView>(f, "grdMain").SelectAll(); f.DialogResult = DialogResult.OK; });
+                Ui.Call(oForm, "cmdSourceBillNo_Click");
+                Assert.Equal("装配车间/一班/轴承/个", Text(oForm, "txtHDeptID") + "/" + Text(oForm, "txtHGroupID") + "/" + Text(oForm, "txtHMaterID") + "/" + Text(oForm, "txtHUnitID"));
+                Save(oForm);
+                Ui.Call(oForm, "xz_Click");
+            }
+            // a plan line offers what is left of it after the quantity already linked; a dispatch line its own
+            Assert.Equal("3715/1/1/2/100;3715/1/2/1/70;3712/1/1/2/40", Rows("select s.HSourceBillType, s.HProcPlanInterID, s.HProcPlanEntryID, s.HProcID, round(s.HQty) from Sc_ProcessReportSub s order by s.HInterID, s.HEntryID"));
+            Ui.Call(oForm, "mz_Click");
+            Assert.Equal("磨削/张三/40/PG1/ICMO7", Line(0));
+            oForm.Close();
+        }
+
         [Theory]
         [InlineData("Sc_MESBeginWorkBill")]
         [InlineData("Sc_MESEndWorkBill")]
@@ -181,6 +214,25 @@ namespace WorkM.Tests
             oForm.Close();
         }
 
+        [Fact]
+        public void MesBillsTakeTheirProcessPlanAndFlowCardLines()
+        {
+            Plan();
+            Db.Exec("insert into Sc_ProcessExchangeBillMain (HInterID,HBillNo,HMaterID) values (1,'LZK1',1); insert into Sc_ProcessExchangeBillSub (HInterID,HEntryID,HProcID,HProcNo) values (1,3,1,10)");
+            foreach (string sScreen in new[] { "Sc_MESBeginWorkBill", "Sc_MESEndWorkBill", "Sc_MESStopWorkBill" })
+            {
+                Session.Start();
+                Form oForm = Program.OpenScreen(typeof(Program).Assembly.GetType("WorkM." + sScreen));
+                Ui.Call(oForm, "timer1_Tick");
+                Ui.Answer(DialogResult.OK, DialogResult.OK);
+                Ui.Call(oForm, "cmdHProcPlanBillNo_Click");
+                Ui.Call(oForm, "cmdHProcExchBillNo_Click");
+                Save(oForm);
+                Assert.Equal("1/1/GXJH1/1/3/LZK1", Rows("select HProcPlanInterID,HProcPlanEntryID,HProcPlanBillNo,HProcExchInterID,HProcExchEntryID,HProcExchBillNo from " + sScreen + "Main"));
+                oForm.Close();
+            }
+        }
+
         /// <summary>
         /// Queues the bill form a list opens: act on it once it has loaded, then close it. The acts
         /// run from the form's own message loop, where the message boxes they raise are answered.
@@ -194,11 +246,23 @@ namespace WorkM.Tests
                     Ui.Call(f, "timer1_Tick");
                     act(f);
                 }
-                finally
+                catch (Exception e)
                 {
-                    f.DialogResult = DialogResult.OK;
+                    oBillFailed = e;
                 }
+                f.DialogResult = DialogResult.OK;
             })));
+        }
+
+        private static Exception oBillFailed;
+
+        /// <summary>Calls a list's handler that opens a bill form queued by OnBill; what failed in the form fails here.</summary>
+        private static void CallOpening(Form oList, string sHandler)
+        {
+            Ui.Call(oList, sHandler);
+            Exception e = oBillFailed;
+            oBillFailed = null;
+            if (e != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e).Throw();
         }
 
         private static string Cell(DataGridView grd, int iRow, string sCol) { return Convert.ToString(grd.Rows[iRow].Cells[sCol].Value); }
@@ -209,17 +273,23 @@ namespace WorkM.Tests
             Sc_MESBeginWorkBillList oList = Session.Open<Sc_MESBeginWorkBillList>();
             DataGridView grd = Ui.Get<DataGridView>(oList, "grdMain");
             // 新增 opens the quick bill; a start without process or product is refused
+            Plan();
+            Db.Exec("insert into Sc_ICMOBill_K3Main (HInterID,HBillNo,HMaterID,HUnitID,HDeptID,HBatchNo,HPlanBeginDate,HPlanEndDate) values (7,'ICMO7',1,1,1,'B1',now(),now())", k3: true);
+            // 新增 opens the quick bill: a start without process or product is refused; a scanned task order
+            // brings its product, batch, workshop and its plan's first process, a scanned badge the operator
             OnBill(f =>
             {
-                Box(f, "txtHMaterID", "KM1", "1");
                 Ui.Call(f, "bc_Click");
-                Box(f, "txtHProcID", "装配", "1");
-                Box(f, "txtHWorkEmpID", "李四", "1");
+                Assert.Equal("工序没有选择！", Ui.Told.Last());
+                Box(f, "txtHICMOBillNo", "7");
+                Ui.Call(f, "txtHICMOBillNo_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Box(f, "txtHWorkEmpNo", "KE1");
+                Ui.Call(f, "txtHWorkEmpNo_KeyDown", null, new KeyEventArgs(Keys.Return));
                 Box(f, "txtHRemark", "一");
                 Ui.Call(f, "bc_Click");
             });
-            Ui.Call(oList, "xz_Click");
-            Assert.Equal("工序没有选择！", Ui.Told.Last());
+            CallOpening(oList, "xz_Click");
+            Assert.Equal("7/ICMO7/1/1/1/B1/1", Rows("select HICMOInterID,HICMOBillNo,HMaterID,HDeptID,HProcID,HBatchNo,HEmpID from Sc_MESBeginWorkBillMain"));
             Ui.Call(oList, "btnOK_Click");
             Assert.Equal(1, grd.RowCount);
             Assert.Equal("KM1/轴承/装配/李四/一", string.Join("/", new[] { "产品代码", "产品名称", "工序", "操作员", "备注" }.Select(c => Cell(grd, 0, c))));
@@ -233,7 +303,7 @@ namespace WorkM.Tests
                 Ui.Call(f, "审核ToolStripMenuItem_Click");
                 Ui.Call(f, "sc_Click");
             });
-            Ui.Call(oList, "dj_Click");
+            CallOpening(oList, "dj_Click");
             Assert.Equal("此单据已经被审核，不允许删除", Ui.Told.Last());
             Assert.True(Ui.Get<Timer>(oList, "timer1").Enabled);
             Ui.Call(oList, "timer1_Tick");
@@ -247,10 +317,7 @@ namespace WorkM.Tests
         public void OutputReportIsEnteredFromAFlowCardShownChangedPrintedAndExported()
         {
             Db.Exec("insert into Sc_ProcessExchangeBillMain (HInterID,HBillNo,HICMOInterID,HICMOBillNo,HMaterID) values (1,'LZK1',7,'ICMO7',1);"
-                + "insert into Sc_ProcessExchangeBillSub (HInterID,HEntryID,HProcID,HProcNo) values (1,1,1,10),(1,2,2,20);"
-                // the flow-card list the card picker reads (the flow-card family's view, until it lands)
-                + "create view if not exists h_v_Sc_ProcessExchangeBillList as select m.HInterID as hmainid, s.HEntryID as hsubid, m.HBillNo as 单据号"
-                + " from Sc_ProcessExchangeBillMain m join Sc_ProcessExchangeBillSub s on s.HInterID = m.HInterID");
+                + "insert into Sc_ProcessExchangeBillSub (HInterID,HEntryID,HProcID,HProcNo) values (1,1,1,10),(1,2,2,20)");
             Sc_ProcExchReportList oList = Session.Open<Sc_ProcExchReportList>();
             DataGridView grd = Ui.Get<DataGridView>(oList, "grdMain");
             OnBill(f =>
@@ -266,7 +333,7 @@ namespace WorkM.Tests
                 Ui.Call(f, "bc_Click");
                 Assert.True(Ui.Get<bool>(f, "BillChange"));
             });
-            Ui.Call(oList, "xz_Click");
+            CallOpening(oList, "xz_Click");
             Assert.Equal("1/1/7/1/1/5", Rows("select HProcExchInterID,HProcExchEntryID,HICMOInterID,HMaterID,HProcID,round(HQty) from Sc_ProcExchReportMain"));
             Ui.Call(oList, "btnOK_Click");
             Assert.Equal("LZK1/ICMO7/M1/轴承/车削/5", string.Join("/", new[] { "流转卡号", "任务单号", "产品代码", "产品", "工序", "汇报数量" }.Select(c => Cell(grd, 0, c).Replace(".0000000000", ""))));
@@ -277,7 +344,7 @@ namespace WorkM.Tests
                 Box(f, "txtHQty", "6");
                 Ui.Call(f, "bc_Click");
             });
-            Ui.Call(oList, "dj_Click");
+            CallOpening(oList, "dj_Click");
             Ui.Call(oList, "timer1_Tick");
             Assert.Equal(6m, Convert.ToDecimal(grd.Rows[0].Cells["汇报数量"].Value));
 
