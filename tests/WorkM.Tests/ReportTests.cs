@@ -354,19 +354,16 @@ namespace WorkM.Tests
             Ui.Answer(DialogResult.OK);
             Ui.Call(oList, "dy_Click");
             Assert.Contains("LZK1", File.ReadAllText(Directory.GetFiles(sPrint).Single()));
-            string sDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()), sCwd = Environment.CurrentDirectory;
-            Directory.CreateDirectory(sDir);
-            Environment.CurrentDirectory = sDir;
-            try
+            // the save dialog opens in the folder it last used: the file's full path is typed in
+            string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            Ui.OnModal(f => f.BeginInvoke(new Action(() =>
             {
-                Ui.OnModal(f => ((Button)All(f).First(c => c is Button && c.Text == "Save")).PerformClick());
-                Ui.Call(oList, "dc_Click");
-            }
-            finally
-            {
-                Environment.CurrentDirectory = sCwd;
-            }
-            Assert.True(File.Exists(Path.Combine(sDir, "产量汇报单.xls")), string.Join(",", Directory.GetFiles(sDir)));
+                All(f).OfType<ComboBox>().First(c => c.Text == "产量汇报单").Text = sFile;
+                ((Button)All(f).First(c => c is Button && c.Text == "Save")).PerformClick();
+            })));
+            Ui.Call(oList, "dc_Click");
+            Assert.True(new FileInfo(sFile).Length > 0);
+            File.Delete(sFile);
             oList.Close();
         }
 
