@@ -74,49 +74,6 @@ namespace WorkM
             // The bill number stays locked while editing. It is editable only in Add and Copy.
             txtHBillNo.Enabled = false;       
         }
-        private void Sub_DeleteBill()
-        {
-            string ReturnInfo = "";
-
-            // Delete repeats the reload and the approval check, so only unapproved bills can be
-            // removed.
-            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ReturnInfo))
-            {
-                MessageBox.Show("此单据有错误！", "提示");
-                return;
-            }
-            if (BillOld.omodel.HChecker != "")
-            {
-                MessageBox.Show("此单据已经被审核，不允许审核", "提示");
-                return;
-            }
-            if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-            {
-                if (!BillOld.DeleteBill(BillOld.omodel.HInterID,ref ClsPub.sExeReturnInfo))
-                {
-                    BillChange = true;
-                    MessageBox.Show("删除失败,原因:"+ClsPub.sExeReturnInfo,"提示");
-                    return;
-                }
-                MessageBox.Show("删除成功","提示");
-                // After deleting, a fresh object is used and navigation starts from the bill
-                // number still shown in txtHBillNo. First the next bill is tried, then the
-                // previous one. An HInterID of 0 means neither was found, so the form is cleared.
-                BillOld = new DAL.ClsSc_ICMOBill();              
-                Sub_Next();
-                if (BillOld.omodel.HInterID == 0)
-                {
-                    Sub_Prev();
-                }
-                if (BillOld.omodel.HInterID == 0)
-                {                   
-                    Sub_ClearBill();
-                }
-                BillStatus = ClsPub.Enum_BillStatus.View;
-                Sub_OperStatus();
-            }
-        
-        }
         private void bclk_Click(object sender, EventArgs e)
         {
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
@@ -263,24 +220,6 @@ namespace WorkM
                 MessageBox.Show("审核失败!原因:" + ClsPub.sExeReturnInfo, "提示");
             }
 
-        }
-        /// <summary>
-        /// Clearing the checker label is what makes Sub_OperStatus show the bill as unapproved
-        /// again.
-        /// </summary>
-        private void Sub_AbandonCheck()
-        {
-            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
-            {
-                BillChange = true;
-                txtHChecker.Text = "";
-                txtHCheckDate.Text = "";
-                Sub_OperStatus();
-            }
-            else
-            {
-                MessageBox.Show("反审核失败!原因:" + ClsPub.sExeReturnInfo, "提示");
-            }
         }
         /// <summary>
         /// Close is reachable only from the approved state, per Sub_OperStatus. The close man label
