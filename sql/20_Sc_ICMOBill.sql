@@ -66,3 +66,27 @@ CREATE TABLE Sc_ICMOBillSub (
   HRemark TEXT NULL,
   KEY (HInterID)
 );
+-- Sc_ICMOPPBom: a released task order's production issue list, written by ClsSc_ICMOBill.AddPPBom from
+-- the order's BOM: per BOM entry the component, its usage per product and the quantity to issue.
+CREATE TABLE Sc_ICMOPPBom (
+  HICMOInterID BIGINT NOT NULL DEFAULT 0,
+  HEntryID BIGINT NOT NULL DEFAULT 0,
+  HMaterID BIGINT NOT NULL DEFAULT 0,
+  HUnitID BIGINT NOT NULL DEFAULT 0,
+  HUnitQty DECIMAL(28,10) NOT NULL DEFAULT 0,
+  HQty DECIMAL(28,10) NOT NULL DEFAULT 0,
+  PRIMARY KEY (HICMOInterID, HEntryID)
+);
+-- Sc_ICMOWorkCompleteSetBySendGoods: the issue list that 发料清单 gathers order by order until it is
+-- cleared (h_p_Sc_ICMOWorkCompleteSetBySendGoods fills it, the screen truncates it).
+CREATE TABLE Sc_ICMOWorkCompleteSetBySendGoods (
+  HItemID BIGINT NOT NULL AUTO_INCREMENT,
+  HOrderProcNo VARCHAR(100) NOT NULL DEFAULT '',
+  HCenterID BIGINT NOT NULL DEFAULT 0,
+  HMaterID BIGINT NOT NULL DEFAULT 0,
+  HUnitQty DECIMAL(28,10) NOT NULL DEFAULT 0,
+  HNeedQty DECIMAL(28,10) NOT NULL DEFAULT 0,
+  HDoneQty DECIMAL(28,10) NOT NULL DEFAULT 0,
+  HSendQty DECIMAL(28,10) NOT NULL DEFAULT 0,
+  PRIMARY KEY (HItemID)
+);

@@ -759,6 +759,116 @@ namespace WorkM
             Total();
             Sub_OperStatus();
         }
+        //显示单据
+        public void Sub_ShowBill()
+        {
+            ClsK3_Material_View oMater = new ClsK3_Material_View();
+            ClsK3_Unit_View oUnit = new ClsK3_Unit_View();
+            ClsGy_Unit_View oHUnit = new ClsGy_Unit_View();
+            ClsGy_Source_View oSource = new ClsGy_Source_View();
+            ClsGy_EquipMent_View oEquip = new ClsGy_EquipMent_View();
+            ClsGy_Group_View oGroup = new ClsGy_Group_View();
+            ClsGy_Employee_View oWorker = new ClsGy_Employee_View();
+
+            if (!BillOld.ShowBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            //表头
+            txtHBillNo.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HBillNo;
+            dtpHDate.Value = ((ClsXt_BaseBillMain)BillOld.omodel).HDate;
+            txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
+            txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
+            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            {
+                txtHMaterID.Text = oMater.omodel.HNumber;
+                txtHMaterID.Tag = oMater.omodel.HItemID.ToString();
+                txtHMaterName.Text = oMater.omodel.HName;
+                txtHMaterModel.Text = oMater.omodel.HModel;
+            }
+            if (oHUnit.GetInfoByID(BillOld.omodel.HUnitID))
+            {
+                txtHUnitID.Text = oHUnit.omodel.HName;
+                txtHUnitID.Tag = oHUnit.omodel.HItemID.ToString();
+            }
+            txtHBarCode_P.Text = BillOld.omodel.HBarCode_P;
+            txtHRemark.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HRemark;
+            txtHMaker.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HMaker;
+            txtHMakeDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HMakeDate;
+            txtHChecker.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HChecker;
+            txtHCheckDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
+            txtHCloseMan.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseMan;
+            txtHCloseDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
+            txtHDeleteMan.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteMan;
+            txtHDeleteDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
+            txtHUpDater.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HUpDater;
+            txtHUpDateDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HUpDateDate;
+            //表体
+            int iRow = 0;
+            foreach (ClsSc_AssemblyBillSub oSub in BillOld.DetailColl)
+            {
+                if (iRow >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                grdMain.Rows[iRow].Cells[HTagCol].Value = "*";
+                grdMain.Rows[iRow].Cells[HMaterIDCol].Value = oSub.HMaterID;
+                if (oMater.GetInfoByID(oSub.HMaterID))
+                {
+                    grdMain.Rows[iRow].Cells[HMaterNumberCol].Value = oMater.omodel.HNumber;
+                    grdMain.Rows[iRow].Cells[HMaterNameCol].Value = oMater.omodel.HName;
+                    grdMain.Rows[iRow].Cells[HMaterModelCol].Value = oMater.omodel.HModel;
+                }
+                grdMain.Rows[iRow].Cells[HUnitIDCol].Value = oSub.HUnitID;
+                if (oUnit.GetInfoByID(oSub.HUnitID))
+                {
+                    grdMain.Rows[iRow].Cells[HUnitNumberCol].Value = oUnit.omodel.HNumber;
+                    grdMain.Rows[iRow].Cells[HUnitNameCol].Value = oUnit.omodel.HName;
+                }
+                grdMain.Rows[iRow].Cells[HQtyCol].Value = oSub.HQty;
+                grdMain.Rows[iRow].Cells[HSourceIDCol].Value = oSub.HSourceID;
+                if (oSource.GetInfoByID(oSub.HSourceID))
+                {
+                    grdMain.Rows[iRow].Cells[HSourceNumberCol].Value = oSource.omodel.HNumber;
+                    grdMain.Rows[iRow].Cells[HSourceNameCol].Value = oSource.omodel.HName;
+                }
+                grdMain.Rows[iRow].Cells[HEquipIDCol].Value = oSub.HEquipID;
+                if (oEquip.GetInfoByID(oSub.HEquipID))
+                {
+                    grdMain.Rows[iRow].Cells[HEquipNumberCol].Value = oEquip.omodel.HNumber;
+                    grdMain.Rows[iRow].Cells[HEquipNameCol].Value = oEquip.omodel.HName;
+                }
+                grdMain.Rows[iRow].Cells[HGroupIDCol].Value = oSub.HGroupID;
+                if (oGroup.GetInfoByID(oSub.HGroupID))
+                {
+                    grdMain.Rows[iRow].Cells[HGroupNumberCol].Value = oGroup.omodel.HNumber;
+                    grdMain.Rows[iRow].Cells[HGroupNameCol].Value = oGroup.omodel.HName;
+                }
+                grdMain.Rows[iRow].Cells[HWorkerIDCol].Value = oSub.HWorkerID;
+                if (oWorker.GetInfoByID(oSub.HWorkerID))
+                {
+                    grdMain.Rows[iRow].Cells[HWorkerNumberCol].Value = oWorker.omodel.HNumber;
+                    grdMain.Rows[iRow].Cells[HWorkerNameCol].Value = oWorker.omodel.HName;
+                }
+                grdMain.Rows[iRow].Cells[HScanDateCol].Value = oSub.HScanDate;
+                grdMain.Rows[iRow].Cells[HBarCodeCol].Value = oSub.HBarCode;
+                grdMain.Rows[iRow].Cells[HBarCode_PCol].Value = oSub.HBarCode_P;
+                grdMain.Rows[iRow].Cells[HCloseManCol].Value = oSub.HCloseMan;
+                grdMain.Rows[iRow].Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                grdMain.Rows[iRow].Cells[HRemarkCol].Value = oSub.HRemark;
+                grdMain.Rows[iRow].Cells[HSourceInterIDCol].Value = oSub.HSourceInterID;
+                grdMain.Rows[iRow].Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID;
+                grdMain.Rows[iRow].Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                grdMain.Rows[iRow].Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                grdMain.Rows[iRow].Cells[HRelationQtyCol].Value = oSub.HRelationQty;
+                grdMain.Rows[iRow].Cells[HRelationMoneyCol].Value = oSub.HRelationMoney;
+                iRow = iRow + 1;
+            }
+            Total();
+            Sub_OperStatus();
+        }
         #region 保存单据
         //保存单据时的条件控制
         private bool Sub_AllowSave()

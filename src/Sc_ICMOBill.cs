@@ -1019,7 +1019,13 @@ namespace WorkM
             {
                 txtHUnitID.Text = "";
             }
- 
+            DataSet oBom = new SQLHelper.ClsCN().RunProcReturn("select * from h_v_IF_ICBomBillList where hmainid=@p0", "h_v_IF_ICBomBillList", BillOld.omodel.HBomID);
+            if (oBom != null && oBom.Tables[0].Rows.Count > 0)
+            {
+                Sub_WriteInForm(oBom.Tables[0], 0);
+            }
+            txtHRoutingInterID.Text = BillOld.omodel.HRoutingInterID.ToString();
+            txtHRoutingInterID.Tag = BillOld.omodel.HRoutingInterID.ToString();
 
             dtpHDate.Value = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDate;
             dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;

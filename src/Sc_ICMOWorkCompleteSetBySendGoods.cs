@@ -253,6 +253,7 @@ namespace WorkM
         {
             
             DataTable dt = new DataTable();
+            DisplaySub();
             Utility.FillRecordToReportBySel(Report, grdSub, dt);
         }
 
