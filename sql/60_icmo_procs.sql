@@ -140,4 +140,43 @@ BEGIN
   ORDER BY r.日期, r.单据号;
 END //
 
+-- 重新同步: the ERP's task order of that number (K3.Sc_ICMOBill_K3Main, not voided) is copied into the
+-- module's task orders: a new one, or over the one of that number while it is not checked. Its BOM is
+-- the module's BOM of the ERP order's BOM number. Answers HBack 1 (done) or 2 (refused) and HBackRemark.
+CREATE PROCEDURE h_p_WMS_ERPSourceBillToLocal(IN p_BillNo VARCHAR(100), IN p_BillType VARCHAR(20))
+BEGIN
+  DECLARE v_K3ID BIGINT DEFAULT NULL;
+  DECLARE v_ID BIGINT DEFAULT NULL;
+  DECLARE v_Checker VARCHAR(100) DEFAULT '';
+  SELECT HInterID INTO v_K3ID FROM K3.Sc_ICMOBill_K3Main WHERE HBillNo = p_BillNo AND HDeleteMan = '' LIMIT 1;
+  SELECT HInterID, HChecker INTO v_ID, v_Checker FROM Sc_ICMOBillMain WHERE HBillNo = p_BillNo LIMIT 1;
+  IF p_BillType <> '3710' THEN
+    SELECT '2' AS HBack, concat('不能同步此单据类型:', p_BillType) AS HBackRemark;
+  ELSEIF v_K3ID IS NULL THEN
+    SELECT '2' AS HBack, concat('ERP中没有此单据:', p_BillNo) AS HBackRemark;
+  ELSEIF v_Checker <> '' THEN
+    SELECT '2' AS HBack, concat('本地单据已审核，不能同步:', p_BillNo) AS HBackRemark;
+  ELSE
+    IF v_ID IS NULL THEN
+      INSERT INTO Sc_ICMOBillMain (HBillNo, HBillType, HMaker, HMakeDate) VALUES (p_BillNo, '3710', 'ERP', now());
+      SET v_ID = LAST_INSERT_ID();
+    END IF;
+    UPDATE Sc_ICMOBillMain m JOIN K3.Sc_ICMOBill_K3Main k ON k.HInterID = v_K3ID
+    SET m.HDate = k.HDate, m.HYear = k.HYear, m.HPeriod = k.HPeriod, m.HRemark = k.HRemark,
+      m.HMainSourceInterID = k.HInterID, m.HMainSourceBillNo = k.HBillNo, m.HMainSourceBillType = '85',
+      m.HBeginDate = k.HBeginDate, m.HEndDate = k.HEndDate, m.HPlanBeginDate = k.HPlanBeginDate,
+      m.HPlanEndDate = k.HPlanEndDate, m.HMaterID = k.HMaterID, m.HMaterNumber = k.HMaterNumber,
+      m.HUnitID = k.HUnitID, m.HUnitNumber = k.HUnitNumber, m.HPlanQty = k.HPlanQty, m.HReadyQty = k.HReadyQty,
+      m.HDeptID = k.HDeptID, m.HDeptNumber = k.HDeptNumber, m.HCenterID = k.HCenterID,
+      m.HCenterNumber = k.HCenterNumber, m.HCusID = k.HCusID, m.HCusNumber = k.HCusNumber, m.HEmpID = k.HEmpID,
+      m.HEmpNumber = k.HEmpNumber, m.HLevNum = k.HLevNum, m.HRoutingInterID = k.HRoutingInterID,
+      m.HSeOrderBillNo = k.HSeOrderBillNo, m.HSeOrderInterID = k.HSeOrderInterID,
+      m.HSeOrderEntryID = k.HSeOrderEntryID, m.HBomNumber = k.HBomNumber,
+      m.HBomID = ifnull((SELECT min(b.HInterID) FROM Gy_ICBomBillMain b WHERE b.HBillNo = k.HBomNumber), 0),
+      m.HUpDater = 'ERP', m.HUpDateDate = now()
+    WHERE m.HInterID = v_ID;
+    SELECT '1' AS HBack, concat('同步成功:', p_BillNo) AS HBackRemark;
+  END IF;
+END //
+
 DELIMITER ;

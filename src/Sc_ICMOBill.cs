@@ -1019,7 +1019,7 @@ namespace WorkM
             {
                 txtHUnitID.Text = "";
             }
-            DataSet oBom = new SQLHelper.ClsCN().RunProcReturn("select * from h_v_IF_ICBomBillList where hmainid=@p0", "h_v_IF_ICBomBillList", BillOld.omodel.HBomID);
+            DataSet oBom = new SQLHelper.ClsCN().RunProcReturn("select * from h_v_IF_ICBomBillList where hmainid=@p0", "h_v_IF_ICBomBillList", ref ClsPub.sExeReturnInfo, BillOld.omodel.HBomID);
             if (oBom != null && oBom.Tables[0].Rows.Count > 0)
             {
                 Sub_WriteInForm(oBom.Tables[0], 0);
