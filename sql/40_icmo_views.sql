@@ -46,3 +46,34 @@ LEFT JOIN Gy_ICBomBillMain bom ON bom.HInterID = m.HBomID;
 -- The task orders as a source bill of the bills that name one (start/stop/end work, station, QC, ...).
 CREATE VIEW h_v_Sc_ICMOBillList AS
 SELECT * FROM h_v_IF_ICMOBillList;
+
+-- A task order as the source of a process flow card: one row a step of the order's process plans
+-- (Sc_ProcessPlanSub, not voided), in process-number order, with the order's header on every row.
+-- What no table of the module keeps (price, yield, drawings, supplier, ...) comes as its neutral value.
+CREATE VIEW h_v_S_Sc_ICMOBillList AS
+SELECT m.HInterID AS hmainid, ps.HEntryID AS hsubid, 0 AS HEntryID, '3710' AS HBillType,
+  m.HBillNo AS 生产订单号, m.HBillNo AS 单据号, m.HOrderProcNo AS 订单跟踪号, '' AS 批号,
+  m.HMaterID AS hmaterid, p.HNumber AS 物料代码, p.HName AS 物料名称, p.HModel AS 规格型号,
+  p.HNumber AS 产品CODE, p.HName AS 产品名称, m.HUnitID AS hunitid, u.HNumber AS 计量单位代码,
+  u.HName AS 计量单位名称, m.HPlanQty AS 计划生产数量, m.HPlanQty AS 流转卡数量,
+  m.HPlanBeginDate AS 计划开工日期, m.HPlanEndDate AS 计划完工日期, m.HDeptID AS hdeptid,
+  d.HNumber AS 生产车间代码, d.HName AS 生产车间名称, m.HSeOrderBillNo AS 销售订单号, c.HName AS 客户名称,
+  c.HName AS 客户简称, '' AS 客户要求材料成分, m.HEndDate AS 预计出货日期, m.HRemark AS 生产备注, '' AS 重要提示,
+  ps.HProcNo AS 工序号, ps.HProcID AS hprocid, pr.HNumber AS 工序代码, pr.HName AS 工序, ps.HWorkRemark AS 加工说明,
+  ps.HCenterID AS HWorkCenterID, w.HNumber AS 工作中心代码, w.HName AS 工作中心,
+  (SELECT np.HName FROM Sc_ProcessPlanSub n JOIN Sc_ProcessPlanMain nm ON nm.HInterID = n.HInterID
+     LEFT JOIN Gy_Process np ON np.HItemID = n.HProcID
+   WHERE n.HICMOInterID = m.HInterID AND nm.HDeleteMan = '' AND n.HProcNo > ps.HProcNo
+   ORDER BY n.HProcNo LIMIT 1) AS 下道流转工序,
+  0 AS 加工单价, 0 AS HSupID, '' AS 供应商代码, '' AS 供应商, 0 AS 委外标记, 100 AS 良率, 100 AS 累计良率,
+  '' AS 工艺参数, '' AS 图纸编号, '' AS 本工序确认记录, 0 AS 超额比例, 0 AS 最高上限
+FROM Sc_ICMOBillMain m
+JOIN Sc_ProcessPlanSub ps ON ps.HICMOInterID = m.HInterID
+JOIN Sc_ProcessPlanMain pm ON pm.HInterID = ps.HInterID AND pm.HDeleteMan = ''
+LEFT JOIN h_v_IF_Material p ON p.HItemID = m.HMaterID
+LEFT JOIN h_v_IF_Unit u ON u.HItemID = m.HUnitID
+LEFT JOIN h_v_IF_Department d ON d.HItemID = m.HDeptID
+LEFT JOIN h_v_IF_Customer c ON c.HItemID = m.HCusID
+LEFT JOIN Gy_Process pr ON pr.HItemID = ps.HProcID
+LEFT JOIN h_v_IF_WorkCenter w ON w.HItemID = ps.HCenterID
+ORDER BY m.HInterID, ps.HProcNo;
