@@ -26,7 +26,7 @@ END //
 
 -- The figures of an order tracking number that 产品配套表 and 发料清单 show, into temporary tables:
 -- tmp_icmo_head, the product (the material of the number's first task order, over all its orders:
--- planned quantity and last planned finish); tmp_icmo_kit, per component of the first order's BOM
+-- planned quantity and last planned finish; none for an empty number); tmp_icmo_kit, per component of the first order's BOM
 -- (first level) its usage per product, the quantity the orders need, the quantity assembled into
 -- them (Sc_AssemblyBill entries) and what their released issue lists (Sc_ICMOPPBom) give out.
 -- Components are kept as p_CenterID says (0 all; a work centre: those a task order of the number makes
@@ -39,7 +39,7 @@ BEGIN
   DROP TEMPORARY TABLE IF EXISTS tmp_icmo_order, tmp_icmo_head, tmp_icmo_kit;
   CREATE TEMPORARY TABLE tmp_icmo_order AS
     SELECT HInterID, HMaterID, HPlanQty, HPlanEndDate, HBomID FROM Sc_ICMOBillMain
-    WHERE HOrderProcNo = p_OrderProcNo AND HDeleteMan = ''
+    WHERE HOrderProcNo = p_OrderProcNo AND p_OrderProcNo <> '' AND HDeleteMan = ''
       AND HMaterID = (SELECT HMaterID FROM Sc_ICMOBillMain WHERE HOrderProcNo = p_OrderProcNo AND HDeleteMan = ''
         ORDER BY HInterID LIMIT 1);
   CREATE TEMPORARY TABLE tmp_icmo_head AS
