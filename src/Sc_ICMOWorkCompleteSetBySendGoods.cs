@@ -173,6 +173,7 @@ namespace WorkM
                 return;
             }
             grdSub.DataSource = ds.Tables[0].DefaultView;
+            grdSub.SelectAll();
             DBUtility.Xt_BaseBillFun.DisplayGrid(grdSub, this.Name, "否");
             DBUtility.Xt_BaseBillFun.GetGrid(grdSub, this.Name);
         }
