@@ -166,6 +166,98 @@ namespace WorkM.Tests
             oForm.Close();
         }
 
+        /// <summary>Opens the list as the start does and answers its condition dialog with no condition.</summary>
+        private static Sc_ICMOBillList OpenList()
+        {
+            Sc_ICMOBillList oList = Session.Open<Sc_ICMOBillList>();
+            Ui.OnModal(f => Ui.Call(f, "cmdOK_Click"));
+            Ui.Call(oList, "timer2_Tick");
+            Ui.Call(oList, "timer1_Tick");
+            return oList;
+        }
+
+        private static void Select(DataGridView grd, string sBillNo)
+        {
+            DataGridViewRow oRow = grd.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["单据号"].Value) == sBillNo);
+            grd.CurrentCell = oRow.Cells["单据号"];
+        }
+
+        [Fact]
+        public void ListQueriesOpensTheBillRefreshesAndChecksReleasesAndDeletes()
+        {
+            Sc_ICMOBill oForm = OpenBill();
+            EnterBill(oForm, "T1", 10);
+            EnterBill(oForm, "T2", 20);
+            oForm.Close();
+            Sc_ICMOBillList oList = OpenList();
+            DataGridView grd = Ui.Get<DataGridView>(oList, "grdMain");
+            string[] sBillNos = Col(grd, "单据号").Split('/');
+            Assert.Equal(2, sBillNos.Length);
+            Assert.Equal("计划/计划", Col(grd, "状态"));
+            Assert.Equal("机柜/机柜", Col(grd, "产品名称"));
+            grd.Rows[0].Selected = true;
+            Assert.Contains("单据号=" + sBillNos[0] + "\n计划生产数量=20", Print(oList, "dy_Click"));
+
+            // the bill opens from the list; checking it there changes the bill, and the list refreshes
+            Select(grd, sBillNos[1]);
+            Ui.OnModal(f => { Ui.Call(f, "timer1_Tick"); Ui.Call(f, "sh_Click"); f.Close(); });
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oList, "dj_Click");
+            Assert.Equal("单据列表已经发生变化,是否刷新", Ui.Told.Last());
+            Ui.Call(oList, "timer1_Tick");
+            Select(grd, sBillNos[1]);
+            Assert.Equal("审核", Cell(grd, grd.CurrentRow.Index, "状态"));
+
+            // a checked order is released into its issue list once
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oList, "xd_Click");
+            Assert.Equal("下达成功！", Ui.Told.Last());
+            Assert.Equal("2/2/20,3/1/10", string.Join(",", Db.Table("select HMaterID,HUnitQty,HQty from Sc_ICMOPPBom order by HEntryID").Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray.Select(o => Convert.ToDecimal(o).ToString("0.##"))))));
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oList, "xd_Click");
+            Assert.Equal("下达失败，单据已经下达", Ui.Told.Last());
+
+            // pushed down, its process-plan steps start a process flow card
+            Db.Exec("insert into Xt_SystemParameter (HKey,HValue) values ('WMS_CampanyName','');insert into Gy_Process (HItemID,HNumber,HName) values (1,'01','下料'),(2,'02','折弯');"
+                + "insert into Sc_ProcessPlanMain (HInterID,HBillNo) values (1,'PP1');insert into Sc_ProcessPlanSub (HInterID,HEntryID,HICMOInterID,HProcNo,HProcID) select 1,HEntryID,i.HInterID,HEntryID*10,3-HEntryID"
+                + " from Sc_ICMOBillMain i join (select 1 HEntryID union select 2) e where i.HBillNo='" + sBillNos[1] + "'");
+            string sCard = "";
+            Ui.OnModal(f => { Ui.Call(f, "timer1_Tick"); DataGridView g = Ui.Get<DataGridView>(f, "grdMain"); sCard = Ui.Get<TextBox>(f, "txtHICMOBillNo").Text + "/" + g.Rows[0].Cells[5].Value + "/" + g.Rows[1].Cells[5].Value; f.Close(); });
+            Ui.Call(oList, "down_Click");
+            Assert.Equal(sBillNos[1] + "/折弯/下料", sCard);
+
+            // the unchecked one can't be released; it is deleted; the released one is refused
+            Select(grd, sBillNos[0]);
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oList, "xd_Click");
+            Assert.Equal("下达失败，单据未审核", Ui.Told.Last());
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oList, "sc_Click");
+            Assert.Equal(1, grd.Rows.Count);
+            Ui.Call(oList, "qsh_Click");
+            Assert.Equal("反审核成功!", Ui.Told.Last());
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oList, "sc_Click");
+            Assert.Equal("单据已下达，不允许删除", Ui.Told.Last());
+            oList.Close();
+        }
+
+        [Fact]
+        public void ListSyncCopiesTheErpOrderAndRefusesAnUnknownOne()
+        {
+            Db.Exec("insert into Sc_ICMOBill_K3Main (HBillNo,HDate,HMaterID,HUnitID,HPlanQty,HDeptID,HBomNumber) values ('WORK-9','2026-12-01',1,1,8,1,'BOM1')", k3: true);
+            Sc_ICMOBillList oList = OpenList();
+            Ui.Get<TextBox>(oList, "txtHBillNo2").Text = "WORK-9";
+            Ui.Call(oList, "btnTB_Click");
+            Assert.Equal("同步单据成功！", Ui.Told.Last());
+            Assert.Equal("WORK-9", Col(Ui.Get<DataGridView>(oList, "grdMain"), "单据号"));
+            Assert.Equal("1/8/WORK-9", string.Join("/", Db.Table("select HBomID,HPlanQty,HMainSourceBillNo from Sc_ICMOBillMain").Rows[0].ItemArray.Select(o => o is decimal ? ((decimal)o).ToString("0.##") : o)));
+            Ui.Get<TextBox>(oList, "txtHBillNo2").Text = "WORK-8";
+            Ui.Call(oList, "btnTB_Click");
+            Assert.Equal("ERP中没有此单据:WORK-8", Ui.Told.Last());
+            oList.Close();
+        }
+
         [Fact]
         public void PauseRecordIsSavedShownAndChecked()
         {
