@@ -79,7 +79,6 @@ namespace WorkM.Tests
 
             DataGridView grd = NewGrid(1, 2);
             grd.Rows[0].Cells[1].Value = 3L;
-            Ui.Answer(DialogResult.Cancel);
             ClsBaseDownSelect.SetGridByMater(grd, "车", 0, 1, 10, 10);
             Assert.Equal(0, ClsPub.isLong(grd.Rows[0].Cells[1].Value));
         }

@@ -27,7 +27,7 @@ namespace WorkM.Tests
 {
     public class FreshDb
     {
-        public FreshDb() { Db.Start(); Db.Clear(); }
+        public FreshDb() { Db.Start(); Db.Clear(); Ui.Reset(); }
     }
 
     public static class Db

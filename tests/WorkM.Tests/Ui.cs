@@ -41,6 +41,13 @@ namespace WorkM.Tests
             oTimer.Start();
         }
 
+        /// <summary>Forgets answers a test queued and didn't use (each test class starts with none).</summary>
+        public static void Reset()
+        {
+            Answers.Clear();
+            oFailed = null;
+        }
+
         public static void Answer(params DialogResult[] results)
         {
             foreach (DialogResult r in results) OnModal(f => f.DialogResult = r);
