@@ -541,7 +541,7 @@ namespace WorkM
             lKeyID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[this.grdMain.CurrentRow.Index].Cells[this.Fun_GetCol("hmainid")].Value);
             if (lKeyID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsQC_NoPassProdCheckBill oBill = new DAL.ClsQC_NoPassProdCheckBill();
 
             if (oBill.CloseBill(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -573,7 +573,7 @@ namespace WorkM
             lKeyID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[this.grdMain.CurrentRow.Index].Cells[this.Fun_GetCol("hmainid")].Value);
             if (lKeyID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsQC_NoPassProdCheckBill oBill = new DAL.ClsQC_NoPassProdCheckBill();
 
             if (oBill.CancelClose(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -612,7 +612,7 @@ namespace WorkM
             lKeyID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[this.grdMain.CurrentRow.Index].Cells[this.Fun_GetCol("hmainid")].Value);
             if (lKeyID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsQC_NoPassProdCheckBill oBill = new DAL.ClsQC_NoPassProdCheckBill();
 
             if (oBill.Cancelltion(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -639,7 +639,7 @@ namespace WorkM
             lKeyID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[this.grdMain.CurrentRow.Index].Cells[this.Fun_GetCol("hmainid")].Value);
             if (lKeyID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsQC_NoPassProdCheckBill oBill = new DAL.ClsQC_NoPassProdCheckBill();
 
             if (oBill.AbandonCancelltion(lKeyID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {

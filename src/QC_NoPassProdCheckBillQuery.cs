@@ -641,7 +641,7 @@ namespace WorkM
             iInterID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (iInterID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new ClsKf_InceptEntOutBill();
+            DAL.ClsQC_NoPassProdCheckBill oBill = new ClsQC_NoPassProdCheckBill();
             if (oBill.CloseBill(iInterID, ref ClsPub.sExeReturnInfo) == true)
             {
                 MessageBox.Show("关闭成功!", "提示");
@@ -662,7 +662,7 @@ namespace WorkM
             iInterID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (iInterID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new ClsKf_InceptEntOutBill();
+            DAL.ClsQC_NoPassProdCheckBill oBill = new ClsQC_NoPassProdCheckBill();
             if (oBill.CancelClose(iInterID, ref ClsPub.sExeReturnInfo) == true)
             {
                 MessageBox.Show("反关闭成功!", "提示");
@@ -681,7 +681,7 @@ namespace WorkM
             iInterID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (iInterID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new ClsKf_InceptEntOutBill();
+            DAL.ClsQC_NoPassProdCheckBill oBill = new ClsQC_NoPassProdCheckBill();
             if (oBill.Cancelltion(iInterID, ref ClsPub.sExeReturnInfo) == true)                   
             {
                 MessageBox.Show("作废成功!", "提示");
@@ -700,7 +700,7 @@ namespace WorkM
             iInterID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (iInterID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new ClsKf_InceptEntOutBill();
+            DAL.ClsQC_NoPassProdCheckBill oBill = new ClsQC_NoPassProdCheckBill();
             if (oBill.AbandonCancelltion(iInterID, ref ClsPub.sExeReturnInfo) == true)
             {
                 MessageBox.Show("反作废成功!", "提示");
