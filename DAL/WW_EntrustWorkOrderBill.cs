@@ -12,5 +12,12 @@ namespace DAL
             MvarReportTitle = "委外加工单";
             BillType = "1602";
         }
+
+        //打印次数加一
+        public bool Set_PrintQty(long lngBillKey)
+        {
+            string sReturn = "";
+            return new SQLHelper.ClsCN().RunProc("update " + MvarItemKey + " set HPrintQty=HPrintQty+1 where HInterID=@p0", ref sReturn, lngBillKey);
+        }
     }
 }

@@ -12,9 +12,9 @@ namespace Model
 
     public class ClsWW_EntrustWorkOrderBillSub : ClsXt_BaseBillSub
     {
-        public DateTime HBackSupDate = DateTime.Today;
+        public DateTime HBackSupDate = DateTime.MinValue; //未回复时为空
         public string HEntrustType = "";
-        public DateTime HInDate = DateTime.Today;
+        public DateTime HInDate = DateTime.MinValue; //未回厂时为空
         public double HInQty;
         public string HLeftMater = "";
         public long HMaterID;

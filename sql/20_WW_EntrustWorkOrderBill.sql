@@ -1,4 +1,4 @@
--- WW_EntrustWorkOrderBillMain: header table of ClsWW_EntrustWorkOrderBill
+-- WW_EntrustWorkOrderBillMain: header table of ClsWW_EntrustWorkOrderBill; HPrintQty counts prints
 CREATE TABLE WW_EntrustWorkOrderBillMain (
   HInterID BIGINT NOT NULL AUTO_INCREMENT,
   HBillNo VARCHAR(100) NOT NULL DEFAULT '',
@@ -25,6 +25,7 @@ CREATE TABLE WW_EntrustWorkOrderBillMain (
   HDeptID BIGINT NOT NULL DEFAULT 0,
   HOrderProcNO VARCHAR(100) NOT NULL DEFAULT '',
   HSupID BIGINT NOT NULL DEFAULT 0,
+  HPrintQty INT NOT NULL DEFAULT 0,
   PRIMARY KEY (HInterID)
 );
 -- WW_EntrustWorkOrderBillSub: entry table of ClsWW_EntrustWorkOrderBill

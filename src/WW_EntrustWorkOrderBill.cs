@@ -237,6 +237,46 @@ namespace WorkM
 
         #endregion
 
+        #region 修改一张单据
+
+        /// <summary>
+        /// The bill is re-read from the store first, so the checker and status tests use stored
+        /// values. The number stays locked while editing.
+        /// </summary>
+        private void Sub_EditBill()
+        {
+            string sMsgRetrun = "";
+            if (BillOld.ShowBill(BillOld.omodel.HInterID, ref sMsgRetrun) == false)
+            {
+                MessageBox.Show("此单据有错误！", "提示");
+                return;
+            }
+            //不能修改已经被审核的单据
+            if (BillOld.omodel.HChecker != "")
+            {
+                MessageBox.Show("此单据已经被审核，不允许修改", "提示");
+                return;
+            }
+            //已关闭或已删除的不能再做操作
+            if (BillOld.omodel.HBillStatus > 1)
+            {
+                MessageBox.Show("此单据处于不可编辑状态，不允许修改", "提示");
+                return;
+            }
+            if (Xt_BaseBillFun.Fun_AllowEditBill(
+                BillOld, ref sMsgRetrun) == false)
+            {
+                MessageBox.Show(sMsgRetrun + "，不允许修改", "提示");
+                return;
+            }
+            BillStatus = ClsPub.Enum_BillStatus.BillEdit; // 单据修改状态
+            Sub_OperStatus(); // 按钮状态设置
+            txtHUpDater.Text = ClsPub.CurUserName;
+            txtHBillNo.Enabled = false;
+        }
+
+        #endregion
+
         #region 删除一张单据
 
         /// <summary>
@@ -1201,6 +1241,106 @@ namespace WorkM
 
         #endregion
 
+        #region 显示单据
+
+        /// <summary>
+        /// Loads BillOld by its HInterID and shows it, the inverse of Sub_SaveBill. Department,
+        /// supplier and product names are looked up again from the stored IDs.
+        /// </summary>
+        public void Sub_ShowBill()
+        {
+            ClsIF_Department_View oDept = new ClsIF_Department_View();
+            ClsIF_Supplier_View oSup = new ClsIF_Supplier_View();
+            ClsIF_Material_View oMater = new ClsIF_Material_View();
+            if (BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo) == false)
+            {
+                MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
+                return;
+            }
+            Sub_ClearBill();
+            if (oDept.GetInfoByID(BillOld.omodel.HDeptID))
+            {
+                txtHDeptID.Text = oDept.oModel.HName;
+                txtHDeptID.Tag = oDept.oModel.HItemID.ToString();
+            }
+            else
+            {
+                txtHDeptID.Text = "";
+            }
+            if (oSup.GetInfoByID(BillOld.omodel.HSupID))
+            {
+                txtHSupID.Text = oSup.oModel.HName;
+                txtHSupID.Tag = oSup.oModel.HItemID.ToString();
+            }
+            else
+            {
+                txtHSupID.Text = "";
+            }
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHOrderProcNO.Text = BillOld.omodel.HOrderProcNO;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
+            int i = 0;
+            foreach (Model.ClsWW_EntrustWorkOrderBillSub oSub in BillOld.DetailColl)
+            {
+                if (i >= grdMain.RowCount - 1)
+                {
+                    grdMain.Rows.Add();
+                }
+                DataGridViewRow oRow = grdMain.Rows[i];
+                oRow.Cells[HTagCol].Value = "*";
+                oRow.Cells[HMaterIDCol].Value = oSub.HMaterID.ToString();
+                if (oMater.GetInfoByID(oSub.HMaterID))
+                {
+                    oRow.Cells[HMaterNumberCol].Value = oMater.omodel.HNumber;
+                    oRow.Cells[HMaterNameCol].Value = oMater.omodel.HName;
+                    oRow.Cells[HMaterModelCol].Value = oMater.omodel.HModel;
+                }
+                oRow.Cells[HEntryIDCol].Value = oSub.HEntryID.ToString();
+                oRow.Cells[HOrderBillNoCol].Value = oSub.HOrderBillNo;
+                oRow.Cells[HMaterLenModelCol].Value = oSub.HMaterLenModel;
+                oRow.Cells[HLeftMaterCol].Value = oSub.HLeftMater;
+                oRow.Cells[HMaterQtyCol].Value = oSub.HMaterQty.ToString();
+                oRow.Cells[HProcIDCol].Value = oSub.HProcID.ToString();
+                oRow.Cells[HQtyCol].Value = oSub.HQty.ToString();
+                oRow.Cells[HEntrustTypeCol].Value = oSub.HEntrustType;
+                oRow.Cells[HNextProcNameCol].Value = oSub.HNextProcName;
+                oRow.Cells[HPriceCol].Value = oSub.HPrice.ToString();
+                oRow.Cells[HOutQtyCol].Value = oSub.HOutQty.ToString();
+                oRow.Cells[HInQtyCol].Value = oSub.HInQty.ToString();
+                // 未回厂、未回复的日期为空
+                oRow.Cells[HInDateCol].Value = oSub.HInDate.Year > 1900 ? oSub.HInDate.ToShortDateString() : "";
+                oRow.Cells[HBackSupDateCol].Value = oSub.HBackSupDate.Year > 1900 ? oSub.HBackSupDate.ToShortDateString() : "";
+                oRow.Cells[HWorkProcFlowCol].Value = oSub.HWorkProcFlow;
+                oRow.Cells[HRemarkCol].Value = oSub.HRemark;
+                oRow.Cells[HSourceInterIDCol].Value = oSub.HSourceInterID.ToString();
+                oRow.Cells[HSourceEntryIDCol].Value = oSub.HSourceEntryID.ToString();
+                oRow.Cells[HSourceBillNoCol].Value = oSub.HSourceBillNo;
+                oRow.Cells[HSourceBillTypeCol].Value = oSub.HSourceBillType;
+                oRow.Cells[HRelationQtyCol].Value = oSub.HRelationQty.ToString();
+                oRow.Cells[HRelationMoneyCol].Value = oSub.HRelationMoney.ToString();
+                oRow.Cells[HCloseManCol].Value = oSub.HCloseMan;
+                oRow.Cells[HEntryCloseDateCol].Value = oSub.HEntryCloseDate.ToShortDateString();
+                oRow.Cells[HCloseTypeCol].Value = oSub.HCloseType;
+                i++;
+            }
+            // All labels are set before Sub_OperStatus, which reads them to pick the buttons.
+            Xt_BaseBillFun.SetSumGrid(oSumGrid);
+            Sub_OperStatus();
+        }
+
+        #endregion
+
         #region grid表格初始化
 
         /// <summary>
@@ -1881,6 +2021,46 @@ namespace WorkM
             }
         }
         
+        /// <summary>
+        /// 板材发料: lists on its own page the sheet sizes and sheet counts of the bill's lines and
+        /// prints that list to the supplier with the chosen template.
+        /// </summary>
+        private void bcai_Click(object sender, EventArgs e)
+        {
+            DataTable oTable = new DataTable();
+            short[] iCols = { HMaterNumberCol, HMaterNameCol, HOrderBillNoCol, HMaterLenModelCol, HLeftMaterCol, HMaterQtyCol };
+            foreach (short iCol in iCols)
+            {
+                oTable.Columns.Add(grdMain.Columns[iCol].HeaderText);
+            }
+            for (int i = 0; i < grdMain.RowCount; i++)
+            {
+                if (IsNullRow(i) == false)
+                {
+                    DataRow oRow = oTable.NewRow();
+                    for (int j = 0; j < iCols.Length; j++)
+                    {
+                        oRow[j] = ClsPub.isStrNull(grdMain.Rows[i].Cells[iCols[j]].Value);
+                    }
+                    oTable.Rows.Add(oRow);
+                }
+            }
+            grdSendGoods.DataSource = oTable;
+            tabControl1.SelectedTab = tabPage2;
+            Gy_OpenTmp f = new Gy_OpenTmp();
+            f.sBillName = ModName;
+            f.sBillModel = ModCaption;
+            f.ShowDialog();
+            if (f.OKTag == ClsPub.Enum_OKTag.OK)
+            {
+                Report = new gregn6Lib.GridppReport();
+                Report.LoadFromFile(ClsPub.AppPath + "/PrintTmp/" + f.sOpenTmp + ".grf");
+                Report.BeforePostRecord += new gregn6Lib.BeforePostRecordEventHandler(ReportBeforePostRecord2);
+                Report.FetchRecord += new gregn6Lib.FetchRecordEventHandler(ReportFetchRecordByDataTable2);
+                Report.Print(true);
+            }
+        }
+
         private void ReportBeforePostRecord2()
         {
             Report.FieldByName("供应商").AsString = txtHSupID.Text; 
@@ -2445,6 +2625,7 @@ namespace WorkM
             this.复制ToolStripMenuItem.Name = "复制ToolStripMenuItem";
             this.复制ToolStripMenuItem.Size = new System.Drawing.Size(153, 24);
             this.复制ToolStripMenuItem.Text = "复制";
+            this.复制ToolStripMenuItem.Click += new System.EventHandler(this.fz_Click);
             // 
             // toolStripMenuItem1
             // 
