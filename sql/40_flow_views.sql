@@ -17,6 +17,7 @@ SELECT m.HInterID AS hmainid, s.HEntryID AS hsubid, m.HBillType,
   s.HCenterID, c.HNumber AS 工作中心代码, c.HName AS 工作中心,
   s.HGroupID, g.HName AS 班组, s.HSourceID, so.HName AS 生产资源,
   s.HQty AS 生产数量, s.HQty AS `数量（张）`, s.HKeyProc AS 下道流转工序, s.HSupFlag AS 委外标记,
+  s.HRelationQty_Out AS 出站关联数量, s.HRelationQty_WWOrder AS 委外工单关联数量, m.HBillStatus AS HStatus,
   1 - s.HCloseType AS 流转标记,
   (SELECT np.HName FROM Sc_ProcessExchangeBillSub n JOIN Gy_Process np ON np.HItemID = n.HProcID
     WHERE n.HInterID = s.HInterID AND n.HProcNo > s.HProcNo ORDER BY n.HProcNo LIMIT 1) AS 下道工序,

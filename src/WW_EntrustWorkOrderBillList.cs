@@ -644,7 +644,7 @@ namespace WorkM
 
             if (hMainID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsWW_EntrustWorkOrderBill oBill = new DAL.ClsWW_EntrustWorkOrderBill();
 
             if (oBill.CloseBill(hMainID, ref ClsPub.sExeReturnInfo))
             {
@@ -669,7 +669,7 @@ namespace WorkM
 
             if (hMainID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsWW_EntrustWorkOrderBill oBill = new DAL.ClsWW_EntrustWorkOrderBill();
 
             if (oBill.CancelClose(hMainID, ref ClsPub.sExeReturnInfo))
             {
@@ -695,7 +695,7 @@ namespace WorkM
 
             if (hMainID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsWW_EntrustWorkOrderBill oBill = new DAL.ClsWW_EntrustWorkOrderBill();
 
             if (oBill.Cancelltion(hMainID, ref ClsPub.sExeReturnInfo))
             {
@@ -720,7 +720,7 @@ namespace WorkM
 
             if (hMainID == 0) return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsWW_EntrustWorkOrderBill oBill = new DAL.ClsWW_EntrustWorkOrderBill();
 
             if (oBill.AbandonCancelltion(hMainID, ref ClsPub.sExeReturnInfo))
             {

@@ -689,7 +689,7 @@ namespace WorkM
             HMainID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (HMainID == 0)
                 return;
-            ClsKf_InceptEntOutBill oTmp = new ClsKf_InceptEntOutBill();
+            ClsWW_EntrustWorkOrderBill oTmp = new ClsWW_EntrustWorkOrderBill();
             if (oTmp.CloseBill(HMainID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
             {
                 System.Windows.Forms.MessageBox.Show("关闭成功!", "提示");
@@ -715,7 +715,7 @@ namespace WorkM
             HMainID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (HMainID == 0)
                 return;
-            ClsKf_InceptEntOutBill oTmp = new ClsKf_InceptEntOutBill();
+            ClsWW_EntrustWorkOrderBill oTmp = new ClsWW_EntrustWorkOrderBill();
             if (oTmp.CancelClose(HMainID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
             {
                 System.Windows.Forms.MessageBox.Show("反关闭成功!", "提示");
@@ -744,7 +744,7 @@ namespace WorkM
             HMainID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (HMainID == 0)
                 return;
-            ClsKf_InceptEntOutBill oTmp = new ClsKf_InceptEntOutBill();
+            ClsWW_EntrustWorkOrderBill oTmp = new ClsWW_EntrustWorkOrderBill();
             if (oTmp.Cancelltion(HMainID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
             {
                 System.Windows.Forms.MessageBox.Show("作废成功!", "提示");
@@ -770,7 +770,7 @@ namespace WorkM
             HMainID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);
             if (HMainID == 0)
                 return;
-            ClsKf_InceptEntOutBill oTmp = new ClsKf_InceptEntOutBill();
+            ClsWW_EntrustWorkOrderBill oTmp = new ClsWW_EntrustWorkOrderBill();
             if (oTmp.AbandonCancelltion(HMainID, ref Pub_Class.ClsPub.sExeReturnInfo) == true)
             {
                 System.Windows.Forms.MessageBox.Show("反作废成功!", "提示");
