@@ -215,20 +215,22 @@ namespace WorkM.Tests
         }
 
         [Fact]
-        public void MesBillsTakeTheirProcessPlanAndFlowCardLines()
+        public void MesBillsTakeTheirTaskOrderProcessPlanAndFlowCardLines()
         {
             Plan();
-            Db.Exec("insert into Sc_ProcessExchangeBillMain (HInterID,HBillNo,HMaterID) values (1,'LZK1',1); insert into Sc_ProcessExchangeBillSub (HInterID,HEntryID,HProcID,HProcNo) values (1,3,1,10)");
+            Db.Exec("insert into Sc_ProcessExchangeBillMain (HInterID,HBillNo,HMaterID) values (1,'LZK1',1); insert into Sc_ProcessExchangeBillSub (HInterID,HEntryID,HProcID,HProcNo) values (1,3,1,10);"
+                + "insert into Sc_ICMOBillMain (HInterID,HBillNo,HMaterID) values (5,'RW5',1)");
             foreach (string sScreen in new[] { "Sc_MESBeginWorkBill", "Sc_MESEndWorkBill", "Sc_MESStopWorkBill" })
             {
                 Session.Start();
                 Form oForm = Program.OpenScreen(typeof(Program).Assembly.GetType("WorkM." + sScreen));
                 Ui.Call(oForm, "timer1_Tick");
-                Ui.Answer(DialogResult.OK, DialogResult.OK);
+                Ui.Answer(DialogResult.OK, DialogResult.OK, DialogResult.OK);
+                Ui.Call(oForm, "cmdHICMOBillNo_Click");
                 Ui.Call(oForm, "cmdHProcPlanBillNo_Click");
                 Ui.Call(oForm, "cmdHProcExchBillNo_Click");
                 Save(oForm);
-                Assert.Equal("1/1/GXJH1/1/3/LZK1", Rows("select HProcPlanInterID,HProcPlanEntryID,HProcPlanBillNo,HProcExchInterID,HProcExchEntryID,HProcExchBillNo from " + sScreen + "Main"));
+                Assert.Equal("5/RW5/1/1/GXJH1/1/3/LZK1", Rows("select HICMOInterID,HICMOBillNo,HProcPlanInterID,HProcPlanEntryID,HProcPlanBillNo,HProcExchInterID,HProcExchEntryID,HProcExchBillNo from " + sScreen + "Main"));
                 oForm.Close();
             }
         }
