@@ -65,8 +65,12 @@ namespace WorkM.Tests
             Box(oForm, "txtHUnitID", "个", "1");
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("明细行不存在！", Ui.Told.Last());
+            // F7 in the line's process column opens the process picker, which answers with its first row
+            Ui.Set(oForm, "EditingControl", new DataGridViewTextBoxEditingControl());
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "Sub_GridKey", 118, 0, (int)Sc_ProcessReport.HProcNumberCol, Ui.Get<DataGridViewTextBoxEditingControl>(oForm, "EditingControl"));
+            Assert.Equal("1/P1/车削", string.Join("/", new[] { Sc_ProcessReport.HProcIDCol, Sc_ProcessReport.HProcNumberCol, Sc_ProcessReport.HProcNameCol }.Select(c => grd.Rows[0].Cells[c].Value)));
             grd.Rows[0].Cells[Sc_ProcessReport.HMaterIDCol].Value = "1";
-            grd.Rows[0].Cells[Sc_ProcessReport.HProcIDCol].Value = "1";
             grd.Rows[0].Cells[Sc_ProcessReport.HEmpIDCol].Value = "1";
             grd.Rows[0].Cells[Sc_ProcessReport.HQtyCol].Value = "12.5";
             Box(oForm, "txtHRemark", "一");
@@ -312,6 +316,10 @@ namespace WorkM.Tests
             Assert.Equal("改/admin", Cell(grd, 0, "备注") + "/" + Cell(grd, 0, "审核人"));
             Filter(oList, "txtHBillNo", "无此任务单");
             Assert.Equal(0, grd.RowCount);
+            // the condition dialog queries the view
+            Ui.OnModal(f => Ui.Call(f, "cmdOK_Click"));
+            Ui.Call(oList, "cx_Click");
+            Assert.Equal(1, grd.RowCount);
             oList.Close();
         }
 
@@ -349,6 +357,7 @@ namespace WorkM.Tests
             CallOpening(oList, "dj_Click");
             Ui.Call(oList, "timer1_Tick");
             Assert.Equal(6m, Convert.ToDecimal(grd.Rows[0].Cells["汇报数量"].Value));
+            Assert.Equal(6m, Ui.Get<DataGridView>(oList, "grdSum").Rows[0].Cells[grd.Columns["汇报数量"].Index].Value);
 
             // print writes the list's rows; export writes them to the file chosen
             string sPrint = Path.Combine(Pub_Class.ClsPub.AppPath, "Print");
