@@ -581,7 +581,7 @@ namespace WorkM
             if (hMainId == 0)
                 return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsSc_ProcExchReport oBill = new DAL.ClsSc_ProcExchReport();
 
             //关闭
 
@@ -611,7 +611,7 @@ namespace WorkM
             if (hMainId == 0)
                 return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsSc_ProcExchReport oBill = new DAL.ClsSc_ProcExchReport();
 
             //反关闭
 
@@ -640,7 +640,7 @@ namespace WorkM
             if (hMainId == 0)
                 return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsSc_ProcExchReport oBill = new DAL.ClsSc_ProcExchReport();
 
             //作废
 
@@ -669,7 +669,7 @@ namespace WorkM
             if (hMainId == 0)
                 return;
 
-            DAL.ClsKf_InceptEntOutBill oBill = new DAL.ClsKf_InceptEntOutBill();
+            DAL.ClsSc_ProcExchReport oBill = new DAL.ClsSc_ProcExchReport();
 
             //反作废
 

@@ -24,11 +24,6 @@ namespace WorkM.Tests
             Db.Exec("insert into Department (HItemID,HNumber,HName) values (1,'D1','装配车间'); insert into Employee (HItemID,HNumber,HName) values (1,'KE1','李四');"
                 + "insert into Material (HItemID,HNumber,HName,HModel,HUnitID,HQtyDecimal,HPriceDecimal) values (1,'KM1','轴承','6204',1,2,3);"
                 + "insert into Unit (HItemID,HNumber,HName) values (1,'PCS','个'); insert into Process (HItemID,HNumber,HName) values (1,'KP1','装配')", k3: true);
-            // the stamps a checked, closed or voided bill shows (the station family's Pic folder, made here until it lands)
-            string sPic = Path.Combine(Pub_Class.ClsPub.AppPath ?? AppDomain.CurrentDomain.BaseDirectory, "Pic");
-            Directory.CreateDirectory(sPic);
-            foreach (string sFile in new[] { "Checked.jpg", "Closed.jpg", "Deleted.jpg" })
-                if (!File.Exists(Path.Combine(sPic, sFile))) using (Bitmap b = new Bitmap(1, 1)) b.Save(Path.Combine(sPic, sFile), System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
         private static T Open<T>() where T : Form
