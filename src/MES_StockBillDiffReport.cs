@@ -710,6 +710,7 @@ namespace WorkM
             this.WindowState = FormWindowState.Maximized;
             this.Load += new EventHandler(this.Frm_EasyReport_Load);
             this.KeyDown += new KeyEventHandler(this.MES_StockBillDiffReport_KeyDown);
+            this.KeyUp += new KeyEventHandler(this.Sc_ICMOProcFlowExecReport_KeyUp);
             this.Tool.ResumeLayout(false);
             this.Tool.PerformLayout();
             this.pPic.ResumeLayout(false);

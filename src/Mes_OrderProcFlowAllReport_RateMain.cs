@@ -235,7 +235,7 @@ namespace WorkM
             sSql += ",'" + dtpHBDate.Value.ToShortDateString() + "'";
             sSql += ",'" + dtpHEDate.Value.ToShortDateString() + "'";
             // When checked, the sixth argument is '结案'; otherwise it is an empty string.
-            if (checkBox1.Checked )
+            if (checkBox2.Checked )
             {
                 sSql += ",'结案'";
             }
