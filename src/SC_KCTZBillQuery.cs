@@ -114,6 +114,7 @@ namespace WorkM
             // The temporary grid only exists so the opening total uses the same header rule as the
             // closing total.
             DataGridView ogrd = new DataGridView();
+            ogrd.BindingContext = this.BindingContext;
             ogrd.DataSource = odsMain.Tables[0].DefaultView;
             return GetTotal(ogrd);
         }

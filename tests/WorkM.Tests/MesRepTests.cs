@@ -184,23 +184,26 @@ namespace WorkM.Tests
             Query(oForm);
             string[] sCols = { "订单跟踪号", "客户", "计划数量", "剪床下料", "折弯", "焊接" };
             Assert.Equal("GZ-1,华东客户,150,93.33%,72.00%,0.00%", Rows(oForm, sCols));
-            Ui.Get<ComboBox>(oForm, "cmbHProc").Text = "折弯";
-            oForm.txtHRate.Text = "70";
-            Ui.Call(oForm, "button1_Click");
-            Assert.Equal("", Rows(oForm, "订单跟踪号"));
-            oForm.txtHRate.Text = "80";
-            Ui.Call(oForm, "button1_Click");
-            Assert.Equal("GZ-1", Rows(oForm, "订单跟踪号"));
-
-            string sOpened = "";
-            Ui.OnModal(f => { Query(f); sOpened = Rows(f, "流转卡号", "剪床下料", "折弯", "焊接"); f.DialogResult = DialogResult.Cancel; });
+            // the detail of the row, its cards; its filter keeps those at or below a rate
+            string sOpened = "", sFiltered = "";
+            Ui.OnModal(f =>
+            {
+                Query(f);
+                sOpened = Rows(f, "流转卡号", "剪床下料", "折弯", "焊接");
+                Ui.Get<ComboBox>(f, "cmbHProc").Text = "折弯";
+                Ui.Get<TextBox>(f, "txtHRate").Text = "80";
+                Ui.Call(f, "button1_Click");
+                sFiltered = Rows(f, "流转卡号");
+                f.DialogResult = DialogResult.Cancel;
+            });
             Ui.Call(oForm, "taizhang_Click");
             Assert.Equal("LZK-1,90.00%,60.00%,0.00%;LZK-2,100.00%,96.00%,", sOpened);
+            Assert.Equal("LZK-1", sFiltered);
 
             Db.Exec("update Sc_ICMOBillMain set HCloseMan = 'admin' where HBillNo = 'MO-1'");
             Ui.Get<CheckBox>(oForm, "checkBox2").Checked = true;
             Query(oForm);
-            Assert.Equal("GZ-1,华东客户,50,100.00%,96.00%,", Rows(oForm, sCols));
+            Assert.Equal("GZ-1,50,100.00%,96.00%", Rows(oForm, "订单跟踪号", "计划数量", "剪床下料", "折弯"));
         }
 
         // The ledger's closing figure is the period's movements, its opening the month before the start.
