@@ -36,7 +36,7 @@ namespace WarM
 		private ClsGridListSum oSumGrid;
 		private Timer timer2;
 		private Label label1;
-		public Sc_MonthSourceDlg oDlg;
+		public WorkM.Sc_WorkDayReportDlg oDlg;
 		private List<ClsListItem> oList;
 		private DataGridView grdMain;
 		private DataGridView grdSum;
@@ -283,7 +283,7 @@ namespace WarM
 			this.ModName = "";
 			this.ModCaption = "生产月报表";
 			this.oSumGrid = new ClsGridListSum();
-			this.oDlg = new Sc_MonthSourceDlg();
+			this.oDlg = new WorkM.Sc_WorkDayReportDlg();
 			this.oList = new List<ClsListItem>();
 			this.InitializeComponent();
 		}
@@ -385,8 +385,8 @@ namespace WarM
 			string sWhere = "";
 			// Dates pass through ToShortDateString, so their text follows the current culture's
 			// short date format.
-			sWhere = sWhere + ",'" + this.oDlg.dtpBDate.Value.ToShortDateString() + "'";
-			sWhere = sWhere + ",'" + this.oDlg.dtpEDate.Value.ToShortDateString() + "'";
+			sWhere = sWhere + ",'" + this.oDlg.dtpHBDate.Value.ToShortDateString() + "'";
+			sWhere = sWhere + ",'" + this.oDlg.dtpHEDate.Value.ToShortDateString() + "'";
 			// Single quotes are doubled because each value is spliced into the exec text inside
 			// quotes.
 			sWhere = sWhere + ",'" + this.oDlg.txtHBDeptID.Text.Trim().Replace("'", "''") + "'";
