@@ -163,7 +163,7 @@ namespace WorkM
             }
             // Single quotes are doubled so the order number stays inside the SQL string literal;
             // O'Neil becomes O''Neil.
-            t_set = oCn.RunProcReturn("exec h_p_Sc_ICMOProcFlowExecReport '" + sTemp.Replace("'", "''") + "'", "Gy_Czygl");
+            t_set = oCn.RunProcReturn("exec h_p_Sc_ICMOProcFlowExecReport '" + sTemp.Replace("'", "''") + "','',''", "Gy_Czygl");
             // A null data set means the call failed; the message appends ClsPub.sExeReturnInfo and
             // nothing is bound.
             if (t_set == null)
