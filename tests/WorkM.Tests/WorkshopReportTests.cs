@@ -202,7 +202,7 @@ namespace WorkM.Tests
         [Fact]
         public void RollUpWritesEachCardProcessesReportsUpToYesterday()
         {
-            Db.Exec("update Sc_StationOutBillMain set HDate = curdate() where HBillNo = 'CZ1'");
+            Db.Exec("update Sc_StationOutBillMain set HDate = if(HBillNo = 'CZ1', curdate(), curdate() - interval 1 day)");
             Sc_StationOutSumReport oForm = Session.Open<Sc_StationOutSumReport>();
             Ui.Answer(DialogResult.OK);
             Ui.Call(oForm, "view_Click");
