@@ -243,8 +243,9 @@ namespace DBUtility
         {
             try
             {
-                string sSql = "select HInterID from " + MvarItemKey + (sCompare == "" ? "" : " where HBillNo" + sCompare + "@p0") + " order by HBillNo " + sOrder + " limit 1";
-                DataTable dt = Fun_Query(new ClsCN(), sSql, sBillNo);
+                // bills of another type kept in the same table (a rework card among flow cards) are passed over
+                string sSql = "select HInterID from " + MvarItemKey + " where (@p1='' or HBillType=@p1)" + (sCompare == "" ? "" : " and HBillNo" + sCompare + "@p0") + " order by HBillNo " + sOrder + " limit 1";
+                DataTable dt = Fun_Query(new ClsCN(), sSql, sBillNo, BillType);
                 if (dt.Rows.Count == 0) { sReturn = "没有单据"; return false; }
                 return ShowBill(Convert.ToInt64(dt.Rows[0][0]), ref sReturn);
             }

@@ -111,6 +111,7 @@ namespace WorkM.Tests
             long lngB2 = Add("B2", 1);
             Add("B1", 1);
             Add("B3", 1);
+            Db.Exec("insert into Sc_AssemblyBillMain (HBillNo, HBillType) values ('B0', '9999'), ('B25', '9999')");
             ClsSc_AssemblyBill oBill = new ClsSc_AssemblyBill();
             Assert.True(oBill.GetFirstBill(ref sInfo));
             Assert.Equal("B1", oBill.omodel.HBillNo);
