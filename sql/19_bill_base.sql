@@ -1,0 +1,42 @@
+-- The columns every bill's header and entry tables start with (DBUtility.ClsXt_BaseBillMain and
+-- ClsXt_BaseBillSub); each bill's tables in sql/20_*.sql are made LIKE these and add their own columns.
+CREATE TABLE Xt_BaseBillMain (
+  HInterID BIGINT NOT NULL AUTO_INCREMENT,
+  HBillNo VARCHAR(100) NOT NULL DEFAULT '',
+  HDate DATETIME NULL,
+  HYear BIGINT NOT NULL DEFAULT 0,
+  HPeriod BIGINT NOT NULL DEFAULT 0,
+  HBillType VARCHAR(100) NOT NULL DEFAULT '',
+  HBillStatus INT NOT NULL DEFAULT 0,
+  HRemark TEXT NULL,
+  HMaker VARCHAR(100) NOT NULL DEFAULT '',
+  HMakeDate DATETIME NULL,
+  HChecker VARCHAR(100) NOT NULL DEFAULT '',
+  HCheckDate DATETIME NULL,
+  HCloseMan VARCHAR(100) NOT NULL DEFAULT '',
+  HCloseDate DATETIME NULL,
+  HDeleteMan VARCHAR(100) NOT NULL DEFAULT '',
+  HDeleteDate DATETIME NULL,
+  HUpDater VARCHAR(100) NOT NULL DEFAULT '',
+  HUpDateDate DATETIME NULL,
+  HMainSourceInterID BIGINT NOT NULL DEFAULT 0,
+  HMainSourceEntryID BIGINT NOT NULL DEFAULT 0,
+  HMainSourceBillNo VARCHAR(100) NOT NULL DEFAULT '',
+  HMainSourceBillType VARCHAR(100) NOT NULL DEFAULT '',
+  PRIMARY KEY (HInterID)
+);
+CREATE TABLE Xt_BaseBillSub (
+  HInterID BIGINT NOT NULL DEFAULT 0,
+  HEntryID BIGINT NOT NULL DEFAULT 0,
+  HSourceInterID BIGINT NOT NULL DEFAULT 0,
+  HSourceEntryID BIGINT NOT NULL DEFAULT 0,
+  HSourceBillNo VARCHAR(100) NOT NULL DEFAULT '',
+  HSourceBillType VARCHAR(100) NOT NULL DEFAULT '',
+  HRelationQty DECIMAL(28,10) NOT NULL DEFAULT 0,
+  HRelationMoney DECIMAL(28,10) NOT NULL DEFAULT 0,
+  HCloseMan VARCHAR(100) NOT NULL DEFAULT '',
+  HCloseType TINYINT(1) NOT NULL DEFAULT 0,
+  HEntryCloseDate DATETIME NULL,
+  HRemark TEXT NULL,
+  KEY (HInterID)
+);
