@@ -1272,7 +1272,6 @@ namespace WorkM
             this.cmdSourceBillNo.Size = new System.Drawing.Size(22, 22);
             this.cmdSourceBillNo.TabIndex = 293;
             this.cmdSourceBillNo.UseVisualStyleBackColor = true;
-            this.cmdSourceBillNo.Visible = false;
             this.cmdSourceBillNo.Click += new System.EventHandler(this.cmdSourceBillNo_Click);
             // 
             // cmdHWorkShopID

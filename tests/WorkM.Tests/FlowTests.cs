@@ -182,7 +182,8 @@ namespace WorkM.Tests
             Db.Exec("insert into Sc_ProcessPlanSub (HInterID,HEntryID,HICMOInterID,HProcNo,HProcID,HCenterID) values (1,1,7,10,1,1),(1,2,7,20,2,1)");
             Sc_ProcessExchangeBillback oForm = Session.Open<Sc_ProcessExchangeBillback>();
             Ui.Call(oForm, "timer1_Tick");
-            Ui.Call(oForm, "FillSelectData", new System.Collections.Generic.List<DBUtility.BillSelect> { new DBUtility.BillSelect { BillMainID = 7, BillType = "85" } });
+            Ui.OnModal(f => f.DialogResult = DialogResult.OK);   // the task-order picker: its first row
+            Ui.Get<Button>(oForm, "cmdSourceBillNo").PerformClick();
             Assert.Equal("88-15-001", Ui.Get<TextBox>(oForm, "txtHBillNo").Text);
             Ui.Get<TextBox>(oForm, "txtHCount").Text = "3";
             Ui.Get<TextBox>(oForm, "txtHQty").Text = "40";
