@@ -13,6 +13,7 @@ namespace Model
         public long HICMOInterID;
         public string HInnerBillNo = "";
         public long HMaterID;
+        public long HMaterID2;
         public string HMaterNumber = "";
         public string HOrderProcNO = "";
         public DateTime HPlanBeginDate = DateTime.Today;

@@ -804,12 +804,13 @@ namespace WorkM {
         txtHICMOBillNo.Tag = oBill.omodel.HICMOInterID.ToString();
         txtHICMOEntryID.Text = oBill.omodel.HICMOEntryID.ToString();
         txtHICMOBillNo.Text = oBill.omodel.HICMOBillNo;
-        if (oMater.GetInfoByID(oBill.omodel.HMaterID)) {
+        long lProduct = oBill.omodel.HMaterID2 != 0 ? oBill.omodel.HMaterID2 : oBill.omodel.HMaterID;
+        if (oMater.GetInfoByID(lProduct)) {
             txtHMaterID.Text = oMater.omodel.HName;
+            txtHMaterNumber.Text = oMater.omodel.HNumber;
             txtHModel.Text = oMater.omodel.HModel;
         }
-        txtHMaterID.Tag = oBill.omodel.HMaterID.ToString();
-        txtHMaterNumber.Text = oBill.omodel.HMaterNumber;
+        txtHMaterID.Tag = lProduct.ToString();
         if (oUnit.GetInfoByID(oBill.omodel.HUnitID)) {
             txtHUnitID.Text = oUnit.omodel.HName;
         }

@@ -618,13 +618,14 @@ namespace WorkM
             this.txtHWWOrderBillNo.Text = BillOld.omodel.HWWOrderBillNo;
             this.txtHICMOBillNo.Tag = BillOld.omodel.HICMOInterID.ToString();
             this.txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
-            if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
+            long lProduct = BillOld.omodel.HMaterID2 != 0 ? BillOld.omodel.HMaterID2 : BillOld.omodel.HMaterID;
+            if (oMater.GetInfoByID(lProduct))
             {
                 this.txtHMaterID.Text = oMater.omodel.HName;
+                this.txtHMaterNumber.Text = oMater.omodel.HNumber;
                 this.txtHModel.Text = oMater.omodel.HModel;
             }
-            this.txtHMaterID.Tag = BillOld.omodel.HMaterID.ToString();
-            this.txtHMaterNumber.Text = BillOld.omodel.HMaterNumber;
+            this.txtHMaterID.Tag = lProduct.ToString();
             this.txtHBatchNo.Text = BillOld.omodel.HBatchNo;
             if (oUnit.GetInfoByID(BillOld.omodel.HUnitID))
             {
@@ -869,9 +870,9 @@ namespace WorkM
           
             // Calling ToString needs a non-null Tag. The designer gives these text boxes Tag "0",
             // and Sub_WriteInForm overwrites it with the ID.
-            BillNew.omodel.HMaterID = Pub_Class.ClsPub.isLong(this.txtHMaterID.Tag.ToString());
+            BillNew.omodel.HMaterID = BillOld.omodel.HMaterID;
             BillNew.omodel.HMaterID2 = Pub_Class.ClsPub.isLong(this.txtHMaterID.Tag.ToString());
-            BillNew.omodel.HMaterNumber = Pub_Class.ClsPub.isStrNull(this.txtHMaterNumber.Text);
+            BillNew.omodel.HMaterNumber = BillOld.omodel.HMaterNumber;
             BillNew.omodel.HUnitID = Pub_Class.ClsPub.isLong(this.txtHUnitID.Tag.ToString());
             BillNew.omodel.HUnitNumber = Pub_Class.ClsPub.isStrNull(this.txtHUnitNumber.Text);
             BillNew.omodel.HQty = Pub_Class.ClsPub.isDoule(this.txtHQty.Text);

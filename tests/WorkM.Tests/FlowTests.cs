@@ -12,7 +12,7 @@ namespace WorkM.Tests
         {
             Session.Start();
             Db.Clear();
-            Db.Exec("insert into Gy_Material (HItemID,HNumber,HName,HModel,HUnitID) values (1,'P1','齿轮','M10',1);"
+            Db.Exec("insert into Gy_Material (HItemID,HNumber,HName,HModel,HUnitID) values (1,'P1','齿轮','M10',1),(2,'M2','圆钢','D20',1);"
                 + "insert into Gy_Unit (HItemID,HNumber,HName) values (1,'PCS','个');"
                 + "insert into Gy_Process (HItemID,HNumber,HName) values (1,'GX1','车'),(2,'GX2','铣');"
                 + "insert into Gy_WorkCenter (HItemID,HNumber,HName) values (1,'WC1','一线');"
@@ -30,13 +30,13 @@ namespace WorkM.Tests
 
         private static long Count(string sSql) { return Convert.ToInt64(Db.Scalar(sSql)); }
 
-        /// <summary>A card with two processes (车 100, 铣 90) for product 1, saved in the flow card screen.</summary>
+        /// <summary>A card with two processes (车 100, 铣 90) for product 1 of material 2, saved in the flow card screen.</summary>
         private static Sc_ProcessExchangeBill NewCard(string sBillNo)
         {
             Sc_ProcessExchangeBill oForm = Session.Open<Sc_ProcessExchangeBill>();
             Ui.Call(oForm, "timer1_Tick");
             Ui.Get<TextBox>(oForm, "txtHBillNo").Text = sBillNo;
-            Ui.Get<TextBox>(oForm, "txtHMaterID").Tag = "1";
+            Ui.Get<TextBox>(oForm, "txtHMaterID").Tag = "2";
             Ui.Get<TextBox>(oForm, "txtHMaterID2").Tag = "1";
             Ui.Get<TextBox>(oForm, "txtHUnitID").Tag = "1";
             Ui.Get<TextBox>(oForm, "txtHQty").Text = "100";
@@ -157,7 +157,7 @@ namespace WorkM.Tests
             });
             Ui.Call(oList, "fg_Click");
             Assert.Contains("返工流转卡必须有一个工序是返工标记！请录入！", Ui.Told);
-            Assert.Equal(1L, Count("select count(*) from Sc_ProcessExchangeBillMain where HBillType='3769' and HMainSourceInterID=" + lngID));
+            Assert.Equal(1L, Count("select count(*) from Sc_ProcessExchangeBillMain where HBillType='3769' and HMaterID=1 and HMainSourceInterID=" + lngID));
             Assert.Equal(1L, Count("select count(*) from Sc_ProcessExchangeBillSub s join Sc_ProcessExchangeBillMain m on m.HInterID=s.HInterID where m.HBillType='3769' and s.HBackProc=1 and s.HProcID=2"));
 
             InModal(f =>
@@ -170,7 +170,7 @@ namespace WorkM.Tests
             });
             Ui.Call(oList, "cf_Click");
             Assert.Contains("表头拆分数量大于表体可拆分数量！不允许保存！", Ui.Told);
-            Assert.Equal(1L, Count("select count(*) from Sc_ProcessExchangeBillSub s join Sc_ProcessExchangeBillMain m on m.HInterID=s.HInterID where m.HBillSubType='Split' and m.HQty=30 and s.HEntryID=1 and s.HSplitQty=30 and s.HPrevSourceInterID=" + lngID));
+            Assert.Equal(1L, Count("select count(*) from Sc_ProcessExchangeBillSub s join Sc_ProcessExchangeBillMain m on m.HInterID=s.HInterID where m.HBillSubType='Split' and m.HMaterID2=1 and m.HMaterID=2 and m.HQty=30 and s.HEntryID=1 and s.HSplitQty=30 and s.HPrevSourceInterID=" + lngID));
             oList.Close();
         }
 
