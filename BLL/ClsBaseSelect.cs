@@ -134,9 +134,14 @@ namespace BLL
                 return;
             }
             ClsBaseSelect.WriteMater(oView.omodel, new ClsK3_Unit_View(), grd, iRow, iIDCol, iNumberCol, iNameCol, iModelCol, iUnitIDCol, iUnitNumberCol, iUnitNameCol);
-            //数量、单价小数位
+            SetGridDecimal_K3(grd, iRow, oView.omodel.HItemID, iQtyDecimalCol, iPriceDecimalCol);
+        }
+        //物料的数量、单价小数位
+        public static void SetGridDecimal_K3(DataGridView grd, int iRow, long lngMaterID, int iQtyDecimalCol, int iPriceDecimalCol)
+        {
             string sReturnInfo = "";
-            DataSet ds = new SQLHelper.ClsCNK3().RunProcReturn("select HQtyDecimal, HPriceDecimal from " + oView.ViewName + " where HItemID = @p0", oView.ViewName, ref sReturnInfo, oView.omodel.HItemID);
+            string sView = new ClsK3_Material_View().ViewName;
+            DataSet ds = new SQLHelper.ClsCNK3().RunProcReturn("select HQtyDecimal, HPriceDecimal from " + sView + " where HItemID = @p0", sView, ref sReturnInfo, lngMaterID);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
                 ClsBaseSelect.SetCell(grd, iRow, iQtyDecimalCol, ds.Tables[0].Rows[0]["HQtyDecimal"].ToString());

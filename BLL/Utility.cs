@@ -42,13 +42,13 @@ namespace BLL
             FillRows(Report, grd, dt, oRows);
         }
 
-        /// <summary>The rows whose selection column is checked.</summary>
+        /// <summary>The rows whose selection column is checked or marked "*".</summary>
         public static void FillRecordToReport_Sel(gregn6Lib.GridppReport Report, DataGridView grd, DataTable dt, int iSelCol)
         {
             List<DataGridViewRow> oRows = new List<DataGridViewRow>();
             foreach (DataGridViewRow oRow in grd.Rows)
             {
-                if (!oRow.IsNewRow && ClsPub.isBool(oRow.Cells[iSelCol].Value))
+                if (!oRow.IsNewRow && (ClsPub.isBool(oRow.Cells[iSelCol].Value) || ClsPub.isStrNull(oRow.Cells[iSelCol].Value).Trim() == "*"))
                     oRows.Add(oRow);
             }
             FillRows(Report, grd, dt, oRows);

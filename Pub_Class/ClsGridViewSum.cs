@@ -16,7 +16,7 @@ namespace Pub_Class
         public DataGridView oGridsum;
         /// <summary>Set while a screen fills the grid; the sum grid then waits until it is cleared.</summary>
         public bool Changelock;
-        private string[] sTotalCols = new string[0];
+        protected string[] sTotalCols = new string[0];
 
         /// <summary>The columns to total, each by index, name or caption; blank entries are skipped.</summary>
         public void BuildTotalCols(string[] sCols)
@@ -126,8 +126,9 @@ namespace Pub_Class
 
     /// <summary>
     /// A bill screen's entry grid (ogrdMain) with the sum grid under it (oGridsum): besides the
-    /// totals, the row numbers in column NoCol, the columns open to editing, and the cell last
-    /// left (OldCell), which the screens check.
+    /// totals, which it keeps itself as the entries are filled and edited, the row numbers in
+    /// column NoCol, the columns open to editing, and the cell last left (OldCell), which the
+    /// screens check.
     /// </summary>
     public class ClsGridViewSum : ClsGridListSum
     {
@@ -161,10 +162,21 @@ namespace Pub_Class
             OldCell.Col = ogrdMain.CurrentCell.ColumnIndex;
         }
 
+        private DataGridView oHookedGrid;
+
+        /// <summary>Lines the sum grid up and totals every row; from the first call on, it totals again as rows are added or removed and sum cells change.</summary>
         public override void SetGridsum()
         {
             LeaveCell();
             base.SetGridsum();
+            if (ogrdMain != null && ogrdMain != oHookedGrid)
+            {
+                oHookedGrid = ogrdMain;
+                ogrdMain.CellValueChanged += (s, e) => { if (Array.Exists(sTotalCols, c => ColIndex(c) == e.ColumnIndex)) TotalAll(); };
+                ogrdMain.RowsAdded += (s, e) => TotalAll();
+                ogrdMain.RowsRemoved += (s, e) => TotalAll();
+            }
+            TotalAll();
         }
 
         /// <summary>A blue (ordinary) bill's entries: black text.</summary>

@@ -98,8 +98,9 @@ namespace WorkM
         }
 
         /// <summary>
-        /// Browse locks the header and the grids; add and edit open them. Check and uncheck follow
-        /// the checker of BillOld.
+        /// Browse locks the header and the grids; add and edit open them. Check and uncheck are
+        /// open on a saved bill that is not being edited: their handlers read the stored bill and
+        /// refuse what doesn't apply.
         /// </summary>
         public void Sub_OperStatus()
         {
@@ -112,8 +113,8 @@ namespace WorkM
             cmdAddNew.Enabled = BillStatus == ClsPub.Enum_BillStatus.Add;
             cmdXZ.Enabled = !bEdit;
             cmdXG.Enabled = !bEdit && !bChecked && BillOld.omodel.HInterID != 0;
-            button1.Enabled = !bEdit && !bChecked && BillOld.omodel.HInterID != 0;
-            button2.Enabled = !bEdit && bChecked;
+            button1.Enabled = !bEdit && BillOld.omodel.HInterID != 0;
+            button2.Enabled = button1.Enabled;
             cmdChecker.Enabled = !bEdit && BillOld.omodel.HInterID != 0;
         }
 

@@ -504,7 +504,7 @@ namespace WorkM
             BillStatus = ClsPub.Enum_BillStatus.eAdd;
             Sub_OperStatus();
 
-            txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.MvarItemKey, ref ClsPub.sExeReturnInfo, true);
+            txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
             txtHBillNo.Focus();
 
@@ -820,6 +820,7 @@ namespace WorkM
                     grdMain.Rows[iRow].Cells[HMaterNumberCol].Value = oMater.omodel.HNumber;
                     grdMain.Rows[iRow].Cells[HMaterNameCol].Value = oMater.omodel.HName;
                     grdMain.Rows[iRow].Cells[HMaterModelCol].Value = oMater.omodel.HModel;
+                    ClsBaseSelect_K3.SetGridDecimal_K3(grdMain, iRow, oSub.HMaterID, HQtyDecimalCol, HPriceDecimalCol);
                 }
                 grdMain.Rows[iRow].Cells[HUnitIDCol].Value = oSub.HUnitID;
                 if (oUnit.GetInfoByID(oSub.HUnitID))

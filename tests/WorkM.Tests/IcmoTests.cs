@@ -336,6 +336,30 @@ namespace WorkM.Tests
         }
 
         [Fact]
+        public void AssemblyBillShownAgainKeepsTheDecimalsOfAnEditedLine()
+        {
+            Db.Exec("insert into Material (HItemID,HNumber,HName,HUnitID,HQtyDecimal) values (2,'A1','面板',1,1)", k3: true);
+            Sc_AssemblyBill oForm = EnterAssembly("5", 2);
+            Db.Exec("update Sc_AssemblyBillSub set HQty=1.5");
+            Ui.Call(oForm, "sz_Click");
+            Ui.Call(oForm, "xg_Click");
+            Ui.Call(oForm, "grdMain_CellEndEdit", null, new DataGridViewCellEventArgs(Sc_AssemblyBill.HBarCodeCol, 0));
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal(1.5m, Db.Scalar("select HQty from Sc_AssemblyBillSub"));
+            oForm.Close();
+        }
+
+        [Fact]
+        public void AssemblyBillCopyTakesTheNextNumberOfItsType()
+        {
+            Sc_AssemblyBill oForm = EnterAssembly("5", 2);
+            Ui.Call(oForm, "fz_Click");
+            Assert.Equal("3720000002", Ui.Get<TextBox>(oForm, "txtHBillNo").Text);
+            oForm.Close();
+        }
+
+        [Fact]
         public void BomExplosionGivesEveryLevelPerUnitOfTheMaterial()
         {
             Sc_BomMullevelOpen oForm = Session.Open<Sc_BomMullevelOpen>();

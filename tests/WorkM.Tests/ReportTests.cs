@@ -126,6 +126,17 @@ namespace WorkM.Tests
             oForm.Close();
         }
 
+        [Fact]
+        public void ProcessReportTotalsItsLinesAsTheyAreEntered()
+        {
+            Sc_ProcessReport oForm = Open<Sc_ProcessReport>();
+            DataGridView grd = Ui.Get<DataGridView>(oForm, "grdMain");
+            grd.Rows[0].Cells[Sc_ProcessReport.HQtyCol].Value = "40";
+            grd.Rows[1].Cells[Sc_ProcessReport.HQtyCol].Value = "33";
+            Assert.Equal(73m, Ui.Get<DataGridView>(oForm, "grdSum").Rows[0].Cells[Sc_ProcessReport.HQtyCol].Value);
+            oForm.Close();
+        }
+
         /// <summary>A process plan of task order 7 (processes 磨削 20, 车削 10) and a dispatch bill of its 磨削 step.</summary>
         private static void Plan()
         {

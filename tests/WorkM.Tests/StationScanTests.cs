@@ -56,6 +56,32 @@ namespace WorkM.Tests
         }
 
         [Fact]
+        public void StationOutPrintsItsOperatorLines()
+        {
+            MES_StationOutBill f = ScanOut("10");
+            Ui.Get<DataGridView>(f, "grdSub").Rows[0].Cells[MES_StationOutBill.HEmpIDCol].Value = 3;
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(f, "cmdOK_Click");
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(f, "cmdHPrint_Click");
+            Form oPreview = Application.OpenForms.Cast<Form>().Last();
+            Assert.Contains("张三", oPreview.Controls[0].Text);
+            oPreview.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void StationOutCanBeUncheckedRightAfterItIsChecked()
+        {
+            MES_StationOutBill f = ScanOut("10");
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(f, "cmdOK_Click");
+            Ui.Call(f, "button1_Click");
+            Assert.True(Ui.Get<Button>(f, "button2").Enabled);
+            f.Close();
+        }
+
+        [Fact]
         public void StationOutIsRefusedWithoutACardProcessInHouse()
         {
             MES_StationOutBill f = Session.Open<MES_StationOutBill>();
