@@ -11,7 +11,7 @@ namespace DAL
     {
         public ClsGy_ICBomBill_K3()
         {
-            MvarItemKey = "K3.Gy_ICBomBill_K3Main";
+            MvarItemKey = "K3.dbo.Gy_ICBomBill_K3Main";
             MvarItemKeySub = "";
             MvarReportTitle = "BOM";
             BillType = "";
@@ -21,7 +21,7 @@ namespace DAL
         public bool Get_BOMIDByMaterID(long lngMaterID, ref long lngBomID, ref string sBomNumber)
         {
             string sReturnInfo = "";
-            DataSet ds = new ClsCNK3().RunProcReturn("select HInterID, HBillNo from Gy_ICBomBill_K3Main where HMaterID=@p0 and HDeleteMan='' order by HChecker<>'' desc, HInterID desc limit 1", "Gy_ICBomBill_K3Main", ref sReturnInfo, lngMaterID);
+            DataSet ds = new ClsCNK3().RunProcReturn("select top 1 HInterID, HBillNo from Gy_ICBomBill_K3Main where HMaterID=@p0 and HDeleteMan='' order by case when HChecker<>'' then 1 else 0 end desc, HInterID desc", "Gy_ICBomBill_K3Main", ref sReturnInfo, lngMaterID);
             if (ds == null || ds.Tables[0].Rows.Count == 0) return false;
             lngBomID = ClsPub.isLong(ds.Tables[0].Rows[0]["HInterID"]);
             sBomNumber = ClsPub.isStrNull(ds.Tables[0].Rows[0]["HBillNo"]);

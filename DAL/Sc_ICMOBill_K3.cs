@@ -9,13 +9,13 @@ namespace DAL
 {
     /// <summary>
     /// 生产任务单 (and 返修任务单, HType 1055) in the K3 database: the base bill works on K3's table as
-    /// K3.Sc_ICMOBill_K3Main. A task order has no entries.
+    /// K3.dbo.Sc_ICMOBill_K3Main. A task order has no entries.
     /// </summary>
     public class ClsSc_ICMOBill_K3 : ClsXt_BaseBill<ClsSc_ICMOBill_K3Main, ClsSc_ICMOBill_K3Sub>
     {
         public ClsSc_ICMOBill_K3()
         {
-            MvarItemKey = "K3.Sc_ICMOBill_K3Main";
+            MvarItemKey = "K3.dbo.Sc_ICMOBill_K3Main";
             MvarItemKeySub = "";
             MvarReportTitle = "生产任务单";
             BillType = "85";
@@ -52,7 +52,7 @@ namespace DAL
             if (lngRoutingID == 0) lngRoutingID = omodel.HRoutingInterID;
             if (lngRoutingID == 0)
             {
-                ds = oCn.RunProcReturn("select ifnull(max(HInterID),0) from Gy_RoutingBillMain where HMaterID=@p0", "Gy_RoutingBillMain", ref sReturn, omodel.HMaterID);
+                ds = oCn.RunProcReturn("select isnull(max(HInterID),0) from Gy_RoutingBillMain where HMaterID=@p0", "Gy_RoutingBillMain", ref sReturn, omodel.HMaterID);
                 if (ds == null) return false;
                 lngRoutingID = ClsPub.isLong(ds.Tables[0].Rows[0][0]);
             }

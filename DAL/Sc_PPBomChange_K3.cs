@@ -13,8 +13,8 @@ namespace DAL
     {
         public ClsSc_PPBomChange_K3()
         {
-            MvarItemKey = "K3.Sc_PPBomChange_K3Main";
-            MvarItemKeySub = "K3.Sc_PPBomChange_K3Sub";
+            MvarItemKey = "K3.dbo.Sc_PPBomChange_K3Main";
+            MvarItemKeySub = "K3.dbo.Sc_PPBomChange_K3Sub";
             MvarReportTitle = "生产投料变更单";
             BillType = "1002502";
         }

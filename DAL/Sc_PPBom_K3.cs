@@ -8,8 +8,8 @@ namespace DAL
     {
         public ClsSc_PPBom_K3()
         {
-            MvarItemKey = "K3.Sc_PPBom_K3Main";
-            MvarItemKeySub = "K3.Sc_PPBom_K3Sub";
+            MvarItemKey = "K3.dbo.Sc_PPBom_K3Main";
+            MvarItemKeySub = "K3.dbo.Sc_PPBom_K3Sub";
             MvarReportTitle = "生产投料单";
             BillType = "88";
         }

@@ -26,10 +26,10 @@ namespace DAL
             try
             {
                 DataSet ds = new SQLHelper.ClsCN().RunProcReturn(
-                    "select n.HEntryID,n.HProcID,n.HCenterID,n.HSourceID,m.HBillNo from Sc_ProcessPlanSub c"
+                    "select top 1 n.HEntryID,n.HProcID,n.HCenterID,n.HSourceID,m.HBillNo from Sc_ProcessPlanSub c"
                     + " join Sc_ProcessPlanSub n on n.HInterID=c.HInterID and n.HProcNo>c.HProcNo"
                     + " join Sc_ProcessPlanMain m on m.HInterID=c.HInterID"
-                    + " where c.HInterID=@p0 and c.HEntryID=@p1 order by n.HProcNo,n.HEntryID limit 1", "Sc_ProcessPlanSub", ref sReturn, lngInterID, lngEntryID);
+                    + " where c.HInterID=@p0 and c.HEntryID=@p1 order by n.HProcNo,n.HEntryID", "Sc_ProcessPlanSub", ref sReturn, lngInterID, lngEntryID);
                 if (ds == null) return false;
                 if (ds.Tables[0].Rows.Count == 0)
                 {

@@ -19,11 +19,11 @@ namespace DAL
         /// </summary>
         public bool ChangeBill(long lngBillKey, ref string sReturn)
         {
-            return new ClsCN().RunProc("update Sc_ProcessPlanSub p join Sc_ProcessPlanChangeSub c on p.HInterID=c.HSourceInterID and p.HEntryID=c.HSourceEntryID"
-                    + " set p.HQty=c.HQty,p.HProcID=c.HProcID,p.HProcNumber=c.HProcNumber,p.HWorkRemark=c.HWorkRemark,p.HCenterID=c.HCenterID,"
+            return new ClsCN().RunProc("update p set p.HQty=c.HQty,p.HProcID=c.HProcID,p.HProcNumber=c.HProcNumber,p.HWorkRemark=c.HWorkRemark,p.HCenterID=c.HCenterID,"
                     + "p.HDeptID=c.HDeptID,p.HDeptNumber=c.HDeptNumber,p.HGroupID=c.HGroupID,p.HGroupNumber=c.HGroupNumber,p.HWorkerID=c.HWorkerID,"
                     + "p.HWorkerNumber=c.HWorkerNumber,p.HSourceID=c.HSourceID,p.HTimeUnit=c.HTimeUnit,p.HPlanWorkTimes=c.HPlanWorkTimes,"
-                    + "p.HPlanBeginDate=c.HPlanBeginDate,p.HPlanEndDate=c.HPlanEndDate where c.HInterID=@p0", ref sReturn, lngBillKey);
+                    + "p.HPlanBeginDate=c.HPlanBeginDate,p.HPlanEndDate=c.HPlanEndDate"
+                    + " from Sc_ProcessPlanSub p join Sc_ProcessPlanChangeSub c on p.HInterID=c.HSourceInterID and p.HEntryID=c.HSourceEntryID where c.HInterID=@p0", ref sReturn, lngBillKey);
         }
 
         /// <summary>删除单据后，清掉该任务单在表体中已没有表头的行。</summary>

@@ -47,7 +47,7 @@ namespace DBUtility
             return Fun_Tran(oCn =>
             {
                 Fun_Insert(oCn, MvarItemKey, omodel, true);
-                omodel.HInterID = Convert.ToInt64(Fun_Query(oCn, "select LAST_INSERT_ID()").Rows[0][0]);
+                omodel.HInterID = Convert.ToInt64(Fun_Query(oCn, "select @@IDENTITY").Rows[0][0]);
                 Fun_SaveDetail(oCn);
                 return "";
             }, ref sReturn);
@@ -244,7 +244,7 @@ namespace DBUtility
             try
             {
                 // bills of another type kept in the same table (a rework card among flow cards) are passed over
-                string sSql = "select HInterID from " + MvarItemKey + " where (@p1='' or HBillType=@p1)" + (sCompare == "" ? "" : " and HBillNo" + sCompare + "@p0") + " order by HBillNo " + sOrder + " limit 1";
+                string sSql = "select top 1 HInterID from " + MvarItemKey + " where (@p1='' or HBillType=@p1)" + (sCompare == "" ? "" : " and HBillNo" + sCompare + "@p0") + " order by HBillNo " + sOrder;
                 DataTable dt = Fun_Query(new ClsCN(), sSql, sBillNo, BillType);
                 if (dt.Rows.Count == 0) { sReturn = "没有单据"; return false; }
                 return ShowBill(Convert.ToInt64(dt.Rows[0][0]), ref sReturn);

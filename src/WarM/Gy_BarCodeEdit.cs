@@ -74,7 +74,7 @@ namespace WarM
                     if (oRow.IsNewRow || ClsPub.isStrNull(oRow.Cells[0].Value).Trim() == "") continue;
                     oMater.GetInfoByNumber(ClsPub.isStrNull(oRow.Cells[1].Value).Trim());
                     double dQty = ClsPub.isDoule(oRow.Cells[3].Value);
-                    oCn.RunProc("insert into Gy_BarCodeBill (HBarCode,HBarCodeType,HMaterID,HUnitID,HQty,HinitQty,HMaker,HMakeDate,HSourceBillNo) values (@p0,@p1,@p2,@p3,@p4,@p4,@p5,now(),@p6)",
+                    oCn.RunProc("insert into Gy_BarCodeBill (HBarCode,HBarCodeType,HMaterID,HUnitID,HQty,HinitQty,HMaker,HMakeDate,HSourceBillNo) values (@p0,@p1,@p2,@p3,@p4,@p4,@p5,getdate(),@p6)",
                         ref sInfo, ClsPub.isStrNull(oRow.Cells[0].Value).Trim(), txtHBarCodeType.Text.Trim(), oMater.omodel.HItemID, oMater.omodel.HUnitID, dQty, ClsPub.CurUserName, HBillType);
                 }
                 oCn.Commit();

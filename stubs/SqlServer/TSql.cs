@@ -1,5 +1,5 @@
 // Part of the SQL Server stand-in: rewrites the T-SQL forms the project's SQL uses into MariaDB's dialect.
-// Each rule stands for a form that the screens' own SQL strings send; quoted text is left alone
+// Each rule stands for a form that the screens' or the layers' SQL strings send; quoted text is left alone
 // but for the dates the screens write with ToShortDateString (SQL Server reads 'M/d/yyyy', MariaDB doesn't).
 using System.Text.RegularExpressions;
 
@@ -18,6 +18,9 @@ namespace SqlServer
         // exec h_p_X 'a',1  ->  call h_p_X('a',1)
         private static readonly Regex Exec = new Regex(@"^\s*exec\s+([\w.]+)\s*(.*?)\s*$", Opt);
 
+        // update p set p.HQty=c.HQty from Sc_ProcessPlanSub p join ... on ... where ...  ->  update Sc_ProcessPlanSub p join ... on ... set p.HQty=c.HQty where ...
+        private static readonly Regex UpdateFrom = new Regex(@"^\s*update\s+(\w+)\s+set\s+(.*?)\s+from\s+([\w.]+\s+\1\s+join\s+.*?)(\s+where\s+.*?)?\s*$", Opt);
+
         // '12/14/2026' or '12/14/2026 8:05 PM'  ->  '2026-12-14 20:05'
         private static readonly Regex UsDate = new Regex(@"^'(\d{1,2})/(\d{1,2})/(\d{4})(?: (\d{1,2})(:\d{2}(?::\d{2})?)(?: ?([AP]M))?)?'$", Opt);
 
@@ -28,6 +31,8 @@ namespace SqlServer
             if (m.Success) sSql = m.Groups[1].Value + m.Groups[3].Value + " limit " + m.Groups[2].Value;
             m = Exec.Match(sSql);
             if (m.Success) sSql = "call " + m.Groups[1].Value + "(" + m.Groups[2].Value + ")";
+            m = UpdateFrom.Match(sSql);
+            if (m.Success) sSql = "update " + m.Groups[3].Value + " set " + m.Groups[2].Value + m.Groups[4].Value;
             return sSql;
         }
 
@@ -48,6 +53,7 @@ namespace SqlServer
             s = Regex.Replace(s, @"\bisnull\s*\(", "ifnull(", Opt);
             s = Regex.Replace(s, @"\bgetdate\s*\(\s*\)", "now()", Opt);
             s = Regex.Replace(s, @"\bwith\s*\(\s*nolock\s*\)", "", Opt);
+            s = Regex.Replace(s, @"\.dbo\.", ".", Opt);
             return Regex.Replace(s, @"\blen\s*\(", "char_length(", Opt);
         }
 

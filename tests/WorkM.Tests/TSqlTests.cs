@@ -43,6 +43,16 @@ namespace WorkM.Tests
             // ClsCNK3 reads the K3 database
             Db.Exec("drop table if exists TSql_K3; create table TSql_K3 (FBillNo varchar(20)); insert into TSql_K3 values ('WORK1')", true);
             Assert.Equal("WORK1", new ClsCNK3().RunProcReturn("select top 1 FBillNo from TSql_K3", "TSql_K3").Tables[0].Rows[0][0]);
+            // and ClsCN names its tables by database and owner
+            Assert.Equal("WORK1", One("select FBillNo from K3.dbo.TSql_K3"));
+        }
+
+        [Fact]
+        public void UpdateFromJoinSetsTheJoinedRows()
+        {
+            string sInfo = "";
+            Assert.True(oCn.RunProc("update p set p.HValue=c.HBillNo from TSql_Test p join TSql_Test c on c.HNo=p.HNo+1 where c.HICMOInterID=@p0", ref sInfo, 7), sInfo);
+            Assert.Equal("P-10,P-11,,", Db.Scalar("select group_concat(HValue order by HNo) from TSql_Test"));
         }
 
         [Fact]
