@@ -71,7 +71,8 @@ namespace BLL
 
         private static bool HasKey(DataGridViewRow oRow, int iKeyCol)
         {
-            return !oRow.IsNewRow && ClsPub.isStrNull(oRow.Cells[iKeyCol].Value).Trim() != "";
+            //网格没有的键列即无键：每行都取
+            return !oRow.IsNewRow && (iKeyCol < 0 || iKeyCol >= oRow.Cells.Count || ClsPub.isStrNull(oRow.Cells[iKeyCol].Value).Trim() != "");
         }
 
         private static void FillRows(gregn6Lib.GridppReport Report, DataGridView grd, DataTable dt, List<DataGridViewRow> oRows)

@@ -151,9 +151,11 @@ namespace DBUtility
             oSumGrid.SetGridsum();
         }
 
-        //报表网格
+        //报表网格：每次查询前去掉上次查询的列，新查询从新结果的列开始
         public static void initGridRpt(DataGridView grd, string sFormName)
         {
+            grd.DataSource = null;
+            grd.Columns.Clear();
             initGridList(grd, sFormName);
         }
 

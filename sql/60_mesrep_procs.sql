@@ -159,7 +159,7 @@ END //
 -- eight columns: 接收工序k (its name), 接收数量k, 完工日期k, 完工数量k, 报废数量k, 在制数量k (from the
 -- station bills, blank where none moved it), 不合格日期k and 不合格数量k (不良品评审单 of the card and
 -- process). A card is 完工 once its last process has completed or scrapped its quantity; p_UnFinish 'Y'
--- keeps the others only.
+-- keeps the others only. With no card matching, no row comes back, with the columns of one process.
 CREATE PROCEDURE h_p_Mes_OrderProcFlowAllReport(IN p_OrderProcNo VARCHAR(100), IN p_MaterNumber VARCHAR(100),
   IN p_UnFinish VARCHAR(10))
 BEGIN
@@ -176,7 +176,7 @@ BEGIN
       FROM QC_NoPassProdCheckBillMain WHERE HDeleteMan = '' GROUP BY HProcExchInterID, HProcID) q
       ON q.HProcExchInterID = e.HInterID AND q.HProcID = e.HProcID
     WHERE e.HOrderProcNO LIKE CONCAT('%', p_OrderProcNo, '%') AND IFNULL(e.HMaterNumber, '') LIKE CONCAT('%', p_MaterNumber, '%');
-  SELECT IFNULL(MAX(HProcCount), 0) INTO n FROM tmp_mes_flow;
+  SELECT IFNULL(MAX(HProcCount), 1) INTO n FROM tmp_mes_flow;
   WHILE i <= n DO
     SET v_Cols = CONCAT(v_Cols, REPLACE('MAX(IF(HProcSeq = #, HProcName, NULL)) AS 接收工序#, MAX(IF(HProcSeq = #, HInQty, NULL)) AS 接收数量#,
       MAX(IF(HProcSeq = #, HOutDate, NULL)) AS 完工日期#, MAX(IF(HProcSeq = #, HOutQty, NULL)) AS 完工数量#,

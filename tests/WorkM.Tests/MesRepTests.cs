@@ -174,6 +174,16 @@ namespace WorkM.Tests
             Assert.Equal("LL-1,200", sOpened);
         }
 
+        [Fact]
+        public void FlowTrackingReportOfAnUnknownOrderShowsAnEmptyGrid()
+        {
+            Mes_OrderProcFlowAllReport oForm = Session.Open<Mes_OrderProcFlowAllReport>();
+            Ui.Get<TextBox>(oForm, "txtHOrderProcNo").Text = "DD404";
+            Query(oForm);
+            Assert.Equal(0, Grid(oForm).RowCount);
+            Assert.Equal(8, Grid(oForm).Columns["接收工序1"].Index);
+        }
+
         // The rate of a process: what it completed of the planned quantity, over the order tracking
         // number's task orders (closed ones left out on request), and card by card in its detail.
         [Fact]

@@ -281,6 +281,22 @@ namespace WorkM.Tests
         }
 
         [Fact]
+        public void EntrustListsExportEveryRow()
+        {
+            Db.Exec("insert into Sc_StationInBillMain (HBillNo,HBillType,HProcExchInterID,HProcExchEntryID,HProcExchBillNo,HSupID,HQty) values ('E1','3792',10,2,'LOT1',4,60),('E2','3792',10,2,'LOT1',4,40)");
+            Db.Exec("insert into Sc_StationOutBillMain (HBillNo,HBillType,HProcExchInterID,HProcExchEntryID,HProcExchBillNo,HSupID,HQty) values ('R1','3793',10,2,'LOT1',4,50),('R2','3793',10,2,'LOT1',4,30)");
+            foreach (Form l in new Form[] { Session.Open<MES_StationEntrustInBillList>(), Session.Open<MES_StationEntrustOutBillList>() })
+            {
+                Query(l);
+                Ui.Call(l, "dc_Click");
+                Form oPreview = Application.OpenForms.Cast<Form>().Last();
+                Assert.Contains("[明细] 2", oPreview.Controls[0].Text);
+                oPreview.Close();
+                l.Close();
+            }
+        }
+
+        [Fact]
         public void RelationQuantitiesAreSummedPerCardProcess()
         {
             Db.Exec("insert into Sc_StationInBillMain (HBillNo,HBillType,HProcExchInterID,HProcExchEntryID,HQty) values ('I1','3790',10,1,0),('I2','3790',10,1,0),('E1','3792',10,2,60),('E2','3792',10,2,40)");

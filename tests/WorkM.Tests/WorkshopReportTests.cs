@@ -211,16 +211,32 @@ namespace WorkM.Tests
                 string.Join(";", Db.Table("select HInterID,HEntryID,HReportQty from Sc_ProcessExchangeBillSub order by HInterID,HEntryID").Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray))));
         }
 
+        /// <summary>车间工序汇报汇总表Emp: 一车间, from 2026-12-01 to the given day of December.</summary>
+        private static void QueryProcessReport(Form oForm, int iEndDay)
+        {
+            Ui.Get<DateTimePicker>(oForm, "dtpHBDate").Value = new DateTime(2026, 12, 1);
+            Ui.Get<DateTimePicker>(oForm, "dtpHEDate").Value = new DateTime(2026, 12, iEndDay);
+            SetText(oForm, "txtHBDeptID", "D1");
+            SetText(oForm, "txtHEDeptID", "D1");
+            Query(oForm);
+        }
+
         [Fact]
         public void ProcessReportSummaryHasAColumnPerProductFilledPerEmployee()
         {
             Sc_ProcExchListReport oForm = Session.Open<Sc_ProcExchListReport>();
-            Ui.Get<DateTimePicker>(oForm, "dtpHBDate").Value = new DateTime(2026, 12, 1);
-            Ui.Get<DateTimePicker>(oForm, "dtpHEDate").Value = new DateTime(2026, 12, 31);
-            SetText(oForm, "txtHBDeptID", "D1");
-            SetText(oForm, "txtHEDeptID", "D1");
-            Query(oForm);
+            QueryProcessReport(oForm, 31);
             Assert.Equal("一车间,张三,下料,55.00,55.00,0.00;一车间,李四,下料,82.00,30.00,52.00", Shown(oForm, "车间", "职员", "工序", "合计数量", "产品一", "产品二"));
+        }
+
+        [Fact]
+        public void ProcessReportSummaryQueriedAgainStartsFromTheNewResultsColumns()
+        {
+            Sc_ProcExchListReport oForm = Session.Open<Sc_ProcExchListReport>();
+            QueryProcessReport(oForm, 1);
+            QueryProcessReport(oForm, 31);
+            Assert.Equal(9, Grid(oForm).ColumnCount);
+            Assert.Equal("张三,55.00,55.00,0.00;李四,82.00,30.00,52.00", Shown(oForm, "职员", "合计数量", "产品一", "产品二"));
         }
 
         [Fact]
