@@ -469,6 +469,15 @@ namespace WorkM
         private void button1_Click(object sender, EventArgs e)
         {
             int icol = Fun_GetCol(cmbHProc.Text);
+            // A bound grid can't hide its current row, so a row that stays visible is made current first.
+            foreach (DataGridViewRow oRow in grdMain.Rows)
+            {
+                if (Pub_Class.ClsPub.isDoule(Pub_Class.ClsPub.isStrNull(oRow.Cells[icol].Value).Replace("%", "")) <= Pub_Class.ClsPub.isDoule(txtHRate.Text))
+                {
+                    grdMain.CurrentCell = oRow.Cells[icol];
+                    break;
+                }
+            }
 
             for (int i = 0; i < grdMain.Rows.Count; i++)
             {

@@ -437,6 +437,15 @@ namespace WorkM
         private void button1_Click(object sender, EventArgs e)
         {
             int iCol = Fun_GetCol(cmbHProc.Text);
+            // A bound grid can't hide its current row, so a row that stays visible is made current first.
+            foreach (DataGridViewRow oRow in grdMain.Rows)
+            {
+                if (ClsPub.isDoule(ClsPub.isStrNull(oRow.Cells[iCol].Value).Replace("%", "")) <= ClsPub.isDoule(txtHRate.Text))
+                {
+                    grdMain.CurrentCell = oRow.Cells[iCol];
+                    break;
+                }
+            }
             for (int i = 0; i < grdMain.Rows.Count; i++)
             {
                 // The "%" sign is removed so the cell text can be read as a number.

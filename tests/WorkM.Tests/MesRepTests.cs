@@ -202,13 +202,15 @@ namespace WorkM.Tests
                 sOpened = Rows(f, "流转卡号", "剪床下料", "折弯", "焊接");
                 Ui.Get<ComboBox>(f, "cmbHProc").Text = "折弯";
                 Ui.Get<TextBox>(f, "txtHRate").Text = "80";
+                DataGridView grd = Grid(f);
+                grd.CurrentCell = grd.Rows[1].Cells["折弯"];
                 Ui.Call(f, "button1_Click");
-                sFiltered = Rows(f, "流转卡号");
+                sFiltered = Rows(f, "流转卡号") + "/" + grd.CurrentRow.Index;
                 f.DialogResult = DialogResult.Cancel;
             });
             Ui.Call(oForm, "taizhang_Click");
             Assert.Equal("LZK-1,90.00%,60.00%,0.00%;LZK-2,100.00%,96.00%,", sOpened);
-            Assert.Equal("LZK-1", sFiltered);
+            Assert.Equal("LZK-1/0", sFiltered);
 
             Db.Exec("update Sc_ICMOBillMain set HCloseMan = 'admin' where HBillNo = 'MO-1'");
             Ui.Get<CheckBox>(oForm, "checkBox2").Checked = true;
