@@ -517,11 +517,11 @@ namespace WorkM
 
         private void ReportBeforePostRecord()//单据从这里拿
         {
-            // Report header fields are taken from the first grid row, not from the selected rows.
-            Report.FieldByName("供应商").AsString = ClsPub.isStrNull(grdMain.Rows[0].Cells[Fun_GetCol("供应商")].Value);
-            Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[0].Cells[Fun_GetCol("日期")].Value);
-            Report.FieldByName("单据号").AsString = ClsPub.isStrNull(grdMain.Rows[0].Cells[Fun_GetCol("单据号")].Value);
-            Report.FieldByName("订单跟踪号").AsString = ClsPub.isStrNull(grdMain.Rows[0].Cells[Fun_GetCol("订单跟踪号")].Value);
+            // Report header fields are taken from the current grid row.
+            Report.FieldByName("供应商").AsString = ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("供应商")].Value);
+            Report.FieldByName("日期").AsString = ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("日期")].Value);
+            Report.FieldByName("单据号").AsString = ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("单据号")].Value);
+            Report.FieldByName("订单跟踪号").AsString = ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("订单跟踪号")].Value);
 
         }
 
@@ -572,8 +572,8 @@ namespace WorkM
         private void ReportFetchRecordByDataTableYc()//订从这里载入数据
         {
             System.Data.DataTable dt = new System.Data.DataTable();
-            // Export rows are grouped by the hmainid column position in grdSub1, not in grdMain.
-            Utility.FillRecordToReport(Report, grdMain, dt, Fun_GetCol2("hmainid"));
+            // Export rows are grouped by the hmainid column position in grdMain.
+            Utility.FillRecordToReport(Report, grdMain, dt, Fun_GetCol("hmainid"));
 
         }
 
