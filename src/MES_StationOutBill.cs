@@ -1056,6 +1056,8 @@ namespace WorkM
                                         // stays in edit for the code to be typed again.
                                         this.EditingControl_Sub.Text = "";
                                         grdSub.Rows[grdSub.CurrentRow.Index].Cells[3].Value = "";
+                                        grdSub.Rows[grdSub.CurrentRow.Index].Cells[6].Value = "";
+                                        grdSub.Rows[grdSub.CurrentRow.Index].Cells[4].Value = "";
                                         MessageBox.Show("员工工号错误，请重新输入！");
                                     }
                                 break;

@@ -82,6 +82,22 @@ namespace WorkM.Tests
         }
 
         [Fact]
+        public void StationOutOperatorChangedToAnUnknownNumberKeepsNoEarlierOperator()
+        {
+            MES_StationOutBill f = ScanOut("10");
+            DataGridView g = Ui.Get<DataGridView>(f, "grdSub");
+            g.Rows[0].Cells[MES_StationOutBill.HEmpIDCol].Value = 3;
+            g.Rows[0].Cells[4].Value = "张三";
+            g.CurrentCell = g.Rows[0].Cells[MES_StationOutBill.HEmpNumberCol];
+            g.BeginEdit(true);
+            g.EditingControl.Text = "E9";
+            Ui.Call(f, "ProcessCmdKey", new Message(), Keys.Enter);
+            Assert.Equal("员工工号错误，请重新输入！", Ui.Told.Last());
+            Assert.Equal("|", g.Rows[0].Cells[MES_StationOutBill.HEmpIDCol].Value + "|" + g.Rows[0].Cells[4].Value);
+            f.Close();
+        }
+
+        [Fact]
         public void StationOutIsRefusedWithoutACardProcessInHouse()
         {
             MES_StationOutBill f = Session.Open<MES_StationOutBill>();
