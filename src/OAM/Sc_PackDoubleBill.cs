@@ -1140,9 +1140,10 @@ namespace OAM
                             }
                             else
                             {
-                                // When nothing is picked, the number cell is set to 0 but the
-                                // hidden ID cell keeps its earlier value, so the row can still be
-                                // saved under the previous material.
+                                // When nothing is picked, the number cell is set to 0 and the
+                                // hidden ID cell is reset to 0 as well, so the row is not saved
+                                // under the previous material.
+                                this.grdMain.Rows[sRow].Cells[HMaterIDCol].Value = "0";
                                 this.grdMain.Rows[sRow].Cells[HMaterNumberCol].Value = 0;
                                 this.grdMain.Rows[sRow].Cells[HMaterNameCol].Value = "";
                             }
@@ -1150,6 +1151,7 @@ namespace OAM
                         else
                         {
                             this.grdMain.Rows[sRow].Cells[HMaterNumberCol].Value = 0;
+                            this.grdMain.Rows[sRow].Cells[HMaterIDCol].Value = "0";
                             this.grdMain.Rows[sRow].Cells[HMaterNameCol].Value = "";
                         }
                     }
@@ -1168,11 +1170,13 @@ namespace OAM
                             }
                             else
                             {
+                                this.grdMain.Rows[sRow].Cells[HUnitIDCol].Value = "0";
                                 this.grdMain.Rows[sRow].Cells[HUnitNameCol].Value = "";
                             }
                         }
                         else
                         {
+                            this.grdMain.Rows[sRow].Cells[HUnitIDCol].Value = "0";
                             this.grdMain.Rows[sRow].Cells[HUnitNameCol].Value = "";
                         }
                     }
@@ -1191,11 +1195,13 @@ namespace OAM
                             }
                             else
                             {
+                                this.grdMain.Rows[sRow].Cells[HSourceIDCol].Value = "0";
                                 this.grdMain.Rows[sRow].Cells[HSourceNameCol].Value = "";
                             }
                         }
                         else
                         {
+                            this.grdMain.Rows[sRow].Cells[HSourceIDCol].Value = "0";
                             this.grdMain.Rows[sRow].Cells[HSourceNameCol].Value = "";
                         }
                     }
@@ -1214,11 +1220,13 @@ namespace OAM
                             }
                             else
                             {
+                                this.grdMain.Rows[sRow].Cells[HGroupIDCol].Value = "0";
                                 this.grdMain.Rows[sRow].Cells[HGroupNameCol].Value = "";
                             }
                         }
                         else
                         {
+                            this.grdMain.Rows[sRow].Cells[HGroupIDCol].Value = "0";
                             this.grdMain.Rows[sRow].Cells[HGroupNameCol].Value = "";
                         }
                     }
@@ -1237,11 +1245,13 @@ namespace OAM
                             }
                             else
                             {
+                                this.grdMain.Rows[sRow].Cells[HWorkerIDCol].Value = "0";
                                 this.grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = "";
                             }
                         }
                         else
                         {
+                            this.grdMain.Rows[sRow].Cells[HWorkerIDCol].Value = "0";
                             this.grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = "";
                         }
                     }

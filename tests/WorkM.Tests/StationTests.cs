@@ -129,6 +129,10 @@ namespace WorkM.Tests
             g.Rows[0].Cells[OAM.Sc_PackDoubleBill.HMaterIDCol].Value = 5;
             g.Rows[0].Cells[OAM.Sc_PackDoubleBill.HQtyCol].Value = 4;
             g.Rows[0].Cells[OAM.Sc_PackDoubleBill.HBarCode_PackNewCol].Value = "BOX2";
+            // F7 on a line's material, the picker cancelled: the line keeps no material
+            g.Rows[1].Cells[OAM.Sc_PackDoubleBill.HMaterIDCol].Value = 5;
+            Ui.Call(f, "Sub_GridKey", 118, 1, (int)OAM.Sc_PackDoubleBill.HMaterNumberCol, new DataGridViewTextBoxEditingControl());
+            Assert.Equal("0", g.Rows[1].Cells[OAM.Sc_PackDoubleBill.HMaterIDCol].Value);
             Ui.Answer(DialogResult.OK);
             Ui.Call(f, "bc_Click");
             Assert.Equal("板5", Text(f, "txtHMaterID"));
