@@ -193,6 +193,7 @@ namespace PayM
                     return;
                 }
                 MessageBox.Show("删除成功", "提示");
+                BillChange = true;
                 // BillOld is reset first so that its HInterID stays 0 unless Sub_Next or Sub_Prev
                 // loads a bill. The checks below depend on that.
                 BillOld = new ClsSb_EquipConkBookBill();
