@@ -177,6 +177,7 @@ namespace PayM
                     MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 // A fresh object has HInterID 0, so the two checks below can tell whether
                 // navigation found a bill.
