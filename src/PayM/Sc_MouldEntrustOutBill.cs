@@ -1492,11 +1492,11 @@ namespace PayM
             grdMain.Rows[i].Cells[HDesignLifeCol].Value = ClsPub.isLong(oTable.Rows[0]["设计寿命"]);
             grdMain.Rows[i].Cells[HLeaveLifeCol].Value = ClsPub.isLong(oTable.Rows[0]["剩余寿命"]);
             grdMain.Rows[i].Cells[HQtyCol].Value = ClsPub.isDoule(oTable.Rows[0]["数量"]);
-            // Processing price, processing amount and cost price are read through isLong and cost
-            // amount through isDoule, so the first three carry whole numbers only.
-            grdMain.Rows[i].Cells[HEntrustPriceCol].Value = ClsPub.isLong(oTable.Rows[0]["加工单价"]);
-            grdMain.Rows[i].Cells[HEntrustMoneyCol].Value = ClsPub.isLong(oTable.Rows[0]["加工金额"]);
-            grdMain.Rows[i].Cells[HPriceCol].Value = ClsPub.isLong(oTable.Rows[0]["成本单价"]);
+            // Processing price, processing amount, cost price and cost amount are read through
+            // isDoule, so decimals are kept.
+            grdMain.Rows[i].Cells[HEntrustPriceCol].Value = ClsPub.isDoule(oTable.Rows[0]["加工单价"]);
+            grdMain.Rows[i].Cells[HEntrustMoneyCol].Value = ClsPub.isDoule(oTable.Rows[0]["加工金额"]);
+            grdMain.Rows[i].Cells[HPriceCol].Value = ClsPub.isDoule(oTable.Rows[0]["成本单价"]);
             grdMain.Rows[i].Cells[HMoneyCol].Value = ClsPub.isDoule(oTable.Rows[0]["成本金额"]);
 
         }

@@ -259,6 +259,12 @@ namespace WorkM.Tests
             Ui.Call(oForm, "bc_Click");
             // the lines saved from the plans keep the plans' mould, unit and process
             Assert.Equal("1/1/1/5;1/1/1/5", Rows("select HMaterID,HUnitID,HProcID,round(HQty) from Sc_MouldReportBillSub union all select HMaterID,HUnitID,HProcID,round(HQty) from Sc_MouldEntrustOutBillSub"));
+            // a plan line's fractional prices and amount come over whole
+            Db.Exec("update Sc_MouldEntrustOutPlanBillSub set HEntrustPrice=4.5, HEntrustMoney=22.5, HPrice=1.5");
+            oForm = Open("PayM.Sc_MouldEntrustOutBill");
+            TakeSource(oForm, "模具外加工计划单");
+            oRow = Grid(oForm).Rows[0];
+            Assert.Equal("4.5/22.5/1.5", string.Join("/", new[] { "HEntrustPriceCol", "HEntrustMoneyCol", "HPriceCol" }.Select(c => oRow.Cells[Col(oForm, c)].Value)));
         }
     }
 }
