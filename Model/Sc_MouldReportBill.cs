@@ -23,7 +23,7 @@ namespace Model
         public long HEmpID;
         public long HLeaveLife;
         public long HMaterID;
-        public long HMoney;
+        public double HMoney;
         public double HPrice;
         public long HProcID;
         public long HPropertyID;

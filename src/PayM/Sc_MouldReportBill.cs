@@ -1029,7 +1029,7 @@ namespace PayM
                     // passed quantity, 30 for time, 33 to 35 for the bad and scrap counts, 38 for
                     // HCheckEmpIDCol and 17 for HProcIDCol.
                     DetailColl.HPrice = ClsPub.isDoule(this.grdMain.Rows[i].Cells[36].Value);
-                    DetailColl.HMoney = ClsPub.isLong(this.grdMain.Rows[i].Cells[37].Value);
+                    DetailColl.HMoney = ClsPub.isDoule(this.grdMain.Rows[i].Cells[37].Value);
                     DetailColl.HDesignLife = ClsPub.isLong(this.grdMain.Rows[i].Cells[20].Value);
                     DetailColl.HLeaveLife = ClsPub.isLong(this.grdMain.Rows[i].Cells[21].Value);
                     DetailColl.HRelBeginDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[28].Value);
@@ -1613,7 +1613,7 @@ namespace PayM
             // The plan quantity becomes the reported quantity. The price and amount are copied as
             // they stand in the plan, not recomputed by RowCount.
             this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HQtyCol].Value = ClsPub.isDoule(oTable.Rows[0]["计划数量"]);
-            this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HPriceCol].Value = ClsPub.isLong( oTable.Rows[0]["工序工价"]) ;
+            this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HPriceCol].Value = ClsPub.isDoule( oTable.Rows[0]["工序工价"]) ;
             this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HMoneyCol].Value = ClsPub.isDoule(oTable.Rows[0]["计件金额"]);
         }
         

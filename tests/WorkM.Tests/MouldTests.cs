@@ -265,6 +265,15 @@ namespace WorkM.Tests
             TakeSource(oForm, "模具外加工计划单");
             oRow = Grid(oForm).Rows[0];
             Assert.Equal("4.5/22.5/1.5", string.Join("/", new[] { "HEntrustPriceCol", "HEntrustMoneyCol", "HPriceCol" }.Select(c => oRow.Cells[Col(oForm, c)].Value)));
+            // and a fractional process price, times the quantity, is saved whole
+            Db.Exec("update Sc_MouldPlanBillSub set HPrice=2.5");
+            oForm = Open("PayM.Sc_MouldReportBill");
+            TakeSource(oForm, "模具加工计划单");
+            Grid(oForm).Rows[0].Cells[PayM.Sc_MouldReportBill.HTimesCol].Value = "2";
+            Ui.Call(oForm, "grdMain_CellEndEdit", null, new DataGridViewCellEventArgs(PayM.Sc_MouldReportBill.HQtyCol, 0));
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal("2.5/12.5", Rows("select round(HPrice,1),round(HMoney,1) from Sc_MouldReportBillSub where HPrice<>3"));
         }
     }
 }
