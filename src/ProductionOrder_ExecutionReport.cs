@@ -226,7 +226,7 @@ namespace WorkM
                 BLL.ClsBaseDownSelect.SetTextByMaterNum(txtNumber, InputX, InputY);
                 if (  txtNumber.Text.Trim() == "")
                 {
-                    txtNumber.Tag =  txtNumber.Tag;
+                    txtNumber.Tag = "";
                     txtNumber.Text =  txtNumber.Text;
                 }
             }
@@ -262,7 +262,7 @@ namespace WorkM
                 BLL.ClsBaseDownSelect.SetTextByDept(textDept, InputX, InputY);
                 if (textDept.Text.Trim() == "")
                 {
-                    textDept.Tag = textDept.Tag;
+                    textDept.Tag = "";
                     textDept.Text = textDept.Text;
                 }
             }

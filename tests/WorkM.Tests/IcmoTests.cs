@@ -449,6 +449,11 @@ namespace WorkM.Tests
             Assert.Equal("MO1/MO2", Col(grd, "单据号"));
             Assert.Equal("2/0", Col(grd, "完工数量"));
             Assert.Equal("建议结案/", Col(grd, "结案建议"));
+            // a material chosen, then cleared, filters no more
+            Ui.Get<TextBox>(oForm, "txtNumber").Tag = "2";
+            Ui.Call(oForm, "txtHBSupID_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Ui.Call(oForm, "timer1_Tick");
+            Assert.Equal("MO1/MO2", Col(grd, "单据号"));
             Ui.Get<ComboBox>(oForm, "cmbSourceBillType").Text = "建议";
             Ui.Get<DateTimePicker>(oForm, "dtpHEDate").Value = new DateTime(2026, 12, 31);
             Ui.Call(oForm, "timer1_Tick");
