@@ -1404,7 +1404,7 @@ namespace WorkM
                                     // A cancelled or failed pick clears the ID as well as the name
                                     // and number, so no stale reason ID is left behind a blank
                                     // name.
-                                    grdMain.Rows[sRow].Cells[HBadReasonIDCol].Value = 0;
+                                    grdMain.Rows[sRow].Cells[HBadReasonIDCol].Value = "";
                                     grdMain.Rows[sRow].Cells[HBadReasonNameCol].Value = "";
                                     grdMain.Rows[sRow].Cells[HBadReasonNumberCol].Value = "";
                                 }

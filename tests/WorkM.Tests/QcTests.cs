@@ -214,7 +214,10 @@ namespace WorkM.Tests
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("明细报废PCS数不等于总报废PCS，不允许保存！", Ui.Told.Last());
             grd.Rows[2].Cells[QC_NoPassProdCheckBill.HBadQtyCol].Value = "6";
+            // a reason looked up (F7) for the blank line and cancelled leaves that line out
+            Ui.Call(oForm, "Sub_GridKey", (int)Keys.F7, 1, (int)QC_NoPassProdCheckBill.HBadReasonNameCol, new DataGridViewTextBoxEditingControl());
             Ui.Call(oForm, "bc_Click");
+            Assert.Contains("单据存盘完毕", Ui.Told.Last());
             Assert.Equal("6", grd.Rows[2].Cells[QC_NoPassProdCheckBill.HBadQtyCol].Value);
             Ui.Call(oForm, "xg_Click");
             Ui.Call(oForm, "bc_Click");
