@@ -180,6 +180,12 @@ namespace WorkM
 		{
 			//初始化
 			InitializeComponent();
+			this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+			this.txtHDeptID.TextChanged += new System.EventHandler(this.txtHDeptID_TextChanged);
+			this.txtHProcID.TextChanged += new System.EventHandler(this.txtHprocID_TextChanged);
+			this.txtHGroupID.TextChanged += new System.EventHandler(this.txtHGroupID_TextChanged);
+			this.txtHSourceID.TextChanged += new System.EventHandler(this.txtHSourceID_TextChanged);
+			this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
 		}
 		/// <summary>
 		/// Rebuilding the grid here also drops any rows it held. Maker defaults to the current

@@ -55,9 +55,14 @@ namespace WorkM.Tests
             Ui.Get<TextBox>(f, "txtHProcID").Tag = "2";
             Type(f, "txtHProcExchBillNo", "LOT1");
             Type(f, "txtHRemark", "r1");
+            // an operator picked, then cleared by hand, is not saved
+            Type(f, "txtHEmpID", "张三");
+            Ui.Get<TextBox>(f, "txtHEmpID").Tag = "3";
+            Type(f, "txtHEmpID", "");
             Ui.Answer(DialogResult.OK);
             Ui.Call(f, "bc_Click");
             Assert.Equal("单据存盘完毕!单据号:3790000001", Ui.Told.Last());
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select HEmpID from Sc_StationInBillMain")));
             Assert.Equal("LOT1|r1|3790", string.Join("|", Db.Table("select HProcExchBillNo,HRemark,HBillType from Sc_StationInBillMain").Rows[0].ItemArray));
 
             Ui.Call(f, "fz_Click");
