@@ -929,8 +929,8 @@ namespace WorkM
             if (BillStatus == ClsPub.Enum_BillStatus.dtEdit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
-            BillNew.omodel.HYear = 2011;
-            BillNew.omodel.HPeriod = 1;
+            BillNew.omodel.HYear = this.dtpHDate.Value.Year;
+            BillNew.omodel.HPeriod = this.dtpHDate.Value.Month;
 
             BillNew.omodel.HInnerBillNo = "";
 
