@@ -785,8 +785,8 @@ namespace WorkM
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            BillNew.omodel.HYear = Convert.ToInt64(2011);
-            BillNew.omodel.HPeriod = Convert.ToInt64(1);
+            BillNew.omodel.HYear = Convert.ToInt64(dtpHDate.Value.Year);
+            BillNew.omodel.HPeriod = Convert.ToInt64(dtpHDate.Value.Month);
             BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
             BillNew.omodel.HDate = dtpHDate.Value;
             BillNew.omodel.HPlanBeginDate = dtpHPlanBeginDate.Value;
