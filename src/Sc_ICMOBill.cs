@@ -1126,8 +1126,8 @@ namespace WorkM
                 ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID;
             }
 
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HYear = 2011;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HPeriod = 1;
+            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HYear = dtpHDate.Value.Year;
+            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HPeriod = dtpHDate.Value.Month;
             ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
             ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HDate = dtpHDate.Value;
 

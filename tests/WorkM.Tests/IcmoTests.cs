@@ -81,6 +81,7 @@ namespace WorkM.Tests
             EnterBill(oForm, "T2", 20);
             DataTable t = Db.Table("select HBillNo,HMaterID,HDeptID,HCenterID,HBomID,HPlanQty,HOrderProcNo,HMaker from Sc_ICMOBillMain order by HInterID");
             Assert.Equal("1/1/1/1/10/T1/admin", string.Join("/", t.Rows[0].ItemArray.Skip(1).Select(o => o is decimal ? ((decimal)o).ToString("0.##") : o)));
+            Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from Sc_ICMOBillMain where HYear<>year(HDate) or HPeriod<>month(HDate)")));
             string sFirst = (string)t.Rows[0]["HBillNo"], sSecond = (string)t.Rows[1]["HBillNo"];
             Assert.Equal(sSecond, Ui.Get<TextBox>(oForm, "txtHBillNo").Text);
             Assert.Equal("BOM1", Ui.Get<TextBox>(oForm, "txtHBomID").Text);
