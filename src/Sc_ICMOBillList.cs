@@ -313,8 +313,8 @@ namespace WorkM
 
         private void Sub_DeleteBill()
         {
-            // Deleting requires the edit right, ModRightNameEdit.
-            if (!Pub_Class.ClsPub.Security_Log(ModRightNameEdit, 1, true, Pub_Class.ClsPub.CurUserName))
+            // Deleting requires the delete right, ModRightNameDelete.
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameDelete, 1, true, Pub_Class.ClsPub.CurUserName))
                 return;
 
             long iHMainID = 0;

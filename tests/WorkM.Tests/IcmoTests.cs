@@ -232,6 +232,9 @@ namespace WorkM.Tests
             Ui.Answer(DialogResult.OK);
             Ui.Call(oList, "xd_Click");
             Assert.Equal("下达失败，单据未审核", Ui.Told.Last());
+            Ui.Call(oList, "sc_Click");
+            Assert.Equal("您没有[Sc_ICMOBill_Delete]的权限！", Ui.Told.Last());
+            Db.Exec("insert into Gy_UserRight (HUserName,HRightName) values ('admin','Sc_ICMOBill_Delete')");
             Ui.Answer(DialogResult.OK);
             Ui.Call(oList, "sc_Click");
             Assert.Equal(1, grd.Rows.Count);
