@@ -246,8 +246,8 @@ namespace WorkM
 
         private void Sub_DeleteBill()
         {
-            // Deletion is gated by the edit right, not by ModRightNameDelete.
-            if (ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName) == false)
+            // Deletion is gated by ModRightNameDelete.
+            if (ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName) == false)
             {
                 return;
             }

@@ -141,7 +141,7 @@ namespace WorkM.Tests
         public void ListQueriesOpensChecksAndPushesTheProcessPlan()
         {
             SaveTaskOrder().Close();
-            foreach (string sRight in new[] { "Check", "Edit" })
+            foreach (string sRight in new[] { "Check", "Edit", "Delete" })
                 Db.Exec("insert into Gy_UserRight values ('" + ClsPub.CurUserName + "','Sc_ICMOBill_K3_" + sRight + "')");
             Db.Exec("insert into Gy_RoutingBillMain (HInterID,HBillNo,HName,HMaterID) values (9,'R9','轴工艺',5)");
             Db.Exec("insert into Gy_RoutingBillSub (HInterID,HEntryID,HProcNo,HProcID,HCenterID) values (9,1,20,8,0),(9,2,10,7,0)");
