@@ -815,9 +815,9 @@ using DAL;
             if (BillStatus == ClsPub.Enum_BillStatus.EditBill)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
-            BillNew.omodel.HYear = 2011;
+            BillNew.omodel.HYear = dtpHDate.Value.Year;
 
-            BillNew.omodel.HPeriod = 1;
+            BillNew.omodel.HPeriod = dtpHDate.Value.Month;
 
             BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
 

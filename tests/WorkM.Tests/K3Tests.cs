@@ -64,6 +64,7 @@ namespace WorkM.Tests
             Assert.Equal("单据存盘完毕!单据号:WORK000001", Ui.Told.Last());
             DataTable t = Db.Table("select HBillNo,HMaterID,HUnitID,HDeptID,HPlanQty,HMaker from Sc_ICMOBill_K3Main", k3: true);
             Assert.Equal(new object[] { "WORK000001", 5L, 2L, 1L, 100m, ClsPub.CurUserName }, t.Rows[0].ItemArray);
+            Assert.Equal(0L, Db.Scalar("select count(*) from Sc_ICMOBill_K3Main where HYear<>year(HDate) or HPeriod<>month(HDate)", k3: true));
             Assert.Equal("轴", Txt(oForm, "txtHMaterName").Text);
             Assert.Equal("二Unit", Txt(oForm, "txtHUnitID").Text);
             Assert.Equal("一Department", Txt(oForm, "txtHDeptID").Text);
