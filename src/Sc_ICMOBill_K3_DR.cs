@@ -464,6 +464,11 @@ namespace WorkM
                     oM.omodel.HDate = DateTime.Now;
                     // The bill number is the first cell of the first returned row, trimmed.
                     oM.omodel.HBillNo = oDs.Tables[0].Rows[0][0].ToString().Trim();
+                    if (grdmain.Rows.Count == 0)
+                    {
+                        MessageBox.Show("没有可导入的数据！", "提示");
+                        return;
+                    }
                     // Only the first grid row is written. Each code is resolved to an HItemID. A
                     // code that cannot be resolved stores 0 and the save still goes ahead.
                     if (oEmp.GetInfoByNumber(Pub_Class.ClsPub.isStrNull(grdmain.Rows[0].Cells[iEmpNumber].Value)))
@@ -546,6 +551,10 @@ namespace WorkM
                     if (iReturn)
                     {
                         MessageBox.Show("保存完毕！");
+                    }
+                    else
+                    {
+                        MessageBox.Show("保存失败！" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
                     }
                    
                 }
@@ -661,6 +670,7 @@ namespace WorkM
             {
                 // Any read error yields null, and the caller then leaves the grid as it was.
                 Console.WriteLine("Exception: " + ex.Message);
+                MessageBox.Show("读取Excel失败！" + ex.Message, "提示");
                 return null;
             }
         }

@@ -239,6 +239,8 @@ namespace WorkM.Tests
         {
             Db.Exec("insert into Xt_CurPeriod values (" + DateTime.Today.Year + "," + DateTime.Today.Month + ")");
             Sc_ICMOBill_K3_DR oForm = Session.Open<Sc_ICMOBill_K3_DR>();
+            Ui.Call(oForm, "yl_Click");   // no sheet loaded yet
+            Assert.Equal("没有可导入的数据！", Ui.Told.Last());
             foreach (string sMater in new[] { "M5", "NOPE" })
             {
                 string sFile = Path.Combine(Path.GetTempPath(), "k3import" + sExt);
