@@ -200,7 +200,7 @@ namespace WorkM
 
         /// <summary>
         /// Totals are built only when the grid has at least one row and one column. An empty result
-        /// leaves the totals row as it was.
+        /// clears the totals row.
         /// </summary>
         private void Total()
         {
@@ -208,6 +208,10 @@ namespace WorkM
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
         private void TotalAll()

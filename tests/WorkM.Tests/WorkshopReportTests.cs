@@ -89,6 +89,10 @@ namespace WorkM.Tests
             SetText(oForm, "txtHModel", "B");
             Query(oForm, "cmdcx_Click");
             Assert.Equal("MO-2,二车间,B型", Shown(oForm, "任务单号", "生产车间", "规格型号"));
+            // an order without cards leaves no totals of the query before
+            SetText(oForm, "txtHICMOInterID", "MO-9");
+            Query(oForm, "cmdcx_Click");
+            Assert.Equal(0, Ui.Get<DataGridView>(oForm, "grdSum").RowCount);
         }
 
         [Fact]
