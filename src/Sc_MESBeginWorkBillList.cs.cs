@@ -336,7 +336,7 @@ namespace WorkM
             }
             else
             {
-                timer1.Enabled = true;
+                Display();
             }
         }
 
