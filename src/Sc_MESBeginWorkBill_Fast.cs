@@ -136,6 +136,7 @@ namespace WorkM
         private void Sub_EditBill()
         {
             string sMsg = "";
+            if (Pub_Class.ClsPub.Security_Log(Sc_MESBeginWorkBill_Fast.ModRightNameEdit, Pub_Class.ClsPub.EnumPopedomType.Edit, true, Pub_Class.ClsPub.CurUserName) == false) return;
             // The bill is reloaded before editing, so a bill that cannot be read cannot be put
             // into Revise mode.
             if (BillOld.ShowBill(BillOld.omodel.HInterID, ref sMsg) == false)
@@ -816,6 +817,7 @@ namespace WorkM
             txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
             txtHBatchNo.Text = BillOld.omodel.HBatchNo;
             txtHBeginWorkTime.Text = BillOld.omodel.HBeginWorkTime.ToString();
+            Sub_OperStatus();
 
 
         }

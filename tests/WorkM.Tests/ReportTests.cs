@@ -309,10 +309,16 @@ namespace WorkM.Tests
             OnBill(f =>
             {
                 Assert.Equal("轴承/装配/李四", Text(f, "txtHName") + "/" + Text(f, "txtHProcID") + "/" + Text(f, "txtHWorkEmpID"));
+                // modifying needs the edit right; a checked bill offers no modifying
+                Db.Exec("delete from Gy_UserRight where HRightName='Sc_MESBeginWorkBill_Edit'");
+                Ui.Call(f, "xg_Click");
+                Assert.Equal("您没有[Sc_MESBeginWorkBill_Edit]的权限！", Ui.Told.Last());
+                Db.Exec("insert into Gy_UserRight (HUserName,HRightName) values ('admin','Sc_MESBeginWorkBill_Edit')");
                 Ui.Call(f, "xg_Click");
                 Box(f, "txtHRemark", "改");
                 Ui.Call(f, "bc_Click");
                 Ui.Call(f, "审核ToolStripMenuItem_Click");
+                Assert.False(Ui.Get<ToolStripItem>(f, "xg").Enabled);
                 Ui.Call(f, "sc_Click");
             });
             CallOpening(oList, "dj_Click");
