@@ -3191,7 +3191,31 @@ namespace WorkM
             // Show the first picture only when at least one file was found.
             if (nowCount < ImageCount)
             {
-                pictureBox1.Image = Image.FromFile(ImagePaths[nowCount]);
+                Sub_ShowImage(ImagePaths[nowCount]);
+            }
+        }
+
+        //显示图片，文件读入副本后即释放，原图片随之释放
+        private void Sub_ShowImage(string FilePath)
+        {
+            Image NewImage = null;
+            try
+            {
+                using (Image Loaded = Image.FromFile(FilePath))
+                {
+                    NewImage = new Bitmap(Loaded);
+                }
+            }
+            catch (OutOfMemoryException)
+            {
+                // Image.FromFile throws this for a file that is no picture; that page stays blank.
+                NewImage = null;
+            }
+            Image OldImage = pictureBox1.Image;
+            pictureBox1.Image = NewImage;
+            if (OldImage != null)
+            {
+                OldImage.Dispose();
             }
         }
 
@@ -3207,7 +3231,7 @@ namespace WorkM
             // With no folder loaded, ImageCount is 0 and nothing is drawn.
             if (nowCount < ImageCount && nowCount >= 0)
             {
-                pictureBox1.Image = Image.FromFile(ImagePaths[nowCount]);
+                Sub_ShowImage(ImagePaths[nowCount]);
             }
         }
 
@@ -3223,7 +3247,7 @@ namespace WorkM
             }
             if (nowCount < ImageCount && nowCount >= 0)
             {
-                pictureBox1.Image = Image.FromFile(ImagePaths[nowCount]);
+                Sub_ShowImage(ImagePaths[nowCount]);
             }
         }
     }

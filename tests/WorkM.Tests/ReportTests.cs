@@ -413,6 +413,14 @@ namespace WorkM.Tests
             Ui.Call(oForm, "cmbBack_Click");
             Ui.Call(oForm, "cmbBack_Click");
             Assert.Equal(0, Ui.Get<int>(oForm, "nowCount"));
+            // a file that is no picture, among the pictures, pages blank
+            string sMixed = Directory.CreateDirectory(Path.Combine(sDir, "mixed")).FullName;
+            File.Copy(Path.Combine(sDir, "1.png"), Path.Combine(sMixed, "1.png"), true);
+            File.WriteAllText(Path.Combine(sMixed, "Thumbs.db"), "x");
+            Ui.OnModal(f => { Ui.Get<FolderBrowserDialog>(f, "owner").SelectedPath = sMixed; f.DialogResult = DialogResult.OK; });
+            Ui.Call(oForm, "Select_Click");
+            Ui.Call(oForm, "cmdNext_Click");
+            Assert.Equal(1, Ui.Get<int>(oForm, "nowCount"));
             oForm.Close();
         }
 
