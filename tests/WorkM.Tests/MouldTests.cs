@@ -209,6 +209,11 @@ namespace WorkM.Tests
             Ui.Get<TextBox>(oForm, "txtHDeptID").Text = "";
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("生产车间没有选择！", Ui.Told.Last());
+            oForm = Open("Sc_MouldDesignRequestBill");
+            Enter(oForm, "Sc_MouldDesignRequestBill", "", false);
+            Ui.Get<TextBox>(oForm, "txtHEmpID").Text = "";
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal("申 请 人没有选择！", Ui.Told.Last());
             Assert.Equal("1/0/0", Rows("select (select count(*) from Sc_MouldPlanBillMain),(select count(*) from Sc_MouldReportBillMain),(select count(*) from Sb_EquipRepairWorkBillMain)"));
         }
 
