@@ -197,6 +197,7 @@ namespace WorkM
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // BillOld is reset before moving, so GetNextBill and GetPrevousBill search
                     // from the number still shown in txtHBillNo.
@@ -1245,17 +1246,18 @@ namespace WorkM
             if (sTag == 0)
             {
                 double dr = 0;
-                // The money cell is blanked when both prices are zero, even when a quantity is
+                // The money cells are blanked when both prices are zero, even when a quantity is
                 // entered.
                 if ((ClsPub.isDoule(grdMain.Rows[sRow].Cells[HPriceCol].Value) != 0) || (ClsPub.isDoule(grdMain.Rows[sRow].Cells[HEntrustPriceCol].Value) != 0))
                 {
-                    // Money is (cost price + processing price) * quantity, e.g. (12 + 3) * 4 = 60;
-                    // the result is written as text.
-                    dr = ((ClsPub.isDoule(grdMain.Rows[sRow].Cells[HPriceCol].Value) + 
-                        ClsPub.isDoule(grdMain.Rows[sRow].Cells[HEntrustPriceCol].Value)) * ClsPub.isDoule(grdMain.Rows[sRow].Cells[HQtyCol].Value));
+                    // Cost money is cost price * quantity and processing money is processing
+                    // price * quantity, e.g. 12 * 4 = 48 and 3 * 4 = 12; the results are written as text.
+                    dr = (ClsPub.isDoule(grdMain.Rows[sRow].Cells[HPriceCol].Value) * ClsPub.isDoule(grdMain.Rows[sRow].Cells[HQtyCol].Value));
                     grdMain.Rows[sRow].Cells[HMoneyCol].Value = dr.ToString();
+                    dr = (ClsPub.isDoule(grdMain.Rows[sRow].Cells[HEntrustPriceCol].Value) * ClsPub.isDoule(grdMain.Rows[sRow].Cells[HQtyCol].Value));
+                    grdMain.Rows[sRow].Cells[HEntrustMoneyCol].Value = dr.ToString();
                 }
-                else { grdMain.Rows[sRow].Cells[HMoneyCol].Value = ""; }
+                else { grdMain.Rows[sRow].Cells[HMoneyCol].Value = ""; grdMain.Rows[sRow].Cells[HEntrustMoneyCol].Value = ""; }
             }
         }
         #endregion

@@ -217,6 +217,18 @@ namespace WorkM.Tests
             Assert.Equal("1/0/0", Rows("select (select count(*) from Sc_MouldPlanBillMain),(select count(*) from Sc_MouldReportBillMain),(select count(*) from Sb_EquipRepairWorkBillMain)"));
         }
 
+        [Fact]
+        public void EntrustOutPlanLineCostsEachPriceByItself()
+        {
+            Form oForm = Open("Sc_MouldEntrustOutPlanBill");
+            DataGridViewRow oRow = Grid(oForm).Rows[0];
+            oRow.Cells[Sc_MouldEntrustOutPlanBill.HPriceCol].Value = "12";
+            oRow.Cells[Sc_MouldEntrustOutPlanBill.HEntrustPriceCol].Value = "3";
+            oRow.Cells[Sc_MouldEntrustOutPlanBill.HQtyCol].Value = "4";
+            Ui.Call(oForm, "grdMain_CellEndEdit", null, new DataGridViewCellEventArgs(Sc_MouldEntrustOutPlanBill.HQtyCol, 0));
+            Assert.Equal("48/12", oRow.Cells[Sc_MouldEntrustOutPlanBill.HMoneyCol].Value + "/" + oRow.Cells[Sc_MouldEntrustOutPlanBill.HEntrustMoneyCol].Value);
+        }
+
         /// <summary>Picks every row the source selector of oForm lists for the source type sType.</summary>
         private static void TakeSource(Form oForm, string sType)
         {
