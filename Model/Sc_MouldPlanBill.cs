@@ -22,7 +22,7 @@ namespace Model
         public DateTime HEndDate = DateTime.Today;
         public long HLeaveLife;
         public long HMaterID;
-        public long HMoney;
+        public double HMoney;
         public double HPrice;
         public long HProcID;
         public long HPropertyID;

@@ -127,6 +127,10 @@ namespace WorkM
         /// </summary>
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             string sReturnInfo = "";
             // The document is read again from storage before the checks, so the audit and status
             // tests use the stored values rather than what the screen shows.
@@ -168,6 +172,10 @@ namespace WorkM
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             string sReturnInfo = "";
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sReturnInfo))
             {
@@ -1228,9 +1236,9 @@ namespace WorkM
                     oBillSubNew.HBatchNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBatchNoCol].Value);//批次
                     oBillSubNew.HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HQtyCol].Value);//计划数量
                     oBillSubNew.HPrice = ClsPub.isDoule(grdMain.Rows[i].Cells[HPriceCol].Value);//工序单价
-                    // The planned amount is read through isLong while price and quantity are read
-                    // as doubles, so any fraction in the amount cell is not carried into HMoney.
-                    oBillSubNew.HMoney = ClsPub.isLong(grdMain.Rows[i].Cells[HMoneyCol].Value);//计划金额
+                    // The planned amount is read as a double, like price and quantity, so any
+                    // fraction in the amount cell is carried into HMoney.
+                    oBillSubNew.HMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[HMoneyCol].Value);//计划金额
                     oBillSubNew.HDesignLife = ClsPub.isLong(grdMain.Rows[i].Cells[HDesignLifeCol].Value);//设计寿命
                     oBillSubNew.HLeaveLife = ClsPub.isLong(grdMain.Rows[i].Cells[HLeaveLifeCol].Value);//剩余寿命
                     oBillSubNew.HBeginDate = ClsPub.isDate(grdMain.Rows[i].Cells[HBeginDateCol].Value);//开工时间

@@ -177,6 +177,24 @@ namespace WorkM.Tests
             oForm.Close();
         }
         [Fact]
+        public void PlanKeepsAFractionalAmountAndAsksRightsToEditAndDelete()
+        {
+            Form oForm = Open("Sc_MouldPlanBill");
+            Enter(oForm, "Sc_MouldPlanBill", "", false);
+            Grid(oForm).Rows[0].Cells[Sc_MouldPlanBill.HMoneyCol].Value = "12.5";
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal(12.5m, Db.Scalar("select HMoney from Sc_MouldPlanBillSub"));
+            Db.Exec("delete from Gy_UserRight where HRightName in ('Sc_MouldPlanBill_Edit','Sc_MouldPlanBill_Delete')");
+            Ui.Call(oForm, "xg_Click");
+            Assert.Equal("您没有[Sc_MouldPlanBill_Edit]的权限！", Ui.Told.Last());
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oForm, "sc_Click");
+            Assert.Equal("您没有[Sc_MouldPlanBill_Delete]的权限！", Ui.Told.Last());
+            Assert.Equal(1L, Convert.ToInt64(Db.Scalar("select count(*) from Sc_MouldPlanBillMain")));
+        }
+
+        [Fact]
         public void SaveRefusesAMissingHeaderProcessQuantityTimeOrLine()
         {
             Form oForm = Open("Sc_MouldPlanBill");
