@@ -310,15 +310,15 @@ namespace WorkM
             oSumGrid.Changelock = true;
             initGrid();
 
-            // i counts every entry in oList, not only the ones that add a row, and is used as the
-            // grid row index.
+            // i counts only the entries in oList that add a row, and is used as the grid row
+            // index.
             int i = -1;
             foreach (DBUtility.BillSelect os in oList)
             {
-                i += 1;
 
                 if (os.BillType == "3791")
                 {
+                    i += 1;
                     grdMain.Rows.Add();
                     Application.DoEvents();
                     ds = oCn.RunProcReturn("select * from h_v_MES_StationOutBillList where hmainid=" + os.BillMainID.ToString() + " and hsubid=" + os.BillSubID.ToString(), "h_v_Sc_StationOutBillList");
