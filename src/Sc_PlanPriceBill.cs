@@ -896,8 +896,8 @@ namespace WorkM
                 ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID;
             }
 
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HYear = 2011;         //年份
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HPeriod = 1;          //月份
+            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HYear = dtpHDate.Value.Year;         //年份
+            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HPeriod = dtpHDate.Value.Month;          //月份
 
             ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
             ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HDate = dtpHDate.Value;
