@@ -846,8 +846,8 @@ namespace WorkM
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            BillNew.omodel.HYear = 2011;
-            BillNew.omodel.HPeriod = 1;
+            BillNew.omodel.HYear = dtpHDate.Value.Year;
+            BillNew.omodel.HPeriod = dtpHDate.Value.Month;
             BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
             BillNew.omodel.HDate = dtpHDate.Value;
             BillNew.omodel.HOutProcID = Pub_Class.ClsPub.isLong(txtHOutProcID.Tag);
@@ -1244,12 +1244,15 @@ namespace WorkM
             int cRow = sRow;
             // cRow starts at the row where F7 was pressed and moves down one row for each
             // selection of bill type "3715". Selections of any other type write nothing and do not
-            // use up a row. The grid must already have enough rows for every selection, because
-            // rows are indexed and never added.
+            // use up a row. A row is added whenever cRow runs past the last grid row.
             foreach (BillSelect oBill in oList)
             {
                 if (oBill.BillType == "3715")
                 {
+                    if (cRow >= grdMain.RowCount)
+                    {
+                        grdMain.Rows.Add();
+                    }
                     grdMain.Rows[sRow].Cells[HTagCol].Value = "*";
                     // The main and sub IDs of the selection are joined directly into the query
                     // text.

@@ -298,8 +298,25 @@ namespace WorkM.Tests
             grd.Rows[0].Cells[Sc_ProcProdMoveBill.HQtyCol].Value = "8";
             Ui.Call(oForm, "bc_Click");
             Assert.Equal(1L, Count("select count(*) from Sc_ProcProdMoveBillSub where HMaterID=1 and HQty=8 and HOutCenterID=1"));
+            Assert.Equal(DateTime.Today.Year + "/" + DateTime.Today.Month, Db.Scalar("select concat(HYear,'/',HPeriod) from Sc_ProcProdMoveBillMain"));
             Assert.Equal("齿轮", grd.Rows[0].Cells[Sc_ProcProdMoveBill.HMaterNameCol].Value);
             Assert.Equal("一线", grd.Rows[0].Cells[Sc_ProcProdMoveBill.HOutCenterNameCol].Value);
+            oForm.Close();
+        }
+
+        /// <summary>Plan lines picked by F7 on the last grid row get rows added below it.</summary>
+        [Fact]
+        public void PlanLinesPickedOnTheLastRowGetNewRows()
+        {
+            Db.Exec("insert into Sc_ProcessPlanMain (HInterID,HBillNo,HMaterID) values (3,'JH-3',1);"
+                + "insert into Sc_ProcessPlanSub (HInterID,HEntryID,HBillNo,HProcNo,HProcID,HCenterID,HQty) values (3,1,'JH-3-1',10,1,1,5),(3,2,'JH-3-2',20,2,1,5)");
+            Sc_ProcProdMoveBill oForm = Session.Open<Sc_ProcProdMoveBill>();
+            Ui.Call(oForm, "timer1_Tick");
+            DataGridView grd = Ui.Get<DataGridView>(oForm, "grdMain");
+            int iLast = grd.RowCount - 1;
+            Ui.OnModal(f => { Ui.Get<DataGridView>(f, "grdMain").SelectAll(); f.DialogResult = DialogResult.OK; });
+            Ui.Call(oForm, "Sub_GridKey", 118, iLast, (int)Sc_ProcProdMoveBill.HOutProcPlanBillNoCol, null);
+            Assert.Equal("JH-3-1/JH-3-2", grd.Rows[iLast].Cells[Sc_ProcProdMoveBill.HOutProcPlanBillNoCol].Value + "/" + grd.Rows[iLast + 1].Cells[Sc_ProcProdMoveBill.HOutProcPlanBillNoCol].Value);
             oForm.Close();
         }
     }
