@@ -184,10 +184,17 @@ namespace WorkM
         {
             // The timer is switched off before the reload so one refresh request reloads once.
             // Refresh, and any dialog that reports BillChange, re-runs the quick filter with the
-            // current field values, not just Display.
+            // current field values, unless sDlgWhere was set from outside this form.
             timer1.Enabled = false;
             initGrid();
-            Sub_FastQuery();
+            if (this.sDlgWhere == "")
+            {
+                Sub_FastQuery();
+            }
+            else
+            {
+                Display();
+            }
         }
 
         //退出按钮
