@@ -888,8 +888,8 @@ namespace WorkM
 
             BillNew.omodel.HNo = Pub_Class.ClsPub.isLong(this.sNo);
 
-            BillNew.omodel.HMainMaterID = Pub_Class.ClsPub.isLong(this.txtHMaterID.Text.ToString());
-            BillNew.omodel.HKeyMaterID = Pub_Class.ClsPub.isLong(this.txtHMaterID.Text.ToString());
+            BillNew.omodel.HMainMaterID = Pub_Class.ClsPub.isLong(this.txtHMaterID.Tag.ToString());
+            BillNew.omodel.HKeyMaterID = Pub_Class.ClsPub.isLong(this.txtHMaterID.Tag.ToString());
             BillNew.omodel.HOrderProcNO = Pub_Class.ClsPub.isStrNull(this.txtHOrderProcNO.Text.ToString());
             //加载表体
             BillNew.DetailColl = new System.Collections.Generic.List<Model.ClsSc_ProcessExchangeBillSub>();

@@ -170,6 +170,7 @@ namespace WorkM.Tests
             });
             Ui.Call(oList, "cf_Click");
             Assert.Contains("表头拆分数量大于表体可拆分数量！不允许保存！", Ui.Told);
+            Assert.Equal("1/1", Db.Scalar("select concat(HMainMaterID,'/',HKeyMaterID) from Sc_ProcessExchangeBillMain where HBillSubType='Split'"));
             Assert.Equal(1L, Count("select count(*) from Sc_ProcessExchangeBillSub s join Sc_ProcessExchangeBillMain m on m.HInterID=s.HInterID where m.HBillSubType='Split' and m.HMaterID2=1 and m.HMaterID=2 and m.HQty=30 and s.HEntryID=1 and s.HSplitQty=30 and s.HPrevSourceInterID=" + lngID));
             oList.Close();
         }
