@@ -1105,10 +1105,10 @@ namespace WorkM
                             ClsSc_ProcessExchangeBillSub BilDns = new ClsSc_ProcessExchangeBillSub();
                             BilDns.HEntryID = j + 1;
                             BilDns.HRemark = "";
-                            BilDns.HSourceInterID = ClsPub.isLong(DS_SourceBill.Tables[0].Rows[j]["hmainid"]);
-                            BilDns.HSourceEntryID = ClsPub.isLong(DS_SourceBill.Tables[0].Rows[j]["hsubid"]);
-                            BilDns.HSourceBillType = ClsPub.isStrNull(DS_SourceBill.Tables[0].Rows[j]["HBillType"]);
-                            BilDns.HSourceBillNo = ClsPub.isStrNull(DS_SourceBill.Tables[0].Rows[j]["任务单号"]);
+                            BilDns.HSourceInterID = ClsPub.isLong(grdMain.Rows[j].Cells[HSourceInterIDCol].Value);
+                            BilDns.HSourceEntryID = ClsPub.isLong(grdMain.Rows[j].Cells[HSourceEntryIDCol].Value);
+                            BilDns.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[j].Cells[HSourceBillTypeCol].Value);
+                            BilDns.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[j].Cells[HSourceBillNoCol].Value);
                             BilDns.HRelationQty = 0;
                             BilDns.HRelationMoney = 0;
                             BilDns.HCloseMan = "";

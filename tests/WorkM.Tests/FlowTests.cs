@@ -192,6 +192,17 @@ namespace WorkM.Tests
             Assert.Equal("40,40,20", string.Join(",", Db.Table("select HQty from Sc_ProcessExchangeBillMain order by HBillNo").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r[0]))));
             Assert.Equal("88-15-003", Db.Scalar("select max(HBillNo) from Sc_ProcessExchangeBillMain"));
             Assert.Equal(6L, Count("select count(*) from Sc_ProcessExchangeBillSub"));
+
+            // a process added by hand below the task order's two
+            oForm = Session.Open<Sc_ProcessExchangeBillback>();
+            Ui.Call(oForm, "timer1_Tick");
+            Ui.OnModal(f => f.DialogResult = DialogResult.OK);
+            Ui.Get<Button>(oForm, "cmdSourceBillNo").PerformClick();
+            Ui.Get<DataGridView>(oForm, "grdMain").Rows[2].Cells[2].Value = "30";
+            Ui.Get<DataGridView>(oForm, "grdMain").Rows[2].Cells[3].Value = "1";
+            Ui.Get<TextBox>(oForm, "txtHCount").Text = "1";
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal("1/2/0", Db.Scalar("select group_concat(s.HSourceEntryID order by s.HEntryID separator '/') from Sc_ProcessExchangeBillSub s join Sc_ProcessExchangeBillMain m on m.HInterID=s.HInterID where m.HBillNo='88-15-004'"));
         }
 
         [Fact]
