@@ -293,6 +293,7 @@ namespace WorkM.Tests
             Ui.Get<TextBox>(oForm, "txtHQty").Text = "12";
             Ui.Call(oForm, "bc_Click");
             Assert.Equal(1L, Count("select count(*) from Sc_ProcessMoveBillMain where HQty=12 and HMaterID=1 and HInCenterID=1"));
+            Assert.Equal(DateTime.Today.Year + "/" + DateTime.Today.Month, Db.Scalar("select concat(HYear,'/',HPeriod) from Sc_ProcessMoveBillMain"));
             Assert.Equal("齿轮", Ui.Get<TextBox>(oForm, "txtHMaterID").Text);
             Assert.Equal("一线", Ui.Get<TextBox>(oForm, "txtHInCenterID").Text);
             oForm.Close();
