@@ -1083,8 +1083,8 @@ namespace WorkM
             }
 
             #region 取得主录入字段值到对象
-            BillNew.omodel.HYear = 2011; //会计年度
-            BillNew.omodel.HPeriod = 1;//会计月份
+            BillNew.omodel.HYear = this.dtpHDate.Value.Year; //会计年度
+            BillNew.omodel.HPeriod = this.dtpHDate.Value.Month;//会计月份
             BillNew.omodel.HBillNo = this.txtHBillNo.Text.Trim();//单行文本
             BillNew.omodel.HDate = this.dtpHDate.Value;//日期型
 

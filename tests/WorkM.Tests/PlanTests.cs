@@ -65,6 +65,7 @@ namespace WorkM.Tests
             Ui.Call(f, "cmdHICMO_Click");
             Ui.Call(f, "bc_Click");
             Assert.StartsWith("单据存盘完毕", Ui.Told.Last());
+            Assert.Equal(DateTime.Today.Year + "/" + DateTime.Today.Month, Db.Scalar("select concat(HYear,'/',HPeriod) from Sc_ProcessPlanMain"));
             DataTable t = Db.Table("select HProcID,HQty,HSourceInterID,HSourceBillType,HICMOBillNo from Sc_ProcessPlanSub order by HEntryID");
             Assert.Equal(new[] { 1L, 2L }, t.Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])));
             Assert.Equal(100m, t.Rows[1][1]);
