@@ -71,6 +71,7 @@ namespace WorkM.Tests
             Box(oForm, "txtHRemark", "一");
             Save(oForm);
             Assert.StartsWith("单据存盘完毕", Ui.Told.Last());
+            Assert.Equal(DateTime.Today.Year + "/" + DateTime.Today.Month, Db.Scalar("select concat(HYear,'/',HPeriod) from Sc_ProcessReportMain"));
             string sFirst = Text(oForm, "txtHBillNo");
             // shown again from the tables, names looked up
             Assert.Equal("装配车间/轴承/个", Text(oForm, "txtHDeptID") + "/" + Text(oForm, "txtHMaterID") + "/" + Text(oForm, "txtHUnitID"));
