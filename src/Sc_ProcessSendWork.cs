@@ -1489,12 +1489,11 @@ namespace WorkM
             int i = -1;
             foreach (BillSelect item in oList)
             {
-                // i counts every selected item, including skipped ones, while rows are added only
-                // for type 3715. If other types appear earlier in the list, i can point past the
-                // last row that exists.
-                i++;
+                // i counts only the items of type 3715, for which rows are added, so it always
+                // points at the row just added.
                if (item.BillType == "3715")
                {
+                   i++;
                    grdMain.Rows.Add();
                    grdMain.Rows[i].Cells[0].Value = "*";
                    oStockBill = oCN.RunProcReturn("select * from h_v_Sc_ProcessPlanList where hmainid="+item.BillMainID+" and hsubid="+item.BillSubID, "h_v_Sc_ProcessPlanList");
@@ -1804,6 +1803,15 @@ namespace WorkM
                 return;
             }
             //-----------------------------
+            // Resources without a positive free quantity are dropped, so both passes index the
+            // same list of resources.
+            for (int k = oStockBill.Tables[0].Rows.Count - 1; k >= 0; k--)
+            {
+                if (ClsPub.isDoule(oStockBill.Tables[0].Rows[k]["HQty"]) <= 0)
+                {
+                    oStockBill.Tables[0].Rows.RemoveAt(k);
+                }
+            }
             double iPlanQty = ClsPub.isDoule(txtHPlanQty.Text);
             // First pass inserts blank copies of grid rows so the second pass has one row per free
             // resource. It stops one short of the last resource row because the existing first row

@@ -234,6 +234,23 @@ namespace WorkM.Tests
         }
 
         [Fact]
+        public void DispatchPassesOverAResourceThatMakesNothing()
+        {
+            Base();
+            Plan();
+            Db.Exec("insert into Gy_SourceWorkQty values (1,1,1,0,8),(2,1,1,20,8)");
+            Sc_ProcessSendWork f = Open<Sc_ProcessSendWork>();
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(f, "cmdHProcPlanBillNo_Click");
+            Ui.Get<TextBox>(f, "txtHPlanQty").Text = "100";
+            Ui.Call(f, "jh_Click");
+            Ui.Call(f, "bc_Click");
+            Assert.Equal("2:100", string.Join("|", Db.Table("select HSourceID,HQty from Sc_ProcessSendWorkSub order by HEntryID").Rows.Cast<DataRow>()
+                .Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0"))));
+            f.Close();
+        }
+
+        [Fact]
         public void PlanPriceBillIsSavedShownCopiedAndSentOnlyToAReceiver()
         {
             Base();
