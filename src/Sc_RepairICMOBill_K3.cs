@@ -847,8 +847,8 @@ namespace WorkM
             {
                 ((ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((ClsXt_BaseBillMain)BillOld.omodel).HInterID;
             }
-            ((ClsXt_BaseBillMain)BillNew.omodel).HYear = 2011;
-            ((ClsXt_BaseBillMain)BillNew.omodel).HPeriod = 1;
+            ((ClsXt_BaseBillMain)BillNew.omodel).HYear = dtpHDate.Value.Year;
+            ((ClsXt_BaseBillMain)BillNew.omodel).HPeriod = dtpHDate.Value.Month;
             ((ClsXt_BaseBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
             ((ClsXt_BaseBillMain)BillNew.omodel).HDate = dtpHDate.Value;
 
