@@ -280,6 +280,7 @@ namespace WorkM
             else
             {
                 txtHworkshop.Text = "";
+                txtHworkshop.Tag = null;
             }
         }
 

@@ -275,6 +275,12 @@ namespace WorkM.Tests
             oForm.txtHworkshop.Tag = "1";
             Query(oForm);
             Assert.Equal("一车间,P2,0.00,50.00,50.00", Shown(oForm, "车间", "产品代码", "期初在制", "本期收入", "期末在制"));
+            // the workshop picker cancelled drops the workshop picked before
+            SetText(oForm, "txtHMoth", "12");
+            oForm.txtHworkshop.Tag = "2";
+            Ui.Call(oForm, "cmdHWorkShopID_Click");
+            Query(oForm);
+            Assert.Equal(3, Grid(oForm).RowCount);
         }
     }
 }
