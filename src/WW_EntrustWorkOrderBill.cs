@@ -285,6 +285,10 @@ namespace WorkM
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             string sMsgRetrun = "";
             if (BillOld.ShowBill(BillOld.omodel.HInterID, ref sMsgRetrun) == false)
             {

@@ -124,6 +124,12 @@ namespace WorkM.Tests
             Db.Exec("call h_p_SC_ProcExchBillDateBack()");
             Assert.Equal(0m, Db.Scalar("select HRelationQty_WWOrder from Sc_ProcessExchangeBillSub where HEntryID=2"));
             Ui.Call(f, "撤销作废ToolStripMenuItem_Click");
+            // without the delete right the bill stays
+            Db.Exec("delete from Gy_UserRight where HRightName='WW_EntrustWorkOrderBill_Delete'");
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(f, "sc_Click");
+            Assert.Equal("您没有[WW_EntrustWorkOrderBill_Delete]的权限！", Ui.Told.Last());
+            Db.Exec("insert into Gy_UserRight (HUserName,HRightName) values ('" + sUser + "','WW_EntrustWorkOrderBill_Delete')");
             Ui.Answer(DialogResult.OK);
             Ui.Call(f, "sc_Click");
             Assert.Equal("删除成功", Ui.Told.Last());
