@@ -205,6 +205,7 @@ namespace WarM
 					MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
 
                 // A fresh, empty BillOld has HInterID 0. If a navigation call finds no order, the
