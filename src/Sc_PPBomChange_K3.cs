@@ -2114,9 +2114,8 @@ namespace WorkM
 			{
 				this.BillNew.omodel.HInterID = this.BillOld.omodel.HInterID;
 			}
-			// Year and period are fixed values here; nothing on the form feeds them.
-			this.BillNew.omodel.HYear = 2011L;
-			this.BillNew.omodel.HPeriod = 1L;
+			this.BillNew.omodel.HYear = this.dtpHDate.Value.Year;
+			this.BillNew.omodel.HPeriod = this.dtpHDate.Value.Month;
 			this.BillNew.omodel.HBillNo = this.txtHBillNo.Text.Trim();
 			this.BillNew.omodel.HDate = this.dtpHDate.Value;
 			this.BillNew.DetailColl = new List<ClsSc_PPBomChangeSub_K3>();

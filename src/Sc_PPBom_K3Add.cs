@@ -999,8 +999,8 @@ namespace WorkM
                 // record rather than inserting one.
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            BillNew.omodel.HYear = 2011;
-            BillNew.omodel.HPeriod = 1;
+            BillNew.omodel.HYear = this.dtpHDate.Value.Year;
+            BillNew.omodel.HPeriod = this.dtpHDate.Value.Month;
             BillNew.omodel.HBillNo = this.txtHBillNo.Text.Trim();
             BillNew.omodel.HDate = this.dtpHDate.Value;
             BillNew.omodel.FWorkShop = ClsPub.isLong(this.txtHDeptID.Tag);
