@@ -1017,9 +1017,9 @@ namespace WorkM
 
 
 
-            // Year and period are stored as fixed values, not taken from the bill date.
-            BillNew.omodel.HYear=2011;
-            BillNew.omodel.HPeriod = 1;
+            // Year and period are taken from the bill date.
+            BillNew.omodel.HYear=dtpHDate.Value.Year;
+            BillNew.omodel.HPeriod = dtpHDate.Value.Month;
             BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
             BillNew.omodel.HDate = dtpHDate.Value;
             BillNew.omodel.HICMOBillNo = txtHICMOBillNo.Text.Trim();

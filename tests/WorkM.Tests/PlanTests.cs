@@ -150,6 +150,7 @@ namespace WorkM.Tests
             Grid(f).Rows[1].Cells[Sc_ProcessPlanChange.HPlanEndDateCol].Value = "2024-01-09";
             Ui.Call(f, "bc_Click");
             Assert.Equal("GXJH2", Grid(f).Rows[1].Cells[Sc_ProcessPlanChange.HBillNoCol].Value);
+            Assert.Equal(DateTime.Today.Year + "/" + DateTime.Today.Month, Db.Scalar("select concat(HYear,'/',HPeriod) from Sc_ProcessPlanChangeMain"));
             Ui.Call(f, "sh_Click");
             Assert.Equal("90:2024-01-05|100:2024-01-09", string.Join("|", Db.Table("select HQty,HPlanEndDate from Sc_ProcessPlanSub order by HEntryID").Rows.Cast<DataRow>()
                 .Select(r => Convert.ToDecimal(r[0]).ToString("0") + ":" + ((DateTime)r[1]).ToString("yyyy-MM-dd"))));
@@ -181,6 +182,7 @@ namespace WorkM.Tests
             Assert.StartsWith("单据存盘完毕", Ui.Told.Last());
             Assert.Equal("GXJH1,GXJH2,GXJH30002", Db.Scalar("select group_concat(HBillNo order by HEntryID) from Sc_ProcessPlanChangeSecSub"));
             Assert.Equal(7L, Convert.ToInt64(Db.Scalar("select HICMOInterID from Sc_ProcessPlanChangeSecMain")));
+            Assert.Equal(DateTime.Today.Year + "/" + DateTime.Today.Month, Db.Scalar("select concat(HYear,'/',HPeriod) from Sc_ProcessPlanChangeSecMain"));
             Assert.Equal("下料", Grid(f).Rows[2].Cells[Sc_ProcessPlanChangeSec.HProcNameCol].Value);
             Ui.Answer(DialogResult.OK);
             Ui.Call(f, "sc_Click");
@@ -222,6 +224,7 @@ namespace WorkM.Tests
             Assert.Equal("13.33", Text(f, "txtHSumTimes"));
             Ui.Call(f, "bc_Click");
             Assert.StartsWith("单据存盘完毕", Ui.Told.Last());
+            Assert.Equal(DateTime.Today.Year + "/" + DateTime.Today.Month, Db.Scalar("select concat(HYear,'/',HPeriod) from Sc_ProcessSendWorkMain"));
             Assert.Equal("1:80:8:08-16|2:120:6:08-14", string.Join("|", Db.Table("select HSourceID,HQty,HPlanTimes,HPlanBeginDate,HPlanEndDate from Sc_ProcessSendWorkSub order by HEntryID").Rows.Cast<DataRow>()
                 .Select(r => r[0] + ":" + Convert.ToDecimal(r[1]).ToString("0") + ":" + Convert.ToDecimal(r[2]).ToString("0") + ":" + ((DateTime)r[3]).ToString("HH") + "-" + ((DateTime)r[4]).ToString("HH"))));
             Assert.Equal("机台二", Grid(f).Rows[1].Cells[Sc_ProcessSendWork.HSourceNameCol].Value);
