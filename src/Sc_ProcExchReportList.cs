@@ -174,7 +174,14 @@ namespace WorkM
             timer1.Enabled = false;
             initGrid();
             //根据开始日期和结束日期来快速显示
-            Sub_FastQuery();
+            if (sDlgWhere == "")
+            {
+                Sub_FastQuery();
+            }
+            else
+            {
+                Display();
+            }
         }
 
         private void tc_Click(object sender, EventArgs e)
