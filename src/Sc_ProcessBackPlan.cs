@@ -1801,10 +1801,10 @@ namespace WorkM
             int curRow = -1;
             foreach (BillSelect o in oList)
             {
-                curRow++;
                 // Only entries of bill type "3715" add a row.
                 if (o.BillType == "3715")//工序计划
                 {
+                    curRow++;
                     grdMain.Rows.Add();
                     grdMain.Rows[curRow].Cells[0].Value = "*";
 

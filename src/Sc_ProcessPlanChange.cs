@@ -1386,10 +1386,10 @@ namespace WorkM
             int i = -1;
             foreach (DBUtility.BillSelect oBillSelect in oList)
             {
-                i++;
                 // Only selections of bill type 3715 add a row.
                 if (oBillSelect.BillType == "3715")//工序计划
                 {
+                    i++;
                     grdMain.Rows.Add();
                     grdMain.Rows[i].Cells[0].Value = "*";
                     // Runs one query per selected line, keyed by source main ID and sub ID, and
