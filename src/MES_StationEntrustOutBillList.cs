@@ -521,12 +521,11 @@ namespace WorkM
         /// </summary>
         private void ReportBeforePostRecord()
         {
-            // Header fields always come from grid row 0, not from the selected row, so the grid
-            // must have at least one row.
-            Report.FieldByName("供应商").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[0].Cells[Fun_GetCol("供应商")].Value);
-            Report.FieldByName("日期").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[0].Cells[Fun_GetCol("日期")].Value);
-            Report.FieldByName("单据号").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[0].Cells[Fun_GetCol("单据号")].Value);
-            Report.FieldByName("订单跟踪号").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[0].Cells[Fun_GetCol("订单跟踪号")].Value);
+            // Header fields come from the current grid row.
+            Report.FieldByName("供应商").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("供应商")].Value);
+            Report.FieldByName("日期").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("日期")].Value);
+            Report.FieldByName("单据号").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("单据号")].Value);
+            Report.FieldByName("订单跟踪号").AsString = Pub_Class.ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("订单跟踪号")].Value);
         }
 
         /// <summary>
@@ -572,9 +571,8 @@ namespace WorkM
         {
             DataTable dt = new DataTable();
 
-            // This passes the index of grdSub1's hmainid column, whereas
-            // ReportFetchRecordByDataTable passes 0.
-            BLL.Utility.FillRecordToReport(Report, grdMain, dt, Fun_GetCol2("hmainid"));
+            // Export rows are grouped by the hmainid column position in grdMain.
+            BLL.Utility.FillRecordToReport(Report, grdMain, dt, Fun_GetCol("hmainid"));
         }
 
         private void grdMain_Paint(object sender, PaintEventArgs e)
