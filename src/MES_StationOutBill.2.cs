@@ -490,8 +490,9 @@ namespace WorkM
             }
             else
             {
-                // A cancelled source pick clears both the number and the name.
+                // A cancelled source pick clears the number, its ID and the name.
                 this.txtHSourceID2.Text = "";
+                this.txtHSourceID2.Tag = "0";
                 this.txtHSourceName2.Text = "";
             }
         }
@@ -509,6 +510,7 @@ namespace WorkM
             else
             {
                 this.txtHSourceID3.Text = "";
+                this.txtHSourceID3.Tag = "0";
                 this.txtHSourceName3.Text = "";
             }
         }
@@ -526,6 +528,7 @@ namespace WorkM
             else
             {
                 this.txtHSourceID4.Text = "";
+                this.txtHSourceID4.Tag = "0";
                 this.txtHSourceName4.Text = "";
             }
         }
@@ -542,6 +545,7 @@ namespace WorkM
             else
             {
                 this.txtHSourceID5.Text = "";
+                this.txtHSourceID5.Tag = "0";
                 this.txtHSourceName5.Text = "";
             }
         }
