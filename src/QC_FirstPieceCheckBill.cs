@@ -76,6 +76,9 @@ namespace WorkM
         public QC_FirstPieceCheckBill()
         {
             InitializeComponent();
+            this.txtHSourceID.TextChanged += new System.EventHandler(this.txtHSourceID_TextChanged);
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+            this.txtHFirstCheckEmp.TextChanged += new System.EventHandler(this.txtHFirstCheckEmp_TextChanged);
         }
             /// <summary>
             /// The caller sets this before the form's first timer tick to pick the opening mode:

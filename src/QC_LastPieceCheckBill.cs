@@ -91,6 +91,17 @@ namespace WorkM
         public QC_LastPieceCheckBill()
         {
             InitializeComponent();
+            this.txtHSourceID.TextChanged += new System.EventHandler(this.txtHSourceID_TextChanged);
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+            this.txtHFirstCheckEmp.TextChanged += new System.EventHandler(this.txtHFirstCheckEmp_TextChanged);
+            this.txtHCheckDept.TextChanged += new System.EventHandler(this.txtHCheckDept_TextChanged);
+            this.txtHCheckDept2.TextChanged += new System.EventHandler(this.txtHCheckDept2_TextChanged);
+            this.txtHCusID.TextChanged += new System.EventHandler(this.txtHCusID_TextChanged);
+            this.txtHProdAreaID.TextChanged += new System.EventHandler(this.txtHProdAreaID_TextChanged);
+            this.txtHProdTypeID.TextChanged += new System.EventHandler(this.txtHProdTypeID_TextChanged);
+            this.txtHRoutingInterID.TextChanged += new System.EventHandler(this.txtHRoutingInterID_TextChanged);
+            this.txtHDrawingDireID.TextChanged += new System.EventHandler(this.txtHDrawingDireID_TextChanged);
+            this.txtHPackTypeID.TextChanged += new System.EventHandler(this.txtHPackTypeID_TextChanged);
         }
 
         #region 主工具条

@@ -110,6 +110,8 @@ namespace WorkM
         public QC_NoPassProdCheckBill()
         {
             InitializeComponent();
+            this.txtHSourceID.TextChanged += new System.EventHandler(this.txtHSourceID_TextChanged);
+            this.txtHFirstCheckEmp.TextChanged += new System.EventHandler(this.txtHFirstCheckEmp_TextChanged);
         }
 
         #region 事件区

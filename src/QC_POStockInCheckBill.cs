@@ -87,6 +87,9 @@ namespace WorkM
         public QC_POStockInCheckBill()
         {
             InitializeComponent();
+            this.txtHSupID.TextChanged += new System.EventHandler(this.txtHSupID_TextChanged);
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+            this.txtHFirstCheckEmp.TextChanged += new System.EventHandler(this.txtHFirstCheckEmp_TextChanged);
         }
         #region 单据编辑
         public void Sub_ClearBill()

@@ -83,6 +83,18 @@ namespace  WorkM
         public QC_ProcessCheckBill()
         {
             InitializeComponent();
+            this.txtHSourceID.TextChanged += new System.EventHandler(this.txtHSourceID_TextChanged);
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+            this.txtHFirstCheckEmp.TextChanged += new System.EventHandler(this.txtHFirstCheckEmp_TextChanged);
+            this.txtHProcID.TextChanged += new System.EventHandler(this.txtHProcID_TextChanged);
+            this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
+            this.txtHCusID.TextChanged += new System.EventHandler(this.txtHCusID_TextChanged);
+            this.txtHProdAreaID.TextChanged += new System.EventHandler(this.txtHProdAreaID_TextChanged);
+            this.txtHRecipeID.TextChanged += new System.EventHandler(this.txtHRecipeID_TextChanged);
+            this.txtHProdTypeID.TextChanged += new System.EventHandler(this.txtHProdTypeID_TextChanged);
+            this.txtHRoutingInterID.TextChanged += new System.EventHandler(this.txtHRoutingInterID_TextChanged);
+            this.txtHDrawingDireID.TextChanged += new System.EventHandler(this.txtHDrawingDireID_TextChanged);
+            this.txtHPackTypeID.TextChanged += new System.EventHandler(this.txtHPackTypeID_TextChanged);
         }
 		#region 基本操作
         // 清空单据

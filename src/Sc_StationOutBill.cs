@@ -19,6 +19,12 @@ namespace WorkM
         public Sc_StationOutBill()
         {
             InitializeComponent();
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+            this.txtHDeptID.TextChanged += new System.EventHandler(this.txtHDeptID_TextChanged);
+            this.txtHProcID.TextChanged += new System.EventHandler(this.txtHprocID_TextChanged);
+            this.txtHGroupID.TextChanged += new System.EventHandler(this.txtHGroupID_TextChanged);
+            this.txtHSourceID.TextChanged += new System.EventHandler(this.txtHSourceID_TextChanged);
+            this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
         }
 
         #region  常量定义

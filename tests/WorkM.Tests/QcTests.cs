@@ -119,7 +119,13 @@ namespace WorkM.Tests
             grd.Rows[1].Cells[9].Value = "19.8";
             grd.Rows[1].Cells[11].Value = "4";
             Ui.Get<TextBox>(oForm, "txtHMaterID").Tag = "5";
+            // an inspector picked, then cleared by hand, is not saved
+            TextBox txtEmp = Ui.Get<TextBox>(oForm, "txtHFirstCheckEmp");
+            txtEmp.Text = "李四";
+            txtEmp.Tag = "4";
+            txtEmp.Text = "";
             Ui.Call(oForm, "bc_Click");
+            Assert.Equal("0", Rows("select HFirstCheckEmp from " + sTable + "Main"));
             Assert.Equal("2,2,8,4,19.8,5", Rows("select HEntryID, HQCCheckClassID, HQCCheckItemID, HProcCheckEmp, HQCRelValue, HMaterID from " + sTable + "Sub s join " + sTable + "Main m on m.HInterID = s.HInterID"));
             Assert.Equal("尺寸/长度/李四/5", grd.Rows[1].Cells[3].Value + "/" + grd.Rows[1].Cells[6].Value + "/" + grd.Rows[1].Cells[12].Value + "/" + Text(oForm, "txtHMaterID"));
             Assert.Null(grd.Rows[0].Cells[6].Value);
