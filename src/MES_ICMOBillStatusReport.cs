@@ -264,6 +264,10 @@ namespace WorkM
 				oSumGrid.SetGridsum();
 				oSumGrid.TotalAll();
 			}
+			else
+			{
+				grdSum.Rows.Clear();
+			}
 		}
 
 		private void Total()

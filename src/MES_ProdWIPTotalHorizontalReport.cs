@@ -238,7 +238,7 @@ namespace WorkM
             oSumGrid.BuildTotalCols(sArrTtlCol);
 
             // Totals are computed only when the grid has at least one row and one column. An empty
-            // result leaves the totals row as it was.
+            // result clears the totals row.
             Total();
 
             // AllowUserToAddRows is false, so RowCount holds only data rows.
@@ -299,6 +299,10 @@ namespace WorkM
             {
                 this.oSumGrid.SetGridsum();
                 this.oSumGrid.TotalAll();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 

@@ -232,6 +232,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                this.grdSum.Rows.Clear();
+            }
         }
         /// <summary>
         /// Re-syncs the sum row after a click, without recomputing the totals.

@@ -272,6 +272,10 @@ namespace WorkM
                 this.oSumGrid.SetGridsum();
                 this.oSumGrid.TotalAll();
             }
+            else
+            {
+                this.grdSum.Rows.Clear();
+            }
         }
 
         private void TotalAll()

@@ -590,6 +590,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
 
         }
         private void grdMain_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)

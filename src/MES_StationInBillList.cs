@@ -537,6 +537,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
 
         }
 

@@ -455,6 +455,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
         }
 
         /// <summary>

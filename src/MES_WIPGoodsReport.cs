@@ -335,6 +335,10 @@ namespace WorkM
                 //进行总计,下面的这个程序是一直要运行的,因为网格columns的数量是不定的
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
         }
 
         //当鼠标放开的时候，读网格值赋小计表

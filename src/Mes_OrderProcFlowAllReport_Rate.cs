@@ -297,6 +297,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                this.grdSum.Rows.Clear();
+            }
         }
 
         /// <summary>

@@ -316,6 +316,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                this.grdSum.Rows.Clear();
+            }
         }
 
         /// <summary>

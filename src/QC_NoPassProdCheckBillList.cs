@@ -449,6 +449,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
         }
 
         /// <summary>

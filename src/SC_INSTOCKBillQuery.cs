@@ -357,6 +357,10 @@ namespace WorkM
                 this.oSumGrid.SetGridsum();
                 this.oSumGrid.Total();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
         }
 
         private void grdMain_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)

@@ -359,6 +359,10 @@ namespace WorkM
                 this.oSumGrid.SetGridsum();
                 this.oSumGrid.Total();
             }
+            else
+            {
+                this.grdSum.Rows.Clear();
+            }
         }
 
         private void grdMain_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)

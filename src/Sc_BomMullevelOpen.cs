@@ -198,6 +198,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
         }
         private void grdMain_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {

@@ -363,11 +363,15 @@ namespace WorkM
 
         private void Total()
         {
-            // With no rows or columns, the total grid is left as it was.
+            // With no rows or columns, the total grid is cleared.
             if (grdMain.Rows.Count > 0 && grdMain.ColumnCount > 0)
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 

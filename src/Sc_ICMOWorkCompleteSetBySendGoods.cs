@@ -287,6 +287,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
         }
 
         private void grdMain_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)

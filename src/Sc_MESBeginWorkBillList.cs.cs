@@ -511,8 +511,7 @@ namespace WorkM
 
         }
         /// <summary>
-        /// Skipped for an empty grid or one with no columns, so the sum grid keeps its last
-        /// contents.
+        /// Skipped for an empty grid or one with no columns, which clears the sum grid.
         /// </summary>
         private void Total()									//合计函数..
         {
@@ -522,6 +521,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
 
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 

@@ -35,8 +35,7 @@ namespace WorkM
         }
         private void TotalAll()
         {
-            // Skipped when the result is empty or has no columns, so an empty query leaves the
-            // totals row as it was.
+            // Skipped when the result is empty or has no columns.
             if (grdMain.Rows.Count > 0 && grdMain.ColumnCount > 0)
             {
                 oSumGrid.SetGridsum();
@@ -218,6 +217,10 @@ namespace WorkM
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 

@@ -220,11 +220,15 @@ namespace WorkM
         #region 合计统计
         private void Total()
         {
-            // With no rows or no columns the totals line is left as it was.
+            // With no rows or no columns the totals line is cleared.
             if (grdMain.Rows.Count > 0 && grdMain.ColumnCount > 0)
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 

@@ -846,6 +846,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                this.grdSum.Rows.Clear();
+            }
         }
 
         private void grdMain_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)

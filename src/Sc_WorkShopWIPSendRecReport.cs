@@ -242,11 +242,15 @@ namespace WorkM
 
         private void Total()
         {
-             // With no rows or no columns the sum grid is left as it was.
+             // With no rows or no columns the sum grid is cleared.
              if (this.grdMain.Rows.Count > 0 && grdMain.ColumnCount > 0)
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
+            }
+            else
+            {
+                this.grdSum.Rows.Clear();
             }
         }
 

@@ -236,6 +236,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
             }
+            else
+            {
+                this.grdSum.Rows.Clear();
+            }
         }
 
         private void grdMain_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
