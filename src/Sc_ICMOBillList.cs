@@ -604,12 +604,17 @@ namespace WorkM
         }
         private void Total()
         {
-            // Totals are computed only when the grid has both rows and columns.
+            // Totals are computed only when the grid has both rows and columns; else the totals
+            // row is cleared.
             if (grdMain.Rows.Count > 0 && (grdMain.ColumnCount) > 0)
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
 
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
         private void grdMain_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)

@@ -510,7 +510,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// An empty grid or a grid with no columns leaves the totals row as it was.
+        /// An empty grid or a grid with no columns clears the totals row.
         /// </summary>
         private void Total()
         {
@@ -518,6 +518,10 @@ namespace WorkM
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 

@@ -362,6 +362,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
             }
+            else
+            {
+                this.grdSum.Rows.Clear();
+            }
         }
 
         private void grdMain_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)

@@ -503,6 +503,10 @@ namespace WorkM
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
             }
+            else
+            {
+                grdSum.Rows.Clear();
+            }
         }
         private void grdMain_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {

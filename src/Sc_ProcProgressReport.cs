@@ -272,11 +272,15 @@ namespace WorkM
 
         private void Total()
         {
-            // An empty grid or a grid with no columns leaves grdSum as it is.
+            // An empty grid or a grid with no columns clears grdSum.
             if (grdMain.Rows.Count > 0 && grdMain.ColumnCount > 0)
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 

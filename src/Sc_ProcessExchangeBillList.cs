@@ -522,11 +522,16 @@ namespace WorkM
 
         private void Total()
         {
-            // Totals are skipped when the grid has no rows or no columns.
+            // Totals are skipped when the grid has no rows or no columns, and the totals row is
+            // cleared.
             if (grdMain.Rows.Count > 0 && grdMain.ColumnCount > 0)
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.Total();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 
