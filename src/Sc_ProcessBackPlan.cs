@@ -148,6 +148,8 @@ namespace WorkM
         public Sc_ProcessBackPlan()
         {
             InitializeComponent();
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
+            this.txtHUnitID.TextChanged += new System.EventHandler(this.txtHUnitID_TextChanged);
         }
         public void Sub_ClearBill()
         {

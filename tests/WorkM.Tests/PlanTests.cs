@@ -202,6 +202,13 @@ namespace WorkM.Tests
             Ui.OnModal(m => { iOffered = Ui.Get<DataGridView>(m, "grdMain").RowCount; m.DialogResult = DialogResult.OK; });
             Ui.Call(f, "cmdSourceBillNo_Click");
             Assert.Equal(1, iOffered);
+            // a product cleared by hand is not saved
+            TextBox txtMater = Ui.Get<TextBox>(f, "txtHMaterID");
+            txtMater.Text = "";
+            Ui.Call(f, "bc_Click");
+            Assert.Equal("产品没有选择！", Ui.Told.Last());
+            txtMater.Text = "产品一";
+            txtMater.Tag = "1";
             Ui.Call(f, "bc_Click");
             Assert.StartsWith("单据存盘完毕", Ui.Told.Last());
             Assert.Equal("3/0/GXJH1/1", Db.Scalar("select concat(HSourceInterID,'/',HSourceEntryID,'/',HBillNo,'/',HProcID) from Sc_ProcessBackPlanSub"));
