@@ -1334,8 +1334,8 @@ namespace WorkM
         }
 
         /// <summary>
-        /// A cancelled pick clears the text but leaves the previous Tag, so an earlier unit ID can
-        /// still pass Sub_AllowSave.
+        /// A cancelled pick clears the text and resets the Tag to "0", so Sub_AllowSave reports no
+        /// unit.
         /// </summary>
         private void cmdHUnitID_Click(object sender, EventArgs e)
         {
@@ -1345,7 +1345,7 @@ namespace WorkM
                 txtHUnitID.Text = view.oModel.HName;
                 txtHUnitID.Tag = view.oModel.HItemID.ToString();
             }
-            else { txtHUnitID.Text = ""; }
+            else { txtHUnitID.Text = ""; txtHUnitID.Tag = "0"; }
         }
 
         /// <summary>
@@ -1380,6 +1380,7 @@ namespace WorkM
             else
             {
                 txtHMaterID.Text = "";
+                txtHMaterID.Tag = "0";
                 txtHMaterName.Text = "";
                 txtHMaterModel.Text = "";
             }

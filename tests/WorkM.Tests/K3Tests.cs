@@ -188,6 +188,12 @@ namespace WorkM.Tests
             string sBillNo = Txt(oForm, "txtHBillNo").Text;
             Pick(oForm, "txtHDeptID", 1);
             Pick(oForm, "txtHUnitID", 2);
+            // the unit picker cancelled leaves no unit
+            Ui.Answer(DialogResult.Cancel);
+            Ui.Call(oForm, "cmdHUnitID_Click");
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal("班组没有选择！", Ui.Told.Last());
+            Pick(oForm, "txtHUnitID", 2);
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("明细行不存在！", Ui.Told.Last());
             DataGridView grd = Ui.Get<DataGridView>(oForm, "grdMain");
