@@ -890,6 +890,7 @@ namespace WorkM
             this.txtHManagerID.Size = new System.Drawing.Size(166, 21);
             this.txtHManagerID.TabIndex = 107;
             this.txtHManagerID.Tag = "0";
+            this.txtHManagerID.TextChanged += new System.EventHandler(this.txtHManagerID_TextChanged);
             // 
             // label18
             // 
@@ -944,6 +945,7 @@ namespace WorkM
             this.txtHArtManagerID.Size = new System.Drawing.Size(166, 21);
             this.txtHArtManagerID.TabIndex = 103;
             this.txtHArtManagerID.Tag = "0";
+            this.txtHArtManagerID.TextChanged += new System.EventHandler(this.txtHArtManagerID_TextChanged);
             // 
             // dtpHPlanBeginDate
             // 
@@ -1161,6 +1163,7 @@ namespace WorkM
             this.txtHEmpID.Size = new System.Drawing.Size(166, 21);
             this.txtHEmpID.TabIndex = 63;
             this.txtHEmpID.Tag = "0";
+            this.txtHEmpID.TextChanged += new System.EventHandler(this.txtHEmpID_TextChanged);
             // 
             // txtHRemark
             // 

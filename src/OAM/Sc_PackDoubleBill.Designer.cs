@@ -736,6 +736,7 @@ namespace OAM
             this.txtHUnitID.Size = new System.Drawing.Size(166, 21);
             this.txtHUnitID.TabIndex = 117;
             this.txtHUnitID.Tag = "0";
+            this.txtHUnitID.TextChanged += new System.EventHandler(this.txtHUnitID_TextChanged);
             // 
             // txtHRemark
             // 
@@ -786,6 +787,7 @@ namespace OAM
             this.txtHMaterID.Size = new System.Drawing.Size(166, 21);
             this.txtHMaterID.TabIndex = 87;
             this.txtHMaterID.Tag = "0";
+            this.txtHMaterID.TextChanged += new System.EventHandler(this.txtHMaterID_TextChanged);
             // 
             // txtHICMOInterID
             // 
