@@ -198,6 +198,7 @@ namespace WorkM
                         MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
                         return;
                     }
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After deletion BillOld is fresh with HInterID 0. txtHBillNo still holds the
                     // deleted number, so Sub_Next searches from that position.

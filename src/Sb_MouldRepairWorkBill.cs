@@ -158,6 +158,7 @@ namespace WorkM
                 }
                 else
                 {
+                    this.BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After a successful delete BillOld is replaced with an empty bill, while
                     // txtHBillNo still shows the deleted number. Sub_Next and Sub_Prev navigate

@@ -1800,6 +1800,7 @@ namespace WorkM
                     return;
                 }
 
+                this.BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 BillOld = new DAL.ClsSc_MouldDesignPlanBill();
                 Sub_Next();

@@ -1724,6 +1724,7 @@ namespace WorkM
                     MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
+                BillChange = true;
                 // After a delete, the next bill is looked up by the number still shown in
                 // txtHBillNo. BillOld is a fresh object with HInterID 0, so HInterID stays 0 when
                 // no later bill exists. In that case the previous bill is tried, and if that also

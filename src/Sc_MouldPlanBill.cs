@@ -209,6 +209,7 @@ namespace WorkM
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // After a delete the form first tries the next document, then the previous
                     // one, and clears the screen only when both leave HInterID at 0.

@@ -193,6 +193,7 @@ namespace WorkM
                 if (!BillOld.DeleteBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))    //单据删除
                 { BillChange = true;    MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");    return;}
 
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
 
                 // BillOld is replaced by an empty bill, so its HInterID stays 0 until a move

@@ -325,6 +325,7 @@ namespace WorkM
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     //删除后显示下一张
                     BillOld = new ClsWW_EntrustWorkOrderBill();

@@ -168,6 +168,7 @@ namespace OAM
                 }
                 else
                 {
+                    this.BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     // The bill object is reset but txtHBillNo still shows the deleted number.
                     // Sub_Next looks for the bill after that number.

@@ -170,6 +170,7 @@ namespace PayM
                     MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 // After a delete the next bill is shown; if none loads, the previous one is tried,
                 // and if that also fails the form is cleared. The checks use HInterID == 0 on the

@@ -185,6 +185,7 @@ namespace PayM
                     MessageBox.Show("删除失败,原因:" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 // After a delete the form shows the next bill. If there is none it shows the
                 // previous one, and if there is still none it clears the form. The tests use

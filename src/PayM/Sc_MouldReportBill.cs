@@ -191,6 +191,7 @@ namespace PayM
                     }
                     else
                     {
+                        this.BillChange = true;
                         MessageBox.Show("删除成功", "提示");
                         // The bill number box still shows the deleted number at this point.
                         // Sub_Next moves to the bill after it, Sub_Prev is tried if there is none,

@@ -181,6 +181,21 @@ namespace WorkM.Tests
         }
 
         [Fact]
+        public void BillDeletedWhereTheListOpenedItTellsTheList()
+        {
+            NewBill().Close();
+            WW_EntrustWorkOrderBillList f = Session.Open<WW_EntrustWorkOrderBillList>();
+            Ui.OnModal(d => Ui.Call(d, "cmdOK_Click"));
+            Ui.Call(f, "timer2_Tick");
+            Ui.Call(f, "timer1_Tick");
+            // the bill deletes itself once shown: its confirmation and its message are answered
+            Ui.OnModal(b => b.BeginInvoke((Action)(() => { Ui.Call(b, "timer1_Tick"); Ui.Answer(DialogResult.OK, DialogResult.OK); Ui.Call(b, "sc_Click"); b.DialogResult = DialogResult.Cancel; })));
+            Ui.Call(f, "dj_Click");
+            Assert.Equal("单据列表已经发生变化,是否刷新", Ui.Told.Last());
+            f.Close();
+        }
+
+        [Fact]
         public void QueryFindsTheBillByItsCardShowsItsLinesAndCountsPrints()
         {
             NewBill().Close();
