@@ -1734,6 +1734,10 @@ namespace WorkM
         }
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             string Str = "";
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Str))
             {
@@ -1766,6 +1770,10 @@ namespace WorkM
         }
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             string Str = "";
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Str))
             {

@@ -1651,6 +1651,7 @@ namespace WorkM
         /// </summary>
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName)) return;
             string sErr = "";
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sErr))
             {
@@ -1688,6 +1689,7 @@ namespace WorkM
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName)) return;
             string sErr = "";
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sErr))
             {

@@ -122,6 +122,10 @@ namespace WorkM
         //修改单据
         private void Sub_EditBill()
         {
+            if (ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             string strBillNo = "";
 
             //读取单据
@@ -161,6 +165,10 @@ namespace WorkM
         //删除单据
         private void Sub_DeleteBill()
         {
+            if (ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             string strBillNo = "";
 
             //读取单据

@@ -149,6 +149,7 @@ namespace WorkM
         /// </summary>
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameEdit, ClsPub.Security_Operation.Approve, true, ClsPub.CurUserName)) return;
             String sInfo = "";
 
             // The bill is queried again so the checks below use the stored checker and status
@@ -176,6 +177,7 @@ namespace WorkM
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, ClsPub.Security_Operation.Approve, true, ClsPub.CurUserName)) return;
             String sInfo = "";
 
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sInfo))        //单据查询

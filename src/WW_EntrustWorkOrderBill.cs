@@ -245,6 +245,10 @@ namespace WorkM
         /// </summary>
         private void Sub_EditBill()
         {
+            if (ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             string sMsgRetrun = "";
             if (BillOld.ShowBill(BillOld.omodel.HInterID, ref sMsgRetrun) == false)
             {

@@ -299,6 +299,8 @@ namespace WorkM
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName))
+                return;
             Int64 hMainID = 0;
             if (grdMain.CurrentRow == null) return;
             hMainID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);

@@ -279,6 +279,10 @@ namespace WorkM
 
         private void Sub_DeleteBill()
         {
+            if (Pub_Class.ClsPub.Security_Log(ModRightNameDelete, 1, true, Pub_Class.ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             long HMainID = 0;
 
             if (this.grdMain.CurrentRow == null)

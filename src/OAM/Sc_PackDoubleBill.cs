@@ -90,6 +90,10 @@ namespace OAM
 
         private void Sub_EditBill()
         {
+            if (ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName) == false)
+            {
+                return;
+            }
             string tmpMessage = "";
             // The bill is reloaded from storage before the checks, so the checker and status tests
             // use the stored values and not what the form last showed.

@@ -112,6 +112,7 @@ namespace PayM
         /// </summary>
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName)) return;
 
             string sErrInfo = "";
 
@@ -153,6 +154,7 @@ namespace PayM
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName)) return;
             string sErrInfo = "";
 
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sErrInfo))

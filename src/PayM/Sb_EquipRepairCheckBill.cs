@@ -108,6 +108,7 @@ namespace PayM
 
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(Sb_EquipRepairCheckBill.ModRightNameEdit, 1, true, ClsPub.CurUserName)) return;
             string sInfo = "";
             // Reload the bill from the database so the approval and status checks below see its
             // current state rather than what the form last showed.
@@ -146,6 +147,7 @@ namespace PayM
 
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(Sb_EquipRepairCheckBill.ModRightNameDelete, 1, true, ClsPub.CurUserName)) return;
             string sInfo = "";
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sInfo))
             {

@@ -99,6 +99,7 @@ namespace PayM
 
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName)) return;
             string sReason = "";
             // The bill is reloaded from storage before the checks, so approval or status changes
             // made since it was shown are seen.
@@ -135,6 +136,7 @@ namespace PayM
         #region 单据删除
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName)) return;
 
             string sReason = "";
             // Delete runs the same reload, checker and status checks as edit before asking the

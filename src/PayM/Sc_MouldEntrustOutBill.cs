@@ -121,6 +121,10 @@ namespace PayM
         //修改单据
         private void Sub_EditBill()
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameEdit, 1, true, Pub_Class.ClsPub.CurUserName))
+            {
+                return;
+            }
             string sInfo = "";
             // The bill is reloaded before editing so the checks below see the stored state, not
             // the state on screen.
@@ -155,6 +159,10 @@ namespace PayM
         //删除单据
         private void Sub_DeleteBill()
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameDelete, 1, true, Pub_Class.ClsPub.CurUserName))
+            {
+                return;
+            }
             string sInfo = "";
             if (BillOld.ShowBill(BillOld.omodel.HInterID, ref sInfo) == false)
             {

@@ -137,6 +137,10 @@ namespace PayM
 
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(Sc_MouldReportBill.ModRightNameEdit, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             string sExeReturnInfo = "";
             // The bill is reloaded from storage before the checks run, so the checker and status
             // tested are the stored ones and not whatever the screen shows.
@@ -167,6 +171,10 @@ namespace PayM
 
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(Sc_MouldReportBill.ModRightNameDelete, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             string sExeReturnInfo = "";
             if (!this.BillOld.ShowBill(this.BillOld.omodel.HInterID, ref sExeReturnInfo))
             {

@@ -133,6 +133,10 @@ namespace WarM
         /// </summary>
         private void Sub_EditBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameEdit, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             string sErr="";
             if(!this.BillOld.ShowBill(this.BillOld.omodel.HInterID,ref sErr))
             {
@@ -173,6 +177,10 @@ namespace WarM
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             string sErr="";
             if(!this.BillOld.ShowBill(this.BillOld.omodel.HInterID,ref sErr))
             {

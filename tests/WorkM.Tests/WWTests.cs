@@ -23,7 +23,7 @@ namespace WorkM.Tests
                 "insert into Sc_ICMOBillMain (HBillNo,HOrderProcNo) values ('MO1','ORD-9');" +
                 "insert into Sc_ProcessExchangeBillMain (HInterID,HBillNo,HBillType,HMaterID,HMainMaterID,HQty,HICMOBillNo) values (10,'LOT1','3772',5,6,100,'MO1');" +
                 "insert into Sc_ProcessExchangeBillSub (HInterID,HEntryID,HProcNo,HProcID,HCenterID,HQty,HSupFlag) values (10,1,10,1,7,100,0),(10,2,20,2,7,100,1),(10,3,30,3,7,100,0);" +
-                "insert into Gy_UserRight (HUserName,HRightName) values " + string.Join(",", new[] { "Check", "Close", "Delete" }.Select(s => "('" + Pub_Class.ClsPub.CurUserName + "','WW_EntrustWorkOrderBill_" + s + "')")));
+                "insert into Gy_UserRight (HUserName,HRightName) values " + string.Join(",", new[] { "Edit", "Check", "Close", "Delete" }.Select(s => "('" + Pub_Class.ClsPub.CurUserName + "','WW_EntrustWorkOrderBill_" + s + "')")));
         }
 
         private static string Text(Form f, string sName) { return Ui.Get<Control>(f, sName).Text; }
