@@ -39,10 +39,10 @@ namespace Model
         public string HInnerBillNo = "";
         public string HKeyAolve = "";
         public long HManagerID;
-        public long HMoney;
+        public double HMoney;
         public DateTime HPlanBeginDate = DateTime.Today;
         public DateTime HPlanEndDate = DateTime.Today;
-        public long HPlanMoney;
+        public double HPlanMoney;
         public string HPlanResult = "";
         public long HPlanTimes;
         public double HProjectMoney;

@@ -2479,11 +2479,11 @@ namespace WorkM
                     omodel.HPlanBeginDate = Pub_Class.ClsPub.isDate(grdMain.Rows[i].Cells[HPlanBeginDateCol].Value);
                     omodel.HPlanEndDate = Pub_Class.ClsPub.isDate(grdMain.Rows[i].Cells[HPlanEndDateCol].Value);
                     omodel.HPlanTimes = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HPlanTimesCol].Value);
-                    omodel.HPlanMoney = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HPlanMoneyCol].Value);
+                    omodel.HPlanMoney = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[HPlanMoneyCol].Value);
                     omodel.HBeginDate = Pub_Class.ClsPub.isDate(grdMain.Rows[i].Cells[HBeginDateCol].Value);
                     omodel.HEndDate = Pub_Class.ClsPub.isDate(grdMain.Rows[i].Cells[HEndDateCol].Value);
                     omodel.HSumTimes = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HSumTimesCol].Value);
-                    omodel.HMoney = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HMoneyCol].Value);
+                    omodel.HMoney = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[HMoneyCol].Value);
                     BillNew.DetailColl.Add(omodel);
                 }
             }
