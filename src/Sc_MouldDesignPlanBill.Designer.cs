@@ -2821,9 +2821,9 @@ namespace WorkM
             int n = -1;
             foreach (var item in oList)
             {
-                n++;
                 if (item.BillType == "3811")
                 {
+                    n++;
                     grdMain.Rows.Add();
                     System.Windows.Forms.Application.DoEvents();
                     dsTemp = CnTemp.RunProcReturn("select * from "+

@@ -2803,10 +2803,10 @@ namespace WorkM
 
             foreach (BillSelect oSelect in oList)
             {
-                sRow = sRow + 1;
                 //h_v_Sc_ICMOSortBillList_Source 保存的是要解析的源单
                 if (oSelect.BillType == "3708")
                 {
+                    sRow = sRow + 1;
                     grdMain.Rows.Add();
                     Application.DoEvents();
                     oSet = oCN.RunProcReturn("select * from h_v_Sc_ICMOSortBillList_Source where hmainid="

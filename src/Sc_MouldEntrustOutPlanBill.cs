@@ -1578,12 +1578,12 @@ namespace WorkM
             int i = -1;
             foreach (BillSelect od in oList)
             {
-                 i = i + 1;
 
-                // Only selections of source type "3810" are used; other types add no row, but the
-                // counter still moves on.
+                // Only selections of source type "3810" are used and counted; other types add no
+                // row.
                 if (od.BillType == ("3810"))
                 {
+                    i = i + 1;
                     grdMain.Rows.Add();
 
                     // DoEvents lets the form repaint during long loads, and may also handle user

@@ -1834,11 +1834,10 @@ namespace WorkM
 
             foreach (DBUtility.BillSelect oBillSelect in oList)
             {
-                i++;
-                // Only selections of bill type "3810" add a row; other selections still advance i,
-                // so their indexes point past the added rows.
+                // Only selections of bill type "3810" add a row and advance i.
                 if (oBillSelect.BillType == "3810")
                 {
+                    i++;
                     this.grdMain.Rows.Add();
                     Application.DoEvents();
                     // The source main and sub IDs are joined straight into the SQL text.

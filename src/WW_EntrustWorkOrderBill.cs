@@ -1765,17 +1765,17 @@ namespace WorkM
                     sRow = iRow;
                 }
             }
-            // J counts selected lines from 0 and is the target row outside edit mode. A line whose
-            // type matches neither branch still advances J and sRow but adds no row.
+            // J counts selected lines from 0 and is the target row outside edit mode. Only a line
+            // that adds a row advances J and sRow.
             int J = -1; //i从-1开始才是0
             foreach (DBUtility.BillSelect obillSelect in oList)
             {
-                J = J + 1;
-                sRow = sRow + 1;
                 // The source type code decides both the view the detail comes from and the method
                 // that writes it into the grid.
                 if (obillSelect.BillType == "9988") //订单生产	加工委外
                 {
+                    J = J + 1;
+                    sRow = sRow + 1;
                     grdMain.Rows.Add();
                     Application.DoEvents();
                     DetailSet = cn.RunProcReturn(
@@ -1796,6 +1796,8 @@ namespace WorkM
                 }
                 else if (obillSelect.BillType == "3772" || obillSelect.BillType == "3769") //工序委外
                 {
+                    J = J + 1;
+                    sRow = sRow + 1;
                     grdMain.Rows.Add();
                     grdMain.Rows[J].Cells[0].Value = "*"; //串选时添加按钮已勾选
                     DetailSet = cn.RunProcReturn(

@@ -1374,15 +1374,15 @@ namespace PayM
             // each row. It is updated once at the end.
             oSumGrid.Changelock = true;
             this.initGrid();
-            // sno counts every selected entry, so each row is written at that entry's position in
-            // the list.
+            // sno counts only the selected entries that add a row, so each is written to the row
+            // just added.
             int sno = -1;
             foreach (BillSelect oSel in oList)
             {
-                sno++;
                 // Only selections of bill type "3708" add rows. Other types are passed over.
                 if (oSel.BillType == "3708")
                 {
+                    sno++;
                     grdMain.Rows.Add();
                     // DoEvents lets the grid process the new row before data is written into it.
                     Application.DoEvents();

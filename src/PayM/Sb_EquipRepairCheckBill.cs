@@ -1274,14 +1274,14 @@ namespace PayM
 
             this.initGrid();
             int j = -1;
-            // j counts every selected entry, including skipped ones, so the row index passed on is
-            // the entry's position in oList.
+            // j counts only the entries that add a row, so the row index passed on is the row just
+            // added.
             foreach (DBUtility.BillSelect oModel in oList)
             {
-                j = j + 1;
                 // Only source entries of type 3708 add a row.
                 if (oModel.BillType == "3708")
                 {
+                    j = j + 1;
                     grdMain.Rows.Add();
                     // DoEvents lets the form repaint while rows are added.
                     Application.DoEvents();

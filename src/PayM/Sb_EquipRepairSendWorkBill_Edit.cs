@@ -1336,11 +1336,11 @@ namespace PayM
             int i = -1;
             foreach (BillSelect li in oList)
             {
-                i++;
-                // Only selections whose source type is 3708 add a row; entries of other types are
-                // skipped, but i still advances.
+                // Only selections whose source type is 3708 add a row and advance i; entries of
+                // other types are skipped.
                 if (li.BillType == "3708")
                 {
+                    i++;
                     grdMain.Rows.Add();
                     Application.DoEvents();
                     // The IDs pass through isLong before they are put into the SQL text, so only

@@ -1451,14 +1451,13 @@ namespace PayM
             // initGrid wipes the existing lines, so picking source bills replaces the detail
             // rather than adding to it.
             initGrid();
-            // The row index goes up for every selected entry, even those whose type is not 3809. A
-            // skipped entry makes i run ahead of the rows actually added.
+            // The row index goes up only for the selected entries of type 3809, which add a row.
             int i = -1;
             foreach (BillSelect oSup in oList)
             {
-                i++;
                 if (oSup.BillType == "3809")
                 {
+                    i++;
                     this.grdMain.Rows.Add();
                     Application.DoEvents();
                     // Each selected plan line is read one at a time by main ID and sub ID from the

@@ -1570,9 +1570,9 @@ namespace PayM
             //为每一行单据赋值
             foreach (BillSelect oBill in oList)
             {
-                oListRow = oListRow + 1;
                 if ((oBill.BillType == "3808"))
                 {
+                    oListRow = oListRow + 1;
                     this.grdMain.Rows.Add(1);
                     //开始读数据
                     Application.DoEvents();

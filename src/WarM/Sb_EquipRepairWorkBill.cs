@@ -1527,9 +1527,9 @@ namespace WarM
             int iRow = -1;
             foreach (BillSelect item in oList)
             {
-                iRow++;
                 if (item.BillType == "3708")
                 {
+                    iRow++;
 
                     grdMain.Rows.Add();
                     // Lets the window repaint between rows while filling a long list.
