@@ -263,6 +263,7 @@ namespace WorkM
             }
             if (BillOld.DeleteBill(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
             {
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 // A fresh BillOld is needed so that the HInterID checks below read 0 when
                 // navigation finds no neighbour. If neither direction finds one, the form is

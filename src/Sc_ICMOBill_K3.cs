@@ -95,6 +95,7 @@ using DAL;
                 }
                 else
                 {
+                    BillChange = true;
                     MessageBox.Show("删除成功", "提示");
                     BillOld = new ClsSc_ICMOBill_K3();
 
