@@ -547,11 +547,15 @@ namespace WorkM
 
         private void Total()
         {
-            // Skipped when no lines are loaded, so nothing in grdSum is recalculated.
+            // When no lines are loaded, grdSum is cleared.
             if (grdSub.Rows.Count > 0 && grdSub.ColumnCount > 0)
             {
                 oSumGrid.SetGridsum();
                 oSumGrid.TotalAll();
+            }
+            else
+            {
+                grdSum.Rows.Clear();
             }
         }
 

@@ -531,11 +531,15 @@ namespace WarM
 		}
 		private void Total()
 		{
-			// Totals run only when grdMain has both rows and columns.
+			// Totals run only when grdMain has both rows and columns; else the totals row is cleared.
 			if (this.grdMain.Rows.Count > 0 && this.grdMain.ColumnCount > 0)
 			{
 				this.oSumGrid.SetGridsum();
 				this.oSumGrid.Total();
+			}
+			else
+			{
+				this.grdSum.Rows.Clear();
 			}
 		}
 		private void grdMain_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
