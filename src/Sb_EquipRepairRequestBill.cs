@@ -1320,6 +1320,7 @@ namespace WorkM
             else
             {
                 this.txtHEquipID.Text = "";
+                this.txtHEquipID.Tag = "0";
             }
         }
 
@@ -1352,6 +1353,7 @@ namespace WorkM
             else
             {
                 this.txtHRepairID.Text = "";
+                this.txtHRepairID.Tag = "0";
             }
         }
 
@@ -1368,6 +1370,7 @@ namespace WorkM
             else
             {
                 this.txtHMangerID.Text = "";
+                this.txtHMangerID.Tag = "0";
             }
         }
 

@@ -1303,9 +1303,9 @@ namespace WorkM
         private void cmdHDeptID_Click_1(object sender, EventArgs e)
         {
             ClsIF_Department_View oView1 = new ClsIF_Department_View();
-            // The picker dialogs fill the name into Text and the ID into Tag. On cancel only Text
-            // is cleared. For the department, the TextChanged handler then zeroes Tag. For the
-            // other fields Tag keeps its previous ID.
+            // The picker dialogs fill the name into Text and the ID into Tag. On cancel Text is
+            // cleared. For the department, the TextChanged handler then zeroes Tag. The other
+            // fields zero Tag themselves.
             if (oView1.RefreshView())
             {
                 txtHDeptID.Text = oView1.oModel.HName;
@@ -1328,6 +1328,7 @@ namespace WorkM
             else
             {
                 txtHEmpID.Text = "";
+                txtHEmpID.Tag = "0";
             }
         }
 
@@ -1342,6 +1343,7 @@ namespace WorkM
             else
             {
                 txtHRepairID.Text = "";
+                txtHRepairID.Tag = "0";
             }
         }
 
@@ -1356,6 +1358,7 @@ namespace WorkM
             else
             {
                 txtHMangerID.Text = "";
+                txtHMangerID.Tag = "0";
             }
         }
 
@@ -1370,6 +1373,7 @@ namespace WorkM
             else
             {
                 txtHMouldID.Text = "";
+                txtHMouldID.Tag = "0";
             }
         }
         #endregion

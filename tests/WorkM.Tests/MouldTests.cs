@@ -232,6 +232,13 @@ namespace WorkM.Tests
             Ui.Get<TextBox>(oForm, "txtHEmpID").Text = "";
             Ui.Call(oForm, "bc_Click");
             Assert.Equal("申 请 人没有选择！", Ui.Told.Last());
+            // a cancelled pick drops the ID picked before
+            oForm = Open("Sb_MouldRepairWorkBill");
+            Enter(oForm, "Sb_MouldRepairWorkBill", "", false);
+            Ui.Answer(DialogResult.Cancel);
+            Ui.Call(oForm, "cmdHMouldID_Click");
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal("成品模具没有选择！", Ui.Told.Last());
             Assert.Equal("1/0/0", Rows("select (select count(*) from Sc_MouldPlanBillMain),(select count(*) from Sc_MouldReportBillMain),(select count(*) from Sb_EquipRepairWorkBillMain)"));
         }
 
