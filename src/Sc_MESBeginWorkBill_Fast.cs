@@ -185,6 +185,7 @@ namespace WorkM
                     MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 //删除后，这张单又恢复到新增单据
                 BillOld = new DAL.ClsSc_MESBeginWorkBill();
