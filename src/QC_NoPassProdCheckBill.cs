@@ -202,7 +202,7 @@ namespace WorkM
         {
             string sReason = "";
             // Editing starts from the stored bill. If it cannot be read, editing is refused.
-            if (!BillOld.ShowBill(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref sReason))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sReason))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
@@ -218,7 +218,7 @@ namespace WorkM
             txtHBillNo.Enabled = false;
             // Sub_OperStatus has just enabled gbUp, so this must come after it. On an audited bill
             // only the grid stays editable and the header is locked.
-            if (((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 gbUp.Enabled = false;
                 pic1.Visible = true;
@@ -235,19 +235,19 @@ namespace WorkM
             string sReason = "";
             // The bill is reloaded from storage, so the audit and status checks below use the
             // stored state, not what the form shows.
-            if (!BillOld.ShowBill(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref sReason))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sReason))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
             }
-            if (((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许删除", "提示");
                 return;
             }
             // Only bills whose HBillStatus is 0 or 1 may be deleted. An audited bill is refused
             // earlier, whatever its status.
-            if (((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HBillStatus > 1)
+            if (BillOld.omodel.HBillStatus > 1)
             {
                 MessageBox.Show("此单据处于不可删除状态，不允许删除", "提示");
                 return;
@@ -261,7 +261,7 @@ namespace WorkM
             {
                 return;
             }
-            if (BillOld.DeleteBill(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.DeleteBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 MessageBox.Show("删除成功", "提示");
@@ -272,11 +272,11 @@ namespace WorkM
                 // After a delete, the neighbour is found from the deleted bill's number, which is
                 // still in txtHBillNo. The next bill is tried first, then the previous one.
                 Sub_Next();
-                if (((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID == 0)
+                if (BillOld.omodel.HInterID == 0)
                 {
                     Sub_Prev();
                 }
-                if (((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID == 0)
+                if (BillOld.omodel.HInterID == 0)
                 {
                     Sub_ClearBill();
                 }
@@ -339,7 +339,7 @@ namespace WorkM
             }
             // Each state change follows the same order: permission, the Fun_Allow check, the
             // change itself, then a reload so the form and buttons show the stored result.
-            if (BillOld.CheckBill(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CheckBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -362,7 +362,7 @@ namespace WorkM
                 MessageBox.Show(BillNo + "，不允许反审核", "提示");
                 return;
             }
-            if (BillOld.AbandonCheck(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -386,7 +386,7 @@ namespace WorkM
                 return;
             }
 
-            if (BillOld.CloseBill(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CloseBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -411,7 +411,7 @@ namespace WorkM
                 return;
             }
 
-            if (BillOld.CancelClose(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CancelClose(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -434,7 +434,7 @@ namespace WorkM
                 return;
             }
 
-            if (BillOld.Cancelltion(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.Cancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -458,7 +458,7 @@ namespace WorkM
                 return;
             }
 
-            if (BillOld.AbandonCancelltion(((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 Sub_ShowBill();
@@ -1011,7 +1011,7 @@ namespace WorkM
             }
             // The current HInterID is passed along, presumably so an edited bill is not reported
             // as a duplicate of itself.
-            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, ((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID))
+            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID))
             {
                 MessageBox.Show("单据号重复！不允许保存！", "提示");
                 return false;
@@ -1089,9 +1089,9 @@ namespace WorkM
             // Only an edit, or a red-word status, keeps the existing HInterID. A new or copied
             // bill goes to AddBill without one.
             if (BillStatus == ClsPub.Enum_BillStatus.UnModify)
-                ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HInterID = ((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             else if (BillStatus == ClsPub.Enum_BillStatus.Redwordsed)
-                ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HInterID = ((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             string sRes = "";
             int iHYear = 0, iHPeriod = 0;
             // Year and period are derived from the bill date. A date the helper rejects stops the
@@ -1101,11 +1101,11 @@ namespace WorkM
                 MessageBox.Show(sRes, "提示");
                 return false;
             }
-            ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HYear = iHYear;
-            ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HPeriod = iHPeriod;
-            ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
-            ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HDate = dtpHDate.Value;
-            ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HRemark = txtHRemark.Text.Trim();
+            BillNew.omodel.HYear = iHYear;
+            BillNew.omodel.HPeriod = iHPeriod;
+            BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
+            BillNew.omodel.HDate = dtpHDate.Value;
+            BillNew.omodel.HRemark = txtHRemark.Text.Trim();
             BillNew.omodel.HSourceID = ClsPub.isLong(txtHSourceID.Tag);
             BillNew.omodel.HMaterID = ClsPub.isLong(txtHMaterID.Tag);
             BillNew.omodel.HProcID = ClsPub.isLong(txtHProcID.Tag);
@@ -1125,7 +1125,7 @@ namespace WorkM
             BillNew.omodel.HProcExchInterID = HProcExchInterID;
             BillNew.omodel.HProcExchEntryID = HProcExchEntryID;
             BillNew.omodel.HProcExchBillNo = ClsPub.isStrNull(txtHLotNo.Text);
-            ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HMainSourceInterID = HMainSourceInterID;
+            BillNew.omodel.HMainSourceInterID = HMainSourceInterID;
             BillNew.omodel.HGroupName = ClsPub.isStrNull(cmbHGroupName.Text);
             BillNew.omodel.HOrderProcNo = ClsPub.isStrNull(txtHOrderProcNo.Text);
             BillNew.omodel.HProcExchQty = ClsPub.isDoule(txtHProcExchQty.Text);
@@ -1177,7 +1177,7 @@ namespace WorkM
             if (BillStatus == ClsPub.Enum_BillStatus.UnSave)
                 Res = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             else
-                Res = BillNew.ModifyBill(((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HInterID, ref ClsPub.sExeReturnInfo);
+                Res = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
             if (Res)
             {
                 BillChange = true;
@@ -1188,7 +1188,7 @@ namespace WorkM
                 if (BillStatus == ClsPub.Enum_BillStatus.UnSave)
                 {
                     BillStatus = ClsPub.Enum_BillStatus.HasSaved;
-                    ((ClsQC_NoPassProdCheckBillMain)BillOld.omodel).HInterID = ((ClsQC_NoPassProdCheckBillMain)BillNew.omodel).HInterID;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else if (BillStatus == ClsPub.Enum_BillStatus.UnModify)
@@ -1522,7 +1522,7 @@ namespace WorkM
         }
         private void EditingControl_KeyDown(object sender, KeyEventArgs e)
         {
-            Sub_GridKey((int)e.KeyValue, grdMain.CurrentRow.Index, grdMain.CurrentCell.ColumnIndex, EditingControl);
+            Sub_GridKey(e.KeyValue, grdMain.CurrentRow.Index, grdMain.CurrentCell.ColumnIndex, EditingControl);
         }
 
         private void grdMain_RowHeadersWidthChanged(object sender, EventArgs e)
@@ -1827,8 +1827,8 @@ namespace WorkM
                         DAL.ClsGy_Process_View cProcessView = new DAL.ClsGy_Process_View();
                         if (cProcessView.GetInfoByID(ClsPub.isLong(grdMain.Rows[sRow].Cells[HProcIDCol].Value)))
                         {
-                            grdMain.Rows[sRow].Cells[HProcNumberCol].Value = ((ClsGy_Base_Model)cProcessView.omodel).HNumber;
-                            grdMain.Rows[sRow].Cells[HProcNameCol].Value = ((ClsGy_Base_Model)cProcessView.omodel).HName;
+                            grdMain.Rows[sRow].Cells[HProcNumberCol].Value = cProcessView.omodel.HNumber;
+                            grdMain.Rows[sRow].Cells[HProcNameCol].Value = cProcessView.omodel.HName;
                             EditingControl.Text = grdMain.Rows[sRow].Cells[sCol].Value.ToString();
                         }
                     }

@@ -1175,7 +1175,7 @@ namespace WorkM
                 return;
             }
             Xt_BaseBillFun.SetSumGrid(oSumGrid);
-            if (!CheckGridRow((int)oSumGrid.OldCell.Row))
+            if (!CheckGridRow(oSumGrid.OldCell.Row))
             {
             }
             

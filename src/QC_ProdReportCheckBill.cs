@@ -72,7 +72,7 @@ namespace WorkM
                 return;
             }
             // Any status value above 1 blocks editing, whatever the checker field holds.
-            if ((int)BillOld.omodel.HBillStatus > 1)           //不可编辑
+            if (BillOld.omodel.HBillStatus > 1)           //不可编辑
             {
                 MessageBox.Show("此单据处于不可编辑状态，不允许修改", "提示");
                 return;
@@ -109,7 +109,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许删除", "提示");
                 return;
             }
-            if ((int)BillOld.omodel.HBillStatus > 1)
+            if (BillOld.omodel.HBillStatus > 1)
             {
                 MessageBox.Show("此单据处于不可删除状态，不允许删除", "提示");
                 return;

@@ -940,11 +940,11 @@ namespace WorkM
             ((ClsXt_BaseBillMain)BillNew.omodel).HPeriod = iPeriod;
             ((ClsXt_BaseBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
             ((ClsXt_BaseBillMain)BillNew.omodel).HDate = dtpHDate.Value;
-            ((ClsSc_AssemblyBillMain)BillNew.omodel).HICMOInterID = ClsPub.isLong(txtHICMOInterID.Text.ToString());
-            ((ClsSc_AssemblyBillMain)BillNew.omodel).HICMOBillNo = txtHICMOBillNo.Text.Trim();
-            ((ClsSc_AssemblyBillMain)BillNew.omodel).HMaterID = ClsPub.isLong(txtHMaterID.Tag.ToString());
-            ((ClsSc_AssemblyBillMain)BillNew.omodel).HUnitID = ClsPub.isLong(txtHUnitID.Tag.ToString());
-            ((ClsSc_AssemblyBillMain)BillNew.omodel).HBarCode_P = txtHBarCode_P.Text.Trim();
+            BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOInterID.Text.ToString());
+            BillNew.omodel.HICMOBillNo = txtHICMOBillNo.Text.Trim();
+            BillNew.omodel.HMaterID = ClsPub.isLong(txtHMaterID.Tag.ToString());
+            BillNew.omodel.HUnitID = ClsPub.isLong(txtHUnitID.Tag.ToString());
+            BillNew.omodel.HBarCode_P = txtHBarCode_P.Text.Trim();
             ((ClsXt_BaseBillMain)BillNew.omodel).HRemark = txtHRemark.Text.Trim();
             BillNew.DetailColl = new List<ClsSc_AssemblyBillSub>();
             for (i = 0; i <= grdMain.RowCount - 1; i++)
@@ -955,16 +955,16 @@ namespace WorkM
                 {
                     m = new ClsSc_AssemblyBillSub();
                     ((ClsXt_BaseBillSub)m).HEntryID = i; //分录号
-                    ((ClsSc_AssemblyBillSub)m).HMaterID = ClsPub.isLong(grdMain.Rows[i].Cells[HMaterIDCol].Value);
-                    ((ClsSc_AssemblyBillSub)m).HUnitID = ClsPub.isLong(grdMain.Rows[i].Cells[HUnitIDCol].Value);
-                    ((ClsSc_AssemblyBillSub)m).HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HQtyCol].Value);
-                    ((ClsSc_AssemblyBillSub)m).HSourceID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceIDCol].Value);
-                    ((ClsSc_AssemblyBillSub)m).HEquipID = ClsPub.isLong(grdMain.Rows[i].Cells[HEquipIDCol].Value);
-                    ((ClsSc_AssemblyBillSub)m).HGroupID = ClsPub.isLong(grdMain.Rows[i].Cells[HGroupIDCol].Value);
-                    ((ClsSc_AssemblyBillSub)m).HWorkerID = ClsPub.isLong(grdMain.Rows[i].Cells[HWorkerIDCol].Value);
-                    ((ClsSc_AssemblyBillSub)m).HScanDate = ClsPub.isDate(grdMain.Rows[i].Cells[HScanDateCol].Value);
-                    ((ClsSc_AssemblyBillSub)m).HBarCode = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBarCodeCol].Value);    
-                    ((ClsSc_AssemblyBillSub)m).HBarCode_P = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBarCode_PCol].Value);                 
+                    m.HMaterID = ClsPub.isLong(grdMain.Rows[i].Cells[HMaterIDCol].Value);
+                    m.HUnitID = ClsPub.isLong(grdMain.Rows[i].Cells[HUnitIDCol].Value);
+                    m.HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HQtyCol].Value);
+                    m.HSourceID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceIDCol].Value);
+                    m.HEquipID = ClsPub.isLong(grdMain.Rows[i].Cells[HEquipIDCol].Value);
+                    m.HGroupID = ClsPub.isLong(grdMain.Rows[i].Cells[HGroupIDCol].Value);
+                    m.HWorkerID = ClsPub.isLong(grdMain.Rows[i].Cells[HWorkerIDCol].Value);
+                    m.HScanDate = ClsPub.isDate(grdMain.Rows[i].Cells[HScanDateCol].Value);
+                    m.HBarCode = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBarCodeCol].Value);    
+                    m.HBarCode_P = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBarCode_PCol].Value);                 
                     ((ClsXt_BaseBillSub)m).HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);   
                     ((ClsXt_BaseBillSub)m).HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[HCloseManCol].Value);
                     ((ClsXt_BaseBillSub)m).HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[HCloseTypeCol].Value);

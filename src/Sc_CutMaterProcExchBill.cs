@@ -110,7 +110,7 @@ namespace WorkM
                 return;
             }
             
-            if (((ClsSc_CutMaterProcExchBill)BillOld).omodel.HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
@@ -133,7 +133,7 @@ namespace WorkM
                 return;
             }    
 
-            if (((ClsSc_CutMaterProcExchBill)BillOld).omodel.HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许删除", "提示");
                 return;

@@ -1019,7 +1019,7 @@ namespace WorkM
             // CheckGridCell.
             grdMain.Columns[HTagCol].Visible = false;
             // The remark and related-quantity column indexes are passed as strings.
-            DBUtility.Xt_BaseBillFun.initGridLast(((Int16)HRemarkCol).ToString(), ((Int16)HRelationQtyCol).ToString(), oSumGrid);
+            DBUtility.Xt_BaseBillFun.initGridLast(HRemarkCol.ToString(), HRelationQtyCol.ToString(), oSumGrid);
 
         }
         /// <summary>

@@ -2566,19 +2566,19 @@ namespace WorkM
             #region 列号
 
             string SStr;
-            string Str = ((short)HProjectStepNumberCol).ToString() + "," +
-                ((short)HEmpNumberCol).ToString() + "," +
-                ((short)HPlanBeginDateCol).ToString() + "," +
-                ((short)HPlanEndDateCol).ToString() + "," +
-                ((short)HPlanTimesCol).ToString() + "," +
-                ((short)HPlanMoneyCol).ToString() + "," +
-                ((short)HBeginDateCol).ToString() + "," +
-                ((short)HEndDateCol).ToString() + "," +
-                ((short)HSumTimesCol).ToString() + "," +
-                ((short)HMoneyCol).ToString() + "," +
-                ((short)HRemarkCol).ToString();
+            string Str = HProjectStepNumberCol.ToString() + "," +
+                HEmpNumberCol.ToString() + "," +
+                HPlanBeginDateCol.ToString() + "," +
+                HPlanEndDateCol.ToString() + "," +
+                HPlanTimesCol.ToString() + "," +
+                HPlanMoneyCol.ToString() + "," +
+                HBeginDateCol.ToString() + "," +
+                HEndDateCol.ToString() + "," +
+                HSumTimesCol.ToString() + "," +
+                HMoneyCol.ToString() + "," +
+                HRemarkCol.ToString();
             SStr = ((short)0).ToString() + "," +
-                ((short)HMoneyCol).ToString();
+                HMoneyCol.ToString();
             #endregion
 
             DBUtility.Xt_BaseBillFun.initGridLast(Str, SStr, oSumGrid);

@@ -1088,7 +1088,7 @@ namespace WorkM
             BillNew.omodel.HYear = iYear; BillNew.omodel.HPeriod = iPeriod;
 
             BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
-            BillNew.omodel.HDate = (DateTime)dtpHDate.Value;
+            BillNew.omodel.HDate = dtpHDate.Value;
 
             BillNew.omodel.HICMOBillNo = txtHICMOBillNo.Text.Trim();
             // Tag holds the id as text. The TextChanged handlers set Tag back to "0" whenever the

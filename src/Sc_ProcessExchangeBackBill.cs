@@ -1815,7 +1815,7 @@ namespace WorkM {
     private void EditingControl_KeyDown(object sender, KeyEventArgs e) {
         // Passes the key with the current row and column. EditingControl is the control hooked in
         // EditingControlShowing.
-        Sub_GridKey((int)e.KeyValue, grdMain.CurrentRow.Index, grdMain.CurrentCell.ColumnIndex, EditingControl);
+        Sub_GridKey(e.KeyValue, grdMain.CurrentRow.Index, grdMain.CurrentCell.ColumnIndex, EditingControl);
     }
 
     private void grdMain_RowHeadersWidthChanged(object sender, EventArgs e) {

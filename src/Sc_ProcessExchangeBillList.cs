@@ -98,7 +98,7 @@ namespace WorkM
 
         private void initGrid()
         {
-            DBUtility.Xt_BaseBillFun.initGridList((DataGridView)this.grdMain, this.Name);
+            DBUtility.Xt_BaseBillFun.initGridList(this.grdMain, this.Name);
         }
 
         //显示单据列表

@@ -1663,7 +1663,7 @@ namespace WorkM
 
             // Table row i is written into grid row i, so the grid must already hold at least as
             // many rows as the table. The j argument plays no part in placement.
-            for (int i = 0; i <= (int)oTable.Rows.Count - 1; i++)
+            for (int i = 0; i <= oTable.Rows.Count - 1; i++)
             {
                
 

@@ -1419,7 +1419,7 @@ namespace WorkM
 
         private void EditingControl_KeyDown(object sender, KeyEventArgs e)
         {
-            Sub_GridKey((Int32)e.KeyValue, grdMain.CurrentRow.Index, grdMain.CurrentCell.ColumnIndex, EditingControl);
+            Sub_GridKey(e.KeyValue, grdMain.CurrentRow.Index, grdMain.CurrentCell.ColumnIndex, EditingControl);
         }
 
         private void grdMain_RowHeadersWidthChanged(object sender, EventArgs e)

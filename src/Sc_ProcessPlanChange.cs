@@ -295,7 +295,7 @@ namespace WorkM
             dtpHDate.Value = DateTime.Today;
 
             // Tells the sum grid which column carries the row numbers.
-            oSumGrid.NoCol = (short)Sc_ProcessPlanChange.HSnoCol;
+            oSumGrid.NoCol = Sc_ProcessPlanChange.HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             //初始化标题

@@ -94,7 +94,7 @@ namespace WorkM
 
             // Frozen columns are released before the new DataSource is bound. DisplayGrid then
             // freezes again the count typed in the filter form's txtFrozenCol.
-            DBUtility.Xt_BaseBillFun.CancelFrozenCol((DataGridView)grdMain);
+            DBUtility.Xt_BaseBillFun.CancelFrozenCol(grdMain);
             grdMain.DataSource = rsTmp.Tables[0].DefaultView;
             // FirstDisplayedScrollingRowIndex throws when it is set past the last row, so the
             // saved position is restored only if the new result still has that many rows.
@@ -109,7 +109,7 @@ namespace WorkM
             String sHComplete = frmCondition.cmbHComplete.Text;
 
             //恢复网格用户设置的样式
-            DBUtility.Xt_BaseBillFun.DisplayGrid((DataGridView)grdMain, this.Name, sHComplete, iFrozenCol);
+            DBUtility.Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, sHComplete, iFrozenCol);
             // These run after DisplayGrid because they find their columns by name in the bound
             // view.
             this.GraphLine();
@@ -132,7 +132,7 @@ namespace WorkM
                 return;
             }
 
-            DBUtility.Xt_BaseBillFun.CancelFrozenCol((DataGridView)grdSub);
+            DBUtility.Xt_BaseBillFun.CancelFrozenCol(grdSub);
 
             grdSub.DataSource = rsTmp.Tables[0].DefaultView;
             string sColNames = "";
@@ -147,7 +147,7 @@ namespace WorkM
             String sHComplete = frmCondition.cmbHComplete.Text;
 
             //恢复网格用户设置的样式
-            DBUtility.Xt_BaseBillFun.DisplayGrid((DataGridView)grdSub, this.Name + "grdSub", sHComplete, iFrozenCol);
+            DBUtility.Xt_BaseBillFun.DisplayGrid(grdSub, this.Name + "grdSub", sHComplete, iFrozenCol);
             Total();
         }
 
@@ -337,14 +337,14 @@ namespace WorkM
 
         private void bclk_Click(object sender, EventArgs e)
         {
-            Xt_BaseBillFun.SaveGrid((DataGridView)grdMain, this.Name);
-            Xt_BaseBillFun.SaveGrid((DataGridView)grdSub, this.Name + "grdSub");
+            Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
+            Xt_BaseBillFun.SaveGrid(grdSub, this.Name + "grdSub");
         }
 
         private void mrlk_Click(object sender, EventArgs e)
         {
-            Xt_BaseBillFun.DefaultGridView((DataGridView)grdMain, this.Name);
-            Xt_BaseBillFun.DefaultGridView((DataGridView)grdSub, this.Name + "grdSub");
+            Xt_BaseBillFun.DefaultGridView(grdMain, this.Name);
+            Xt_BaseBillFun.DefaultGridView(grdSub, this.Name + "grdSub");
         }
 
         /// <summary>
