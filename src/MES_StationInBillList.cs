@@ -284,7 +284,7 @@ namespace WorkM
                     SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
                     // Single quotes are doubled because the bill number is put inside a SQL string
                     // literal.
-                    string sBillNo = ClsPub.isStrNull(((DBUtility.ClsXt_BaseBillMain)oBill.omodel).HBillNo).Replace("'", "''");
+                    string sBillNo = ClsPub.isStrNull(oBill.omodel.HBillNo).Replace("'", "''");
                     DataSet dsCtrl = oCn.RunProcReturn("exec h_p_MES_StationInBill_DelCtrl  '" + sBillNo + "'", "h_p_MES_StationInBill_DelCtrl");
                     if (dsCtrl == null)
                     {
@@ -306,7 +306,7 @@ namespace WorkM
                     }
                     else
                     {
-                    string sLogInfo = "删除进站单：" + ((DBUtility.ClsXt_BaseBillMain)oBill.omodel).HBillNo;
+                    string sLogInfo = "删除进站单：" + oBill.omodel.HBillNo;
                     // The delete also passes the process-exchange ids of the record. The list is
                     // re-queried only on success.
                     if (!oBill.DeleteBill(oBill.omodel.HInterID, oBill.omodel.HProcExchInterID, oBill.omodel.HProcExchEntryID, ref Pub_Class.ClsPub.sExeReturnInfo))

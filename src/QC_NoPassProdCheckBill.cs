@@ -1139,17 +1139,17 @@ namespace WorkM
                     // HEntryID is the 1-based grid position, not a running count. If rows 1 and 3
                     // are filled and row 2 is blank, the entries are 1 and 3.
                     ClsQC_NoPassProdCheckBillSub Bill_SubForeach_Temp = new ClsQC_NoPassProdCheckBillSub();
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HEntryID = iRow + 1;
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HRemark = ClsPub.isStrNull(grdMain.Rows[iRow].Cells[HRemarkCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HSourceInterID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HSourceInterIDCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HSourceEntryID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HSourceEntryIDCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HSourceBillType = ClsPub.isStrNull(grdMain.Rows[iRow].Cells[HSourceBillTypeCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[iRow].Cells[HSourceBillNoCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HRelationQty = ClsPub.isDoule(grdMain.Rows[iRow].Cells[HRelationQtyCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HRelationMoney = ClsPub.isDoule(grdMain.Rows[iRow].Cells[HRelationMoneyCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HCloseMan = ClsPub.isStrNull(grdMain.Rows[iRow].Cells[HCloseManCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HEntryCloseDate = ClsPub.isDate(grdMain.Rows[iRow].Cells[HEntryCloseDateCol].Value);
-                    ((ClsXt_BaseBillSub)Bill_SubForeach_Temp).HCloseType = ClsPub.isBool(grdMain.Rows[iRow].Cells[HCloseTypeCol].Value);
+                    Bill_SubForeach_Temp.HEntryID = iRow + 1;
+                    Bill_SubForeach_Temp.HRemark = ClsPub.isStrNull(grdMain.Rows[iRow].Cells[HRemarkCol].Value);
+                    Bill_SubForeach_Temp.HSourceInterID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HSourceInterIDCol].Value);
+                    Bill_SubForeach_Temp.HSourceEntryID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HSourceEntryIDCol].Value);
+                    Bill_SubForeach_Temp.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[iRow].Cells[HSourceBillTypeCol].Value);
+                    Bill_SubForeach_Temp.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[iRow].Cells[HSourceBillNoCol].Value);
+                    Bill_SubForeach_Temp.HRelationQty = ClsPub.isDoule(grdMain.Rows[iRow].Cells[HRelationQtyCol].Value);
+                    Bill_SubForeach_Temp.HRelationMoney = ClsPub.isDoule(grdMain.Rows[iRow].Cells[HRelationMoneyCol].Value);
+                    Bill_SubForeach_Temp.HCloseMan = ClsPub.isStrNull(grdMain.Rows[iRow].Cells[HCloseManCol].Value);
+                    Bill_SubForeach_Temp.HEntryCloseDate = ClsPub.isDate(grdMain.Rows[iRow].Cells[HEntryCloseDateCol].Value);
+                    Bill_SubForeach_Temp.HCloseType = ClsPub.isBool(grdMain.Rows[iRow].Cells[HCloseTypeCol].Value);
                     Bill_SubForeach_Temp.HMaterID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HMaterIDCol].Value);
                     Bill_SubForeach_Temp.HUnitID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HUnitIDCol].Value);
                     // The quantities pass through isLong before the decimal cast, so the stored

@@ -133,7 +133,7 @@ namespace WorkM
         {
             // An approved document cannot be edited. Approval is read from the model's HChecker,
             // not from the label.
-            if (((ClsXt_BaseBillMain)BillOld.omodel).HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
@@ -146,14 +146,14 @@ namespace WorkM
         private void Sub_DeleteBill()
         {
             // The same approval rule blocks deletion.
-            if (((ClsXt_BaseBillMain)BillOld.omodel).HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许审核", "提示");
                 return;
             }
             if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                if (BillOld.DeleteBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo) == false)
+                if (BillOld.DeleteBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo) == false)
                 {
                     // BillChange is set here even though the delete failed.
                     BillChange = true;
@@ -170,8 +170,8 @@ namespace WorkM
                     // After a delete, the view moves to the next document. If none exists, it
                     // tries the previous one, and if that also fails, it clears the form. The
                     // search is anchored on the bill number still shown in txtHBillNo.
-                    if (((ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0) Sub_Prev();
-                    if (((ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0) Sub_ClearBill(); 
+                    if (BillOld.omodel.HInterID == 0) Sub_Prev();
+                    if (BillOld.omodel.HInterID == 0) Sub_ClearBill(); 
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.eBrowse;
                     Sub_OperStatus();
                 }
@@ -305,13 +305,13 @@ namespace WorkM
         //审核单据
         private void Sub_CheckBill()
         {
-            if (BillOld.CheckBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CheckBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHChecker.Text = Pub_Class.ClsPub.CurUserName;
                 // The approval date label is read from the model after CheckBill succeeds, so it
                 // shows the value CheckBill left there.
-                txtHCheckDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
+                txtHCheckDate.Text = BillOld.omodel.HCheckDate;
                 Sub_OperStatus();
             }
             else
@@ -322,7 +322,7 @@ namespace WorkM
         //反审核单据
         private void Sub_AbandonCheck()
         {
-            if (BillOld.AbandonCheck(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHChecker.Text = "";
@@ -337,11 +337,11 @@ namespace WorkM
         //关闭单据
         private void Sub_CloseBill()
         {
-            if (BillOld.CloseBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CloseBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHCloseMan.Text = Pub_Class.ClsPub.CurUserName;
-                txtHCloseDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
+                txtHCloseDate.Text = BillOld.omodel.HCloseDate;
                 Sub_OperStatus();
             }
             else
@@ -351,7 +351,7 @@ namespace WorkM
         }
         //恢复单据
         private void Sub_Cancel()        {
-            if (BillOld.CancelClose(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CancelClose(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHCloseMan.Text = "";
@@ -366,11 +366,11 @@ namespace WorkM
         //作废单据
         private void Sub_Cancelltion()
         {
-            if (BillOld.Cancelltion(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.Cancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHDeleteMan.Text = Pub_Class.ClsPub.CurUserName;
-                txtHDeleteDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
+                txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
                 Sub_OperStatus();
             }
             else
@@ -381,7 +381,7 @@ namespace WorkM
         //撤销作废单据
         private void Sub_AbandonCancelltion()
         {
-            if (BillOld.AbandonCancelltion(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHDeleteMan.Text = "";
@@ -770,15 +770,15 @@ namespace WorkM
             ClsGy_Group_View oGroup = new ClsGy_Group_View();
             ClsGy_Employee_View oWorker = new ClsGy_Employee_View();
 
-            if (!BillOld.ShowBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
                 return;
             }
             Sub_ClearBill();
             //表头
-            txtHBillNo.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HBillNo;
-            dtpHDate.Value = ((ClsXt_BaseBillMain)BillOld.omodel).HDate;
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
             txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
             txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
             if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
@@ -794,17 +794,17 @@ namespace WorkM
                 txtHUnitID.Tag = oHUnit.omodel.HItemID.ToString();
             }
             txtHBarCode_P.Text = BillOld.omodel.HBarCode_P;
-            txtHRemark.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HRemark;
-            txtHMaker.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HMaker;
-            txtHMakeDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HMakeDate;
-            txtHChecker.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HChecker;
-            txtHCheckDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
-            txtHCloseMan.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseMan;
-            txtHCloseDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
-            txtHDeleteMan.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteMan;
-            txtHDeleteDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
-            txtHUpDater.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HUpDater;
-            txtHUpDateDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HUpDateDate;
+            txtHRemark.Text = BillOld.omodel.HRemark;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
             //表体
             int iRow = 0;
             foreach (ClsSc_AssemblyBillSub oSub in BillOld.DetailColl)
@@ -876,7 +876,7 @@ namespace WorkM
         {
             // The current status and key are passed with the number, so the duplicate test can
             // tell an add from a modify of the same record.
-            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, ((ClsXt_BaseBillMain)BillOld.omodel).HInterID))
+            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID))
             {
                 MessageBox.Show("单据号重复！", "提示");
                 return false;
@@ -934,18 +934,18 @@ namespace WorkM
             // key it was constructed with.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eModify)
             {
-                ((ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((ClsXt_BaseBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            ((ClsXt_BaseBillMain)BillNew.omodel).HYear = iYear;
-            ((ClsXt_BaseBillMain)BillNew.omodel).HPeriod = iPeriod;
-            ((ClsXt_BaseBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
-            ((ClsXt_BaseBillMain)BillNew.omodel).HDate = dtpHDate.Value;
+            BillNew.omodel.HYear = iYear;
+            BillNew.omodel.HPeriod = iPeriod;
+            BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
+            BillNew.omodel.HDate = dtpHDate.Value;
             BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOInterID.Text.ToString());
             BillNew.omodel.HICMOBillNo = txtHICMOBillNo.Text.Trim();
             BillNew.omodel.HMaterID = ClsPub.isLong(txtHMaterID.Tag.ToString());
             BillNew.omodel.HUnitID = ClsPub.isLong(txtHUnitID.Tag.ToString());
             BillNew.omodel.HBarCode_P = txtHBarCode_P.Text.Trim();
-            ((ClsXt_BaseBillMain)BillNew.omodel).HRemark = txtHRemark.Text.Trim();
+            BillNew.omodel.HRemark = txtHRemark.Text.Trim();
             BillNew.DetailColl = new List<ClsSc_AssemblyBillSub>();
             for (i = 0; i <= grdMain.RowCount - 1; i++)
             {
@@ -954,7 +954,7 @@ namespace WorkM
                 if (ClsPub.isLong(grdMain.Rows[i].Cells[HMaterIDCol].Value) != 0)
                 {
                     m = new ClsSc_AssemblyBillSub();
-                    ((ClsXt_BaseBillSub)m).HEntryID = i; //分录号
+                    m.HEntryID = i; //分录号
                     m.HMaterID = ClsPub.isLong(grdMain.Rows[i].Cells[HMaterIDCol].Value);
                     m.HUnitID = ClsPub.isLong(grdMain.Rows[i].Cells[HUnitIDCol].Value);
                     m.HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HQtyCol].Value);
@@ -965,26 +965,26 @@ namespace WorkM
                     m.HScanDate = ClsPub.isDate(grdMain.Rows[i].Cells[HScanDateCol].Value);
                     m.HBarCode = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBarCodeCol].Value);    
                     m.HBarCode_P = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBarCode_PCol].Value);                 
-                    ((ClsXt_BaseBillSub)m).HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);   
-                    ((ClsXt_BaseBillSub)m).HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[HCloseManCol].Value);
-                    ((ClsXt_BaseBillSub)m).HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[HCloseTypeCol].Value);
-                    ((ClsXt_BaseBillSub)m).HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceInterIDCol].Value);
-                    ((ClsXt_BaseBillSub)m).HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceEntryIDCol].Value);
-                    ((ClsXt_BaseBillSub)m).HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillTypeCol].Value);
-                    ((ClsXt_BaseBillSub)m).HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillNoCol].Value);    
-                    ((ClsXt_BaseBillSub)m).HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQtyCol].Value);
-                    ((ClsXt_BaseBillSub)m).HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationMoneyCol].Value);
+                    m.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);   
+                    m.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[HCloseManCol].Value);
+                    m.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[HCloseTypeCol].Value);
+                    m.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceInterIDCol].Value);
+                    m.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceEntryIDCol].Value);
+                    m.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillTypeCol].Value);
+                    m.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillNoCol].Value);    
+                    m.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQtyCol].Value);
+                    m.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationMoneyCol].Value);
                     BillNew.DetailColl.Add(m);
                 }
             }
             // Any status other than eAdd is saved through ModifyBill using the key set above.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eAdd)
             {
-                b = ((ClsXt_BaseBill)BillNew).AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
+                b = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
             else
             {
-                b = ((ClsXt_BaseBill)BillNew).ModifyBill(((ClsXt_BaseBillMain)BillNew.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo);
+                b = BillNew.ModifyBill(BillNew.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo);
             }
             if (b)
             {
@@ -992,7 +992,7 @@ namespace WorkM
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eAdd)
                 {
-                    ((ClsXt_BaseBillMain)BillOld.omodel).HInterID = ((ClsXt_BaseBillMain)BillNew.omodel).HInterID;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     // Sub_ShowBill runs while BillStatus is still eAdd. The switch to eBrowse
                     // comes after it.
                     Sub_ShowBill();

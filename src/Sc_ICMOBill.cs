@@ -227,13 +227,13 @@ namespace WorkM
             // The bill is reloaded before the test, so the decision uses the stored checker rather
             // than a label that may be out of date. Only BillOld is refreshed; the fields on
             // screen are not redrawn.
-            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref rs))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref rs))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
             }
             // A checked bill stays in browse mode; only an unchecked bill switches to edit.
-            if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
 
@@ -451,7 +451,7 @@ namespace WorkM
         }
         private void Sub_CheckBill()
         {
-            if (BillOld.CheckBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CheckBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 // The bill is reloaded after a successful check, so the checker label, and with it
@@ -483,7 +483,7 @@ namespace WorkM
         }
         private void Sub_CloseBill()
         {
-            if (BillOld.CloseBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CloseBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 // The bill is reloaded after closing, so the close labels drive the buttons.
@@ -498,7 +498,7 @@ namespace WorkM
         }
         private void Sub_Cancel()
         {
-            if (BillOld.CancelClose(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CancelClose(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 // Restore does not reload the bill. It blanks the close labels itself because
@@ -515,7 +515,7 @@ namespace WorkM
         }
         private void Sub_Cancelltion()
         {
-            if (BillOld.Cancelltion(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.Cancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 // The bill is reloaded after voiding, so the void labels lock the buttons.
@@ -528,7 +528,7 @@ namespace WorkM
         }
         private void Sub_AbandonCancelltion()
         {
-            if (((DBUtility.ClsXt_BaseBill)BillOld).AbandonCancelltion(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 // This follows the same pattern as Sub_Cancel: blank the void labels, then
@@ -947,7 +947,7 @@ namespace WorkM
             DAL.ClsIF_Unit_View o6 = new DAL.ClsIF_Unit_View();
 
             // A failed load shows the reason and leaves the form as it was.
-            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
                 return;
@@ -1027,12 +1027,12 @@ namespace WorkM
             txtHRoutingInterID.Text = BillOld.omodel.HRoutingInterID.ToString();
             txtHRoutingInterID.Tag = BillOld.omodel.HRoutingInterID.ToString();
 
-            dtpHDate.Value = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDate;
+            dtpHDate.Value = BillOld.omodel.HDate;
             dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
             dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
             dtpHBeginDate.Value = BillOld.omodel.HBeginDate;
             dtpHEndDate.Value = BillOld.omodel.HEndDate;
-            txtHBillNo.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HBillNo;
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
             txtHRemark.Text = BillOld.omodel.HRemark;
             txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString(); ;
             txtHReadyQty.Text = BillOld.omodel.HReadyQty.ToString();
@@ -1044,16 +1044,16 @@ namespace WorkM
             txtHOrderProcNo.Text = BillOld.omodel.HOrderProcNo;
            
            
-            txtHMaker.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HMaker;
-            txtHMakeDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HMakeDate;
-            txtHChecker.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker;
-            txtHCheckDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
-            txtHCloseMan.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCloseMan;
-            txtHCloseDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
-            txtHDeleteMan.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDeleteMan;
-            txtHDeleteDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
-            txtHUpDater.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HUpDater;
-            txtHUpDateDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HUpDateDate;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
 
             // All labels are set before Sub_OperStatus, which reads them to pick the buttons.
             DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
@@ -1099,7 +1099,7 @@ namespace WorkM
                 MessageBox.Show("生产BOM没有选择！", "提示");
                 return false;
             }
-            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID))
+            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID))
             {
                 MessageBox.Show("单据号重复！", "提示");
                 return false;
@@ -1123,13 +1123,13 @@ namespace WorkM
             }
             if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
             {
-                ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
 
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HYear = dtpHDate.Value.Year;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HPeriod = dtpHDate.Value.Month;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HDate = dtpHDate.Value;
+            BillNew.omodel.HYear = dtpHDate.Value.Year;
+            BillNew.omodel.HPeriod = dtpHDate.Value.Month;
+            BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
+            BillNew.omodel.HDate = dtpHDate.Value;
 
             BillNew.omodel.HPlanBeginDate = dtpHPlanBeginDate.Value;
             BillNew.omodel.HPlanEndDate = dtpHPlanEndDate.Value;
@@ -1176,7 +1176,7 @@ namespace WorkM
             }
             else
             {
-                rs = BillNew.ModifyBill(((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID, ref ClsPub.sExeReturnInfo);
+                rs = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
             }
 
 
@@ -1191,7 +1191,7 @@ namespace WorkM
                 if (BillStatus == ClsPub.Enum_BillStatus.Bill_New)//保存后的跳转
                 {
                     BillStatus = ClsPub.Enum_BillStatus.Bill_Browuse;
-                    ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)

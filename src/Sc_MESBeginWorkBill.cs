@@ -2108,7 +2108,7 @@ namespace WorkM
         {
             // Restore reopens a closed bill. The close labels are cleared before Sub_OperStatus so
             // the buttons return to the checked-but-open state.
-            if (this.BillOld.CancelClose(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (this.BillOld.CancelClose(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 this.txtHCloseMan.Text = "";
@@ -2123,13 +2123,13 @@ namespace WorkM
 
         private void Sub_Cancelltion()
         {
-            if (this.BillOld.Cancelltion(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (this.BillOld.Cancelltion(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 this.txtHDeleteMan.Text = Pub_Class.ClsPub.CurUserName;
                 // The void date is read back from BillOld's model after the call, not from the
                 // local clock.
-                this.txtHDeleteDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
+                this.txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
                 this.Sub_OperStatus();
             }
             else
@@ -2140,7 +2140,7 @@ namespace WorkM
 
         private void Sub_AbandonCancelltion()
         {
-            if (this.BillOld.AbandonCancelltion(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (this.BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 // The delete labels are cleared before Sub_OperStatus. An empty delete-man label
@@ -2157,7 +2157,7 @@ namespace WorkM
 
         private void Sub_AbandonCheck()
         {
-            if (this.BillOld.AbandonCheck(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (this.BillOld.AbandonCheck(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 // The checker label is cleared before Sub_OperStatus, so the bill shows as
@@ -2184,19 +2184,19 @@ namespace WorkM
             this.Sub_ClearBill();
             // A new number is generated for the bill type. Any failure text lands in
             // sExeReturnInfo, not in an exception.
-            this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(((DBUtility.ClsXt_BaseBill)BillNew).BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
+            this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
             this.txtHBillNo.Enabled = true;
             this.txtHBillNo.Focus();
         }
 
         private void Sub_CheckBill()
         {
-            if (this.BillOld.CheckBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (this.BillOld.CheckBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 this.txtHChecker.Text = Pub_Class.ClsPub.CurUserName;
                 // The check date is likewise taken from BillOld's model after CheckBill succeeds.
-                this.txtHCheckDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
+                this.txtHCheckDate.Text = BillOld.omodel.HCheckDate;
                 this.Sub_OperStatus();
             }
             else
@@ -2226,12 +2226,12 @@ namespace WorkM
 
         private void Sub_CloseBill()
         {
-            if (this.BillOld.CloseBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (this.BillOld.CloseBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
                 this.txtHCloseMan.Text =Pub_Class.ClsPub.CurUserName;
                 // The close date comes from BillOld's model after CloseBill succeeds.
-                this.txtHCloseDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
+                this.txtHCloseDate.Text = BillOld.omodel.HCloseDate;
                 this.Sub_OperStatus();
             }
             else
@@ -2246,7 +2246,7 @@ namespace WorkM
             // number, maker and audit labels are reset, and a save then inserts a new bill.
             this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_add;
             this.Sub_OperStatus();
-            this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(((DBUtility.ClsXt_BaseBill)BillNew).BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
+            this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
             this.txtHBillNo.Enabled = true;
             this.txtHBillNo.Focus();
             this.txtHMaker.Text = Pub_Class.ClsPub.CurUserName;
@@ -2267,17 +2267,17 @@ namespace WorkM
             string sReturnMsg = "";
             // The bill is reloaded by ID so the checked state is tested against stored data rather
             // than the form. A bill with a non-empty HChecker is never deleted.
-            if (!this.BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sReturnMsg))
+            if (!this.BillOld.ShowBill(BillOld.omodel.HInterID, ref sReturnMsg))
             {
                 MessageBox.Show("此单据有错误！", "提示");
             }
-            else if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker != "")
+            else if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许审核", "提示");
             }
             else if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                if (!this.BillOld.DeleteBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (!this.BillOld.DeleteBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
                     // BillChange is set here, in the failure branch.
                     this.BillChange = true;
@@ -2293,11 +2293,11 @@ namespace WorkM
                     this.Sub_Next();
                     // Without a later bill, the previous one is tried. If that also fails, the
                     // form is cleared and left in browse mode.
-                    if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0L)
+                    if (BillOld.omodel.HInterID == 0L)
                     {
                         this.Sub_Prev();
                     }
-                    if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0L)
+                    if (BillOld.omodel.HInterID == 0L)
                     {
                         this.Sub_ClearBill();
                     }
@@ -2312,11 +2312,11 @@ namespace WorkM
             string sReturnMsg = "";
             // The bill is reloaded before editing for the same reason. A checked bill cannot enter
             // modify mode.
-            if (!this.BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sReturnMsg))
+            if (!this.BillOld.ShowBill(BillOld.omodel.HInterID, ref sReturnMsg))
             {
                 MessageBox.Show("此单据有错误！", "提示");
             }
-            else if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker != "")
+            else if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
             }
@@ -2566,7 +2566,7 @@ namespace WorkM
             DAL.ClsGy_Group_View view17 = new DAL.ClsGy_Group_View();
             // Reloads by BillOld's HInterID. On failure the message is shown and the form keeps
             // its previous contents.
-            if (!this.BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (!this.BillOld.ShowBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
             }
@@ -2633,14 +2633,14 @@ namespace WorkM
                 }
                 txtHBarCodeMaker.Text = BillOld.omodel.HBarCodeMaker;
                 dtpHBeginWorkTime.Value = BillOld.omodel.HBeginWorkTime;
-                dtpHDate.Value = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDate;
+                dtpHDate.Value = BillOld.omodel.HDate;
                 dtpHBarCodeMakeDate.Value = BillOld.omodel.HBarCodeMakeDate;
-                this.txtHBillNo.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HBillNo;
+                this.txtHBillNo.Text = BillOld.omodel.HBillNo;
                 txtHICMOInterID.Text = BillOld.omodel.HICMOInterID.ToString();
                 txtHICMOBillNo.Text = BillOld.omodel.HICMOBillNo;
                 txtHBarCode.Text = BillOld.omodel.HBarCode;
                 txtHProcID.Text = BillOld.omodel.HProcID.ToString();
-                this.txtHRemark.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HRemark;
+                this.txtHRemark.Text = BillOld.omodel.HRemark;
                 txtHAddr.Text = BillOld.omodel.HAddr;
                 txtHProcPlanInterID.Text = BillOld.omodel.HProcPlanInterID.ToString();
                 txtHProcPlanBillNo.Text = BillOld.omodel.HProcPlanBillNo;
@@ -2651,16 +2651,16 @@ namespace WorkM
                 txtHICMOQty.Text= BillOld.omodel.HICMOQty.ToString();
                 txtHPlanQty.Text = BillOld.omodel.HPlanQty.ToString();
                 cmbHReportType.Text=BillOld.omodel.HReportType;
-                this.txtHMaker.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HMaker;
-                this.txtHMakeDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HMakeDate;
-                this.txtHChecker.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker;
-                this.txtHCheckDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
-                this.txtHCloseMan.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCloseMan;
-                this.txtHCloseDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
-                this.txtHDeleteMan.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDeleteMan;
-                this.txtHDeleteDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
-                this.txtHUpDater.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HUpDater;
-                this.txtHUpDateDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HUpDateDate;
+                this.txtHMaker.Text = BillOld.omodel.HMaker;
+                this.txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+                this.txtHChecker.Text = BillOld.omodel.HChecker;
+                this.txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+                this.txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+                this.txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+                this.txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+                this.txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+                this.txtHUpDater.Text = BillOld.omodel.HUpDater;
+                this.txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
                 DBUtility.Xt_BaseBillFun.SetSumGrid(this.oSumGrid);
                 // Audit labels are filled just above, and they must be in place before this call
                 // decides the button states.
@@ -2684,11 +2684,11 @@ namespace WorkM
             // one.
             if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_modify)
             {
-                ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
             else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_false)
             {
-                ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
             int year = 0;
             int period = 0;
@@ -2700,11 +2700,11 @@ namespace WorkM
                 MessageBox.Show(str, "提示");
                 return false;
             }
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HYear = year;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HPeriod = period;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HBillNo = this.txtHBillNo.Text.Trim();
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HDate = this.dtpHDate.Value;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HRemark = this.txtHRemark.Text.Trim();
+            BillNew.omodel.HYear = year;
+            BillNew.omodel.HPeriod = period;
+            BillNew.omodel.HBillNo = this.txtHBillNo.Text.Trim();
+            BillNew.omodel.HDate = this.dtpHDate.Value;
+            BillNew.omodel.HRemark = this.txtHRemark.Text.Trim();
 
 
             // Link IDs and bill numbers come straight from the text boxes. These are filled by the
@@ -2748,7 +2748,7 @@ namespace WorkM
             }
             else
             {
-                flag= this.BillNew.ModifyBill(((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo);
+                flag= this.BillNew.ModifyBill(BillNew.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo);
             }
 
             if (flag)
@@ -2763,7 +2763,7 @@ namespace WorkM
                     // ends with Sub_OperStatus. Sub_ShowBill also reloads by BillOld's ID, so the
                     // ID from BillNew is copied across first.
                     this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_browse;
-                    ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     this.Sub_ShowBill();
                 }
                 else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_modify)
@@ -2783,7 +2783,7 @@ namespace WorkM
         {
             // The bill number, the current status and BillOld's ID are passed together. A true
             // result stops the save before any field is copied into BillNew.
-            if (this.BillNew.IsExistBillNo(ref Pub_Class.ClsPub.sExeReturnInfo, this.txtHBillNo.Text.Trim(), this.BillStatus, ((DBUtility.ClsXt_BaseBillMain)this.BillOld.omodel).HInterID))
+            if (this.BillNew.IsExistBillNo(ref Pub_Class.ClsPub.sExeReturnInfo, this.txtHBillNo.Text.Trim(), this.BillStatus, this.BillOld.omodel.HInterID))
             {
                 MessageBox.Show("单据号重复！", "提示");
                 return false;

@@ -59,7 +59,7 @@ namespace WorkM
             string sErrorInfo = "";
             // The bill is reloaded from the store before the audit check, so the check uses the
             // current checker and not the copy shown on screen.
-            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sErrorInfo))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sErrorInfo))
             {
                 System.Windows.Forms.MessageBox.Show("此单据有错误！", "提示");
                 return;
@@ -67,7 +67,7 @@ namespace WorkM
 
             // An audited bill cannot be edited. The rule depends on HChecker being an empty
             // string, not null, for an unaudited bill.
-            if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 System.Windows.Forms.MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
@@ -84,14 +84,14 @@ namespace WorkM
         void Sub_DeleteBill()
         {
             string sErrorInfo = "";
-            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sErrorInfo))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sErrorInfo))
             {
                 System.Windows.Forms.MessageBox.Show("此单据有错误！", "提示");
                 return;
             }
 
             // Deletion is refused once the bill is audited.
-            if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 System.Windows.Forms.MessageBox.Show("此单据已经被审核，不允许审核", "提示");
                 return;
@@ -100,7 +100,7 @@ namespace WorkM
             if (System.Windows.Forms.MessageBox.Show("确定要删除当前单据？", "提示",
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
             {
-                if (!BillOld.DeleteBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (!BillOld.DeleteBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
                     // BillChange is also set when the delete fails, so the caller is told that
                     // data may have changed.
@@ -115,11 +115,11 @@ namespace WorkM
                 // txtHBillNo. HInterID stays 0 only when neither finds a neighbour, and then the
                 // form is cleared.
                 Sub_Next();
-                if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0)
+                if (BillOld.omodel.HInterID == 0)
                 {
                     Sub_Prev();
                 }
-                if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0)
+                if (BillOld.omodel.HInterID == 0)
                 {
                     Sub_ClearBill();
                 }
@@ -284,11 +284,11 @@ namespace WorkM
         //审核
         void Sub_CheckBill()
         {
-            if (BillOld.CheckBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (BillOld.CheckBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHChecker.Text = Pub_Class.ClsPub.CurUserName;
-                txtHCheckDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
+                txtHCheckDate.Text = BillOld.omodel.HCheckDate;
                 Sub_OperStatus();
             }
             else
@@ -299,7 +299,7 @@ namespace WorkM
         //反审核
         void Sub_AbandonCheck()
         {
-            if (BillOld.AbandonCheck(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHChecker.Text = "";
@@ -314,11 +314,11 @@ namespace WorkM
         //关闭
         void Sub_CloseBill()
         {
-            if (BillOld.CloseBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (BillOld.CloseBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHCloseMan.Text = Pub_Class.ClsPub.CurUserName;
-                txtHCloseDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
+                txtHCloseDate.Text = BillOld.omodel.HCloseDate;
                 Sub_OperStatus();
             }
             else
@@ -329,7 +329,7 @@ namespace WorkM
         //取消关闭
         void Sub_Cancel()
         {
-            if (BillOld.CancelClose(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (BillOld.CancelClose(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHCloseMan.Text = "";
@@ -344,11 +344,11 @@ namespace WorkM
         //作废
         void Sub_Cancelltion()
         {
-            if (BillOld.Cancelltion(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (BillOld.Cancelltion(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHDeleteMan.Text = Pub_Class.ClsPub.CurUserName;
-                txtHDeleteDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
+                txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
                 Sub_OperStatus();
             }
             else
@@ -359,7 +359,7 @@ namespace WorkM
         //取消作废
         void Sub_AbandonCancelltion()
         {
-            if (BillOld.AbandonCancelltion(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHDeleteMan.Text = "";
@@ -767,7 +767,7 @@ namespace WorkM
         {
             DAL.ClsK3_Material_View oMaterial = new DAL.ClsK3_Material_View();
 
-            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
                 return;
@@ -821,8 +821,8 @@ namespace WorkM
                 txtHMaterModel_PO.Text = "";
             }
 
-            dtpHDate.Value = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDate;
-            txtHBillNo.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
             txtHRemark.Text = BillOld.omodel.HRemark;
             txtHPicNo.Text = BillOld.omodel.HPicNo;
             txtHPicNo_PO.Text = BillOld.omodel.HPicNo_PO;
@@ -845,16 +845,16 @@ namespace WorkM
             txtHPens.Text = BillOld.omodel.HPens.ToString();
             txtHQit.Text = BillOld.omodel.HQit.ToString();
 
-            txtHMaker.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HMaker;
-            txtHMakeDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HMakeDate;
-            txtHChecker.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker;
-            txtHCheckDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
-            txtHCloseMan.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCloseMan;
-            txtHCloseDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
-            txtHDeleteMan.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDeleteMan;
-            txtHDeleteDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
-            txtHUpDater.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HUpDater;
-            txtHUpDateDate.Text = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HUpDateDate;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
 
             DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
             Sub_OperStatus();
@@ -865,7 +865,7 @@ namespace WorkM
         {
             // The duplicate check gets the current status and BillOld's HInterID, so an edited
             // bill is not counted as a duplicate of itself.
-            if (BillNew.IsExistBillNo(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID))
+            if (BillNew.IsExistBillNo(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID))
             {
                 System.Windows.Forms.MessageBox.Show("单据号重复！", "提示");
                 return false;
@@ -893,14 +893,14 @@ namespace WorkM
             // assign, and the add branch below copies it back into BillOld.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
             {
-                ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
 
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HYear = dtpHDate.Value.Year;         //年份
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HPeriod = dtpHDate.Value.Month;          //月份
+            BillNew.omodel.HYear = dtpHDate.Value.Year;         //年份
+            BillNew.omodel.HPeriod = dtpHDate.Value.Month;          //月份
 
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HDate = dtpHDate.Value;
+            BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
+            BillNew.omodel.HDate = dtpHDate.Value;
             BillNew.omodel.HPicNo = txtHPicNo.Text.Trim();
 
             BillNew.omodel.HUser = txtHUserID.Text.Trim();
@@ -943,7 +943,7 @@ namespace WorkM
             }
             else
             {
-                bOk = BillNew.ModifyBill(((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo);
+                bOk = BillNew.ModifyBill(BillNew.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo);
             }
             if (bOk)
             {
@@ -955,7 +955,7 @@ namespace WorkM
                 if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAdd)
                 {
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowse;
-                    ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)

@@ -149,7 +149,7 @@ namespace WorkM
             {
 
                 Sub_SetReport(oForm.sOpenTmp);
-                this.BillOld.Set_PrintQty(ClsPub.isLong(((ClsXt_BaseBillMain)this.BillOld.omodel).HInterID));
+                this.BillOld.Set_PrintQty(ClsPub.isLong(this.BillOld.omodel.HInterID));
                 Report.Print(true);
             }
         }

@@ -35,11 +35,11 @@ namespace WorkM
             string sErrInfo = "";
             // The card is reloaded before the checks so they see the stored state, not what is on
             // screen.
-            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sErrInfo)) { MessageBox.Show("此单据有错误！", "提示"); return; }
-            if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker != "") { MessageBox.Show("此单据已经被审核，不允许修改", "提示"); return; }
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sErrInfo)) { MessageBox.Show("此单据有错误！", "提示"); return; }
+            if (BillOld.omodel.HChecker != "") { MessageBox.Show("此单据已经被审核，不允许修改", "提示"); return; }
             // Any status above 1 blocks editing, even when no checker is set.
-            if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HBillStatus > 1) { MessageBox.Show("此单据处于不可编辑状态，不允许修改", "提示"); return; }
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowEditBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HMaker, ref sErrInfo)) { MessageBox.Show("当前操作员与制单人不一致，不允许修改！", "提示"); return; }
+            if (BillOld.omodel.HBillStatus > 1) { MessageBox.Show("此单据处于不可编辑状态，不允许修改", "提示"); return; }
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowEditBill(BillOld.omodel.HMaker, ref sErrInfo)) { MessageBox.Show("当前操作员与制单人不一致，不允许修改！", "提示"); return; }
 
 
             BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit;
@@ -53,16 +53,16 @@ namespace WorkM
         {
             string sErrInfo = "";
             // Same reload-then-check order as editing, so deletion is judged on stored data.
-            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sErrInfo)) { MessageBox.Show("此单据有错误！", "提示"); return; }
-            if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker != "") { MessageBox.Show("此单据已经被审核，不允许删除", "提示"); return; }
-            if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HBillStatus > 1) { MessageBox.Show("此单据处于不可删除状态，不允许删除", "提示"); return; }
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowDeleteBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HMaker, ref sErrInfo)) { MessageBox.Show("当前操作员与制单人不一致，不允许删除！", "提示"); return; }
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sErrInfo)) { MessageBox.Show("此单据有错误！", "提示"); return; }
+            if (BillOld.omodel.HChecker != "") { MessageBox.Show("此单据已经被审核，不允许删除", "提示"); return; }
+            if (BillOld.omodel.HBillStatus > 1) { MessageBox.Show("此单据处于不可删除状态，不允许删除", "提示"); return; }
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowDeleteBill(BillOld.omodel.HMaker, ref sErrInfo)) { MessageBox.Show("当前操作员与制单人不一致，不允许删除！", "提示"); return; }
 
 
             if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
 
-                if (!BillOld.DeleteBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (!BillOld.DeleteBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
                     this.BillChange = true;
                     MessageBox.Show("删除失败,原因:" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
@@ -78,11 +78,11 @@ namespace WorkM
                     // number. The form moves to the next card, else the previous one, else a blank
                     // form.
                     Sub_Next();
-                    if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0)
+                    if (BillOld.omodel.HInterID == 0)
                     {
                         Sub_Prev();
                     }
-                    if (((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0)
+                    if (BillOld.omodel.HInterID == 0)
                     {
                         this.Sub_ClearBill();
                     }
@@ -214,7 +214,7 @@ namespace WorkM
             string sErrInfo = "";
             if (DBUtility.Xt_BaseBillFun.Fun_AllowCheckBill(BillOld, ref sErrInfo))
             {
-                if (((DBUtility.ClsXt_BaseBill)BillOld).CheckBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (BillOld.CheckBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
                     this.BillChange = true;
                     Sub_ShowBill();
@@ -231,8 +231,8 @@ namespace WorkM
             if (!Pub_Class.ClsPub.Security_Log(ModRightNameCheck, 1, true, Pub_Class.ClsPub.CurUserName)) return;
             string sErrInfo = "";
             // Only the user who checked the card may uncheck it.
-            if (!DBUtility.Xt_BaseBillFun.Fun_AllowAbandonCheckBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HChecker, ref sErrInfo)) { MessageBox.Show("当前操作员与审核人不一致，不允许反审核！", "提示"); return; }
-            if (((DBUtility.ClsXt_BaseBill)BillOld).AbandonCheck(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (!DBUtility.Xt_BaseBillFun.Fun_AllowAbandonCheckBill(BillOld.omodel.HChecker, ref sErrInfo)) { MessageBox.Show("当前操作员与审核人不一致，不允许反审核！", "提示"); return; }
+            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 this.BillChange = true;
 
@@ -248,7 +248,7 @@ namespace WorkM
             string sErrInfo = "";
             if (DBUtility.Xt_BaseBillFun.Fun_AllowCloseBill(BillOld, ref sErrInfo))
             {
-                if (((DBUtility.ClsXt_BaseBill)BillOld).CloseBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (BillOld.CloseBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
                     this.BillChange = true;
                     Sub_ShowBill();
@@ -267,7 +267,7 @@ namespace WorkM
             string sErrInfo = "";
             if (DBUtility.Xt_BaseBillFun.Fun_AllowCancelBill(BillOld, ref sErrInfo))
             {
-                if (((DBUtility.ClsXt_BaseBill)BillOld).CancelClose(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (BillOld.CancelClose(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
                     this.BillChange = true;
                     Sub_ShowBill();
@@ -284,7 +284,7 @@ namespace WorkM
             string sErrInfo = "";
             if (DBUtility.Xt_BaseBillFun.Fun_AllowCancelltionBill(BillOld, ref sErrInfo))
             {
-                if (((DBUtility.ClsXt_BaseBill)BillOld).Cancelltion(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (BillOld.Cancelltion(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
                     this.BillChange = true;
                     Sub_ShowBill();
@@ -303,7 +303,7 @@ namespace WorkM
             string sErrInfo = "";
             if (DBUtility.Xt_BaseBillFun.Fun_AllowAbandonCancelltionBill(BillOld, ref sErrInfo))
             {
-                if (((DBUtility.ClsXt_BaseBill)BillOld).AbandonCancelltion(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+                if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
                 {
                     this.BillChange = true;
                     Sub_ShowBill();
@@ -400,7 +400,7 @@ namespace WorkM
 
             // A copy keeps the header fields and grid rows and only takes a new bill number. Audit
             // fields are cleared so the copy saves as a fresh, unchecked card.
-            this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(((DBUtility.ClsXt_BaseBill)BillNew).BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
+            this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
             this.txtHBillNo.Enabled = true;
             this.txtHBillNo.Focus();
 
@@ -459,7 +459,7 @@ namespace WorkM
             BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
             Sub_OperStatus();
             Sub_ClearBill();
-            this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(((DBUtility.ClsXt_BaseBill)BillNew).BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
+            this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
             this.txtHBillNo.Enabled = true;
             this.txtHBillNo.Focus();
         }
@@ -570,11 +570,11 @@ namespace WorkM
             DAL.ClsGy_Source_View oSource = new DAL.ClsGy_Source_View();
             DAL.ClsSc_ProcessExchangeBill oPrev = new DAL.ClsSc_ProcessExchangeBill();
             bool bSplit = BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
-            if (bSplit && ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0)
+            if (bSplit && BillOld.omodel.HInterID == 0)
             {
                 return;
             }
-            if (!BillOld.ShowBill(((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show(Pub_Class.ClsPub.sExeReturnInfo, "提示");
                 return;
@@ -768,7 +768,7 @@ namespace WorkM
 
 
             //判断单据号
-            if (BillNew.IsExistBillNo(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID)) { MessageBox.Show("单据号重复！不允许保存！", "提示"); return false ; }
+            if (BillNew.IsExistBillNo(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID)) { MessageBox.Show("单据号重复！不允许保存！", "提示"); return false ; }
 
             //判断拆分数量
 
@@ -829,25 +829,25 @@ namespace WorkM
             // Edit and import states reuse BillOld's ID so that ModifyBill targets the stored
             // record. A new card keeps BillNew's own ID.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit)
-                ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Diaoru)
-                ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             /********各类检查*****************/
 
             string sErrInfo = "";
             int iYear = 0, iPeriod = 0;
             if (!DBUtility.Xt_BaseBillFun.Fun_AllowYearPeriod(dtpHDate.Value, ref iYear, ref iPeriod, ref sErrInfo)) { MessageBox.Show(sErrInfo, "提示"); return false; }
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HYear = iYear;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HPeriod = iPeriod;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HBillNo = this.txtHBillNo.Text.Trim();
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HDate = this.dtpHDate.Value;
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HRemark = this.txtHRemark.Text.Trim();
+            BillNew.omodel.HYear = iYear;
+            BillNew.omodel.HPeriod = iPeriod;
+            BillNew.omodel.HBillNo = this.txtHBillNo.Text.Trim();
+            BillNew.omodel.HDate = this.dtpHDate.Value;
+            BillNew.omodel.HRemark = this.txtHRemark.Text.Trim();
 
 
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HMaker = Pub_Class.ClsPub.CurUserName;
+            BillNew.omodel.HMaker = Pub_Class.ClsPub.CurUserName;
 
-            ((DBUtility.ClsXt_BaseBill)BillNew).HBillSubType="Split";
+            BillNew.HBillSubType="Split";
 
 
             BillNew.omodel.HWWOrderInterID = Pub_Class.ClsPub.isLong(this.txtHWWOrderInterID.Text.ToString());
@@ -861,10 +861,10 @@ namespace WorkM
 
 
             BillNew.omodel.HPrevMainSourceInterID = Pub_Class.ClsPub.isLong(this.txtHPrevMainSourceInterID.Text);
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HMainSourceInterID = Pub_Class.ClsPub.isLong(this.txtHMainSourceInterID.Text);
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HMainSourceEntryID = Pub_Class.ClsPub.isLong(this.txtHMainSourceEntryID.Text);
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HMainSourceBillType = "";
-            ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HMainSourceBillNo = Pub_Class.ClsPub.isStrNull(this.txtHMainSourceBillNo.Text);
+            BillNew.omodel.HMainSourceInterID = Pub_Class.ClsPub.isLong(this.txtHMainSourceInterID.Text);
+            BillNew.omodel.HMainSourceEntryID = Pub_Class.ClsPub.isLong(this.txtHMainSourceEntryID.Text);
+            BillNew.omodel.HMainSourceBillType = "";
+            BillNew.omodel.HMainSourceBillNo = Pub_Class.ClsPub.isStrNull(this.txtHMainSourceBillNo.Text);
 
             BillNew.omodel.HBatchNo = Pub_Class.ClsPub.isStrNull(this.txtHBatchNo.Text);
           
@@ -905,18 +905,18 @@ namespace WorkM
                     //明细行
                     Model.ClsSc_ProcessExchangeBillSub oTemp = new Model.ClsSc_ProcessExchangeBillSub();
 
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HEntryID = i + 1;
+                    oTemp.HEntryID = i + 1;
 
                     oTemp.HRemark = Pub_Class.ClsPub.isStrNull(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HRemarkCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HSourceInterID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HSourceInterIDCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HSourceEntryID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HSourceEntryIDCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HSourceBillType = Pub_Class.ClsPub.isStrNull(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HSourceBillTypeCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HSourceBillNo = Pub_Class.ClsPub.isStrNull(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HSourceBillNoCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HRelationQty = Pub_Class.ClsPub.isDoule(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HRelationQtyCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HRelationMoney = Pub_Class.ClsPub.isDoule(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HRelationMoneyCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HCloseMan = Pub_Class.ClsPub.isStrNull(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HCloseManCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HEntryCloseDate = Pub_Class.ClsPub.isDate(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HEntryCloseDateCol].Value);
-                    ((DBUtility.ClsXt_BaseBillSub)oTemp).HCloseType = Pub_Class.ClsPub.isBool(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HCloseTypeCol].Value);
+                    oTemp.HSourceInterID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HSourceInterIDCol].Value);
+                    oTemp.HSourceEntryID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HSourceEntryIDCol].Value);
+                    oTemp.HSourceBillType = Pub_Class.ClsPub.isStrNull(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HSourceBillTypeCol].Value);
+                    oTemp.HSourceBillNo = Pub_Class.ClsPub.isStrNull(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HSourceBillNoCol].Value);
+                    oTemp.HRelationQty = Pub_Class.ClsPub.isDoule(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HRelationQtyCol].Value);
+                    oTemp.HRelationMoney = Pub_Class.ClsPub.isDoule(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HRelationMoneyCol].Value);
+                    oTemp.HCloseMan = Pub_Class.ClsPub.isStrNull(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HCloseManCol].Value);
+                    oTemp.HEntryCloseDate = Pub_Class.ClsPub.isDate(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HEntryCloseDateCol].Value);
+                    oTemp.HCloseType = Pub_Class.ClsPub.isBool(this.grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HCloseTypeCol].Value);
 
                     
 
@@ -1003,11 +1003,11 @@ namespace WorkM
             // ModifyBill.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New)
             {
-                bl = ((DBUtility.ClsXt_BaseBill)BillNew).AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
+                bl = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
             else
             {
-                bl = ((DBUtility.ClsXt_BaseBill)BillNew).ModifyBill(((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID, ref Pub_Class.ClsPub.sExeReturnInfo);
+                bl = BillNew.ModifyBill(BillNew.omodel.HInterID, ref Pub_Class.ClsPub.sExeReturnInfo);
             }
             if (bl)
             {
@@ -1022,7 +1022,7 @@ namespace WorkM
                     TrueSave = true;
 
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
-                    ((DBUtility.ClsXt_BaseBillMain)BillOld.omodel).HInterID = ((DBUtility.ClsXt_BaseBillMain)BillNew.omodel).HInterID;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit)

@@ -73,7 +73,7 @@ namespace WorkM
         private void Sub_EditBill()
         {
             string sReturn = "";
-            if (!((ClsXt_BaseBill)BillOld).ShowBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sReturn))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sReturn))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
@@ -88,14 +88,14 @@ namespace WorkM
         private void Sub_DeleteBill()
         {
             string sReturn = "";
-            if (!((ClsXt_BaseBill)BillOld).ShowBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sReturn))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sReturn))
             {
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
             }
 
             //检测能否修改
-            if (((ClsXt_BaseBillMain)BillOld.omodel).HChecker != "")
+            if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许审核", "提示");
                 return;
@@ -103,7 +103,7 @@ namespace WorkM
 
             if (MessageBox.Show("确定要删除当前单据？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                if (!BillOld.DeleteBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID,ref ClsPub.sExeReturnInfo))
+                if (!BillOld.DeleteBill(BillOld.omodel.HInterID,ref ClsPub.sExeReturnInfo))
                 {
                     // BillChange is raised even on failure, so the caller refreshes its view
                     // either way.
@@ -120,13 +120,13 @@ namespace WorkM
                 // to the bill just deleted. It tries the next bill first and then the previous
                 // one.
                 Sub_Next();
-                if (((ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0)
+                if (BillOld.omodel.HInterID == 0)
                 {
                     Sub_Prev();
                 }
                 // Neither a next nor a previous bill exists, so the form is cleared. The status is
                 // still set to browsing afterwards.
-                if (((ClsXt_BaseBillMain)BillOld.omodel).HInterID == 0)
+                if (BillOld.omodel.HInterID == 0)
                 {
                     Sub_ClearBill();
                 }
@@ -229,7 +229,7 @@ namespace WorkM
             BillStatus = ClsPub.Enum_BillStatus.Browsered;
             BillOld = new DAL.ClsSc_ICMOBill_K3();
             // With no saved bill, the form opens a blank new bill instead of an empty browse view.
-            if (((ClsXt_BaseBill)BillOld).GetFirstBill(ref ClsPub.sExeReturnInfo))
+            if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
                 Sub_ShowBill();
             }
@@ -244,7 +244,7 @@ namespace WorkM
             BillStatus = ClsPub.Enum_BillStatus.Browsered;
             // Previous and next are found relative to the bill number on screen. When there is
             // none, the current display is kept.
-            if (((ClsXt_BaseBill)BillOld).GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
+            if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
             }
@@ -253,7 +253,7 @@ namespace WorkM
         private void Sub_Next()
         {
             BillStatus = ClsPub.Enum_BillStatus.Browsered;
-            if (((ClsXt_BaseBill)BillOld).GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
+            if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
             }
@@ -263,7 +263,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.Browsered;
             BillOld = new DAL.ClsSc_ICMOBill_K3();
-            if (((ClsXt_BaseBill)BillOld).GetLastBill(ref ClsPub.sExeReturnInfo))
+            if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
                 Sub_ShowBill();
             }
@@ -273,11 +273,11 @@ namespace WorkM
         {
             // After a successful check, the checker and date are shown from the local user and the
             // model, and the buttons are reset for the checked state.
-            if (((ClsXt_BaseBill)BillOld).CheckBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CheckBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHChecker.Text = ClsPub.CurUserName;
-                txtHCheckDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
+                txtHCheckDate.Text = BillOld.omodel.HCheckDate;
                 Sub_OperStatus();
             }
             else
@@ -290,7 +290,7 @@ namespace WorkM
         {
             // Unchecking clears the checker fields so that Sub_OperStatus treats the bill as
             // unchecked again.
-            if (((ClsXt_BaseBill)BillOld).AbandonCheck(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCheck(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHChecker.Text = "";
@@ -307,11 +307,11 @@ namespace WorkM
         {
             // After a successful close, the closer is shown, which moves Sub_OperStatus into the
             // closed branch.
-            if (((ClsXt_BaseBill)BillOld).CloseBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CloseBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHCloseMan.Text = ClsPub.CurUserName;
-                txtHCloseDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
+                txtHCloseDate.Text = BillOld.omodel.HCloseDate;
                 Sub_OperStatus();
             }
             else
@@ -322,7 +322,7 @@ namespace WorkM
 
         private void Sub_Cancel()
         {
-            if (((ClsXt_BaseBill)BillOld).CancelClose(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.CancelClose(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHCloseMan.Text = "";
@@ -339,11 +339,11 @@ namespace WorkM
         {
             // Voiding fills the voider fields. Sub_OperStatus keys the voided state on
             // txtHDeleteMan being non-empty.
-            if (((ClsXt_BaseBill)BillOld).Cancelltion(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.Cancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHDeleteMan.Text = ClsPub.CurUserName;
-                txtHDeleteDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
+                txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
                 Sub_OperStatus();
             }
             else
@@ -354,7 +354,7 @@ namespace WorkM
 
         private void Sub_AbandonCancelltion()
         {
-            if (((ClsXt_BaseBill)BillOld).AbandonCancelltion(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref ClsPub.sExeReturnInfo))
+            if (BillOld.AbandonCancelltion(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 BillChange = true;
                 txtHDeleteMan.Text = "";
@@ -714,14 +714,14 @@ namespace WorkM
             DAL.ClsGy_ICBomBill_K3 oBOM = new DAL.ClsGy_ICBomBill_K3();
             string sReturn = "";
 
-            if (!((ClsXt_BaseBill)BillOld).ShowBill(((ClsXt_BaseBillMain)BillOld.omodel).HInterID, ref sReturn))
+            if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref sReturn))
             {
                 MessageBox.Show(sReturn, "提示");
                 return;
             }
             Sub_ClearBill();
-            txtHBillNo.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HBillNo;
-            dtpHDate.Value = ((ClsXt_BaseBillMain)BillOld.omodel).HDate;
+            txtHBillNo.Text = BillOld.omodel.HBillNo;
+            dtpHDate.Value = BillOld.omodel.HDate;
             dtpHPlanBeginDate.Value = BillOld.omodel.HPlanBeginDate;
             dtpHPlanEndDate.Value = BillOld.omodel.HPlanEndDate;
             dtpHBeginDate.Value = BillOld.omodel.HBeginDate;
@@ -742,8 +742,8 @@ namespace WorkM
             }
             if (oBOM.ShowBill(BillOld.omodel.HBomID, ref sReturn))
             {
-                txtHBomID.Text = ((ClsXt_BaseBillMain)oBOM.omodel).HBillNo;
-                txtHBomID.Tag = ((ClsXt_BaseBillMain)oBOM.omodel).HInterID.ToString();
+                txtHBomID.Text = oBOM.omodel.HBillNo;
+                txtHBomID.Tag = oBOM.omodel.HInterID.ToString();
             }
             if (BillOld.omodel.HRoutingInterID != 0)
             {
@@ -756,20 +756,20 @@ namespace WorkM
             this.txtHSourceInterID.Text = BillOld.omodel.HSeOrderInterID.ToString();
             this.txtHSourceEntryID.Text = BillOld.omodel.HSeOrderEntryID.ToString();
             this.txtHSourceBillNo.Text = BillOld.omodel.HSeOrderBillNo;
-            this.txtHRemark.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HRemark;
+            this.txtHRemark.Text = BillOld.omodel.HRemark;
             this.cmbHStockType.Text = BillOld.omodel.HStockType;
             this.txtHBatchNo.Text = BillOld.omodel.HBatchNo;
 
-            txtHMaker.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HMaker;
-            txtHMakeDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HMakeDate;
-            txtHChecker.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HChecker;
-            txtHCheckDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCheckDate;
-            txtHCloseMan.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseMan;
-            txtHCloseDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HCloseDate;
-            txtHDeleteMan.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteMan;
-            txtHDeleteDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HDeleteDate;
-            txtHUpDater.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HUpDater;
-            txtHUpDateDate.Text = ((ClsXt_BaseBillMain)BillOld.omodel).HUpDateDate;
+            txtHMaker.Text = BillOld.omodel.HMaker;
+            txtHMakeDate.Text = BillOld.omodel.HMakeDate;
+            txtHChecker.Text = BillOld.omodel.HChecker;
+            txtHCheckDate.Text = BillOld.omodel.HCheckDate;
+            txtHCloseMan.Text = BillOld.omodel.HCloseMan;
+            txtHCloseDate.Text = BillOld.omodel.HCloseDate;
+            txtHDeleteMan.Text = BillOld.omodel.HDeleteMan;
+            txtHDeleteDate.Text = BillOld.omodel.HDeleteDate;
+            txtHUpDater.Text = BillOld.omodel.HUpDater;
+            txtHUpDateDate.Text = BillOld.omodel.HUpDateDate;
 
             DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
             Sub_OperStatus();
@@ -821,7 +821,7 @@ namespace WorkM
             }
             // The duplicate check gets the status and the current HInterID so that, when
             // modifying, the bill's own number is not counted as a duplicate.
-            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, ((ClsXt_BaseBillMain)BillOld.omodel).HInterID))
+            if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID))
             {
                 MessageBox.Show("单据号重复！", "提示");
                 return false;
@@ -845,12 +845,12 @@ namespace WorkM
             // record. For a new bill it is left for AddBill to assign.
             if (BillStatus == ClsPub.Enum_BillStatus.Modified)
             {
-                ((ClsXt_BaseBillMain)BillNew.omodel).HInterID = ((ClsXt_BaseBillMain)BillOld.omodel).HInterID;
+                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            ((ClsXt_BaseBillMain)BillNew.omodel).HYear = dtpHDate.Value.Year;
-            ((ClsXt_BaseBillMain)BillNew.omodel).HPeriod = dtpHDate.Value.Month;
-            ((ClsXt_BaseBillMain)BillNew.omodel).HBillNo = txtHBillNo.Text.Trim();
-            ((ClsXt_BaseBillMain)BillNew.omodel).HDate = dtpHDate.Value;
+            BillNew.omodel.HYear = dtpHDate.Value.Year;
+            BillNew.omodel.HPeriod = dtpHDate.Value.Month;
+            BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
+            BillNew.omodel.HDate = dtpHDate.Value;
 
             BillNew.omodel.HPlanBeginDate = this.dtpHPlanBeginDate.Value;
             BillNew.omodel.HPlanEndDate = this.dtpHPlanEndDate.Value;
@@ -889,11 +889,11 @@ namespace WorkM
             bool bReturn;
             if (BillStatus == ClsPub.Enum_BillStatus.Added)
             {
-                bReturn = ((ClsXt_BaseBill)BillNew).AddBill(ref ClsPub.sExeReturnInfo);
+                bReturn = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
             else
             {
-                bReturn = ((ClsXt_BaseBill)BillNew).ModifyBill(((ClsXt_BaseBillMain)BillNew.omodel).HInterID, ref ClsPub.sExeReturnInfo);
+                bReturn = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
             }
             if (bReturn)
             {
@@ -902,7 +902,7 @@ namespace WorkM
                 if (BillStatus == ClsPub.Enum_BillStatus.Added)
                 {
                     BillStatus = ClsPub.Enum_BillStatus.Browsered;
-                    ((ClsXt_BaseBillMain)BillOld.omodel).HInterID = ((ClsXt_BaseBillMain)BillNew.omodel).HInterID;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else if (BillStatus == ClsPub.Enum_BillStatus.Modified)
