@@ -130,7 +130,7 @@ namespace WorkM
                 return;
             }
 
-            if (!Xt_BaseBillFun.Fun_AllowEditBill((object)BillOld, ref sReturnInfo))
+            if (!Xt_BaseBillFun.Fun_AllowEditBill(BillOld, ref sReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(sReturnInfo + "，不允许修改", "提示");
                 return;
@@ -169,7 +169,7 @@ namespace WorkM
                 return;
             }
 
-            if (!Xt_BaseBillFun.Fun_AllowDeleteBill((object)BillOld, ref sReturnInfo))
+            if (!Xt_BaseBillFun.Fun_AllowDeleteBill(BillOld, ref sReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(sReturnInfo + "，不允许删除", "提示");
                 return;
@@ -337,7 +337,7 @@ namespace WorkM
             }
             string sReturnInfo = "";
 
-            if (!Xt_BaseBillFun.Fun_AllowCheckBill((object)BillOld, ref sReturnInfo))
+            if (!Xt_BaseBillFun.Fun_AllowCheckBill(BillOld, ref sReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(sReturnInfo + "，不允许审核", "提示");
                 return;
@@ -361,7 +361,7 @@ namespace WorkM
             }
             string sReturnInfo = "";
 
-            if (!Xt_BaseBillFun.Fun_AllowAbandonCheckBill((object)BillOld, ref sReturnInfo))
+            if (!Xt_BaseBillFun.Fun_AllowAbandonCheckBill(BillOld, ref sReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(sReturnInfo + "，不允许反审核", "提示");
                 return;
@@ -382,7 +382,7 @@ namespace WorkM
             }
             string sReturnInfo = "";
 
-            if (!Xt_BaseBillFun.Fun_AllowCloseBill((object)BillOld, ref sReturnInfo))
+            if (!Xt_BaseBillFun.Fun_AllowCloseBill(BillOld, ref sReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(sReturnInfo + "，不允许关闭", "提示");
                 return;
@@ -408,7 +408,7 @@ namespace WorkM
             }
             string sReturnInfo = "";
 
-            if (!Xt_BaseBillFun.Fun_AllowCancelBill((object)BillOld, ref sReturnInfo))
+            if (!Xt_BaseBillFun.Fun_AllowCancelBill(BillOld, ref sReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(sReturnInfo + "，不允许恢复", "提示");
                 return;
@@ -433,7 +433,7 @@ namespace WorkM
             }
             string sReturnInfo = "";
 
-            if (!Xt_BaseBillFun.Fun_AllowCancelltionBill((object)BillOld, ref sReturnInfo))
+            if (!Xt_BaseBillFun.Fun_AllowCancelltionBill(BillOld, ref sReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(sReturnInfo + "，不允许作废", "提示");
                 return;
@@ -454,7 +454,7 @@ namespace WorkM
             }
             string sReturnInfo = "";
 
-            if (!Xt_BaseBillFun.Fun_AllowAbandonCancelltionBill((object)BillOld, ref sReturnInfo))
+            if (!Xt_BaseBillFun.Fun_AllowAbandonCancelltionBill(BillOld, ref sReturnInfo))
             {
                 System.Windows.Forms.MessageBox.Show(sReturnInfo + "，不允许恢复正常", "提示");
                 return;

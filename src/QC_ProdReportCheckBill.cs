@@ -870,36 +870,36 @@ namespace WorkM
             if (oSource.GetInfoByID(BillOld.omodel.HSourceID))
             {
                 txtHSourceID.Text = oSource.oModel.HName;
-                txtHSourceID.Tag = (object)oSource.oModel.HItemID.ToString();
+                txtHSourceID.Tag = oSource.oModel.HItemID.ToString();
             }
             if (oMater.GetInfoByID(BillOld.omodel.HMaterID))
             {
                 txtHMaterID.Text = oMater.oModel.HItemID.ToString();
-                txtHMaterID.Tag = (object)oMater.oModel.HItemID.ToString();
+                txtHMaterID.Tag = oMater.oModel.HItemID.ToString();
             }
             if (oEmp.GetInfoByID(BillOld.omodel.HFirstCheckEmp))
             {
                 txtHFirstCheckEmp.Text = oEmp.oModel.HName;
-                txtHFirstCheckEmp.Tag = (object)oEmp.oModel.HItemID.ToString();
+                txtHFirstCheckEmp.Tag = oEmp.oModel.HItemID.ToString();
             }
             if (oCus.GetInfoByID(BillOld.omodel.HCusID))
             {
                 txtHCusID.Text = oCus.oModel.HName;
-                txtHCusID.Tag = (object)oCus.oModel.HItemID.ToString();
+                txtHCusID.Tag = oCus.oModel.HItemID.ToString();
             }
             if (oArea.GetInfoByID(BillOld.omodel.HProdAreaID))
             {
                 txtHProdAreaID.Text = oArea.oModel.HName;
-                txtHProdAreaID.Tag = (object)oArea.oModel.HItemID.ToString();
+                txtHProdAreaID.Tag = oArea.oModel.HItemID.ToString();
             }
             if (oPack.GetInfoByID(BillOld.omodel.HPackTypeID))
             {
                 txtHPackTypeID.Text = oPack.oModel.HName;
-                txtHPackTypeID.Tag = (object)oPack.oModel.HItemID.ToString();
+                txtHPackTypeID.Tag = oPack.oModel.HItemID.ToString();
             }
             // These two have no picker; their IDs are kept in Tag as Sub_SaveBill reads them.
-            txtHProdTypeID.Tag = (object)BillOld.omodel.HProdTypeID.ToString();
-            txtHRoutingInterID.Tag = (object)BillOld.omodel.HRoutingInterID.ToString();
+            txtHProdTypeID.Tag = BillOld.omodel.HProdTypeID.ToString();
+            txtHRoutingInterID.Tag = BillOld.omodel.HRoutingInterID.ToString();
             txtHBillNo.Text = BillOld.omodel.HBillNo;
             dtpHDate.Value = BillOld.omodel.HDate;
             txtHRemark.Text = BillOld.omodel.HRemark;
@@ -1547,7 +1547,7 @@ namespace WorkM
                 txtHSourceID.Text = oDel.oModel.HName;
                 // Cancelling the resource picker leaves the previous text and Tag in place. The
                 // other pickers clear their field on cancel.
-                txtHSourceID.Tag = (object)oDel.oModel.HItemID.ToString();
+                txtHSourceID.Tag = oDel.oModel.HItemID.ToString();
             }
         }
 
@@ -1560,7 +1560,7 @@ namespace WorkM
             {
                 // An emptied box resets its Tag to "0", so a cleared lookup saves as 0 rather than
                 // the last picked ID.
-                txtHSourceID.Tag = (object)"0";
+                txtHSourceID.Tag = "0";
             }
         }
 
@@ -1575,12 +1575,12 @@ namespace WorkM
             {
                 // The material box shows the material ID, not its name, in both Text and Tag.
                 txtHMaterID.Text = oSelect.oModel.HItemID.ToString();
-                txtHMaterID.Tag = (object)oSelect.oModel.HItemID.ToString();
+                txtHMaterID.Tag = oSelect.oModel.HItemID.ToString();
             }
             else
             {
                 txtHMaterID.Text = "";
-                txtHMaterID.Tag = (object)"0";
+                txtHMaterID.Tag = "0";
             }
         }
         /// <summary>
@@ -1590,7 +1590,7 @@ namespace WorkM
         {
             if (txtHMaterID.Text.Trim() == "")
             {
-                txtHMaterID.Tag = (object)"0";
+                txtHMaterID.Tag = "0";
             }
         }
 
@@ -1603,12 +1603,12 @@ namespace WorkM
             if (oSelect.RefreshView())
             {
                 txtHFirstCheckEmp.Text = oSelect.oModel.HName;
-                txtHFirstCheckEmp.Tag = (object)oSelect.oModel.HItemID.ToString();
+                txtHFirstCheckEmp.Tag = oSelect.oModel.HItemID.ToString();
             }
             else
             {
                 txtHFirstCheckEmp.Text = "";
-                txtHFirstCheckEmp.Tag = (object)"0";
+                txtHFirstCheckEmp.Tag = "0";
             }
         }
         /// <summary>
@@ -1618,7 +1618,7 @@ namespace WorkM
         {
             if (txtHFirstCheckEmp.Text.Trim() == "")
             {
-                txtHFirstCheckEmp.Tag = (object)"0";
+                txtHFirstCheckEmp.Tag = "0";
             }
         }
         /// <summary>
@@ -1630,12 +1630,12 @@ namespace WorkM
             if (oSelect.RefreshView())
             {
                 txtHCusID.Text = oSelect.oModel.HName;
-                txtHCusID.Tag = (object)oSelect.oModel.HItemID.ToString();
+                txtHCusID.Tag = oSelect.oModel.HItemID.ToString();
             }
             else
             {
                 txtHCusID.Text = "";
-                txtHCusID.Tag = (object)"0";
+                txtHCusID.Tag = "0";
             }
         }
         /// <summary>
@@ -1645,7 +1645,7 @@ namespace WorkM
         {
             if (txtHCusID.Text.Trim() == "")
             {
-                txtHCusID.Tag = (object)"0";
+                txtHCusID.Tag = "0";
             }
         }
         /// <summary>
@@ -1657,12 +1657,12 @@ namespace WorkM
             if (oSelect.RefreshView())
             {
                 txtHProdAreaID.Text = oSelect.oModel.HName;
-                txtHProdAreaID.Tag = (object)oSelect.oModel.HItemID.ToString();
+                txtHProdAreaID.Tag = oSelect.oModel.HItemID.ToString();
             }
             else
             {
                 txtHProdAreaID.Text = "";
-                txtHProdAreaID.Tag = (object)"0";
+                txtHProdAreaID.Tag = "0";
             }
         }
         /// <summary>
@@ -1672,7 +1672,7 @@ namespace WorkM
         {
             if (txtHProdAreaID.Text.Trim() == "")
             {
-                txtHProdAreaID.Tag = (object)"0";
+                txtHProdAreaID.Tag = "0";
             }
         }
         /// <summary>
@@ -1688,7 +1688,7 @@ namespace WorkM
         {
             if (txtHProdTypeID.Text.Trim() == "")
             {
-                txtHProdTypeID.Tag = (object)"0";
+                txtHProdTypeID.Tag = "0";
             }
         }
         /// <summary>
@@ -1704,7 +1704,7 @@ namespace WorkM
         {
             if (txtHRoutingInterID.Text.Trim() == "")
             {
-                txtHRoutingInterID.Tag = (object)"0";
+                txtHRoutingInterID.Tag = "0";
             }
         }
         /// <summary>
@@ -1720,7 +1720,7 @@ namespace WorkM
         {
             if (txtHDrawingDireID.Text.Trim() == "")
             {
-                txtHDrawingDireID.Tag = (object)"0";
+                txtHDrawingDireID.Tag = "0";
             }
         }
         /// <summary>
@@ -1732,12 +1732,12 @@ namespace WorkM
             if (oSelect.RefreshView())
             {
                 txtHPackTypeID.Text = oSelect.oModel.HName;
-                txtHPackTypeID.Tag = (object)oSelect.oModel.HItemID.ToString();
+                txtHPackTypeID.Tag = oSelect.oModel.HItemID.ToString();
             }
             else
             {
                 txtHPackTypeID.Text = "";
-                txtHPackTypeID.Tag = (object)"0";
+                txtHPackTypeID.Tag = "0";
             }
         }
         /// <summary>
@@ -1747,7 +1747,7 @@ namespace WorkM
         {
             if (txtHPackTypeID.Text.Trim() == "")
             {
-                txtHPackTypeID.Tag = (object)"0";
+                txtHPackTypeID.Tag = "0";
             }
         }
         #endregion
