@@ -965,47 +965,47 @@ namespace WorkM
             {
                 // A grid row is saved only when both its process ID and its material ID are
                 // nonzero. Other rows are skipped without a message.
-                if ((Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HProcIDCol].Value) != 0) && (Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HMaterIDCol].Value) != 0))
+                if ((Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HProcIDCol].Value) != 0) && (Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterIDCol].Value) != 0))
                 {
                     Model.ClsSc_ProcessPlanChangeSub oDetailTemp = new Model.ClsSc_ProcessPlanChangeSub();
                     // HEntryID is the grid row index, so skipped rows leave gaps. For example,
                     // saving rows 0 and 2 gives entry IDs 0 and 2.
                     oDetailTemp.HEntryID = i;
-                    oDetailTemp.HMaterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HMaterIDCol].Value);
-                    oDetailTemp.HMaterNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HMaterNumberCol].Value);
-                    oDetailTemp.HUnitID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HUintIDCol].Value);
-                    oDetailTemp.HUnitNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HUintNumberCol].Value);
-                    oDetailTemp.HPlanQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HPlanQtyIDCol].Value);
-                    oDetailTemp.HBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HBillNoCol].Value);
-                    oDetailTemp.HProcNo = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HProcNoCol].Value);
-                    oDetailTemp.HProcID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HProcIDCol].Value);
-                    oDetailTemp.HProcNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HProcNumberCol].Value);
-                    oDetailTemp.HWorkRemark = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HWorkRemarkCol].Value);
-                    oDetailTemp.HCenterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HCenterIDCol].Value);
-                    oDetailTemp.HDeptID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HDeptIDCol].Value);
-                    oDetailTemp.HDeptNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HDeptNumberCol].Value);
-                    oDetailTemp.HGroupID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HGroupIDCol].Value);
-                    oDetailTemp.HGroupNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HGroupNumberCol].Value);
-                    oDetailTemp.HWorkerID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HWorkerIDCol].Value);
-                    oDetailTemp.HWorkerNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HWorkerNumberCol].Value);
-                    oDetailTemp.HSourceID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceIDCol].Value);
-                    oDetailTemp.HQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HQtyCol].Value);
-                    oDetailTemp.HTimeUnit = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HTimeUnitCol].Value);
-                    oDetailTemp.HPlanWorkTimes = Pub_Class.ClsPub.isSingle(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HPlanWorkTimesCol].Value);
-                    oDetailTemp.HPlanBeginDate = Pub_Class.ClsPub.isDate(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HPlanBeginDateCol].Value);
-                    oDetailTemp.HPlanEndDate = Pub_Class.ClsPub.isDate(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HPlanEndDateCol].Value);
-                    oDetailTemp.HICMOInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HICMOInterIDCol].Value);
-                    oDetailTemp.HICMOBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HICMOBillNoCol].Value);
-                    oDetailTemp.HSeOrderInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSeOrderInterIDCol].Value);
-                    oDetailTemp.HSeOrderEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSeOrderEntryIDCol].Value);
-                    oDetailTemp.HSeOrderBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSeOrderBillNoCol].Value);
-                    oDetailTemp.HWorkingQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HWorkingQtyCol].Value);
-                    oDetailTemp.HRemark = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HRemarkCol].Value);
-                    oDetailTemp.HSourceInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceInterIDCol].Value);
-                    oDetailTemp.HSourceEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceEntryIDCol].Value);
-                    oDetailTemp.HSourceBillType = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceBillTypeCol].Value);
-                    oDetailTemp.HSourceBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceBillNoCol].Value);
-                    oDetailTemp.HRelationQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HRelationQtyCol].Value);
+                    oDetailTemp.HMaterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterIDCol].Value);
+                    oDetailTemp.HMaterNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterNumberCol].Value);
+                    oDetailTemp.HUnitID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HUintIDCol].Value);
+                    oDetailTemp.HUnitNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HUintNumberCol].Value);
+                    oDetailTemp.HPlanQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HPlanQtyIDCol].Value);
+                    oDetailTemp.HBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HBillNoCol].Value);
+                    oDetailTemp.HProcNo = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HProcNoCol].Value);
+                    oDetailTemp.HProcID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HProcIDCol].Value);
+                    oDetailTemp.HProcNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HProcNumberCol].Value);
+                    oDetailTemp.HWorkRemark = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HWorkRemarkCol].Value);
+                    oDetailTemp.HCenterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HCenterIDCol].Value);
+                    oDetailTemp.HDeptID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HDeptIDCol].Value);
+                    oDetailTemp.HDeptNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HDeptNumberCol].Value);
+                    oDetailTemp.HGroupID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HGroupIDCol].Value);
+                    oDetailTemp.HGroupNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HGroupNumberCol].Value);
+                    oDetailTemp.HWorkerID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HWorkerIDCol].Value);
+                    oDetailTemp.HWorkerNumber = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HWorkerNumberCol].Value);
+                    oDetailTemp.HSourceID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceIDCol].Value);
+                    oDetailTemp.HQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HQtyCol].Value);
+                    oDetailTemp.HTimeUnit = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HTimeUnitCol].Value);
+                    oDetailTemp.HPlanWorkTimes = Pub_Class.ClsPub.isSingle(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HPlanWorkTimesCol].Value);
+                    oDetailTemp.HPlanBeginDate = Pub_Class.ClsPub.isDate(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HPlanBeginDateCol].Value);
+                    oDetailTemp.HPlanEndDate = Pub_Class.ClsPub.isDate(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HPlanEndDateCol].Value);
+                    oDetailTemp.HICMOInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HICMOInterIDCol].Value);
+                    oDetailTemp.HICMOBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HICMOBillNoCol].Value);
+                    oDetailTemp.HSeOrderInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSeOrderInterIDCol].Value);
+                    oDetailTemp.HSeOrderEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSeOrderEntryIDCol].Value);
+                    oDetailTemp.HSeOrderBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSeOrderBillNoCol].Value);
+                    oDetailTemp.HWorkingQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HWorkingQtyCol].Value);
+                    oDetailTemp.HRemark = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HRemarkCol].Value);
+                    oDetailTemp.HSourceInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceInterIDCol].Value);
+                    oDetailTemp.HSourceEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceEntryIDCol].Value);
+                    oDetailTemp.HSourceBillType = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceBillTypeCol].Value);
+                    oDetailTemp.HSourceBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceBillNoCol].Value);
+                    oDetailTemp.HRelationQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HRelationQtyCol].Value);
                     // The planned quantity may not fall below the already related quantity. For
                     // example, HQty 50 with HRelationQty 60 stops the save. The message shows a
                     // 1-based row number (row index 2 is reported as row 3), and nothing is
@@ -1016,7 +1016,7 @@ namespace WorkM
                         MessageBox.Show("第" + RowTemp.ToString() + "行物料数量小于关联数量，不能保存!", "提示");
                         return false;
                     }
-                    oDetailTemp.HRelationMoney = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HRelationMoneyCol].Value);
+                    oDetailTemp.HRelationMoney = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HRelationMoneyCol].Value);
                     BillNew.DetailColl.Add(oDetailTemp);
                 }
             }
@@ -1067,109 +1067,109 @@ namespace WorkM
             grdMain.ColumnCount = 51;//总列数
             
             DBUtility.Xt_BaseBillFun.initGridFst(grdMain, this.Name);
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSnoCol].HeaderText = "序号";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HRemarkCol].HeaderText = "备注";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HBillNoCol].HeaderText = "工序计划单号";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HMaterIDCol].HeaderText = "产品ID";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HMaterNumberCol].HeaderText = "产品代码";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HMaterNameCol].HeaderText = "产品名称";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HMaterModelCol].HeaderText = "规格型号";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HUintIDCol].HeaderText = "单位ID";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HUintNumberCol].HeaderText = "单位代码";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HUintNameCol].HeaderText = "计量单位";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HPlanQtyIDCol].HeaderText = "原计划数量";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HProcNoCol].HeaderText = "工序号";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HProcNameCol].HeaderText = "工序";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HProcNumberCol].HeaderText = "工序代码";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkRemarkCol].HeaderText = "加工说明";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HCenterNameCol].HeaderText = "工作中心";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HDeptNameCol].HeaderText = "加工车间";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HDeptNumberCol].HeaderText = "加工车间代码";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HGroupNameCol].HeaderText = "班组";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HGroupNumberCol].HeaderText = "班组代码";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkerNameCol].HeaderText = "操作工";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkerNumberCol].HeaderText = "操作工代码";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSourceNameCol].HeaderText = "生产资源";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HQtyCol].HeaderText = "计划数量";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkingQtyCol].HeaderText = "在制品数量";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HTimeUnitCol].HeaderText = "时间单位";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HPlanWorkTimesCol].HeaderText = "计划加工时间";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HPlanBeginDateCol].HeaderText = "计划开工日期";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HPlanEndDateCol].HeaderText = "计划完工日期";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HICMOInterIDCol].HeaderText = "任务单ID";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HICMOBillNoCol].HeaderText = "任务单号";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSeOrderInterIDCol].HeaderText = "销售订单主ID";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSeOrderEntryIDCol].HeaderText = "销售订单子ID";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSeOrderBillNoCol].HeaderText = "销售订单号";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HCloseManCol].HeaderText = "行关闭";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HCloseTypeCol].HeaderText = "关闭类型";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSourceInterIDCol].HeaderText = "源单主内码";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSourceEntryIDCol].HeaderText = "源单子内码";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSourceBillNoCol].HeaderText = "源单单号";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSourceBillTypeCol].HeaderText = "源单类型";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HRelationQtyCol].HeaderText = "关联数量";
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HRelationMoneyCol].HeaderText = "关联金额";
+            grdMain.Columns[Sc_ProcessPlanChange.HSnoCol].HeaderText = "序号";
+            grdMain.Columns[Sc_ProcessPlanChange.HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[Sc_ProcessPlanChange.HBillNoCol].HeaderText = "工序计划单号";
+            grdMain.Columns[Sc_ProcessPlanChange.HMaterIDCol].HeaderText = "产品ID";
+            grdMain.Columns[Sc_ProcessPlanChange.HMaterNumberCol].HeaderText = "产品代码";
+            grdMain.Columns[Sc_ProcessPlanChange.HMaterNameCol].HeaderText = "产品名称";
+            grdMain.Columns[Sc_ProcessPlanChange.HMaterModelCol].HeaderText = "规格型号";
+            grdMain.Columns[Sc_ProcessPlanChange.HUintIDCol].HeaderText = "单位ID";
+            grdMain.Columns[Sc_ProcessPlanChange.HUintNumberCol].HeaderText = "单位代码";
+            grdMain.Columns[Sc_ProcessPlanChange.HUintNameCol].HeaderText = "计量单位";
+            grdMain.Columns[Sc_ProcessPlanChange.HPlanQtyIDCol].HeaderText = "原计划数量";
+            grdMain.Columns[Sc_ProcessPlanChange.HProcNoCol].HeaderText = "工序号";
+            grdMain.Columns[Sc_ProcessPlanChange.HProcNameCol].HeaderText = "工序";
+            grdMain.Columns[Sc_ProcessPlanChange.HProcNumberCol].HeaderText = "工序代码";
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkRemarkCol].HeaderText = "加工说明";
+            grdMain.Columns[Sc_ProcessPlanChange.HCenterNameCol].HeaderText = "工作中心";
+            grdMain.Columns[Sc_ProcessPlanChange.HDeptNameCol].HeaderText = "加工车间";
+            grdMain.Columns[Sc_ProcessPlanChange.HDeptNumberCol].HeaderText = "加工车间代码";
+            grdMain.Columns[Sc_ProcessPlanChange.HGroupNameCol].HeaderText = "班组";
+            grdMain.Columns[Sc_ProcessPlanChange.HGroupNumberCol].HeaderText = "班组代码";
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkerNameCol].HeaderText = "操作工";
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkerNumberCol].HeaderText = "操作工代码";
+            grdMain.Columns[Sc_ProcessPlanChange.HSourceNameCol].HeaderText = "生产资源";
+            grdMain.Columns[Sc_ProcessPlanChange.HQtyCol].HeaderText = "计划数量";
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkingQtyCol].HeaderText = "在制品数量";
+            grdMain.Columns[Sc_ProcessPlanChange.HTimeUnitCol].HeaderText = "时间单位";
+            grdMain.Columns[Sc_ProcessPlanChange.HPlanWorkTimesCol].HeaderText = "计划加工时间";
+            grdMain.Columns[Sc_ProcessPlanChange.HPlanBeginDateCol].HeaderText = "计划开工日期";
+            grdMain.Columns[Sc_ProcessPlanChange.HPlanEndDateCol].HeaderText = "计划完工日期";
+            grdMain.Columns[Sc_ProcessPlanChange.HICMOInterIDCol].HeaderText = "任务单ID";
+            grdMain.Columns[Sc_ProcessPlanChange.HICMOBillNoCol].HeaderText = "任务单号";
+            grdMain.Columns[Sc_ProcessPlanChange.HSeOrderInterIDCol].HeaderText = "销售订单主ID";
+            grdMain.Columns[Sc_ProcessPlanChange.HSeOrderEntryIDCol].HeaderText = "销售订单子ID";
+            grdMain.Columns[Sc_ProcessPlanChange.HSeOrderBillNoCol].HeaderText = "销售订单号";
+            grdMain.Columns[Sc_ProcessPlanChange.HCloseManCol].HeaderText = "行关闭";
+            grdMain.Columns[Sc_ProcessPlanChange.HCloseTypeCol].HeaderText = "关闭类型";
+            grdMain.Columns[Sc_ProcessPlanChange.HSourceInterIDCol].HeaderText = "源单主内码";
+            grdMain.Columns[Sc_ProcessPlanChange.HSourceEntryIDCol].HeaderText = "源单子内码";
+            grdMain.Columns[Sc_ProcessPlanChange.HSourceBillNoCol].HeaderText = "源单单号";
+            grdMain.Columns[Sc_ProcessPlanChange.HSourceBillTypeCol].HeaderText = "源单类型";
+            grdMain.Columns[Sc_ProcessPlanChange.HRelationQtyCol].HeaderText = "关联数量";
+            grdMain.Columns[Sc_ProcessPlanChange.HRelationMoneyCol].HeaderText = "关联金额";
 
             // ID and code columns stay hidden. Their values are still read when saving and filled
             // by lookups.
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HProcIDCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HProcNoCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HMaterIDCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HUintIDCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HCenterIDCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HCenterNumberCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HDeptIDCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HGroupIDCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkerIDCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSourceIDCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSourceNumberCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HProcIDCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HProcNoCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HMaterIDCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HUintIDCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HCenterIDCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HCenterNumberCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HDeptIDCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HGroupIDCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkerIDCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HSourceIDCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HSourceNumberCol].Visible = false;
             
 
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HTagCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkRemarkCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HCenterNameCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HDeptNameCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HDeptNumberCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HGroupNameCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HGroupNumberCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkerNumberCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkerNameCol].Visible = false;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HSourceNameCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HTagCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkRemarkCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HCenterNameCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HDeptNameCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HDeptNumberCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HGroupNameCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HGroupNumberCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkerNumberCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkerNameCol].Visible = false;
+            grdMain.Columns[Sc_ProcessPlanChange.HSourceNameCol].Visible = false;
 
             // Column indexes passed to initGridLast as a comma-separated list.
-            string sColLimt = (int)Sc_ProcessPlanChange.HBillNoCol + "," +  //工序计划单号"
-            (int)Sc_ProcessPlanChange.HProcNameCol + "," +  //工序"
-            (int)Sc_ProcessPlanChange.HProcNameCol + "," +  //工序"
-            (int)Sc_ProcessPlanChange.HProcNumberCol + "," +  //工序代码"
-            (int)Sc_ProcessPlanChange.HWorkRemarkCol + "," +  //加工说明"
-            (int)Sc_ProcessPlanChange.HCenterNameCol + "," +  //工作中心"
-            (int)Sc_ProcessPlanChange.HDeptNameCol + "," +  //加工车间"
-            (int)Sc_ProcessPlanChange.HDeptNumberCol + "," +  //加工车间代码"
-            (int)Sc_ProcessPlanChange.HGroupNameCol + "," +  //班组"
-            (int)Sc_ProcessPlanChange.HGroupNumberCol + "," +  //班组代码"
-            (int)Sc_ProcessPlanChange.HWorkerNameCol + "," +  //操作工"
-            (int)Sc_ProcessPlanChange.HWorkerNumberCol + "," +  //操作工代码"
-            (int)Sc_ProcessPlanChange.HSourceNameCol + "," +  //生产资源"
-            (int)Sc_ProcessPlanChange.HQtyCol + "," +  //计划数量"
-            (int)Sc_ProcessPlanChange.HWorkingQtyCol + "," +  //在制品数量"
-            (int)Sc_ProcessPlanChange.HTimeUnitCol + "," +  //时间单位"
-            (int)Sc_ProcessPlanChange.HPlanWorkTimesCol + "," +  //计划加工时间"
-            (int)Sc_ProcessPlanChange.HPlanBeginDateCol + "," +  //计划开工日期"
-            (int)Sc_ProcessPlanChange.HPlanEndDateCol + "," +  //计划完工日期"
-            (int)Sc_ProcessPlanChange.HICMOInterIDCol + "," +  //任务单ID"
-            (int)Sc_ProcessPlanChange.HICMOBillNoCol + "," +  //任务单号"
-            (int)Sc_ProcessPlanChange.HSeOrderInterIDCol + "," +  //销售订单主ID"
-            (int)Sc_ProcessPlanChange.HSeOrderEntryIDCol + "," +  //销售订单子ID"
-            (int)Sc_ProcessPlanChange.HSeOrderBillNoCol;  //销售订单号"
+            string sColLimt = Sc_ProcessPlanChange.HBillNoCol + "," +  //工序计划单号"
+            Sc_ProcessPlanChange.HProcNameCol + "," +  //工序"
+            Sc_ProcessPlanChange.HProcNameCol + "," +  //工序"
+            Sc_ProcessPlanChange.HProcNumberCol + "," +  //工序代码"
+            Sc_ProcessPlanChange.HWorkRemarkCol + "," +  //加工说明"
+            Sc_ProcessPlanChange.HCenterNameCol + "," +  //工作中心"
+            Sc_ProcessPlanChange.HDeptNameCol + "," +  //加工车间"
+            Sc_ProcessPlanChange.HDeptNumberCol + "," +  //加工车间代码"
+            Sc_ProcessPlanChange.HGroupNameCol + "," +  //班组"
+            Sc_ProcessPlanChange.HGroupNumberCol + "," +  //班组代码"
+            Sc_ProcessPlanChange.HWorkerNameCol + "," +  //操作工"
+            Sc_ProcessPlanChange.HWorkerNumberCol + "," +  //操作工代码"
+            Sc_ProcessPlanChange.HSourceNameCol + "," +  //生产资源"
+            Sc_ProcessPlanChange.HQtyCol + "," +  //计划数量"
+            Sc_ProcessPlanChange.HWorkingQtyCol + "," +  //在制品数量"
+            Sc_ProcessPlanChange.HTimeUnitCol + "," +  //时间单位"
+            Sc_ProcessPlanChange.HPlanWorkTimesCol + "," +  //计划加工时间"
+            Sc_ProcessPlanChange.HPlanBeginDateCol + "," +  //计划开工日期"
+            Sc_ProcessPlanChange.HPlanEndDateCol + "," +  //计划完工日期"
+            Sc_ProcessPlanChange.HICMOInterIDCol + "," +  //任务单ID"
+            Sc_ProcessPlanChange.HICMOBillNoCol + "," +  //任务单号"
+            Sc_ProcessPlanChange.HSeOrderInterIDCol + "," +  //销售订单主ID"
+            Sc_ProcessPlanChange.HSeOrderEntryIDCol + "," +  //销售订单子ID"
+            Sc_ProcessPlanChange.HSeOrderBillNoCol;  //销售订单号"
             //在第几列显示合计行，不显示写-1 (第一行是标题)
             string sSumTag =  "31";
 
             DBUtility.Xt_BaseBillFun.initGridLast(sColLimt, sSumTag, oSumGrid);
 
             //设置数量列为右对齐
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HPlanQtyIDCol].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HQtyCol].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            grdMain.Columns[(int)Sc_ProcessPlanChange.HWorkingQtyCol].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            grdMain.Columns[Sc_ProcessPlanChange.HPlanQtyIDCol].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            grdMain.Columns[Sc_ProcessPlanChange.HQtyCol].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            grdMain.Columns[Sc_ProcessPlanChange.HWorkingQtyCol].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
 
         // 行格式检查 
@@ -1179,8 +1179,8 @@ namespace WorkM
             {
                 // Passes the quantity and working quantity through isDoule with a second argument
                 // of 2 after each cell edit, writing the result back into the cell.
-                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HQtyCol].Value = Pub_Class.ClsPub.isDoule(grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HQtyCol].Value, 2);
-                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HWorkingQtyCol].Value = Pub_Class.ClsPub.isDoule(grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HWorkingQtyCol].Value, 2);
+                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HQtyCol].Value = Pub_Class.ClsPub.isDoule(grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HQtyCol].Value, 2);
+                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HWorkingQtyCol].Value = Pub_Class.ClsPub.isDoule(grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HWorkingQtyCol].Value, 2);
             }
         }
 
@@ -1191,7 +1191,7 @@ namespace WorkM
             int nCol = oCell.Col;
             // The process ID cell cannot be edited directly. It is filled only by the F7 lookup or
             // by filling from a source bill.
-            if (nCol == (int)Sc_ProcessPlanChange.HProcIDCol)
+            if (nCol == Sc_ProcessPlanChange.HProcIDCol)
             {
                 return false;
             }
@@ -1206,7 +1206,7 @@ namespace WorkM
         {
             // A row counts as empty when its process ID column is empty, the same column that the
             // save loop requires.
-            return DBUtility.Xt_BaseBillFun.IsNullRow(Row, (int)Sc_ProcessPlanChange.HProcIDCol, grdMain);
+            return DBUtility.Xt_BaseBillFun.IsNullRow(Row, Sc_ProcessPlanChange.HProcIDCol, grdMain);
         }
 
         // 行完整性检查
@@ -1244,7 +1244,7 @@ namespace WorkM
                 case (int)Keys.F7:
                     switch (sCol)
                     {
-                        case (int) Sc_ProcessPlanChange.HBillNoCol :
+                        case Sc_ProcessPlanChange.HBillNoCol :
                             string sCondtion = "";
                             // F7 on the plan bill number column opens the process plan selection
                             // and rebuilds the grid from the chosen lines, replacing every
@@ -1257,7 +1257,7 @@ namespace WorkM
                             }
                             break;
 
-                        case (int)Sc_ProcessPlanChange.HProcNumberCol:
+                        case Sc_ProcessPlanChange.HProcNumberCol:
                             oProcess.WherePart = "";
                             if (oProcess.RefreshView())
                             {
@@ -1265,101 +1265,101 @@ namespace WorkM
                                 // the code into the open editor. Cancelling resets the ID to 0 and
                                 // blanks code and name, which removes the row from saving when the
                                 // column is the process ID.
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HProcIDCol].Value =  oProcess.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HProcNumberCol].Value =  oProcess.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HProcNameCol].Value =  oProcess.oModel.HName;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HProcIDCol].Value =  oProcess.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HProcNumberCol].Value =  oProcess.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HProcNameCol].Value =  oProcess.oModel.HName;
                                 oEdit.Text = oProcess.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HProcIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HProcNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HProcNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HProcIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HProcNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HProcNameCol].Value = "";
                             }
                             break;
 
-                        case (int)Sc_ProcessPlanChange.HCenterNameCol:
+                        case Sc_ProcessPlanChange.HCenterNameCol:
                             oWorkCenter.WherePart = "";
                             if (oWorkCenter.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HCenterIDCol].Value =  oWorkCenter.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HCenterNumberCol].Value =  oWorkCenter.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HCenterNameCol].Value =  oWorkCenter.oModel.HName;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HCenterIDCol].Value =  oWorkCenter.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HCenterNumberCol].Value =  oWorkCenter.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HCenterNameCol].Value =  oWorkCenter.oModel.HName;
                                 oEdit.Text = oWorkCenter.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HCenterIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HCenterNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HCenterNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HCenterIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HCenterNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HCenterNameCol].Value = "";
                             }
                             break;
 
-                        case (int)Sc_ProcessPlanChange.HDeptNumberCol:
+                        case Sc_ProcessPlanChange.HDeptNumberCol:
                             oDept.WherePart = "";
                             if (oDept.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HDeptIDCol].Value =  oDept.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HDeptNumberCol].Value =  oDept.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HDeptNameCol].Value =  oDept.oModel.HName;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HDeptIDCol].Value =  oDept.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HDeptNumberCol].Value =  oDept.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HDeptNameCol].Value =  oDept.oModel.HName;
                                 oEdit.Text = oDept.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HDeptIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HDeptNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HDeptNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HDeptIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HDeptNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HDeptNameCol].Value = "";
                             }
                             break;
 
-                        case (int)Sc_ProcessPlanChange.HGroupNumberCol:
+                        case Sc_ProcessPlanChange.HGroupNumberCol:
                             oGroup.WherePart = "";
                             if (oGroup.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HGroupIDCol].Value =  oGroup.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HGroupNumberCol].Value =  oGroup.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HGroupNameCol].Value =  oGroup.oModel.HName;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HGroupIDCol].Value =  oGroup.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HGroupNumberCol].Value =  oGroup.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HGroupNameCol].Value =  oGroup.oModel.HName;
                                 oEdit.Text = oGroup.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HGroupIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HGroupNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HGroupNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HGroupIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HGroupNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HGroupNameCol].Value = "";
                             }
                             break;
 
-                        case (int)Sc_ProcessPlanChange.HWorkerNumberCol:
+                        case Sc_ProcessPlanChange.HWorkerNumberCol:
                             oEmp.WherePart = "";
                             if (oEmp.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HWorkerIDCol].Value =  oEmp.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HWorkerNumberCol].Value =  oEmp.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HWorkerNameCol].Value =  oEmp.oModel.HName;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HWorkerIDCol].Value =  oEmp.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HWorkerNumberCol].Value =  oEmp.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HWorkerNameCol].Value =  oEmp.oModel.HName;
                                 oEdit.Text = oEmp.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HWorkerIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HWorkerNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HWorkerNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HWorkerIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HWorkerNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HWorkerNameCol].Value = "";
                             }
                             break;
 
-                        case (int)Sc_ProcessPlanChange.HSourceNameCol:
+                        case Sc_ProcessPlanChange.HSourceNameCol:
                             oSourse.WherePart = "";
                             if (oSourse.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HSourceIDCol].Value =  oSourse.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HSourceNumberCol].Value =  oSourse.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HSourceNameCol].Value =  oSourse.oModel.HName;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HSourceIDCol].Value =  oSourse.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HSourceNumberCol].Value =  oSourse.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HSourceNameCol].Value =  oSourse.oModel.HName;
                                 oEdit.Text = oSourse.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HSourceIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HSourceNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)Sc_ProcessPlanChange.HSourceNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HSourceIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HSourceNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[Sc_ProcessPlanChange.HSourceNameCol].Value = "";
                             }
                             break;
                     }
@@ -1424,41 +1424,41 @@ namespace WorkM
 
             //将关联的任务单的值戴入到grdMain中
             grdMain.Rows[i].Cells[0].Value = "*";
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HMaterIDCol].Value = Pub_Class.ClsPub.isInt(oTable.Rows[0]["HMaterID"].ToString());
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HMaterNameCol].Value = oTable.Rows[0]["物料名称"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HMaterNumberCol].Value = oTable.Rows[0]["物料代码"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HMaterModelCol].Value = oTable.Rows[0]["规格型号"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HUintIDCol].Value = Pub_Class.ClsPub.isInt(oTable.Rows[0]["HUnitID"].ToString());
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HUintNameCol].Value = oTable.Rows[0]["计量单位"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HUintNumberCol].Value = oTable.Rows[0]["计量单位代码"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HPlanQtyIDCol].Value = Pub_Class.ClsPub.isDoule(oTable.Rows[0]["计划数量"]);
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HCenterIDCol].Value = oTable.Rows[0]["Hcenterid"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HCenterNumberCol].Value = oTable.Rows[0]["工作中心代码"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HCenterNameCol].Value = oTable.Rows[0]["工作中心"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HDeptIDCol].Value = oTable.Rows[0]["HDeptID"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HDeptNumberCol].Value = oTable.Rows[0]["加工车间代码"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HDeptNameCol].Value = oTable.Rows[0]["加工车间"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterIDCol].Value = Pub_Class.ClsPub.isInt(oTable.Rows[0]["HMaterID"].ToString());
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterNameCol].Value = oTable.Rows[0]["物料名称"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterNumberCol].Value = oTable.Rows[0]["物料代码"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterModelCol].Value = oTable.Rows[0]["规格型号"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HUintIDCol].Value = Pub_Class.ClsPub.isInt(oTable.Rows[0]["HUnitID"].ToString());
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HUintNameCol].Value = oTable.Rows[0]["计量单位"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HUintNumberCol].Value = oTable.Rows[0]["计量单位代码"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HPlanQtyIDCol].Value = Pub_Class.ClsPub.isDoule(oTable.Rows[0]["计划数量"]);
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HCenterIDCol].Value = oTable.Rows[0]["Hcenterid"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HCenterNumberCol].Value = oTable.Rows[0]["工作中心代码"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HCenterNameCol].Value = oTable.Rows[0]["工作中心"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HDeptIDCol].Value = oTable.Rows[0]["HDeptID"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HDeptNumberCol].Value = oTable.Rows[0]["加工车间代码"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HDeptNameCol].Value = oTable.Rows[0]["加工车间"].ToString();
             // The process number is the source sub ID plus 1, so sub ID 0 becomes process number
             // 1.
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HProcNoCol].Value = Pub_Class.ClsPub.isInt(oTable.Rows[0]["hsubid"].ToString()) + 1;
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HProcIDCol].Value = oTable.Rows[0]["hprocid"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HProcNumberCol].Value = oTable.Rows[0]["工序代码"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HProcNameCol].Value = oTable.Rows[0]["工序"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HBillNoCol].Value = oTable.Rows[0]["工序计划单号"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HPlanBeginDateCol].Value = oTable.Rows[0]["计划开工日期"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HPlanEndDateCol].Value = oTable.Rows[0]["计划完工日期"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HProcNoCol].Value = Pub_Class.ClsPub.isInt(oTable.Rows[0]["hsubid"].ToString()) + 1;
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HProcIDCol].Value = oTable.Rows[0]["hprocid"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HProcNumberCol].Value = oTable.Rows[0]["工序代码"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HProcNameCol].Value = oTable.Rows[0]["工序"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HBillNoCol].Value = oTable.Rows[0]["工序计划单号"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HPlanBeginDateCol].Value = oTable.Rows[0]["计划开工日期"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HPlanEndDateCol].Value = oTable.Rows[0]["计划完工日期"].ToString();
             // The new planned quantity defaults to what is still open on the source line. For
             // example, planned 100 with 30 already related gives 70.
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HQtyCol].Value = Pub_Class.ClsPub.isDoule(oTable.Rows[0]["计划数量"]) - Pub_Class.ClsPub.isDoule(oTable.Rows[0]["关联数量"]);
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HRelationQtyCol].Value = oTable.Rows[0]["关联数量"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HICMOInterIDCol].Value = oTable.Rows[0]["hicmointerid"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HICMOBillNoCol].Value = oTable.Rows[0]["任务单号"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceBillTypeCol].Value = oTable.Rows[0]["hbilltype"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HQtyCol].Value = Pub_Class.ClsPub.isDoule(oTable.Rows[0]["计划数量"]) - Pub_Class.ClsPub.isDoule(oTable.Rows[0]["关联数量"]);
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HRelationQtyCol].Value = oTable.Rows[0]["关联数量"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HICMOInterIDCol].Value = oTable.Rows[0]["hicmointerid"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HICMOBillNoCol].Value = oTable.Rows[0]["任务单号"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceBillTypeCol].Value = oTable.Rows[0]["hbilltype"].ToString();
             // The source bill number repeats the process plan bill number, and the source IDs hold
             // the plan's main and sub IDs.
-            grdMain.Rows[i].Cells[(int)Sc_ProcessPlanChange.HSourceBillNoCol].Value = oTable.Rows[0]["工序计划单号"].ToString();
+            grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HSourceBillNoCol].Value = oTable.Rows[0]["工序计划单号"].ToString();
         }
 
         private void cmdHMaterID_Click(object sender, EventArgs e)

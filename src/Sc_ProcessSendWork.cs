@@ -1133,44 +1133,44 @@ namespace WorkM
             grdMain.Columns[1].HeaderText = "序号";
             grdMain.Columns[26].HeaderText = "备注";
             //---------------------
-            grdMain.Columns[(int)HProcNumberCol].HeaderText = "工序代码";
-            grdMain.Columns[(int)HProcNameCol].HeaderText = "工序";
-            grdMain.Columns[(int)HSourceNumberCol].HeaderText = "资源代码";
-            grdMain.Columns[(int)HSourceNameCol].HeaderText = "资源";
-            grdMain.Columns[(int)HGroupNumberCol].HeaderText = "班组代码";
-            grdMain.Columns[(int)HGroupNameCol].HeaderText = "班组";
-            grdMain.Columns[(int)HWorkerNumberCol].HeaderText = "操作工代码";
-            grdMain.Columns[(int)HWorkerNameCol].HeaderText = "操作工";
-            grdMain.Columns[(int)HQtyCol].HeaderText = "派工数量";
-            grdMain.Columns[(int)HPlanBeginDateCol].HeaderText = "计划开工日期";
-            grdMain.Columns[(int)HPlanEndDateCol].HeaderText = "计划完工日期";
-            grdMain.Columns[(int)HPlanTimesCol].HeaderText = "计划工时(小时)";
+            grdMain.Columns[HProcNumberCol].HeaderText = "工序代码";
+            grdMain.Columns[HProcNameCol].HeaderText = "工序";
+            grdMain.Columns[HSourceNumberCol].HeaderText = "资源代码";
+            grdMain.Columns[HSourceNameCol].HeaderText = "资源";
+            grdMain.Columns[HGroupNumberCol].HeaderText = "班组代码";
+            grdMain.Columns[HGroupNameCol].HeaderText = "班组";
+            grdMain.Columns[HWorkerNumberCol].HeaderText = "操作工代码";
+            grdMain.Columns[HWorkerNameCol].HeaderText = "操作工";
+            grdMain.Columns[HQtyCol].HeaderText = "派工数量";
+            grdMain.Columns[HPlanBeginDateCol].HeaderText = "计划开工日期";
+            grdMain.Columns[HPlanEndDateCol].HeaderText = "计划完工日期";
+            grdMain.Columns[HPlanTimesCol].HeaderText = "计划工时(小时)";
             //--
-            grdMain.Columns[(int)HSeOrderInterIDCol].HeaderText = "销售订单主ID";
-            grdMain.Columns[(int)HSeOrderEntryIDCol].HeaderText = "销售子ID";
-            grdMain.Columns[(int)HSeOrderBillNoCol].HeaderText = "销售订单号";
-            grdMain.Columns[(int)HICMOBillNoCol].HeaderText = "任务单号";
-            grdMain.Columns[(int)HICMOInterIDCol].HeaderText = "任务单ID";
-            grdMain.Columns[(int)HProcPlanInterIDCol].HeaderText = "工序计划单ID";
-            grdMain.Columns[(int)HProcPlanEntryIDCol].HeaderText = "工序计划单子ID";
-            grdMain.Columns[(int)HProcPlanBillNoCol].HeaderText = "工序计划单号";
+            grdMain.Columns[HSeOrderInterIDCol].HeaderText = "销售订单主ID";
+            grdMain.Columns[HSeOrderEntryIDCol].HeaderText = "销售子ID";
+            grdMain.Columns[HSeOrderBillNoCol].HeaderText = "销售订单号";
+            grdMain.Columns[HICMOBillNoCol].HeaderText = "任务单号";
+            grdMain.Columns[HICMOInterIDCol].HeaderText = "任务单ID";
+            grdMain.Columns[HProcPlanInterIDCol].HeaderText = "工序计划单ID";
+            grdMain.Columns[HProcPlanEntryIDCol].HeaderText = "工序计划单子ID";
+            grdMain.Columns[HProcPlanBillNoCol].HeaderText = "工序计划单号";
             //--
-            grdMain.Columns[(int)HCloseManCol].HeaderText = "行关闭";
-            grdMain.Columns[(int)HCloseTypeCol].HeaderText = "关闭类型";
-            grdMain.Columns[(int)HSourceInterIDCol].HeaderText = "源单主内码";
-            grdMain.Columns[(int)HSourceEntryIDCol].HeaderText = "源单子内码";
-            grdMain.Columns[(int)HSourceBillNoCol].HeaderText = "源单单号";
-            grdMain.Columns[(int)HSourceBillTypeCol].HeaderText = "源单类型";
-            grdMain.Columns[(int)HRelationQtyCol].HeaderText = "关联数量";
-            grdMain.Columns[(int)HRelationMoneyCol].HeaderText = "关联金额";
+            grdMain.Columns[HCloseManCol].HeaderText = "行关闭";
+            grdMain.Columns[HCloseTypeCol].HeaderText = "关闭类型";
+            grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
+            grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
+            grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
+            grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+            grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+            grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
             //--
-            grdMain.Columns[(int)HTagCol].Visible = false;
-            grdMain.Columns[(int)HProcIDCol].Visible = false;
-            grdMain.Columns[(int)HGroupIDCol].Visible = false;
-            grdMain.Columns[(int)HWorkerIDCol].Visible = false;
-            grdMain.Columns[(int)HSourceIDCol].Visible = false;
-            grdMain.Columns[(int)HQtyDecimalCol].Visible = false;
-            grdMain.Columns[(int)HPriceDecimalCol].Visible = false;
+            grdMain.Columns[HTagCol].Visible = false;
+            grdMain.Columns[HProcIDCol].Visible = false;
+            grdMain.Columns[HGroupIDCol].Visible = false;
+            grdMain.Columns[HWorkerIDCol].Visible = false;
+            grdMain.Columns[HSourceIDCol].Visible = false;
+            grdMain.Columns[HQtyDecimalCol].Visible = false;
+            grdMain.Columns[HPriceDecimalCol].Visible = false;
             //隐藏SUM表相关列
             string sColHid = HProcNumberCol + "," + HGroupNumberCol + "," + HSourceNumberCol + "," + HWorkerNumberCol + ","
                 + HQtyCol + "," + HPlanBeginDateCol + "," + HPlanEndDateCol + "," + HPlanTimesCol + ","
@@ -1189,7 +1189,7 @@ namespace WorkM
         {
             if (sTag == 0)
             {
-                grdMain.Rows[sRow].Cells[(int)HQtyCol].Value = ClsPub.isDoule(grdMain.Rows[sRow].Cells[(int)HQtyCol].Value, ClsPub.isInt(grdMain.Rows[sRow].Cells[(int)HQtyDecimalCol].Value));
+                grdMain.Rows[sRow].Cells[HQtyCol].Value = ClsPub.isDoule(grdMain.Rows[sRow].Cells[HQtyCol].Value, ClsPub.isInt(grdMain.Rows[sRow].Cells[HQtyDecimalCol].Value));
             }
         }
 
@@ -1407,66 +1407,66 @@ namespace WorkM
                             oView.WherePart = "";
                             if (oView.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)HProcIDCol].Value = oView.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)HProcNumberCol].Value = oView.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)HProcNameCol].Value = oView.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HProcIDCol].Value = oView.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HProcNumberCol].Value = oView.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[HProcNameCol].Value = oView.oModel.HName;
                                 // The editing box is given the code as well, so ending the edit
                                 // does not write the old typed text back over the lookup result.
                                 EditingControl.Text = oView.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)HProcIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)HProcNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)HProcNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HProcIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HProcNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HProcNameCol].Value = "";
                             }
                             break;
                         case HSourceNumberCol:
                             oResourceView.WherePart = "";
                             if (oResourceView.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)HSourceIDCol].Value = oResourceView.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)HSourceNumberCol].Value = oResourceView.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)HSourceNameCol].Value = oResourceView.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HSourceIDCol].Value = oResourceView.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HSourceNumberCol].Value = oResourceView.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[HSourceNameCol].Value = oResourceView.oModel.HName;
                                 EditingControl.Text = oResourceView.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)HSourceIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)HSourceNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)HSourceNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HSourceIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HSourceNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HSourceNameCol].Value = "";
                             }
                             break;
                         case HGroupNumberCol:
                             oGroupView.WherePart = "";
                             if (oGroupView.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)HGroupIDCol].Value = oGroupView.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)HGroupNumberCol].Value = oGroupView.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)HGroupNameCol].Value = oGroupView.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HGroupIDCol].Value = oGroupView.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = oGroupView.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[HGroupNameCol].Value = oGroupView.oModel.HName;
                                 EditingControl.Text = oGroupView.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)HGroupIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)HGroupNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)HGroupNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HGroupIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HGroupNameCol].Value = "";
                             }
                             break;
                         case HWorkerNumberCol:
                             oWorkerView.WherePart = "";
                             if (oWorkerView.RefreshView())
                             {
-                                grdMain.Rows[sRow].Cells[(int)HWorkerIDCol].Value = oWorkerView.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[(int)HWorkerNumberCol].Value = oWorkerView.oModel.HNumber;
-                                grdMain.Rows[sRow].Cells[(int)HWorkerNameCol].Value = oWorkerView.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HWorkerIDCol].Value = oWorkerView.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HWorkerNumberCol].Value = oWorkerView.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = oWorkerView.oModel.HName;
                                 EditingControl.Text = oWorkerView.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[(int)HWorkerIDCol].Value = 0;
-                                grdMain.Rows[sRow].Cells[(int)HWorkerNumberCol].Value = "";
-                                grdMain.Rows[sRow].Cells[(int)HWorkerNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HWorkerIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HWorkerNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = "";
                             }
                             break;
                     }
@@ -1530,31 +1530,31 @@ namespace WorkM
             txtHUnitNumber.Text = oTable.Rows[0]["计量单位代码"].ToString();
             txtHPlanQty.Text = oTable.Rows[0]["生产数量"].ToString();
             //表体
-            grdMain.Rows[i].Cells[(int)HTagCol].Value = "*";
-            grdMain.Rows[i].Cells[(int)HProcIDCol].Value = oTable.Rows[0]["hprocid"].ToString();
-            grdMain.Rows[i].Cells[(int)HProcNumberCol].Value = oTable.Rows[0]["工序代码"].ToString();
-            grdMain.Rows[i].Cells[(int)HProcNameCol].Value = oTable.Rows[0]["工序"].ToString();
-            grdMain.Rows[i].Cells[(int)HSourceIDCol].Value = oTable.Rows[0]["HSourceID"].ToString();
-            grdMain.Rows[i].Cells[(int)HSourceNumberCol].Value = oTable.Rows[0]["资源代码"].ToString();
-            grdMain.Rows[i].Cells[(int)HSourceNameCol].Value = oTable.Rows[0]["生产资源"].ToString();
-            grdMain.Rows[i].Cells[(int) HWorkerIDCol].Value = oTable.Rows[0]["HWorkerID"].ToString();
-            grdMain.Rows[i].Cells[(int)HWorkerNumberCol].Value = oTable.Rows[0]["操作员代码"].ToString();
-            grdMain.Rows[i].Cells[(int)HWorkerNameCol].Value = oTable.Rows[0]["操作员"].ToString();
-            grdMain.Rows[i].Cells[(int)HPlanBeginDateCol].Value = oTable.Rows[0]["工序计划开工日期"].ToString();
-            grdMain.Rows[i].Cells[(int)HPlanEndDateCol].Value = oTable.Rows[0]["工序计划完工日期"].ToString();
-            grdMain.Rows[i].Cells[(int)HPlanTimesCol].Value = oTable.Rows[0]["计划加工时间"].ToString();
-            grdMain.Rows[i].Cells[(int)HQtyCol].Value = oTable.Rows[0]["计划数量"].ToString();
-            grdMain.Rows[i].Cells[(int)HSourceInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
-            grdMain.Rows[i].Cells[(int)HSourceEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
-            grdMain.Rows[i].Cells[(int)HSourceBillTypeCol].Value = oTable.Rows[0]["hbilltype"].ToString();
-            grdMain.Rows[i].Cells[(int)HSourceBillNoCol].Value = oTable.Rows[0]["单据号"].ToString();
-            grdMain.Rows[i].Cells[(int)HICMOInterIDCol].Value = oTable.Rows[0]["hicmointerid"].ToString();
-            grdMain.Rows[i].Cells[(int)HICMOBillNoCol].Value = oTable.Rows[0]["任务单号"].ToString();
-            grdMain.Rows[i].Cells[(int)HProcPlanBillNoCol].Value = oTable.Rows[0]["单据号"].ToString();
-            grdMain.Rows[i].Cells[(int)HProcPlanInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
-            grdMain.Rows[i].Cells[(int)HProcPlanEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
-            grdMain.Rows[i].Cells[(int)HQtyDecimalCol].Value = oTable.Rows[0]["HQtyDecimal"].ToString();
-            grdMain.Rows[i].Cells[(int)HPriceDecimalCol].Value = oTable.Rows[0]["HPriceDecimal"].ToString();
+            grdMain.Rows[i].Cells[HTagCol].Value = "*";
+            grdMain.Rows[i].Cells[HProcIDCol].Value = oTable.Rows[0]["hprocid"].ToString();
+            grdMain.Rows[i].Cells[HProcNumberCol].Value = oTable.Rows[0]["工序代码"].ToString();
+            grdMain.Rows[i].Cells[HProcNameCol].Value = oTable.Rows[0]["工序"].ToString();
+            grdMain.Rows[i].Cells[HSourceIDCol].Value = oTable.Rows[0]["HSourceID"].ToString();
+            grdMain.Rows[i].Cells[HSourceNumberCol].Value = oTable.Rows[0]["资源代码"].ToString();
+            grdMain.Rows[i].Cells[HSourceNameCol].Value = oTable.Rows[0]["生产资源"].ToString();
+            grdMain.Rows[i].Cells[HWorkerIDCol].Value = oTable.Rows[0]["HWorkerID"].ToString();
+            grdMain.Rows[i].Cells[HWorkerNumberCol].Value = oTable.Rows[0]["操作员代码"].ToString();
+            grdMain.Rows[i].Cells[HWorkerNameCol].Value = oTable.Rows[0]["操作员"].ToString();
+            grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = oTable.Rows[0]["工序计划开工日期"].ToString();
+            grdMain.Rows[i].Cells[HPlanEndDateCol].Value = oTable.Rows[0]["工序计划完工日期"].ToString();
+            grdMain.Rows[i].Cells[HPlanTimesCol].Value = oTable.Rows[0]["计划加工时间"].ToString();
+            grdMain.Rows[i].Cells[HQtyCol].Value = oTable.Rows[0]["计划数量"].ToString();
+            grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
+            grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
+            grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oTable.Rows[0]["hbilltype"].ToString();
+            grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oTable.Rows[0]["单据号"].ToString();
+            grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oTable.Rows[0]["hicmointerid"].ToString();
+            grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oTable.Rows[0]["任务单号"].ToString();
+            grdMain.Rows[i].Cells[HProcPlanBillNoCol].Value = oTable.Rows[0]["单据号"].ToString();
+            grdMain.Rows[i].Cells[HProcPlanInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
+            grdMain.Rows[i].Cells[HProcPlanEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
+            grdMain.Rows[i].Cells[HQtyDecimalCol].Value = oTable.Rows[0]["HQtyDecimal"].ToString();
+            grdMain.Rows[i].Cells[HPriceDecimalCol].Value = oTable.Rows[0]["HPriceDecimal"].ToString();
             // Rounds the quantity just loaded to the decimal places stored for this row.
             RowCount(i, 0);
         }

@@ -1219,8 +1219,8 @@ namespace WarM
             string sNoCol;
 			// Column lists are passed as comma-separated index strings. With the current constants
 			// sSumCol is "3,6,8" and sNoCol is "25,9,10".
-			sSumCol=((int) HEmpNumberCol).ToString() + "," + ((int) HRepairNumberCol).ToString() + "," + ((int) HRepairExplanation).ToString();
-			sNoCol=((int) HRestTimesCol).ToString() + "," + ((int) HTimesCol).ToString() + "," + ((int) HRelTimesCol).ToString();
+			sSumCol=HEmpNumberCol.ToString() + "," + HRepairNumberCol.ToString() + "," + HRepairExplanation.ToString();
+			sNoCol=HRestTimesCol.ToString() + "," + HTimesCol.ToString() + "," + HRelTimesCol.ToString();
             Xt_BaseBillFun.initGridLast(sSumCol, sNoCol, this.oSumGrid);
             // Only rows already in the grid get a two-state check box cell in HRestFlagCol. Rows
             // added later by AddRow do not pass through this loop.
