@@ -996,7 +996,7 @@ namespace WorkM
             }
             else
             {
-                Boo_Save = BillNew.ModifyBill((BillNew.omodel).HInterID, ref ClsPub.sExeReturnInfo);
+                Boo_Save = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
             }
 
             if (Boo_Save)
@@ -1006,7 +1006,7 @@ namespace WorkM
                 if (BillStatus == ClsPub.Enum_BillStatus.sNew)
                 {
                     BillStatus = ClsPub.Enum_BillStatus.sBrow;
-                    (BillOld.omodel).HInterID = (BillNew.omodel).HInterID;
+                    BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else if (BillStatus == ClsPub.Enum_BillStatus.sEdit)

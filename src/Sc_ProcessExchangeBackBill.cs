@@ -1308,41 +1308,41 @@ namespace WorkM {
         string s;
         // Comma-separated column indexes with no trailing comma. With the current constants this
         // begins "2,4,6,7,9,64,15,18,21,24,25,...", and s below reads "23,25,33,34,35,38,39,40".
-        a = (HProcNoCol).ToString() + ",";
-        a = a + (HProcNumberCol).ToString() + ",";
-        a = a + (HBackProcCol).ToString() + ",";
-        a = a + (HWorkRemarkCol).ToString() + ",";
-        a = a + (HCenterNumberCol).ToString() + ",";
-        a = a + (HDeptNumberCol).ToString() + ",";
-        a = a + (HGroupNumberCol).ToString() + ",";
-        a = a + (HWorkerNumberCol).ToString() + ",";
-        a = a + (HSourceNumberCol).ToString() + ",";
-        a = a + (HTimeUnitCol).ToString() + ",";
-        a = a + (HPlanWorkTimesCol).ToString() + ",";
-        a = a + (HPlanBeginDateCol).ToString() + ",";
-        a = a + (HPlanEndDateCol).ToString() + ",";
-        a = a + (HRelBeginDateCol).ToString() + ",";
-        a = a + (HRelEndDateCol).ToString() + ",";
-        a = a + (HBeginDayQtyCol).ToString() + ",";
-        a = a + (HBeginFixQtyCol).ToString() + ",";
-        a = a + (HFixWorkDaysCol).ToString() + ",";
-        a = a + (HMyWorkDaysCol).ToString() + ",";
-        a = a + (HOutPriceCol).ToString() + ",";
-        a = a + (HOutMoneyCol).ToString() + ",";
-        a = a + (HLastProcCol).ToString() + ",";
-        a = a + (HFstProcCol).ToString() + ",";
-        a = a + (HRemarkCol).ToString() + ",";
-        a = a + (HSupNameCol).ToString() + ",";
-        a = a + (HSupFlagCol).ToString();
+        a = HProcNoCol.ToString() + ",";
+        a = a + HProcNumberCol.ToString() + ",";
+        a = a + HBackProcCol.ToString() + ",";
+        a = a + HWorkRemarkCol.ToString() + ",";
+        a = a + HCenterNumberCol.ToString() + ",";
+        a = a + HDeptNumberCol.ToString() + ",";
+        a = a + HGroupNumberCol.ToString() + ",";
+        a = a + HWorkerNumberCol.ToString() + ",";
+        a = a + HSourceNumberCol.ToString() + ",";
+        a = a + HTimeUnitCol.ToString() + ",";
+        a = a + HPlanWorkTimesCol.ToString() + ",";
+        a = a + HPlanBeginDateCol.ToString() + ",";
+        a = a + HPlanEndDateCol.ToString() + ",";
+        a = a + HRelBeginDateCol.ToString() + ",";
+        a = a + HRelEndDateCol.ToString() + ",";
+        a = a + HBeginDayQtyCol.ToString() + ",";
+        a = a + HBeginFixQtyCol.ToString() + ",";
+        a = a + HFixWorkDaysCol.ToString() + ",";
+        a = a + HMyWorkDaysCol.ToString() + ",";
+        a = a + HOutPriceCol.ToString() + ",";
+        a = a + HOutMoneyCol.ToString() + ",";
+        a = a + HLastProcCol.ToString() + ",";
+        a = a + HFstProcCol.ToString() + ",";
+        a = a + HRemarkCol.ToString() + ",";
+        a = a + HSupNameCol.ToString() + ",";
+        a = a + HSupFlagCol.ToString();
 
-        s = (HQtyCol).ToString() + ",";
-        s = s + (HPlanWorkTimesCol).ToString() + ",";
-        s = s + (HBeginDayQtyCol).ToString() + ",";
-        s = s + (HBeginFixQtyCol).ToString() + ",";
-        s = s + (HFixWorkDaysCol).ToString() + ",";
-        s = s + (HMyWorkDaysCol).ToString() + ",";
-        s = s + (HOutPriceCol).ToString() + ",";
-        s = s + (HOutMoneyCol).ToString();
+        s = HQtyCol.ToString() + ",";
+        s = s + HPlanWorkTimesCol.ToString() + ",";
+        s = s + HBeginDayQtyCol.ToString() + ",";
+        s = s + HBeginFixQtyCol.ToString() + ",";
+        s = s + HFixWorkDaysCol.ToString() + ",";
+        s = s + HMyWorkDaysCol.ToString() + ",";
+        s = s + HOutPriceCol.ToString() + ",";
+        s = s + HOutMoneyCol.ToString();
 
         // Swaps in checkbox cells only for the rows the grid has at this moment. A value of 0
         // reads as unchecked through isBool when saving.

@@ -1177,7 +1177,7 @@ namespace WorkM
                 if (Pub_Class.ClsPub.isDoule(grdMain.Rows[sRow].Cells[HQtyCol].Value) < Pub_Class.ClsPub.isDoule(grdMain.Rows[sRow].Cells[HRelationQtyCol].Value))
                 {
 
-                    MessageBox.Show("第" + (sRow ).ToString () + "行小于关联数量");
+                    MessageBox.Show("第" + sRow.ToString () + "行小于关联数量");
                 }
             }
         }
