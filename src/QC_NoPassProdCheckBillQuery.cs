@@ -86,7 +86,7 @@ namespace WorkM
                 Int32 iSelCollIndex=0;
                 if (grdMain.CurrentRow != null)
                 {
-                    iSelCollIndex = ClsPub.isInt(grdMain.CurrentRow.Index);
+                    iSelCollIndex = grdMain.CurrentRow.Index;
                 }
 
                 grdMain.DataSource = oDataSet.Tables[0].DefaultView;

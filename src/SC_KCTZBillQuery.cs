@@ -45,7 +45,7 @@ namespace WorkM
             string sSQL = "";
             string sWhere = "";
             //物料代码
-            sWhere = sWhere + "," + "'" + txtMaterNumber.Text.ToString().Replace("'", "''") + "'";
+            sWhere = sWhere + "," + "'" + txtMaterNumber.Text.Replace("'", "''") + "'";
             //开始日期
             sWhere = sWhere + "," + "'" + dtpHBDate.Value.ToShortDateString() + "'";
             //结束日期
@@ -90,7 +90,7 @@ namespace WorkM
             string sSQL = "";
             string sWhere = "";
             //物料代码
-            sWhere = sWhere + "," + "'" + txtMaterNumber.Text.ToString().Replace("'", "''") + "'";
+            sWhere = sWhere + "," + "'" + txtMaterNumber.Text.Replace("'", "''") + "'";
             //开始日期-1月
             DateTime d = new DateTime();
             // Opening quantity reruns the same procedure for the month before the start date,

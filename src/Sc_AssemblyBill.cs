@@ -278,7 +278,7 @@ namespace WorkM
             BillStatus = ClsPub.Enum_BillStatus.eBrowse;
             // If there is no earlier document, nothing changes except that BillStatus becomes
             // eBrowse.
-            if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.ToString()))
+            if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
             }
@@ -287,7 +287,7 @@ namespace WorkM
         private void Sub_Next()
         {
             BillStatus = ClsPub.Enum_BillStatus.eBrowse;
-            if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.ToString()))
+            if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
             }
@@ -940,7 +940,7 @@ namespace WorkM
             BillNew.omodel.HPeriod = iPeriod;
             BillNew.omodel.HBillNo = txtHBillNo.Text.Trim();
             BillNew.omodel.HDate = dtpHDate.Value;
-            BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOInterID.Text.ToString());
+            BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOInterID.Text);
             BillNew.omodel.HICMOBillNo = txtHICMOBillNo.Text.Trim();
             BillNew.omodel.HMaterID = ClsPub.isLong(txtHMaterID.Tag.ToString());
             BillNew.omodel.HUnitID = ClsPub.isLong(txtHUnitID.Tag.ToString());

@@ -108,7 +108,7 @@ namespace WorkM
 
             if (grdMain.CurrentRow != null)
             {
-                iRow = ClsPub.isInt(grdMain.CurrentRow.Index);
+                iRow = grdMain.CurrentRow.Index;
             }
             grdMain.DataSource = ds_Main.Tables[0].DefaultView;
 

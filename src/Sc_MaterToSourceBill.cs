@@ -1044,7 +1044,7 @@ namespace WorkM
             //工序流转卡单据号
             BillNew.omodel.HProcExchBillNo = ClsPub.isStrNull(txtHProcExchBillNo.Text);
             //生产任务单主内码
-            BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOInterID.Text.ToString());
+            BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOInterID.Text);
             //生产任务单单号
             BillNew.omodel.HICMOBillNo = ClsPub.isStrNull(txtHICMOBillNo.Text);
             //生产资源内码

@@ -132,7 +132,7 @@ namespace WorkM
             int currentindex = 0;
             if (grdMain.CurrentRow != null)
             {
-                currentindex = ClsPub.isInt(grdMain.CurrentRow.Index);
+                currentindex = grdMain.CurrentRow.Index;
             }
             grdMain.DataSource = oDataSet.Tables[0].DefaultView;
 

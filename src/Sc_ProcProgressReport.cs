@@ -226,10 +226,10 @@ namespace WorkM
                         oList.Add(new ClsListItem(oCon.TabIndex, XunHuan2(oCon.Name), ((DateTimePicker)oCon).Value.ToString()));
                         break;
                     case "cmb":
-                        oList.Add(new ClsListItem(oCon.TabIndex, XunHuan2(oCon.Name), oCon.Text.ToString()));
+                        oList.Add(new ClsListItem(oCon.TabIndex, XunHuan2(oCon.Name), oCon.Text));
                         break;
                     case "txt":
-                        oList.Add(new ClsListItem(oCon.TabIndex, XunHuan2(oCon.Name), oCon.Text.ToString()));
+                        oList.Add(new ClsListItem(oCon.TabIndex, XunHuan2(oCon.Name), oCon.Text));
                         break;
                 }
             }
@@ -254,7 +254,7 @@ namespace WorkM
                 // is found, the text is an empty string.
                 if (oCon.Name.ToString() == "lbl" + ss.Substring(3, ss.Length - 3))
                 {
-                    return oCon.Text.ToString();
+                    return oCon.Text;
                 }
             }
             return "";

@@ -1024,8 +1024,8 @@ namespace WorkM {
         BillNew.omodel.HDate = dtpHDate.Value;
         BillNew.omodel.HRemark = txtHRemark.Text.Trim();
 
-        BillNew.omodel.HWWOrderInterID = ClsPub.isLong(txtHWWOrderInterID.Text.ToString());
-        BillNew.omodel.HWWOrderEntryID = ClsPub.isLong(txtHWWOrderEntryID.Text.ToString());
+        BillNew.omodel.HWWOrderInterID = ClsPub.isLong(txtHWWOrderInterID.Text);
+        BillNew.omodel.HWWOrderEntryID = ClsPub.isLong(txtHWWOrderEntryID.Text);
         BillNew.omodel.HWWOrderBillNo = ClsPub.isStrNull(txtHWWOrderBillNo.Text);
         BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOBillNo.Tag);
         BillNew.omodel.HICMOEntryID = ClsPub.isLong(txtHICMOEntryID.Text);
@@ -1045,7 +1045,7 @@ namespace WorkM {
         BillNew.omodel.HInnerBillNo = ClsPub.isStrNull(txtHInnerBillNo.Text);
         BillNew.omodel.HWorkShopID = ClsPub.isLong(txtHWorkShopID.Tag.ToString());
         BillNew.omodel.HSupID = ClsPub.isLong(txtHSupID.Tag.ToString());
-        BillNew.omodel.HOrderProcNO = ClsPub.isStrNull(txtHOrderProcNO.Text.ToString());
+        BillNew.omodel.HOrderProcNO = ClsPub.isStrNull(txtHOrderProcNO.Text);
 
         // Links to the main process card come from the public fields, which Sub_ShowSourceBill and
         // Sub_ShowBill assign.

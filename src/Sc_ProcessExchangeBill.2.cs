@@ -509,8 +509,8 @@ namespace WorkM
             BillNew.omodel.HMaker = ClsPub.CurUserName;
             
 
-            BillNew.omodel.HWWOrderInterID = ClsPub.isLong(txtHWWOrderInterID.Text.ToString());
-            BillNew.omodel.HWWOrderEntryID = ClsPub.isLong(txtHWWOrderEntryID.Text.ToString());
+            BillNew.omodel.HWWOrderInterID = ClsPub.isLong(txtHWWOrderInterID.Text);
+            BillNew.omodel.HWWOrderEntryID = ClsPub.isLong(txtHWWOrderEntryID.Text);
             BillNew.omodel.HWWOrderBillNo = ClsPub.isStrNull(txtHWWOrderBillNo.Text);
             BillNew.omodel.HICMOInterID = ClsPub.isLong(txtHICMOBillNo.Tag);
             BillNew.omodel.HICMOEntryID = ClsPub.isLong(txtHICMOEntryID.Text);
@@ -532,9 +532,9 @@ namespace WorkM
             BillNew.omodel.HWorkShopID = ClsPub.isLong(txtHWorkShopID.Tag.ToString());
             BillNew.omodel.HSupID = ClsPub.isLong(txtHSupID.Tag.ToString());
             BillNew.omodel.HBLFlag = chkHBLFlag.Checked;
-            BillNew.omodel.HMainMaterID = ClsPub.isLong(txtHMainMaterID.Text.ToString());
-            BillNew.omodel.HKeyMaterID = ClsPub.isLong(txtHKeyMaterID.Text.ToString());
-            BillNew.omodel.HOrderProcNO = ClsPub.isStrNull(txtHOrderProcNO.Text.ToString());
+            BillNew.omodel.HMainMaterID = ClsPub.isLong(txtHMainMaterID.Text);
+            BillNew.omodel.HKeyMaterID = ClsPub.isLong(txtHKeyMaterID.Text);
+            BillNew.omodel.HOrderProcNO = ClsPub.isStrNull(txtHOrderProcNO.Text);
             BillNew.omodel.HEquipMentID = ClsPub.isLong(txtHEquipMentID.Tag.ToString());
             BillNew.omodel.HMateOutBatchNo = ClsPub.isStrNull(txtHMateOutBatchNo.Text);
             BillNew.omodel.HProjectNum = ClsPub.isStrNull(txtHProjectNum.Text);

@@ -146,7 +146,7 @@ namespace WorkM
             int scrollIndex = 0;
             if (this.grdMain.CurrentRow != null)
             {
-                scrollIndex = ClsPub.isInt(this.grdMain.CurrentRow.Index);
+                scrollIndex = this.grdMain.CurrentRow.Index;
             }
 
             this.grdMain.DataSource = DS.Tables[0].DefaultView;

@@ -850,8 +850,8 @@ namespace WorkM
             BillNew.HBillSubType="Split";
 
 
-            BillNew.omodel.HWWOrderInterID = Pub_Class.ClsPub.isLong(this.txtHWWOrderInterID.Text.ToString());
-            BillNew.omodel.HWWOrderEntryID = Pub_Class.ClsPub.isLong(this.txtHWWOrderEntryID.Text.ToString());
+            BillNew.omodel.HWWOrderInterID = Pub_Class.ClsPub.isLong(this.txtHWWOrderInterID.Text);
+            BillNew.omodel.HWWOrderEntryID = Pub_Class.ClsPub.isLong(this.txtHWWOrderEntryID.Text);
             BillNew.omodel.HWWOrderBillNo = Pub_Class.ClsPub.isStrNull(this.txtHWWOrderBillNo.Text); 
             // The Tag of this box holds the task's hmainid written by Sub_WriteInForm, and its
             // Text holds the task number.
@@ -890,7 +890,7 @@ namespace WorkM
 
             BillNew.omodel.HMainMaterID = Pub_Class.ClsPub.isLong(this.txtHMaterID.Tag.ToString());
             BillNew.omodel.HKeyMaterID = Pub_Class.ClsPub.isLong(this.txtHMaterID.Tag.ToString());
-            BillNew.omodel.HOrderProcNO = Pub_Class.ClsPub.isStrNull(this.txtHOrderProcNO.Text.ToString());
+            BillNew.omodel.HOrderProcNO = Pub_Class.ClsPub.isStrNull(this.txtHOrderProcNO.Text);
             //加载表体
             BillNew.DetailColl = new System.Collections.Generic.List<Model.ClsSc_ProcessExchangeBillSub>();
             //明细

@@ -1995,7 +1995,7 @@ namespace WorkM
             string fbillno = "";
             // Header fields are taken from the last row of oTable. The table must hold at least
             // one row, or iii is -1 and the indexing throws.
-            int iii = ClsPub.isInt(oTable.Rows.Count - 1);
+            int iii = oTable.Rows.Count - 1;
             string ffbillno = "";
             // This number is only shown on screen. Sub_SaveBill builds the stored number again for
             // each card, from HBillNo with a length-first order.

@@ -477,7 +477,7 @@ namespace WarM
 						}
 						if (sPrefix == "cmb")
 						{
-							this.oList.Add(new ClsListItem(ctrlC.TabIndex, this.XunHuan2(ctrlC.Name), ctrlC.Text.ToString()));
+							this.oList.Add(new ClsListItem(ctrlC.TabIndex, this.XunHuan2(ctrlC.Name), ctrlC.Text));
 							continue;
 						}
 						// Any prefix other than dtp, cmb or txt is skipped; txt falls through to
@@ -487,7 +487,7 @@ namespace WarM
 							continue;
 						}
 					}
-					this.oList.Add(new ClsListItem(ctrlC.TabIndex, this.XunHuan2(ctrlC.Name), ctrlC.Text.ToString()));
+					this.oList.Add(new ClsListItem(ctrlC.TabIndex, this.XunHuan2(ctrlC.Name), ctrlC.Text));
 				}
 			}
 			this.oList.Sort();
@@ -516,7 +516,7 @@ namespace WarM
 				// pairs with "lblX"; with no match it returns "".
 				if (ctrlC.Name.ToString() == "lbl" + ss.Substring(3, ss.Length - 3))
 				{
-					return ctrlC.Text.ToString();
+					return ctrlC.Text;
 				}
 			}
 			return "";
