@@ -146,6 +146,6 @@ namespace DBUtility
 
     public class Gy_BillRuleFun
     {
-        public enum Enum_BillStatus { 部存 = (int)Pub_Class.ClsPub.Enum_BillStatus.SelectPull }
+        public enum Enum_BillStatus { 部存 = (int)Pub_Class.ClsPub.Enum_BillStatus.Copy }
     }
 }

@@ -38,7 +38,7 @@ namespace WorkM
         {
             if (oBillOld == null) oBillOld = NewBill();
             ClsPub.Enum_BillStatus oStart = BillStatus;
-            if (oStart == ClsPub.Enum_BillStatus.View || oStart == ClsPub.Enum_BillStatus.Edit)
+            if (oStart == ClsPub.Enum_BillStatus.Browse || oStart == ClsPub.Enum_BillStatus.Edit)
             {
                 Sub_ShowBill();
                 BillStatus = oStart;
@@ -67,7 +67,7 @@ namespace WorkM
                 MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             ClsGy_Process_View oProc = new ClsGy_Process_View();
             ClsGy_Material_View oMater = new ClsGy_Material_View();
             ClsGy_Supplier_View oSup = new ClsGy_Supplier_View();
@@ -95,7 +95,7 @@ namespace WorkM
 
         private void Sub_OperStatus()
         {
-            bool bEdit = BillStatus != ClsPub.Enum_BillStatus.View;
+            bool bEdit = BillStatus != ClsPub.Enum_BillStatus.Browse;
             gbUp.Enabled = bEdit;
             bc.Enabled = bEdit;
             xg.Enabled = !bEdit;

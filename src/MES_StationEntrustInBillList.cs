@@ -155,7 +155,7 @@ namespace WorkM
                 {
                     oFrm = new MES_StationEntrustInBill();
 
-                    oFrm.BillStatus = ClsPub.Enum_BillStatus.View;
+                    oFrm.BillStatus = ClsPub.Enum_BillStatus.Browse;
                     oFrm.BillOld = otemp;
 
                     oFrm.ShowDialog();//打开显示窗口

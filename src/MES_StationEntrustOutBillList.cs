@@ -195,7 +195,7 @@ namespace WorkM
                 else
                 {
                     oFrm = new MES_StationEntrustOutBill();
-                    oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.eEdit;
+                    oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
                     oFrm.BillOld = oBillOld;
                     oFrm.ShowDialog();
 
@@ -509,7 +509,7 @@ namespace WorkM
             frmopen.sBillName = MES_StationEntrustOutBillList.ModName;
             frmopen.sBillModel = ModCaption;
             frmopen.ShowDialog();
-            if (frmopen.OKTag == Pub_Class.ClsPub.Enum_OKTag.eOK)
+            if (frmopen.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(frmopen.sOpenTmp);
                 Report.PrintPreview(false);
@@ -637,7 +637,7 @@ namespace WorkM
             frmopen.sBillName = MES_StationEntrustOutBillList.ModName;
             frmopen.sBillModel = ModCaption;
             frmopen.ShowDialog();
-            if (frmopen.OKTag == Pub_Class.ClsPub.Enum_OKTag.eOK)
+            if (frmopen.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(frmopen.sOpenTmp);
                 Report.Print(false);

@@ -168,7 +168,7 @@ namespace WorkM
             if (ok)
             {
                 oFrm = new Sc_StationInBill();
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Modify; //设置单据为修改状位
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit; //设置单据为修改状位
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
                 // The list is only re-queried if the bill form reports a change and the user
@@ -741,7 +741,7 @@ namespace WorkM
                 oBill.HSourceEntryID_Main = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hsubid")].Value);
                 oBill.HSourceBillType_Main = ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hbilltype")].Value);
                 oBill.HSourceBillNo_Main = ClsPub.isStrNull(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("单据号")].Value);
-                oBill.BillStatus = ClsPub.Enum_BillStatus.AddNew;
+                oBill.BillStatus = ClsPub.Enum_BillStatus.Copy;
                 oBill.ShowDialog();
             }
             catch (Exception ee)

@@ -299,7 +299,7 @@ namespace WorkM
             of.ShowDialog();
             // The template is loaded and previewed only when the user confirms a choice in the
             // template dialog. Cancelling prints nothing.
-            if (of.OKTag == ClsPub.Enum_OKTag.Flag_OK)
+            if (of.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(of.sOpenTmp);
 
@@ -376,7 +376,7 @@ namespace WorkM
             of.sBillName = ModName;
             of.sBillModel = ModCaption;
             of.ShowDialog();
-            if (of.OKTag == ClsPub.Enum_OKTag.Flag_OK)
+            if (of.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 // Batch labels use the same template dialog as the slip but a separate report
                 // setup.

@@ -119,7 +119,7 @@ namespace WorkM
             if (oBill.ShowBill(lKeyVlue, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new MES_StationOutBill();
-                oFrm.BillStatus= ClsPub.Enum_BillStatus.检查;
+                oFrm.BillStatus= ClsPub.Enum_BillStatus.Browse;
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
                 if (oFrm.BillChange)
@@ -197,7 +197,7 @@ namespace WorkM
         {
 
             MES_StationOutBill oFrm = new MES_StationOutBill();
-            oFrm.BillStatus = ClsPub.Enum_BillStatus.新增;
+            oFrm.BillStatus = ClsPub.Enum_BillStatus.Add;
             oFrm.ModCaption = "工序出站汇报单";
             oFrm.ShowDialog();
         }
@@ -628,7 +628,7 @@ namespace WorkM
             }
             Sc_PackUnionBill oFrm = new Sc_PackUnionBill();
             oFrm.oBillSelectColl = olist;
-            oFrm.BillStatus = ClsPub.Enum_BillStatus.新增;
+            oFrm.BillStatus = ClsPub.Enum_BillStatus.Add;
             oFrm.ModCaption = "装箱单";
             oFrm.ShowDialog();
 

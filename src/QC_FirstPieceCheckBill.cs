@@ -154,7 +154,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = ClsPub.Enum_BillStatus.EditStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             this.txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number is locked while editing. Add and copy unlock it again.
@@ -223,7 +223,7 @@ namespace WorkM
                     Sub_ClearBill();
                 }
 
-                BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -254,7 +254,7 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if ((BillStatus == ClsPub.Enum_BillStatus.AddStatus) || (BillStatus == ClsPub.Enum_BillStatus.EditStatus))
+            if ((BillStatus == ClsPub.Enum_BillStatus.Add) || (BillStatus == ClsPub.Enum_BillStatus.Edit))
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
                     Sub_First();
@@ -303,7 +303,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_FirstPieceCheckBill();
 
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -322,7 +322,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -332,7 +332,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
@@ -346,7 +346,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_FirstPieceCheckBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -625,7 +625,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.AddStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text =ClsPub.CreateBillCode(BillNew.BillType,ref ClsPub.sExeReturnInfo,false);
             txtHBillNo.Enabled = true;
@@ -656,16 +656,16 @@ namespace WorkM
             timer1.Enabled = false;
             Sub_ControlLocation();
 
-            if (BillStatus == ClsPub.Enum_BillStatus.ViewStatus)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.AddStatus)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 Sub_AddBill();
                 DBUtility.Xt_BaseBillFun.SetSumGrid(oSumGrid);
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.CopyBillBySourceBill)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
             {
                 Sub_AddBill();
                 Sub_GetBillInfoBySourceBill();
@@ -722,7 +722,7 @@ namespace WorkM
         private void QC_FirstPieceCheckBill_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            BillStatus = ClsPub.Enum_BillStatus.AddStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -730,7 +730,7 @@ namespace WorkM
         {
             BillNew = new ClsQC_FirstPieceCheckBill();
             BillOld = new ClsQC_FirstPieceCheckBill();
-            BillStatus = ClsPub.Enum_BillStatus.AddStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             txtHBillNo.Text =ClsPub.CreateBillCode(BillNew.BillType,ref ClsPub.sExeReturnInfo, true);
@@ -749,7 +749,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.ViewStatus:
+                case ClsPub.Enum_BillStatus.Browse:
 
                     yl.Enabled = true;
                     xz.Enabled = true;
@@ -819,7 +819,7 @@ namespace WorkM
                     this.grdStatus = false;
 
                     break;
-                case ClsPub.Enum_BillStatus.AddStatus:
+                case ClsPub.Enum_BillStatus.Add:
 
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -845,7 +845,7 @@ namespace WorkM
                     pic1.Image = null;
 
                     break;
-                case ClsPub.Enum_BillStatus.EditStatus:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -1027,11 +1027,11 @@ namespace WorkM
             // the last edited cell is read with its old value.
             lblCaption.Focus(); //触发下砸单元格亏损的内容
             if (!Sub_AllowSave()) return false;
-            if (BillStatus == ClsPub.Enum_BillStatus.EditStatus)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.CopyBillBySourceBill)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1117,7 +1117,7 @@ namespace WorkM
             bool mOK;
             // Only AddStatus inserts. Every other status, CopyBillBySourceBill included, goes
             // through ModifyBill with BillNew's HInterID.
-            if (BillStatus == ClsPub.Enum_BillStatus.AddStatus)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 mOK = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1130,15 +1130,15 @@ namespace WorkM
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 //保存成功后转查看修改
-                if (BillStatus == ClsPub.Enum_BillStatus.AddStatus)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.EditStatus)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1529,7 +1529,7 @@ namespace WorkM
 
         private void Sub_ChangeSourceBill()
         {
-            if ((BillStatus == ClsPub.Enum_BillStatus.AddStatus) || (BillStatus == ClsPub.Enum_BillStatus.EditStatus))
+            if ((BillStatus == ClsPub.Enum_BillStatus.Add) || (BillStatus == ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,确定要更换红蓝字?", "提示",MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 { }

@@ -221,7 +221,7 @@ namespace WorkM
             {
                 Sub_ClearBill();
             }
-            BillStatus = ClsPub.Enum_BillStatus.Show;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             Sub_OperStatus();
         }
         private void bclk_Click(object sender, EventArgs e)
@@ -311,7 +311,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Show;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_LastPieceCheckBill();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -331,7 +331,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Show;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -344,7 +344,7 @@ namespace WorkM
         }
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Show;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -363,7 +363,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Show;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_LastPieceCheckBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -650,7 +650,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.Show)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -695,7 +695,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.Show:
+                case ClsPub.Enum_BillStatus.Browse:
 
                     {
                         yl.Enabled = true;
@@ -1133,14 +1133,14 @@ namespace WorkM
             // footer fields keep their on-screen values.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
-                this.BillStatus = ClsPub.Enum_BillStatus.Show;
+                this.BillStatus = ClsPub.Enum_BillStatus.Browse;
 
                 BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                 Sub_ShowBill();
             }
             else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
-                this.BillStatus = ClsPub.Enum_BillStatus.Show;
+                this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             }
            
             Sub_OperStatus();

@@ -152,7 +152,7 @@ namespace WorkM
 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.HasSaved;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_NoPassProdCheckBill();
             // Starting from a fresh BillOld means the first bill is loaded without regard to the
             // one shown. With no bills at all, a new blank bill is started.
@@ -168,7 +168,7 @@ namespace WorkM
 
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.HasSaved;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // The shown bill number is the anchor. At the first bill nothing is reloaded, but
             // BillStatus is still set to HasSaved.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -180,7 +180,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.HasSaved;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -189,7 +189,7 @@ namespace WorkM
 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.HasSaved;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_NoPassProdCheckBill();
             // Unlike Sub_First, finding no bill leaves the form as it is.
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -212,7 +212,7 @@ namespace WorkM
                 MessageBox.Show(sReason + "，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.UnModify;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -280,7 +280,7 @@ namespace WorkM
                 {
                     Sub_ClearBill();
                 }
-                BillStatus = ClsPub.Enum_BillStatus.HasSaved;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
             else
@@ -314,7 +314,7 @@ namespace WorkM
         {
             // Abandoning is offered only while a bill is unsaved or being edited. Confirming
             // discards the input by showing the first bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.UnSave || BillStatus == ClsPub.Enum_BillStatus.UnModify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -596,7 +596,7 @@ namespace WorkM
         #region "复制整单"
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.UnSave;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // A copy keeps the header and grid but takes a new bill number and status UnSave, so
             // saving inserts a new record. The audit, close, void and update fields are cleared
@@ -630,7 +630,7 @@ namespace WorkM
             Sub_ControlLocation();
             // A caller that sets BillStatus to HasSaved before showing the form gets the current
             // bill displayed. Any other status opens a new blank bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.HasSaved)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -645,7 +645,7 @@ namespace WorkM
         private void QC_NoPassProdCheckBill_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The column layout is saved whenever the form closes, saved or not.
-            BillStatus = ClsPub.Enum_BillStatus.UnSave;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -683,7 +683,7 @@ namespace WorkM
         {
             BillNew = new ClsQC_NoPassProdCheckBill();
             BillOld = new ClsQC_NoPassProdCheckBill();
-            BillStatus = ClsPub.Enum_BillStatus.UnSave;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -697,7 +697,7 @@ namespace WorkM
         {
             BillNew = new ClsQC_NoPassProdCheckBill();
             BillOld = new ClsQC_NoPassProdCheckBill();
-            BillStatus = ClsPub.Enum_BillStatus.UnSave;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             initGrid();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -711,7 +711,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.HasSaved:
+                case ClsPub.Enum_BillStatus.Browse:
                     {
                         // The saved-state buttons are decided by the audit, close and void labels,
                         // so those labels must hold the loaded bill's values before this runs.
@@ -782,7 +782,7 @@ namespace WorkM
                         grdStatus = false;
                         break;
                     }
-                case ClsPub.Enum_BillStatus.UnSave:
+                case ClsPub.Enum_BillStatus.Add:
                     {
                         // New bill: navigation, edit, delete and audit are off until the bill is
                         // saved or abandoned.
@@ -808,7 +808,7 @@ namespace WorkM
                         pic1.Image = null;
                         break;
                     }
-                case ClsPub.Enum_BillStatus.UnModify:
+                case ClsPub.Enum_BillStatus.Edit:
                     {
                         // Editing a stored bill uses the same button set as a new one.
                         yl.Enabled = false;
@@ -1088,7 +1088,7 @@ namespace WorkM
             if (!Sub_AllowSave()) return false;
             // Only an edit, or a red-word status, keeps the existing HInterID. A new or copied
             // bill goes to AddBill without one.
-            if (BillStatus == ClsPub.Enum_BillStatus.UnModify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             else if (BillStatus == ClsPub.Enum_BillStatus.Redwordsed)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
@@ -1174,7 +1174,7 @@ namespace WorkM
             bool Res = false;
             // UnSave, which also covers a copied bill, inserts a new record. Every other status
             // updates the record by HInterID.
-            if (BillStatus == ClsPub.Enum_BillStatus.UnSave)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 Res = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             else
                 Res = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
@@ -1185,15 +1185,15 @@ namespace WorkM
                 // After an insert, BillOld takes the HInterID from BillNew so that Sub_ShowBill
                 // reloads the bill just stored. After an edit, only the status changes and the
                 // form is not reloaded.
-                if (BillStatus == ClsPub.Enum_BillStatus.UnSave)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.HasSaved;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.UnModify)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.HasSaved;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1736,7 +1736,7 @@ namespace WorkM
         {
             // In view mode nothing happens. While a bill is unsaved or being edited, confirming
             // discards it and starts a new blank bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.UnSave || BillStatus == ClsPub.Enum_BillStatus.UnModify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,确定要更换红蓝字?", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {

@@ -147,7 +147,7 @@ namespace WorkM
 
                 // The editor gets the loaded bill and this status. The list reloads only if the
                 // editor reports a change.
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.脱离账页;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
                 if (oFrm.BillChange)

@@ -206,7 +206,7 @@ namespace WorkM
             if (oBill.ShowBill(iInterID, ref ClsPub.sExeReturnInfo) == true)
             {
                 oFrm = new QC_NoPassProdCheckBill();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.BillVisit;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.Browse;
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
                 if (oFrm.BillChange == true)

@@ -136,7 +136,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = ClsPub.Enum_BillStatus.sEdit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             // Must follow Sub_OperStatus: that call re-enables gbUp, which contains txtHBillNo, so
@@ -199,7 +199,7 @@ namespace WorkM
                 }
                 // The cleared-form path never passes through a navigation method, so browse mode
                 // is set here and the toolbar refreshed.
-                BillStatus = ClsPub.Enum_BillStatus.sBrow;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -227,7 +227,7 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.sNew || BillStatus == ClsPub.Enum_BillStatus.sEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (System.Windows.Forms.MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -281,7 +281,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.sBrow;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // An empty BillOld is used so the first-bill search does not start from the shown
             // bill.
             BillOld = new ClsQC_POStockInCheckBill();
@@ -296,7 +296,7 @@ namespace WorkM
         }
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.sBrow;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Navigation is relative to the number in txtHBillNo. When nothing is found, the shown
             // bill stays.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -307,7 +307,7 @@ namespace WorkM
         }
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.sBrow;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -315,7 +315,7 @@ namespace WorkM
         }
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.sBrow;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsQC_POStockInCheckBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -564,7 +564,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.sNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // Same call as Sub_AddBill but with false as the last argument.
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, false);
@@ -596,7 +596,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.sBrow)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -609,7 +609,7 @@ namespace WorkM
         }
         private void QC_POStockInCheckBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.sNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);    //保存列宽相关数据
         }
 
@@ -622,7 +622,7 @@ namespace WorkM
             // the save treat this as a new record.
             BillNew = new ClsQC_POStockInCheckBill();
             BillOld = new ClsQC_POStockInCheckBill();
-            BillStatus = ClsPub.Enum_BillStatus.sNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             // Runs after Sub_OperStatus has enabled gbUp. The bill number is filled in after this
@@ -637,7 +637,7 @@ namespace WorkM
 
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.sBrow:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -704,7 +704,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.sNew:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -725,7 +725,7 @@ namespace WorkM
                     pic1.Image = null;
                     Sub_LrtextStatus(true);
                     break;
-                case ClsPub.Enum_BillStatus.sEdit:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -907,7 +907,7 @@ namespace WorkM
             {
                 return false;
             }
-            if (BillStatus == ClsPub.Enum_BillStatus.sEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 // A fresh BillNew is built on every save. In edit mode it borrows the stored
                 // HInterID so ModifyBill updates that record instead of adding one.
@@ -990,7 +990,7 @@ namespace WorkM
             } //' endfor  grid循环
             bool Boo_Save;
             // The status picks insert or update; sEdit and sRed both go through ModifyBill.
-            if (BillStatus == ClsPub.Enum_BillStatus.sNew)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 Boo_Save = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1003,16 +1003,16 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == ClsPub.Enum_BillStatus.sNew)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.sBrow;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.sEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // An edited bill stays as shown and only switches to browse.
-                    BillStatus = ClsPub.Enum_BillStatus.sBrow;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1219,7 +1219,7 @@ namespace WorkM
             oTmp.sBillName = ModName;
             oTmp.sBillModel = ModCaption;
             oTmp.ShowDialog();
-            if (oTmp.OKTag == ClsPub.Enum_OKTag.sOK)
+            if (oTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oTmp.sOpenTmp);
                 Report.PrintPreview(true);
@@ -1286,7 +1286,7 @@ namespace WorkM
             oTmp.sBillName = ModName;
             oTmp.sBillModel = ModCaption;
             oTmp.ShowDialog();
-            if (oTmp.OKTag == ClsPub.Enum_OKTag.sOK)
+            if (oTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oTmp.sOpenTmp);
                 Report.Print(true);
@@ -1436,7 +1436,7 @@ namespace WorkM
         /// </summary>
         private void Sub_ChangeSourceBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.sNew || BillStatus == ClsPub.Enum_BillStatus.sEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (System.Windows.Forms.MessageBox.Show("单据尚未保存,确定要更换红蓝字?", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {

@@ -84,7 +84,7 @@ namespace WorkM
             }
             // The bill number is locked while editing, so the number the duplicate check receives
             // is the one already stored.
-            BillStatus = ClsPub.Enum_BillStatus.NewModify;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -203,7 +203,7 @@ namespace WorkM
         private void Sub_AbandonBill()
         {
             //尚未保存
-            if ((BillStatus == ClsPub.Enum_BillStatus.NewAdd || BillStatus == ClsPub.Enum_BillStatus.NewModify))
+            if ((BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -643,7 +643,7 @@ namespace WorkM
             // Header and grid contents are kept; only the number and audit labels are reset.
             // Because the status is new-add, the save does not copy the old key, and a separate
             // bill is stored.
-            BillStatus = ClsPub.Enum_BillStatus.NewAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, false);
             txtHBillNo.Enabled = true;
@@ -699,7 +699,7 @@ namespace WorkM
         {
             // The status is forced to new-add on close, and the current column widths are saved
             // under the form name.
-            BillStatus = ClsPub.Enum_BillStatus.NewAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name); 
         }
 
@@ -716,7 +716,7 @@ namespace WorkM
             // enabled when they are reset.
             BillNew = new ClsQC_ProdReportCheckBill();
             BillOld = new ClsQC_ProdReportCheckBill();
-            BillStatus = ClsPub.Enum_BillStatus.NewAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -800,7 +800,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.NewAdd:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -821,7 +821,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.NewModify:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -1054,8 +1054,8 @@ namespace WorkM
 
             // Only an edit carries the old key over to the new object. For a new bill, the key
             // stays at whatever a fresh ClsQC_ProdReportCheckBill holds.
-            if (BillStatus == ClsPub.Enum_BillStatus.NewModify) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == ClsPub.Enum_BillStatus.Modify) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
+            else if (BillStatus == ClsPub.Enum_BillStatus.Edit) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             
             string sMsg = "";
             int iYear = 0, iPeriod = 0;
@@ -1148,7 +1148,7 @@ namespace WorkM
 
             //保存单据
             bool Rzt;
-            if (BillStatus == ClsPub.Enum_BillStatus.NewAdd)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 Rzt = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1164,7 +1164,7 @@ namespace WorkM
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 //保存后处理
-                if (BillStatus == ClsPub.Enum_BillStatus.NewAdd)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
                     this.BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // After AddBill, BillOld is pointed at the key BillNew holds, so Sub_ShowBill
@@ -1172,7 +1172,7 @@ namespace WorkM
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.NewModify)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     this.BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
@@ -1846,7 +1846,7 @@ namespace WorkM
         {
             // This only acts while editing. After confirmation, the unsaved bill is dropped for a
             // blank new one. In browse mode nothing happens.
-            if (BillStatus == ClsPub.Enum_BillStatus.NewAdd || this.BillStatus == ClsPub.Enum_BillStatus.NewModify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || this.BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,确定要更换红蓝字?", "提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel) { return; }
                 Sub_AddBill();

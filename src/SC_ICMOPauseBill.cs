@@ -46,7 +46,7 @@ namespace WorkM
             // unchecked first.
             if (BillOld.omodel.HChecker  != "") { MessageBox.Show ("此单据已经被审核，不允许修改"  , "提示"); return ; }
 
-           BillStatus = ClsPub.Enum_BillStatus.Bill_Edit;
+           BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number cannot be changed while editing. Sub_AllowSave passes BillOld's
@@ -88,7 +88,7 @@ namespace WorkM
                 {
                     Sub_ClearBill();
                 }
-                BillStatus = ClsPub.Enum_BillStatus.Bill_View;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -133,7 +133,7 @@ namespace WorkM
         {//放弃当前单据编辑及增加
             // Nothing is asked when only viewing. Abandoning reloads the first bill, so the bill
             // that was being edited is not shown again.
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_New || BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -180,7 +180,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ICMOPauseBill();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -193,7 +193,7 @@ namespace WorkM
 
         private void Sub_Prev()
         { //取前一个单据
-            BillStatus = ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Moves relative to the number currently shown, not the stored ID. BillOld is kept, so
             // if there is no previous bill the current one stays on screen.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -202,14 +202,14 @@ namespace WorkM
 
         private void Sub_Next()
         { //取后一个单据
-            BillStatus = ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
                 Sub_ShowBill();
         }
 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ICMOPauseBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
                 Sub_ShowBill();
@@ -397,7 +397,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // A new number is created each time, so the copy never saves under the source bill's
             // number.
@@ -435,7 +435,7 @@ namespace WorkM
             // Turned off first so later ticks cannot reload the bill over the user's input.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_View)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
                 Sub_ShowBill();
             else
                 Sub_AddBill();
@@ -449,7 +449,7 @@ namespace WorkM
         /// </summary>
         private void Sc_ICMOPauseBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
         /// <summary>
@@ -460,7 +460,7 @@ namespace WorkM
         {
             BillNew = new DAL.ClsSc_ICMOPauseBill();
             BillOld = new DAL.ClsSc_ICMOPauseBill();
-            BillStatus = ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             // The number is proposed from BillNew.BillType. It stays editable and is checked for
@@ -480,7 +480,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.Bill_View:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -567,7 +567,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.Bill_New:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -596,7 +596,7 @@ namespace WorkM
                     pic1.Image = null;
 
                     break;
-                case ClsPub.Enum_BillStatus.Bill_Edit:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -740,7 +740,7 @@ namespace WorkM
             if (!(Sub_AllowSave())) return false;
             // Only an edit carries over the existing HInterID, so ModifyBill updates that row. A
             // new or copied bill keeps its default ID and goes through AddBill.
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -772,7 +772,7 @@ namespace WorkM
             BillNew.omodel.HRelationBillNo = this.txtHRelationBillNo.Text.Trim();
 
             bool bState;
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_New)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 bState = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             else
                 bState = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
@@ -780,19 +780,19 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == ClsPub.Enum_BillStatus.Bill_New)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Bill_View;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // Uses the ID that AddBill set on BillNew, so the saved bill is read back and
                     // shown in View status.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // After an edit the form already shows the saved values, so only the status
                     // changes and no reload is done.
-                    BillStatus = ClsPub.Enum_BillStatus.Bill_View;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

@@ -228,7 +228,7 @@ namespace WorkM
 				MessageBox.Show("此单据已经被审核，不允许修改","提示");
 				return;
 			}
-			BillStatus =ClsPub.Enum_BillStatus.bsEdit;
+			BillStatus =ClsPub.Enum_BillStatus.Edit;
 			Sub_OperStatus();
 			// This is display only. Sub_SaveBill does not read this label.
 			txtHUpDater.Text=ClsPub.CurUserName;
@@ -276,7 +276,7 @@ namespace WorkM
 					{
 						Sub_ClearBill();
 					}
-					BillStatus =ClsPub.Enum_BillStatus.bsView;
+					BillStatus =ClsPub.Enum_BillStatus.Browse;
 					Sub_OperStatus();
                 return;
 			}
@@ -323,7 +323,7 @@ namespace WorkM
 		/// </summary>
 		private void Sub_AbandonBill()
 		{
-			if(BillStatus==ClsPub.Enum_BillStatus.bsAdd || BillStatus==ClsPub.Enum_BillStatus.bsEdit)
+			if(BillStatus==ClsPub.Enum_BillStatus.Add || BillStatus==ClsPub.Enum_BillStatus.Edit)
 			{
 				if(MessageBox.Show("单据尚未保存,是否放弃？","提示",MessageBoxButtons.OKCancel,MessageBoxIcon.Question)==DialogResult.OK)
 					Sub_First();
@@ -367,7 +367,7 @@ namespace WorkM
 		/// </summary>
 		private void Sub_First()
 		{
-			BillStatus=(ClsPub.Enum_BillStatus.bsView);
+			BillStatus=(ClsPub.Enum_BillStatus.Browse);
 			BillOld=new ClsSc_StationInBill();
 			if(BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
 				Sub_ShowBill();
@@ -380,19 +380,19 @@ namespace WorkM
 		/// </summary>
 		private void Sub_Prev()
 		{
-			BillStatus=(ClsPub.Enum_BillStatus.bsView);
+			BillStatus=(ClsPub.Enum_BillStatus.Browse);
 			if(BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo,this.txtHBillNo.Text))
 				Sub_ShowBill();
 		}
 		private void Sub_Next()
 		{
-			BillStatus=(ClsPub.Enum_BillStatus.bsView);
+			BillStatus=(ClsPub.Enum_BillStatus.Browse);
 			if(BillOld.GetNextBill(ref ClsPub.sExeReturnInfo,this.txtHBillNo.Text))
 				Sub_ShowBill();
 		}
 		private void Sub_Last()
 		{
-			BillStatus=(ClsPub.Enum_BillStatus.bsView);
+			BillStatus=(ClsPub.Enum_BillStatus.Browse);
 			BillOld=new ClsSc_StationInBill();
 			if(BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
 				Sub_ShowBill();
@@ -606,7 +606,7 @@ namespace WorkM
 		/// </summary>
 		private void Sub_CopyBill()
 		{
-			BillStatus=(ClsPub.Enum_BillStatus.bsAdd);
+			BillStatus=(ClsPub.Enum_BillStatus.Add);
 			Sub_OperStatus();
 			txtHBillNo.Text=ClsPub.CreateBillCode(BillNew.BillType,ref ClsPub.sExeReturnInfo,true);
 			txtHBillNo.Enabled=true;
@@ -638,7 +638,7 @@ namespace WorkM
 		{
 			this.timer1.Enabled =false;
 			Sub_ControlLocation();
-			if(this.BillStatus==ClsPub.Enum_BillStatus.bsView || this.BillStatus==ClsPub.Enum_BillStatus.bsEdit)
+			if(this.BillStatus==ClsPub.Enum_BillStatus.Browse || this.BillStatus==ClsPub.Enum_BillStatus.Edit)
 			{
 				Sub_ShowBill();
 			}
@@ -651,7 +651,7 @@ namespace WorkM
 
 		private void Sc_StationInBill_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			BillStatus=(ClsPub.Enum_BillStatus.bsAdd);
+			BillStatus=(ClsPub.Enum_BillStatus.Add);
 			Xt_BaseBillFun.SaveGrid(this.grdMain ,this.Name);
 		}
 		/// <summary>
@@ -662,7 +662,7 @@ namespace WorkM
 		{
 			BillNew = new ClsSc_StationInBill();
                 BillOld = new ClsSc_StationInBill();
-			BillStatus=ClsPub.Enum_BillStatus.bsAdd;
+			BillStatus=ClsPub.Enum_BillStatus.Add;
 			Sub_OperStatus();
 			Sub_ClearBill();
 			txtHBillNo.Text=ClsPub.CreateBillCode(BillNew.BillType,ref ClsPub.sExeReturnInfo,true);
@@ -679,7 +679,7 @@ namespace WorkM
 		{
 			switch(this.BillStatus)
 			{
-				case ClsPub.Enum_BillStatus.bsView:
+				case ClsPub.Enum_BillStatus.Browse:
 					yl.Enabled = true;
 					xz.Enabled=true;
 					xg.Enabled=true;
@@ -765,7 +765,7 @@ namespace WorkM
 					Sub_LrtextStatus(false);		
 					grdStatus=false;
 					break;
-				case ClsPub.Enum_BillStatus.bsAdd:
+				case ClsPub.Enum_BillStatus.Add:
 					yl.Enabled = false;
 					xz.Enabled=false;
 					xg.Enabled=false;
@@ -791,7 +791,7 @@ namespace WorkM
 					pic1.Visible =false;
 					pic1.Image =null;
 					break; 
-				case ClsPub.Enum_BillStatus.bsEdit:
+				case ClsPub.Enum_BillStatus.Edit:
 					yl.Enabled = false;
 					xz.Enabled=false;
 					xg.Enabled=false;
@@ -969,9 +969,9 @@ namespace WorkM
 
 			// Edit carries the existing HInterID so that ModifyBill updates that record. Add
 			// leaves it as the fresh model has it.
-			if (BillStatus == ClsPub.Enum_BillStatus.bsEdit)
+			if (BillStatus == ClsPub.Enum_BillStatus.Edit)
 				BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-			else if (BillStatus == ClsPub.Enum_BillStatus.bsFromOtherStatus)
+			else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
 				BillNew.omodel.HInterID = this.BillOld.omodel.HInterID;
 
 			bool bReturn;
@@ -1016,7 +1016,7 @@ namespace WorkM
             BillNew.omodel.HStationInTime = dtpHStationInTime.Value;
             BillNew.omodel.HBarCodeMakeDate = dtpHBarCodeMakeDate.Value;
             BillNew.omodel.HAddr = ClsPub.isStrNull(txtHAddr.Text);
-			if (BillStatus == ClsPub.Enum_BillStatus.bsAdd)
+			if (BillStatus == ClsPub.Enum_BillStatus.Add)
 				bReturn = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
 			else
 				bReturn = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
@@ -1027,19 +1027,19 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == ClsPub.Enum_BillStatus.bsAdd)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.bsView;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // The stored record is reloaded using the HInterID left on BillNew after
                     // AddBill, so the form shows what was saved.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.bsEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // After an edit the form is not reloaded. It keeps showing the entered values,
                     // now read-only.
-                    BillStatus = ClsPub.Enum_BillStatus.bsView;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
 
                 }
                 Sub_OperStatus();

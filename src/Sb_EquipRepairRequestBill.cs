@@ -142,7 +142,7 @@ namespace WorkM
             }
             else
             {
-                BillStatus = ClsPub.Enum_BillStatus.BillEdit;
+                BillStatus = ClsPub.Enum_BillStatus.Edit;
                 Sub_OperStatus();
                 // The updater label shows the current user while editing.
                 txtHUpDater.Text = ClsPub.CurUserName;
@@ -216,7 +216,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = ClsPub.Enum_BillStatus.BillQuery;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -248,7 +248,7 @@ namespace WorkM
         //放弃单据
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.BillAdd || BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
@@ -300,7 +300,7 @@ namespace WorkM
         //显示第一个单据
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillQuery;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             BillOld = new DAL.ClsSb_EquipRepairRequestBill();
             // When no bill exists at all, the form starts a new one instead of staying empty.
@@ -318,7 +318,7 @@ namespace WorkM
         //显示上一个单据
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillQuery;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Previous and next are located from the bill number in the box, not from the internal
             // ID.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
@@ -329,7 +329,7 @@ namespace WorkM
         //显示下一个单据
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillQuery;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // If there is no next bill, BillOld and the screen are left as they were.
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
@@ -339,7 +339,7 @@ namespace WorkM
         //显示最后一个单据
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillQuery;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSb_EquipRepairRequestBill();
             // If no bill exists, nothing is shown and the state stays as set above.
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -593,7 +593,7 @@ namespace WorkM
         //复制单据
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // Copy keeps the header and grid values on screen and only takes a fresh bill number
             // and clears the audit labels.
@@ -627,7 +627,7 @@ namespace WorkM
             // one.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.BillQuery)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -640,7 +640,7 @@ namespace WorkM
 
         private void Sb_EquipRepairRequestBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
 
             // Column widths are saved under the form name each time the form closes.
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
@@ -652,7 +652,7 @@ namespace WorkM
             BillNew = new DAL.ClsSb_EquipRepairRequestBill();
             BillOld = new DAL.ClsSb_EquipRepairRequestBill();
 
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             // A new bill number is generated for the bill type. The box stays enabled so the
@@ -666,7 +666,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case (ClsPub.Enum_BillStatus.BillQuery):
+                case (ClsPub.Enum_BillStatus.Browse):
                     this.yl.Enabled = true;
                     this.xz.Enabled = true;
                     this.xg.Enabled = true;
@@ -749,7 +749,7 @@ namespace WorkM
                     grdStatus = false;
                     break;
 
-                case (ClsPub.Enum_BillStatus.BillAdd)://新增
+                case (ClsPub.Enum_BillStatus.Add)://新增
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -778,7 +778,7 @@ namespace WorkM
                     this.pic1.Image = null;
                     break;
 
-                case (ClsPub.Enum_BillStatus.BillEdit)://编辑
+                case (ClsPub.Enum_BillStatus.Edit)://编辑
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -954,11 +954,11 @@ namespace WorkM
             }
 
             // Edit keeps the existing internal ID so ModifyBill updates the same record.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.BillCopy)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
             {
                 // Copy also carries over the source bill's ID at this point.
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
@@ -1027,7 +1027,7 @@ namespace WorkM
 
             bool sReturn = false;
             // Only Add inserts a new record; every other status updates by BillNew's internal ID.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillAdd)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 sReturn = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1041,17 +1041,17 @@ namespace WorkM
                 MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
                 // After an insert, BillOld takes the new ID so Sub_ShowBill reloads the bill just
                 // saved.
-                if (BillStatus == ClsPub.Enum_BillStatus.BillAdd)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.BillQuery;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // After an edit the form returns to query mode without reloading, so it keeps
                     // the values as entered.
-                    BillStatus = ClsPub.Enum_BillStatus.BillQuery;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

@@ -110,7 +110,7 @@ namespace WorkM
                 MessageBox.Show(sMsg + "，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.Upd_Status;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number is locked while editing because the saved bill is identified by
@@ -174,7 +174,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = ClsPub.Enum_BillStatus.Fst_Status;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -208,7 +208,7 @@ namespace WorkM
             // Abandoning only asks for confirmation while adding or editing. On OK it jumps to the
             // first bill, not back to the bill that was open, and it starts a new bill when none
             // exist.
-            if (BillStatus == ClsPub.Enum_BillStatus.Add_Status || BillStatus == ClsPub.Enum_BillStatus.Upd_Status)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel,
                                     MessageBoxIcon.Question) == DialogResult.OK)
@@ -256,7 +256,7 @@ namespace WorkM
         //第一张
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Fst_Status;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSb_MouldRepairWorkBill();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -270,7 +270,7 @@ namespace WorkM
         //上一张
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Fst_Status;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -279,7 +279,7 @@ namespace WorkM
         //下一张
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Fst_Status;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -288,7 +288,7 @@ namespace WorkM
         //最后一张
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Fst_Status;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             BillOld = new ClsSb_MouldRepairWorkBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -538,7 +538,7 @@ namespace WorkM
         //复制单据
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Add_Status;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             //单据号恢复
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -569,7 +569,7 @@ namespace WorkM
             // Whoever opens the form sets BillStatus beforehand. Fst_Status means display the bill
             // already loaded in BillOld; any other value starts a new bill and lays out the sum
             // row.
-            if (BillStatus == ClsPub.Enum_BillStatus.Fst_Status)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -583,7 +583,7 @@ namespace WorkM
         {
             // Closing saves the user's column widths under the form name, the same key that bclk
             // and mrlk use.
-            BillStatus = ClsPub.Enum_BillStatus.Add_Status;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
         private void Sub_AddBill()
@@ -592,7 +592,7 @@ namespace WorkM
             // shown before.
             BillNew = new ClsSb_MouldRepairWorkBill();
             BillOld = new ClsSb_MouldRepairWorkBill();
-            BillStatus = ClsPub.Enum_BillStatus.Add_Status;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -609,7 +609,7 @@ namespace WorkM
             switch (BillStatus)
             {
                 //显示状态
-                case ClsPub.Enum_BillStatus.Fst_Status:
+                case ClsPub.Enum_BillStatus.Browse:
                     #region 显示状态
                     yl.Enabled = true;
                     xz.Enabled = true;
@@ -677,7 +677,7 @@ namespace WorkM
                     #endregion
                     break;
                 //增加状态
-                case ClsPub.Enum_BillStatus.Add_Status:
+                case ClsPub.Enum_BillStatus.Add:
                     #region 增加状态
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -701,7 +701,7 @@ namespace WorkM
                     pic1.Image = null;
                     #endregion
                     break;
-                case ClsPub.Enum_BillStatus.Upd_Status:
+                case ClsPub.Enum_BillStatus.Edit:
                     #region 修改状态
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -881,12 +881,12 @@ namespace WorkM
             }
             // Both Upd_Status and UpdTimeStamp_Status keep the existing HInterID so ModifyBill
             // updates that bill. In Add_Status it stays 0 until AddBill assigns one.
-            if (BillStatus == ClsPub.Enum_BillStatus.Upd_Status)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
             else
-                if (BillStatus == ClsPub.Enum_BillStatus.UpdTimeStamp_Status)
+                if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     BillNew.omodel.HInterID = BillOld.omodel.HInterID;
                 }
@@ -960,7 +960,7 @@ namespace WorkM
             }
             //表体赋值结束
 
-            if (BillStatus == ClsPub.Enum_BillStatus.Add_Status)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 Flag = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -975,16 +975,16 @@ namespace WorkM
                 // After a first save the new HInterID is copied into BillOld and the bill is
                 // reloaded, so that fields filled by storage appear. An edit just returns to
                 // display mode.
-                if (BillStatus == ClsPub.Enum_BillStatus.Add_Status)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Fst_Status;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else
-                    if (BillStatus == ClsPub.Enum_BillStatus.Upd_Status)
+                    if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                     {
-                        BillStatus = ClsPub.Enum_BillStatus.Fst_Status;
+                        BillStatus = ClsPub.Enum_BillStatus.Browse;
                     }
                 Sub_OperStatus();
                 return true;
@@ -1242,7 +1242,7 @@ namespace WorkM
             pFrm.ShowDialog();
             // Printing only runs when a template was confirmed in the dialog. The template path
             // chosen there is passed to Sub_SetReport.
-            if (pFrm.OKTag == ClsPub.Enum_OKTag.OK_Status)
+            if (pFrm.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(pFrm.sOpenTmp);
                 Report.PrintPreview(true);
@@ -1292,7 +1292,7 @@ namespace WorkM
             pFrm.sBillName = ModName;
             pFrm.sBillModel = ModCaption;
             pFrm.ShowDialog();
-            if (pFrm.OKTag == ClsPub.Enum_OKTag.OK_Status)
+            if (pFrm.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(pFrm.sOpenTmp);
                 Report.Print(true);

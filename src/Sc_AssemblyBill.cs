@@ -138,7 +138,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
             }
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.eModify;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
         }
@@ -172,7 +172,7 @@ namespace WorkM
                     // search is anchored on the bill number still shown in txtHBillNo.
                     if (BillOld.omodel.HInterID == 0) Sub_Prev();
                     if (BillOld.omodel.HInterID == 0) Sub_ClearBill(); 
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.eBrowse;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -207,8 +207,8 @@ namespace WorkM
         //放弃单据
         private void Sub_AbandonBill()
         {
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eAdd ||
-                BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eModify)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add ||
+                BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -259,7 +259,7 @@ namespace WorkM
         //首张
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.eBrowse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // First and last start from a new BillOld. Previous and next keep the current one and
             // use the displayed bill number as their anchor.
             BillOld = new DAL.ClsSc_AssemblyBill();
@@ -275,7 +275,7 @@ namespace WorkM
         //上张
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.eBrowse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // If there is no earlier document, nothing changes except that BillStatus becomes
             // eBrowse.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -286,7 +286,7 @@ namespace WorkM
         //下张
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.eBrowse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -295,7 +295,7 @@ namespace WorkM
         //末张
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.eBrowse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_AssemblyBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -501,7 +501,7 @@ namespace WorkM
         {
             // The copy keeps the header fields and grid lines on screen. Only the bill number and
             // the audit labels are reset, and the result is saved as a new document.
-            BillStatus = ClsPub.Enum_BillStatus.eAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -533,7 +533,7 @@ namespace WorkM
             Sub_ControlLocation();
             // Whatever BillStatus holds at the first tick decides between showing a document and
             // starting a new one.
-            if (BillStatus == ClsPub.Enum_BillStatus.eBrowse)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -546,7 +546,7 @@ namespace WorkM
 
         private void Sc_AssemblyBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.eAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
         }
 
         //新增单据
@@ -556,7 +556,7 @@ namespace WorkM
             // is saved.
             BillNew = new DAL.ClsSc_AssemblyBill();
             BillOld = new DAL.ClsSc_AssemblyBill();
-            BillStatus = ClsPub.Enum_BillStatus.eAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // Clearing runs after the status switch, so the header group is already enabled when
             // it is reset.
@@ -570,7 +570,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.eBrowse://查看
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse://查看
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -638,7 +638,7 @@ namespace WorkM
                     break;
                 // Add and modify set the same buttons. Navigation, approval and copy stay off
                 // until the document is saved or abandoned.
-                case Pub_Class.ClsPub.Enum_BillStatus.eAdd://增加
+                case Pub_Class.ClsPub.Enum_BillStatus.Add://增加
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -660,7 +660,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.eModify://修改
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit://修改
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -683,7 +683,7 @@ namespace WorkM
                     pic1.Image = null;
                     break;
                 // eCopy changes no buttons. Sub_CopyBill switches to eAdd instead.
-                case Pub_Class.ClsPub.Enum_BillStatus.eCopy://复制
+                case Pub_Class.ClsPub.Enum_BillStatus.Copy://复制
                     break;
             }
         }
@@ -932,7 +932,7 @@ namespace WorkM
             }
             // Only a modify carries the existing key into BillNew. An add leaves BillNew with the
             // key it was constructed with.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eModify)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -978,7 +978,7 @@ namespace WorkM
                 }
             }
             // Any status other than eAdd is saved through ModifyBill using the key set above.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eAdd)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 b = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
@@ -990,17 +990,17 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eAdd)
+                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     // Sub_ShowBill runs while BillStatus is still eAdd. The switch to eBrowse
                     // comes after it.
                     Sub_ShowBill();
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.eBrowse;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
-                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.eModify)
+                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.eBrowse;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
                 // The toolbar is refreshed only after BillStatus has reached eBrowse.
                 Sub_OperStatus();

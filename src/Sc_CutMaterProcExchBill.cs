@@ -116,7 +116,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = ClsPub.Enum_BillStatus.dtEdit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -164,7 +164,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = ClsPub.Enum_BillStatus.dtScan;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -211,7 +211,7 @@ namespace WorkM
         {
             // Only an unsaved new or edited bill asks for confirmation. Discarding goes to the
             // first bill, and if none exists Sub_First opens a blank new one.
-            if (BillStatus == ClsPub.Enum_BillStatus.dtNew || BillStatus == ClsPub.Enum_BillStatus.dtEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) ==
                      DialogResult.OK)
@@ -274,7 +274,7 @@ namespace WorkM
         #region 功能选项
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.dtScan;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_CutMaterProcExchBill();
             // Browsing starts from an empty BillOld. If no bill exists at all, the form switches
             // to a new bill instead.
@@ -284,7 +284,7 @@ namespace WorkM
 
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.dtScan;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Prev and Next reuse BillOld and look up from the number in txtHBillNo. If nothing is
             // found, the form keeps showing the current bill.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text)) { Sub_ShowBill(); }
@@ -292,13 +292,13 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.dtScan;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text)) { Sub_ShowBill(); }
         }
 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.dtScan;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_CutMaterProcExchBill();
             // Like Sub_First, but with no fallback, so an empty store leaves the form as it was.
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo)) { Sub_ShowBill(); }
@@ -518,7 +518,7 @@ namespace WorkM
             // The status is set first, so Sub_OperStatus enables editing. Header fields and detail
             // rows stay as copied, and only the bill number and audit labels are reset. The save
             // then creates a new bill.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.dtNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType , ref ClsPub.sExeReturnInfo, true);
@@ -556,7 +556,7 @@ namespace WorkM
             // opens a new blank bill.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.dtScan)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -571,7 +571,7 @@ namespace WorkM
         #region 结束退出
         private void Sc_CutMaterProcExchBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.dtNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             // The grid layout is saved on every close, whatever the bill's state.
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
@@ -589,7 +589,7 @@ namespace WorkM
 
             BillOld = new ClsSc_CutMaterProcExchBill();
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.dtNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
 
@@ -615,7 +615,7 @@ namespace WorkM
             switch (BillStatus)
             {
 
-                case ClsPub.Enum_BillStatus.dtScan:
+                case ClsPub.Enum_BillStatus.Browse:
 
                     this.yl.Enabled = true;
                     this.xz.Enabled = true;
@@ -698,7 +698,7 @@ namespace WorkM
                     
                     break;
 
-                case ClsPub.Enum_BillStatus.dtNew:
+                case ClsPub.Enum_BillStatus.Add:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -724,7 +724,7 @@ namespace WorkM
                     
                     break;
 
-                case ClsPub.Enum_BillStatus.dtEdit:
+                case ClsPub.Enum_BillStatus.Edit:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -926,7 +926,7 @@ namespace WorkM
             // HInterID is carried over only when editing. A new or copied bill keeps the fresh
             // object's value here, so it goes through AddBill rather than overwriting the bill it
             // was copied from.
-            if (BillStatus == ClsPub.Enum_BillStatus.dtEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             BillNew.omodel.HYear = this.dtpHDate.Value.Year;
@@ -984,7 +984,7 @@ namespace WorkM
             }
 
             bool myTag;
-            if (BillStatus == ClsPub.Enum_BillStatus.dtNew)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 myTag = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -999,17 +999,17 @@ namespace WorkM
                 
                 // Status goes back to dtScan before Sub_ShowBill and Sub_OperStatus, so the
                 // reloaded bill is shown read-only with browse buttons.
-                if (BillStatus == ClsPub.Enum_BillStatus.dtNew)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.dtScan;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // BillOld only learns which bill to show from the HInterID that BillNew holds
                     // after AddBill. In edit mode BillOld already has it.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.dtEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.dtScan;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_ShowBill();
                 }
                 Sub_OperStatus();
@@ -1300,7 +1300,7 @@ namespace WorkM
             oOpen.ShowDialog();
 
             // The preview runs only when a template was picked and confirmed in the dialog.
-            if (oOpen.OKTag == ClsPub.Enum_OKTag.dtOK)
+            if (oOpen.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oOpen.sOpenTmp);
 

@@ -161,7 +161,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             // A new object is used so the lookup does not depend on the previously loaded bill.
             BillOld = new DAL.ClsSc_ICMOBill();
@@ -176,7 +176,7 @@ namespace WorkM
         }
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Previous and next are found relative to the bill number in txtHBillNo. When there is
             // no such bill, the current one stays on screen, but the status is still set to View.
             if (BillOld.GetPrevousBill(ref  ClsPub.sExeReturnInfo,txtHBillNo.Text))
@@ -186,7 +186,7 @@ namespace WorkM
         }
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref  ClsPub.sExeReturnInfo,txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -194,7 +194,7 @@ namespace WorkM
         }
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ICMOBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -411,7 +411,7 @@ namespace WorkM
             Sub_ControlLocation();
             // The status at the first tick decides whether the current bill is shown or a new one
             // is started.
-            if (BillStatus == ClsPub.Enum_BillStatus.View)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -458,7 +458,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.View:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -839,13 +839,13 @@ namespace WorkM
                 // View without reloading.
                 if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.View;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.View;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

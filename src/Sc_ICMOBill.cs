@@ -240,7 +240,7 @@ namespace WorkM
             }
             else
             {
-                BillStatus = ClsPub.Enum_BillStatus.Bill_Edit;
+                BillStatus = ClsPub.Enum_BillStatus.Edit;
                 Sub_OperStatus();
                 txtHUpDater.Text = ClsPub.CurUserName;
 
@@ -288,7 +288,7 @@ namespace WorkM
                 {                   
                     Sub_ClearBill();
                 }
-                BillStatus = ClsPub.Enum_BillStatus.View;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         
@@ -333,14 +333,14 @@ namespace WorkM
         }
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Browuse)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 return;
             }
 
             // Discarding always returns to the first bill, not to the one being edited. In browse
             // mode there is nothing to discard.
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit || BillStatus == ClsPub.Enum_BillStatus.Bill_New)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit || BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示",
                                   MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -397,7 +397,7 @@ namespace WorkM
 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Browuse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ICMOBill();
 
             // With no bill at all, the form goes straight to new-bill mode instead of showing an
@@ -417,7 +417,7 @@ namespace WorkM
         }
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Browuse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             // Navigation is keyed by the number in txtHBillNo. When there is no earlier bill,
             // nothing is reloaded and the current fields stay.
@@ -428,7 +428,7 @@ namespace WorkM
         }
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Browuse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             // Same as Sub_Prev, going forward from the number shown.
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -438,7 +438,7 @@ namespace WorkM
         }
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Browuse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ICMOBill();
 
             if (!BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -648,7 +648,7 @@ namespace WorkM
         }
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             // Copying keeps every header field of the displayed bill, issues a new number and
@@ -686,7 +686,7 @@ namespace WorkM
             Sub_ControlLocation();
             // A caller that sets BillStatus to browse and points BillOld at a bill before showing
             // the form gets that bill. Any other status opens a blank new bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Browuse)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -701,7 +701,7 @@ namespace WorkM
         }
         private void Sc_ICMOBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             // grdMain's column widths are stored under this form's Name, the same key that bclk
             // and mrlk use.
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
@@ -717,7 +717,7 @@ namespace WorkM
             BillNew = new DAL.ClsSc_ICMOBill();
             BillOld = new DAL.ClsSc_ICMOBill();
 
-            BillStatus = ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
 
@@ -737,7 +737,7 @@ namespace WorkM
             {
                 // In browse mode the buttons follow the audit labels, not BillOld. Anything that
                 // calls this must fill or blank txtHChecker, txtHCloseMan and txtHDeleteMan first.
-                case ClsPub.Enum_BillStatus.Bill_Browuse:
+                case ClsPub.Enum_BillStatus.Browse:
 
                     yl.Enabled = true;
                     xz.Enabled = true;
@@ -853,7 +853,7 @@ namespace WorkM
                     grdStatus = false;
                     break;
 
-                case ClsPub.Enum_BillStatus.Bill_New:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -892,7 +892,7 @@ namespace WorkM
 
                     break;
 
-                case ClsPub.Enum_BillStatus.Bill_Edit:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -1121,7 +1121,7 @@ namespace WorkM
             {
                 return false;
             }
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1170,7 +1170,7 @@ namespace WorkM
 
             // New bills go through AddBill. Edits go through ModifyBill, keyed by the id copied in
             // at the top.
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_New)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 rs = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1188,15 +1188,15 @@ namespace WorkM
                 // After AddBill succeeds, the id read back from BillNew is copied into BillOld so
                 // that Sub_ShowBill reloads the row just written, including the audit fields the
                 // server filled in. An edit only drops back to browse mode without reloading.
-                if (BillStatus == ClsPub.Enum_BillStatus.Bill_New)//保存后的跳转
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)//保存后的跳转
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Bill_Browuse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Bill_Browuse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
 

@@ -245,7 +245,7 @@ namespace WorkM
             oXT1 = oSql.RunProcReturn("select * from h_v_S_Sc_ICMOBillList where hmainid=" + lMainID.ToString() + " and hentryID=" + lEntryID.ToString(), "h_v_S_Sc_ICMOBillList");
             if (oXT1.Tables[0].Rows.Count > 0)
             {
-                frmPB.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Laod;       //装入单据状态，根据传入单据类型变量
+                frmPB.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Copy;       //装入单据状态，根据传入单据类型变量
                 frmPB.oXT = oXT1;               //传入特殊参数
                 frmPB.ShowDialog();
             }
@@ -772,7 +772,7 @@ namespace WorkM
                 // shown as a push-down failure.
                 if (oXT1!=null && oXT1.Tables[0].Rows.Count > 0)
                 {
-                    frmPB.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Laod;       //装入单据状态，根据传入单据类型变量
+                    frmPB.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Copy;       //装入单据状态，根据传入单据类型变量
                     frmPB.ModCaption = "工序流转卡";
                     frmPB.oXT = oXT1;               //传入特殊参数
                     frmPB.ShowDialog();

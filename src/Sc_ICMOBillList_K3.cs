@@ -159,7 +159,7 @@ namespace WorkM
             {
                 oFrm = new Sc_ICMOBill_K3();
 
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.Show;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.Browse;
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
                 // The list is offered a reload only when the bill form reports a change.
@@ -477,7 +477,7 @@ namespace WorkM
 
             frmTmp.ShowDialog();
 
-            if (frmTmp.OKTag == ClsPub.Enum_OKTag.Ok)
+            if (frmTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(frmTmp.sOpenTmp);
                 Report.PrintPreview(true);

@@ -65,7 +65,7 @@ using DAL;
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.EditBill;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHBillNo.Enabled = false;
         }
@@ -113,7 +113,7 @@ using DAL;
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = ClsPub.Enum_BillStatus.ShowBill;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -160,7 +160,7 @@ using DAL;
         {
             // Abandoning asks only while adding or editing; confirming discards the input and
             // shows the first bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.AddBill || BillStatus == ClsPub.Enum_BillStatus.EditBill)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -215,7 +215,7 @@ using DAL;
 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ShowBill;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_ICMOBill_K3();
             // With no bills stored at all, the form opens a blank new bill instead of showing one.
             if (!BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -228,7 +228,7 @@ using DAL;
 
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ShowBill;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Previous and next are found from the bill number in the text box, not from the inter
             // ID, so the number shown must be the current bill's.
             if (!BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -240,7 +240,7 @@ using DAL;
 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ShowBill;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (!BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 return;
@@ -251,7 +251,7 @@ using DAL;
 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ShowBill;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // First and last start from a fresh object; if nothing is found, the current display
             // is left unchanged.
             BillOld = new ClsSc_ICMOBill_K3();
@@ -456,7 +456,7 @@ using DAL;
 
             // Copying keeps every header field as entered and only issues a new bill number and
             // resets the audit labels.
-            BillStatus = ClsPub.Enum_BillStatus.AddBill;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             DataSet ds = clscn.RunProcReturn("exec HX_GetICBillNo 1," + ModName.ToString(), "t_billcodeby");
             txtHBillNo.Text = ds.Tables[0].Rows[0][0].ToString().Trim();
@@ -489,7 +489,7 @@ using DAL;
             timer1.Enabled = false;
             Sub_ControlLocation();
 
-            if (BillStatus == ClsPub.Enum_BillStatus.ShowBill)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -502,7 +502,7 @@ using DAL;
 
         private void Sc_ICMOBill_K3_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.AddBill;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             // Column widths are saved every time the form closes.
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
@@ -516,7 +516,7 @@ using DAL;
 
             // The status is set and the toolbar updated before the form is cleared, so the header
             // group is already enabled when the new bill number is filled in.
-            BillStatus = ClsPub.Enum_BillStatus.AddBill;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             // The procedure returns the next bill number in the first cell of the first row;
@@ -531,7 +531,7 @@ using DAL;
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.ShowBill:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -623,7 +623,7 @@ using DAL;
                     grdStatus = false;
                     break;
 
-                case ClsPub.Enum_BillStatus.AddBill:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -653,7 +653,7 @@ using DAL;
                     pic1.Image = null;
                     break;
 
-                case ClsPub.Enum_BillStatus.EditBill:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -813,7 +813,7 @@ using DAL;
             }
             // In edit mode the new model keeps the current inter ID so the write targets the same
             // record; in add mode it stays at its default.
-            if (BillStatus == ClsPub.Enum_BillStatus.EditBill)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             BillNew.omodel.HYear = dtpHDate.Value.Year;
@@ -873,7 +873,7 @@ using DAL;
 
             // Only the add path writes anything. In edit mode the user is told to change the bill
             // in the ERP, Check stays false, and the failure message below is shown as well.
-            if (BillStatus == ClsPub.Enum_BillStatus.AddBill)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 Check = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -888,9 +888,9 @@ using DAL;
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
 
-                if (BillStatus == ClsPub.Enum_BillStatus.AddBill)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.ShowBill;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // The ID assigned by AddBill is copied into BillOld so the saved record
                     // becomes the current one shown.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
@@ -898,9 +898,9 @@ using DAL;
                 }
                 else
                 {
-                    if (BillStatus == ClsPub.Enum_BillStatus.EditBill)
+                    if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                     {
-                        BillStatus = ClsPub.Enum_BillStatus.ShowBill;
+                        BillStatus = ClsPub.Enum_BillStatus.Browse;
                     }
                 }
                 Sub_OperStatus();
@@ -1097,7 +1097,7 @@ using DAL;
             fOpenTmp.sBillModel = ModCaption;
             fOpenTmp.ShowDialog();
             // The preview runs only when a template was actually chosen in the dialog.
-            if (fOpenTmp.OKTag == ClsPub.Enum_OKTag.OKOpen)
+            if (fOpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(fOpenTmp.sOpenTmp);
                 Report.PrintPreview(true);

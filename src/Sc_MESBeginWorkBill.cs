@@ -2093,7 +2093,7 @@ namespace WorkM
 
         private void Sub_AbandonBill()
         {
-            if ((this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_add) || (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_modify))
+            if ((this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add) || (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -2178,7 +2178,7 @@ namespace WorkM
             // that was on screen.
             this.BillNew = new DAL.ClsSc_MESBeginWorkBill();
             this.BillOld = new DAL.ClsSc_MESBeginWorkBill();
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_add;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             // Sub_OperStatus enables the header group before Sub_ClearBill resets it.
             this.Sub_OperStatus();
             this.Sub_ClearBill();
@@ -2244,7 +2244,7 @@ namespace WorkM
         {
             // Copy keeps every header field of the bill on screen and BillOld as it is. Only the
             // number, maker and audit labels are reset, and a save then inserts a new bill.
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_add;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
             this.txtHBillNo.Enabled = true;
@@ -2301,7 +2301,7 @@ namespace WorkM
                     {
                         this.Sub_ClearBill();
                     }
-                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_browse;
+                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     this.Sub_OperStatus();
                 }
             }
@@ -2322,7 +2322,7 @@ namespace WorkM
             }
             else
             {
-                this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_modify;
+                this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
                 this.Sub_OperStatus();
                 // The updater label shows the current user from the moment editing starts, before
                 // anything is saved.
@@ -2335,7 +2335,7 @@ namespace WorkM
 
         private void Sub_First()
         {
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_browse;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             this.BillOld = new DAL.ClsSc_MESBeginWorkBill();
             // If there is no bill at all, the form falls into add mode.
             if (this.BillOld.GetFirstBill(ref Pub_Class.ClsPub.sExeReturnInfo))
@@ -2366,7 +2366,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_browse;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // Navigation is keyed on the bill number shown in txtHBillNo, not on HInterID. If no
             // next bill exists, nothing is redisplayed.
             if (this.BillOld.GetNextBill(ref Pub_Class.ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
@@ -2377,7 +2377,7 @@ namespace WorkM
 
         private void Sub_Last()
         {
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_browse;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // BillOld is recreated so the last bill is loaded into a fresh object.
             this.BillOld = new DAL.ClsSc_MESBeginWorkBill();
             if (this.BillOld.GetLastBill(ref Pub_Class.ClsPub.sExeReturnInfo))
@@ -2395,7 +2395,7 @@ namespace WorkM
         {
             switch (this.BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_browse:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
                     this.yl.Enabled = true;
                     this.xz.Enabled = true;
                     this.xg.Enabled = true;
@@ -2482,7 +2482,7 @@ namespace WorkM
 
                 // The add and modify cases set identical states. A change to one usually belongs
                 // in the other as well.
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_add:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -2509,7 +2509,7 @@ namespace WorkM
                     this.pic1.Image = null;
                     break;
 
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_modify:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -2540,7 +2540,7 @@ namespace WorkM
 
         private void Sub_Prev()
         {
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_browse;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // Uses the same rule as Sub_Next: it moves relative to the number currently in
             // txtHBillNo.
             if (this.BillOld.GetPrevousBill(ref Pub_Class.ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
@@ -2682,7 +2682,7 @@ namespace WorkM
             // BillNew was just recreated, so in modify (and Bill_false) mode it takes the existing
             // HInterID from BillOld. ModifyBill then updates that same record instead of another
             // one.
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_modify)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -2742,7 +2742,7 @@ namespace WorkM
             // Only Bill_add inserts. Every other status goes through ModifyBill with the ID copied
             // above.
             bool flag;
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_add)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 flag = this.BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
@@ -2757,20 +2757,20 @@ namespace WorkM
                 // restore, void and delete failure alike.
                 this.BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
-                if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_add)
+                if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
                     // BillStatus goes back to browse before Sub_ShowBill, because Sub_ShowBill
                     // ends with Sub_OperStatus. Sub_ShowBill also reloads by BillOld's ID, so the
                     // ID from BillNew is copied across first.
-                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_browse;
+                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     this.Sub_ShowBill();
                 }
-                else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_modify)
+                else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
                     // After a modify the form is not reloaded from the database. Only the status
                     // and buttons change, so the screen keeps what was typed.
-                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_browse;
+                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
                 this.Sub_OperStatus();
                 return true;
@@ -2918,7 +2918,7 @@ namespace WorkM
 
         private void Sc_MESBeginWorkBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_add;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
         }
 
@@ -2931,7 +2931,7 @@ namespace WorkM
         {
             this.timer1.Enabled = false;
             this.Sub_ControlLocation();
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_browse)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 this.Sub_ShowBill();
             }

@@ -189,7 +189,7 @@ namespace WorkM
             if (oBill.ShowBill(sInterId, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Sc_MESBeginWorkBill_Fast();
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.enumBillShow;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 oFrm.BillOld = oBill;
 
                 oFrm.ShowDialog();
@@ -563,7 +563,7 @@ namespace WorkM
             oForm.sBillName = ModName;
             oForm.sBillModel = ModCaption;
             oForm.ShowDialog();
-            if (oForm.OKTag == ClsPub.Enum_OKTag.enumOK)
+            if (oForm.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oForm.sOpenTmp);
                 Report.Print(true);
@@ -578,7 +578,7 @@ namespace WorkM
             oForm.sBillName = ModName;
             oForm.sBillModel = ModCaption;
             oForm.ShowDialog();
-            if (oForm.OKTag == ClsPub.Enum_OKTag.enumOK)
+            if (oForm.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oForm.sOpenTmp);
                 Report.PrintPreview(true);

@@ -144,7 +144,7 @@ namespace WorkM
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
             }
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Revise;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
             // The bill number cannot be changed while revising, since IsExistBillNo relies on the
@@ -206,7 +206,7 @@ namespace WorkM
 
         private void Sub_AbandonBill()
         {
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Revise)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -692,7 +692,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.Revise:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     dy.Enabled = false;
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -862,9 +862,9 @@ namespace WorkM
             //主要是用于让grdmain 里东西写进去
             lblCaption.Focus();
             if (Sub_AllowSave() == false) return false;
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Revise)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Revise2)
+            else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             bool mok;
             string sMsg = "";
@@ -917,7 +917,7 @@ namespace WorkM
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Revise)
+                else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
                     this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     Sub_ShowBill();
@@ -1063,7 +1063,7 @@ namespace WorkM
             mOpenTmp.sBillName = ModName;
             mOpenTmp.sBillModel = ModCaption;
             mOpenTmp.ShowDialog();
-            if (mOpenTmp.OKTag == ClsPub.Enum_OKTag.Yes)
+            if (mOpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(mOpenTmp.sOpenTmp);
                 Report.PrintPreview(true);
@@ -1107,7 +1107,7 @@ namespace WorkM
             mOpenTmp.sBillName = ModName;
             mOpenTmp.sBillModel = ModCaption;
             mOpenTmp.ShowDialog();
-            if (mOpenTmp.OKTag == ClsPub.Enum_OKTag.Yes)
+            if (mOpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(mOpenTmp.sOpenTmp);
                 Report.Print(true);

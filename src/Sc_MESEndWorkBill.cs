@@ -110,7 +110,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
             }
-            this.BillStatus = ClsPub.Enum_BillStatus.BillEdit;
+            this.BillStatus = ClsPub.Enum_BillStatus.Edit;
             this.Sub_OperStatus();
             this.txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number stays fixed while editing. Only new and copied bills let it be
@@ -162,7 +162,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    this.BillStatus = ClsPub.Enum_BillStatus.BillOpen;
+                    this.BillStatus = ClsPub.Enum_BillStatus.Browse;
                     this.Sub_OperStatus();
                 }
             }
@@ -224,7 +224,7 @@ namespace WorkM
         {
             // Only a new or edited bill is abandoned. After confirmation the form jumps to the
             // first bill, not back to the one being edited, and starts a new bill if none exist.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillNew || BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -276,7 +276,7 @@ namespace WorkM
         }
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillOpen;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_MESEndWorkBill();
             // With no stored bills the form falls back to a new bill.
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -290,7 +290,7 @@ namespace WorkM
         }
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillOpen;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Navigation is relative to the number shown in txtHBillNo, so that box must still
             // hold the current bill's number.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -300,7 +300,7 @@ namespace WorkM
         }
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillOpen;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -308,7 +308,7 @@ namespace WorkM
         }
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillOpen;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // First and last start from a fresh instance, while previous and next reuse the
             // current one.
             BillOld = new DAL.ClsSc_MESEndWorkBill();
@@ -505,7 +505,7 @@ namespace WorkM
             // Copying keeps the header values on screen and gives them a fresh bill number and an
             // empty audit trail. Saving in the new state then goes through AddBill, so a separate
             // record is written.
-            BillStatus = ClsPub.Enum_BillStatus.BillNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             // In the new state Sub_OperStatus does not read the audit labels, so it can run before
             // they are cleared.
             Sub_OperStatus();
@@ -544,7 +544,7 @@ namespace WorkM
             // This runs after the form is shown. A caller that sets BillStatus to BillOpen and
             // sets BillOld's HInterID before showing the form gets that bill displayed. Any other
             // status starts a new bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillOpen)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -557,7 +557,7 @@ namespace WorkM
 
         private void Sc_MESEndWorkBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             // Column widths are saved on every close, whatever the bill's state.
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
@@ -567,7 +567,7 @@ namespace WorkM
             BillOld = new DAL.ClsSc_MESEndWorkBill();
             // Both instances are replaced, so a later save in the new state carries no inner ID
             // from the previous bill.
-            BillStatus = ClsPub.Enum_BillStatus.BillNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             // Clearing runs after the status switch has re-enabled the header inputs.
@@ -585,7 +585,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.BillOpen:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -682,7 +682,7 @@ namespace WorkM
                     grdStatus = false;
 
                     break;
-                case ClsPub.Enum_BillStatus.BillNew:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -715,7 +715,7 @@ namespace WorkM
                     this.pic1.Visible = false;
                     this.pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.BillEdit:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -926,7 +926,7 @@ namespace WorkM
 
             // Edit and retry keep the stored inner ID so ModifyBill updates that record. A new
             // bill leaves it at its default, and AddBill is used instead.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             else if (BillStatus == ClsPub.Enum_BillStatus.BillRetry)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
@@ -989,7 +989,7 @@ namespace WorkM
 
             // Only the new state adds a record. Edit and retry both go through ModifyBill with the
             // inner ID copied above.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillNew)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 bOk = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1001,19 +1001,19 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == ClsPub.Enum_BillStatus.BillNew)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
                     // The inner ID that AddBill left on BillNew.omodel is copied to BillOld, so
                     // Sub_ShowBill reloads the saved record from storage.
-                    BillStatus = ClsPub.Enum_BillStatus.BillOpen;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // An edited bill keeps what is on screen and only its status changes. A bill
                     // saved in the retry state keeps that state.
-                    BillStatus = ClsPub.Enum_BillStatus.BillOpen;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
 
                 this.Sub_OperStatus();

@@ -2143,7 +2143,7 @@ namespace WorkM
         private void Sub_First()
         {
             // Browsing always puts the form back into query state before loading.
-            BillStatus = ClsPub.Enum_BillStatus.查询状态;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_MESBeginWorkBill();
             // An empty table has no first bill, so the form drops into a blank new bill instead of
             // showing nothing.
@@ -2160,7 +2160,7 @@ namespace WorkM
         //上一张 
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.查询状态;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // The current bill number is the anchor for stepping. If nothing earlier exists, the
             // screen keeps what it has.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -2172,7 +2172,7 @@ namespace WorkM
         //下一张 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.查询状态;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -2182,7 +2182,7 @@ namespace WorkM
         //最后一张 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.查询状态;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // A fresh object is used so that a failed lookup does not leave a half-loaded earlier
             // model.
             BillOld = new DAL.ClsSc_MESBeginWorkBill();
@@ -2465,7 +2465,7 @@ namespace WorkM
         {
             // A copy keeps the on-screen values but is treated as new, so saving inserts rather
             // than updates.
-            BillStatus = ClsPub.Enum_BillStatus.新增状态;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
 
 
             Sub_OperStatus();
@@ -2506,7 +2506,7 @@ namespace WorkM
         //窗体关闭时更改状态
         private void Sc_MESNowWorkBill_Fast_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.新增状态;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
         }
 
         #region 操作单据的方法
@@ -2515,7 +2515,7 @@ namespace WorkM
         {
             // Status must be set before Sub_OperStatus, which reads it to choose which buttons to
             // enable.
-            BillStatus = ClsPub.Enum_BillStatus.新增状态;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             //设置单据操作状态
             Sub_OperStatus();
             //清空原有Grid内容
@@ -2531,7 +2531,7 @@ namespace WorkM
             // exactly as they were.
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.查询状态:
+                case ClsPub.Enum_BillStatus.Browse:
                     dy.Enabled = true;
                     yl.Enabled = true;
                     xz.Enabled = true;
@@ -2552,7 +2552,7 @@ namespace WorkM
                     this.grdStatus = false;
 
                     break;
-                case ClsPub.Enum_BillStatus.新增状态:
+                case ClsPub.Enum_BillStatus.Add:
                     dy.Enabled = false;
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -2577,7 +2577,7 @@ namespace WorkM
                     pic1.Visible = false;//关闭状态
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.修改状态:
+                case ClsPub.Enum_BillStatus.Edit:
                     dy.Enabled = false;
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -2740,11 +2740,11 @@ namespace WorkM
             
             // Both edit states write back to the existing record by keeping its internal ID. A new
             // bill leaves HInterID for AddBill to assign.
-            if (BillStatus == ClsPub.Enum_BillStatus.修改状态)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.修改后保存)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -2783,7 +2783,7 @@ namespace WorkM
             #endregion
 
             //成功则返回True，否则返回False
-            if (BillStatus == ClsPub.Enum_BillStatus.新增状态)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 flag = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -2795,17 +2795,17 @@ namespace WorkM
             if (flag)
             {
                 BillChange = true;
-                if (BillStatus == ClsPub.Enum_BillStatus.新增状态)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.查询状态;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // The ID assigned by AddBill is copied into BillOld so that Sub_ShowBill
                     // reloads the record just inserted.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID; 
                     Sub_ShowBill();
                 }
-                else if(BillStatus == ClsPub.Enum_BillStatus.修改状态)
+                else if(BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.查询状态;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_ShowBill();
                 }
 
@@ -3141,7 +3141,7 @@ namespace WorkM
         {
             // Enter starts a new bill only while browsing, which prevents throwing away a bill
             // being entered.
-            if (BillStatus == ClsPub.Enum_BillStatus.查询状态)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 if (e.KeyCode == Keys.Enter)
                 {

@@ -95,7 +95,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = ClsPub.Enum_BillStatus.billEdit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             this.txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number cannot be changed while an existing bill is edited; only new bills
@@ -147,7 +147,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = ClsPub.Enum_BillStatus.bilAudit;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -204,7 +204,7 @@ namespace WorkM
         {
             // Only a bill being added or edited can be abandoned. Confirming reloads the first
             // bill, or a blank new bill if none exist.
-            if (BillStatus == ClsPub.Enum_BillStatus.billNew || BillStatus == ClsPub.Enum_BillStatus.billEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -253,7 +253,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bilAudit;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // A fresh object is used so no HInterID from the previous bill remains. If no bill
             // exists, the form falls back to a new blank bill.
             BillOld = new DAL.ClsSc_MESStopWorkBill();
@@ -272,7 +272,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bilAudit;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // The search is relative to the bill number currently shown. If there is no earlier
             // bill, the form stays unchanged.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
@@ -285,7 +285,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bilAudit;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // The search is relative to the bill number in txtHBillNo. If there is no later bill,
             // nothing is reloaded.
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
@@ -298,7 +298,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bilAudit;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Unlike Sub_First, finding no bill does not open a new one.
             BillOld = new DAL.ClsSc_MESStopWorkBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -529,7 +529,7 @@ namespace WorkM
         {
             // Everything in the header is kept. Only the bill number and the audit trail are
             // renewed, and the status becomes billNew so the save inserts a new record.
-            BillStatus = ClsPub.Enum_BillStatus.billNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // The bill number is regenerated so the copy does not collide with its source in
             // IsExistBillNo.
@@ -560,7 +560,7 @@ namespace WorkM
             // starts a new bill.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.bilAudit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -573,7 +573,7 @@ namespace WorkM
         }
         private void Sc_MESStopWorkBill_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.billNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
         private void Sub_AddBill()
@@ -582,7 +582,7 @@ namespace WorkM
             // path then treat this bill as new.
             BillNew = new DAL.ClsSc_MESStopWorkBill();
             BillOld = new DAL.ClsSc_MESStopWorkBill();
-            BillStatus = ClsPub.Enum_BillStatus.billNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // Sub_ClearBill wipes every control in gbUp, and txtHBillNo is one of them. The new
             // bill number must be generated after the clear, or it would be erased.
@@ -596,7 +596,7 @@ namespace WorkM
             switch (BillStatus)
             {
                 #region 显示单据
-                case ClsPub.Enum_BillStatus.bilAudit:
+                case ClsPub.Enum_BillStatus.Browse:
                     this.yl.Enabled = true;
                     this.xz.Enabled = true;
                     this.xg.Enabled = true;
@@ -686,7 +686,7 @@ namespace WorkM
                     break;
                 #endregion
                 #region 增加单据
-                case ClsPub.Enum_BillStatus.billNew:
+                case ClsPub.Enum_BillStatus.Add:
 
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
@@ -719,7 +719,7 @@ namespace WorkM
                     break;
                 #endregion
                 #region 修改单据
-                case ClsPub.Enum_BillStatus.billEdit:
+                case ClsPub.Enum_BillStatus.Edit:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -910,12 +910,12 @@ namespace WorkM
             }
             // Edit and copy reuse the displayed bill's HInterID so ModifyBill updates that record.
             // A new bill keeps 0 from the fresh object.
-            if (BillStatus == ClsPub.Enum_BillStatus.billEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
             else
-                if (BillStatus == ClsPub.Enum_BillStatus.billCopy)
+                if (BillStatus == ClsPub.Enum_BillStatus.Copy)
                 {
                     BillNew.omodel.HInterID = BillOld.omodel.HInterID;
                 }
@@ -964,7 +964,7 @@ namespace WorkM
             BillNew.omodel.HAddr = ClsPub.isStrNull(this.txtHAddr.Text);
             // Only billNew inserts a record. Any other status, including billEdit and billCopy,
             // goes to ModifyBill with the HInterID set above.
-            if (BillStatus == ClsPub.Enum_BillStatus.billNew)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 bSave = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             else
                 bSave = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
@@ -973,20 +973,20 @@ namespace WorkM
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
                 //存盘后处理
-                if (BillStatus == ClsPub.Enum_BillStatus.billNew)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.bilAudit;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // This relies on AddBill having filled BillNew.omodel.HInterID. BillOld takes
                     // that ID so Sub_ShowBill can reload the saved record from the database.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else
-                    if (BillStatus == ClsPub.Enum_BillStatus.billEdit)
+                    if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // An edited bill stays on screen without a reload; only the mode returns to
                     // viewing.
-                    BillStatus = ClsPub.Enum_BillStatus.bilAudit;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

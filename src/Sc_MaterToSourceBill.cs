@@ -75,7 +75,7 @@ namespace WorkM
         /// tell the data changed.
         /// </summary>
         public bool BillChange = false;    //单据是否发生变化
-        public ClsPub.Enum_BillStatus BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Null;
+        public ClsPub.Enum_BillStatus BillStatus = ClsPub.Enum_BillStatus.None;
         public long KeyID = 0;
         public bool grdStatus = false;                                         //表格是否焦点
         #region 定义操作Grid的变量
@@ -135,7 +135,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Edit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -198,7 +198,7 @@ namespace WorkM
                         // If neither neighbour exists, the form is cleared and stays in Skip.
                         if (BillOld.omodel.HInterID == 0)
                             Sub_ClearBill();
-                        BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Skip;
+                        BillStatus = ClsPub.Enum_BillStatus.Browse;
                         Sub_OperStatus();
                     }
                 }
@@ -239,8 +239,8 @@ namespace WorkM
         #region--Sub_AbandonBill()
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.Enum_BillStatus_Add ||
-                    BillStatus == ClsPub.Enum_BillStatus.Enum_BillStatus_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add ||
+                    BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -301,7 +301,7 @@ namespace WorkM
         #region Sub_First()
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Skip;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_MaterToSourceBill();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -318,7 +318,7 @@ namespace WorkM
         #region--Sub_Prev()
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Skip;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -328,7 +328,7 @@ namespace WorkM
         #region--Sub_Next()
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Skip;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -338,7 +338,7 @@ namespace WorkM
         #region--Sub_Last()
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Skip;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_MaterToSourceBill();
             // When no last bill is found, the display is left unchanged.
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -596,7 +596,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType,
             ref ClsPub.sExeReturnInfo, true);
@@ -632,7 +632,7 @@ namespace WorkM
             Sub_ControlLocation();
             // The state a caller sets before showing the form decides the start. Skip shows
             // BillOld; any other state, including the initial Null, starts a new bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.Enum_BillStatus_Skip)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -651,7 +651,7 @@ namespace WorkM
        * *****************************************************/
         private void Sc_MaterToSourceBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             // Grid column layout is saved under the form name on every close.
             Xt_BaseBillFun.SaveGrid(grdMain, Name.ToString());
         }
@@ -665,7 +665,7 @@ namespace WorkM
         {
             BillNew = new DAL.ClsSc_MaterToSourceBill();
             BillOld = new DAL.ClsSc_MaterToSourceBill();
-            BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             // The number must be generated after Sub_ClearBill, because txtHBillNo sits inside
@@ -686,7 +686,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.Enum_BillStatus_Skip:
+                case ClsPub.Enum_BillStatus.Browse:
                     //工具栏
                     yl.Enabled = true;
                     xz.Enabled = true;
@@ -789,7 +789,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.Enum_BillStatus_Add:
+                case ClsPub.Enum_BillStatus.Add:
                     //工具栏
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -822,7 +822,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.Enum_BillStatus_Edit:
+                case ClsPub.Enum_BillStatus.Edit:
                     //工具栏
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -1017,9 +1017,9 @@ namespace WorkM
                 return false;
             // Edit and Charge reuse BillOld's internal ID so ModifyBill updates that bill. In the
             // Add state the fresh BillNew keeps whatever ID it was created with.
-            if (BillStatus == ClsPub.Enum_BillStatus.Enum_BillStatus_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == ClsPub.Enum_BillStatus.Enum_BillStatus_Charge)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             int Year = 0, Period = 0;
@@ -1113,7 +1113,7 @@ namespace WorkM
             bool bsave;
             // Only the Add state inserts. Edit, Charge and any other state go to ModifyBill with
             // the internal ID copied from BillOld above.
-            if (BillStatus == ClsPub.Enum_BillStatus.Enum_BillStatus_Add)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 bsave = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1131,15 +1131,15 @@ namespace WorkM
                 // After an Add, the new bill's internal ID is copied into BillOld before
                 // Sub_ShowBill runs, so the form reloads the bill that was just stored. After an
                 // Edit only the state changes and the form contents stay as typed.
-                if (BillStatus == ClsPub.Enum_BillStatus.Enum_BillStatus_Add)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Skip;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Enum_BillStatus_Edit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Enum_BillStatus_Skip;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1451,7 +1451,7 @@ namespace WorkM
             oOpenTmp.sBillModel = ModCaption;
             oOpenTmp.ShowDialog();
             // The template is applied only when the dialog ends with OK. Cancelling shows nothing.
-            if (oOpenTmp.OKTag == ClsPub.Enum_OKTag.OKTag_OK)
+            if (oOpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oOpenTmp.sOpenTmp);
 
@@ -1511,7 +1511,7 @@ namespace WorkM
             oOpenTmp.sBillName = ModName;
             oOpenTmp.sBillModel = ModCaption;
             oOpenTmp.ShowDialog();
-            if (oOpenTmp.OKTag == ClsPub.Enum_OKTag.OKTag_OK)
+            if (oOpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oOpenTmp.sOpenTmp);
                 Report.Print(true);

@@ -1677,7 +1677,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = ClsPub.Enum_BillStatus.BillStatus_Modify;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -1741,7 +1741,7 @@ namespace WorkM
                 if (BillOld.omodel.HInterID == 0) Sub_Prev();
                 if (BillOld.omodel.HInterID == 0) Sub_ClearBill();
 
-                BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }       
@@ -1768,8 +1768,8 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if ((BillStatus == ClsPub.Enum_BillStatus.BillStatus_AddNew)
-                || (BillStatus == ClsPub.Enum_BillStatus.BillStatus_Modify))
+            if ((BillStatus == ClsPub.Enum_BillStatus.Add)
+                || (BillStatus == ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                     Sub_First();
@@ -1840,7 +1840,7 @@ namespace WorkM
         /// 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_MouldDesignRequestBill();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -1857,7 +1857,7 @@ namespace WorkM
         /// 
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -1869,7 +1869,7 @@ namespace WorkM
         /// 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -1882,7 +1882,7 @@ namespace WorkM
         /// 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             //实例化单据
             BillOld = new DAL.ClsSc_MouldDesignRequestBill();
 
@@ -2129,7 +2129,7 @@ namespace WorkM
         {
 
 
-            BillStatus = ClsPub.Enum_BillStatus.BillStatus_AddNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -2163,7 +2163,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.BillStatus_View)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -2178,7 +2178,7 @@ namespace WorkM
         private void Sc_MouldDesignRequestBill_FormClosing(object sender, FormClosingEventArgs e)
         {
             
-            BillStatus = ClsPub.Enum_BillStatus.BillStatus_AddNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
       
         }
@@ -2192,7 +2192,7 @@ namespace WorkM
            
             BillNew = new DAL.ClsSc_MouldDesignRequestBill();
             BillOld = new DAL.ClsSc_MouldDesignRequestBill();
-            BillStatus = ClsPub.Enum_BillStatus.BillStatus_AddNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
 
@@ -2207,7 +2207,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.BillStatus_Modify:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     //菜单工具条
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -2230,7 +2230,7 @@ namespace WorkM
                     this.pic1.Visible = false;
                     this.pic1.Image = null;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.BillStatus_View:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     AddRow.Enabled = false;
@@ -2297,7 +2297,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.BillStatus_AddNew:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     //菜单工具条
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -2474,11 +2474,11 @@ namespace WorkM
 
             if (!Sub_AllowSave()) { return false; }
 
-            if (BillStatus == ClsPub.Enum_BillStatus.BillStatus_Modify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.BillStatus_Change)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -2519,7 +2519,7 @@ namespace WorkM
             
             
             bool bSta;
-            if (BillStatus == ClsPub.Enum_BillStatus.BillStatus_AddNew)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 bSta = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -2536,15 +2536,15 @@ namespace WorkM
                 // For a new bill, BillOld takes the id BillNew holds after AddBill, and the bill
                 // is reloaded so the header and audit fields show the stored values. For a modify,
                 // only the status changes back to View, and the fields on screen stay as typed.
-                if (BillStatus == ClsPub.Enum_BillStatus.BillStatus_AddNew)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.BillStatus_Modify)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.BillStatus_View;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
 
                 Sub_OperStatus();
@@ -2730,7 +2730,7 @@ namespace WorkM
             ofrm.sBillName = ModName;
             ofrm.sBillModel = ModCaption;
             ofrm.ShowDialog();
-            if (ofrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.是)
+            if (ofrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(ofrm.sOpenTmp);
                 this.Report.PrintPreview(true);
@@ -2780,7 +2780,7 @@ namespace WorkM
             ofrm.sBillName = ModName;
             ofrm.sBillModel = ModCaption;
             ofrm.ShowDialog();
-            if (ofrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.是)
+            if (ofrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(ofrm.sOpenTmp);
                 this.Report.Print(true);

@@ -152,7 +152,7 @@ namespace WorkM
                 MessageBox.Show(strBillNo + "，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Edit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             // The updater field shows the current user from the moment editing starts, before any
             // save.
@@ -222,7 +222,7 @@ namespace WorkM
                         Sub_ClearBill();
                     }
 
-                    BillStatus = ClsPub.Enum_BillStatus.Bill_Browse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
 
                     Sub_OperStatus();
                 }
@@ -255,7 +255,7 @@ namespace WorkM
         //放弃单据
         private void Sub_AbandonBill()
         {
-            if ((BillStatus == ClsPub.Enum_BillStatus.Bill_Add) || (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit))
+            if ((BillStatus == ClsPub.Enum_BillStatus.Add) || (BillStatus == ClsPub.Enum_BillStatus.Edit))
             {
                 if (DialogResult.OK == MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question))
                 {
@@ -305,7 +305,7 @@ namespace WorkM
 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Browse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_MouldEntrustOutPlanBill();
             // With no stored bills, First opens a new blank bill instead of an empty browse view.
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -321,7 +321,7 @@ namespace WorkM
         }
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Browse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Prev and Next keep the current BillOld and search from the bill number shown on
             // screen.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
@@ -332,7 +332,7 @@ namespace WorkM
         }
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Browse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 //分析数据字段状态,转入显示界面
@@ -341,7 +341,7 @@ namespace WorkM
         }
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Browse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_MouldEntrustOutPlanBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -622,7 +622,7 @@ namespace WorkM
         private void Sub_CopyBill()
         {
             // Copy switches to add state, so the save goes through AddBill and stores a new bill.
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // Copy keeps the grid lines and header fields now on screen, but gives the bill a new
             // number and clears the audit fields.
@@ -667,7 +667,7 @@ namespace WorkM
             // form is shown rather than inside the constructor.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Browse)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 this.Sub_ShowBill();
             }
@@ -685,7 +685,7 @@ namespace WorkM
         {
             // The state is set to add before closing, and the grid column layout is saved under
             // the form name.
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -696,7 +696,7 @@ namespace WorkM
             BillNew = new ClsSc_MouldEntrustOutPlanBill();
             BillOld = new ClsSc_MouldEntrustOutPlanBill();
 
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
 
             Sub_OperStatus();
             Sub_ClearBill();
@@ -713,7 +713,7 @@ namespace WorkM
             switch (BillStatus)
             {
                 #region 浏览状态
-                case ClsPub.Enum_BillStatus.Bill_Browse:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -780,7 +780,7 @@ namespace WorkM
                     break;
                 #endregion
                 #region 新增单据状态
-                case ClsPub.Enum_BillStatus.Bill_Add:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -807,7 +807,7 @@ namespace WorkM
                     break;
                 #endregion
                 #region 修改状态
-                case ClsPub.Enum_BillStatus.Bill_Edit:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -1029,11 +1029,11 @@ namespace WorkM
 
             // Only edit and copy states carry the existing HInterID forward; in add state it stays
             // at its default until AddBill runs.
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.Bill_Copy)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
             { BillNew.omodel.HInterID = BillOld.omodel.HInterID; }
 
             string sErrInfo = "";
@@ -1130,7 +1130,7 @@ namespace WorkM
 
             bool Flag = false;
             // Every state except add goes through ModifyBill, including the copy state.
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Add)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 Flag = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1142,17 +1142,17 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == ClsPub.Enum_BillStatus.Bill_Add)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Bill_Browse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // After an add, the new HInterID is copied to BillOld so that Sub_ShowBill
                     // reloads the bill just saved.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Bill_Browse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1476,7 +1476,7 @@ namespace WorkM
             // set up Report before it is previewed or printed.
             frm.ShowDialog();
             //传递模板，只打印主网格
-            if (frm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK_Open)
+            if (frm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(frm.sOpenTmp);
                 Report.PrintPreview(true);
@@ -1535,7 +1535,7 @@ namespace WorkM
 
             frm.ShowDialog();
             //传递模板，只打印主网格
-            if (frm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK_Open)
+            if (frm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(frm.sOpenTmp);
                 Report.Print(true);

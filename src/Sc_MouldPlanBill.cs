@@ -75,7 +75,7 @@ namespace WorkM
         public const string ModRightNameQty = "Sc_MouldPlanBill_Qty";//单据数量权限
 
         public bool BillChange = false;//单据是否修改过
-        public ClsPub.Enum_BillStatus BillStatus = ClsPub.Enum_BillStatus.Init;//单据状态
+        public ClsPub.Enum_BillStatus BillStatus = ClsPub.Enum_BillStatus.None;//单据状态
         
 
         public long KeyID = 0;//关联单据上一窗体单据ID
@@ -225,7 +225,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = ClsPub.Enum_BillStatus.View;//单据状态变为浏览
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;//单据状态变为浏览
                     Sub_OperStatus();
                 }
             }
@@ -329,7 +329,7 @@ namespace WorkM
         {
             // View is set before loading, so if no document exists Sub_AddBill moves the state to
             // Add.
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
            BillOld = new ClsSc_MouldPlanBill();
             // When no first document exists the form goes straight into Add mode instead of
             // showing an empty view.
@@ -349,7 +349,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Previous and next are found relative to the bill number now in txtHBillNo, not the
             // internal ID.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
@@ -363,7 +363,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -375,7 +375,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.View;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_MouldPlanBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -759,7 +759,7 @@ namespace WorkM
             Sub_ControlLocation();
             // A caller that sets BillStatus to View before showing the form gets the chosen
             // document displayed; otherwise a new blank document is started.
-            if (this.BillStatus == ClsPub.Enum_BillStatus.View)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();//上张
             }
@@ -810,7 +810,7 @@ namespace WorkM
             switch (BillStatus)
             {
                 #region 浏览状态
-                case ClsPub.Enum_BillStatus.View:
+                case ClsPub.Enum_BillStatus.Browse:
                     {
                         this.yl.Enabled = true;
                         this.xz.Enabled = true;
@@ -1170,7 +1170,7 @@ namespace WorkM
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.Audit)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1276,7 +1276,7 @@ namespace WorkM
                 {
                     BillChange = true;
                     MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
-                    BillStatus = ClsPub.Enum_BillStatus.View;//单据状态变为浏览
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;//单据状态变为浏览
                     // The new document's internal ID is copied into BillOld before Sub_ShowBill,
                     // so the redisplay and later edit, audit, close or delete calls act on the
                     // record just saved.
@@ -1301,7 +1301,7 @@ namespace WorkM
                     // branch keeps its state when Sub_OperStatus resets the buttons.
                     if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                     {
-                        BillStatus = ClsPub.Enum_BillStatus.View;//单据状态变为浏览
+                        BillStatus = ClsPub.Enum_BillStatus.Browse;//单据状态变为浏览
                     }
                     Sub_OperStatus();
                     return true;
@@ -1726,7 +1726,7 @@ namespace WorkM
             frm.sBillName = Sc_MouldPlanBill.ModName;
             frm.sBillModel = Sc_MouldPlanBill.ModCaption;
             frm.ShowDialog();
-            if (frm.OKTag == ClsPub.Enum_OKTag.Yes)
+            if (frm.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(frm.sOpenTmp);
                 Report.PrintPreview(true);
@@ -1787,7 +1787,7 @@ namespace WorkM
             frm.sBillName = Sc_MouldPlanBill.ModName;
             frm.sBillModel = Sc_MouldPlanBill.ModCaption;
             frm.ShowDialog();
-            if (frm.OKTag == ClsPub.Enum_OKTag.Yes)
+            if (frm.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(frm.sOpenTmp);
                 Report.Print(true);

@@ -1349,7 +1349,7 @@ namespace WorkM
 				MessageBox.Show("此单据已经被审核，不允许修改", "提示");
 				return;
 			}
-			this.BillStatus = ClsPub.Enum_BillStatus.enum_Modi;
+			this.BillStatus = ClsPub.Enum_BillStatus.Edit;
 			this.Sub_OperStatus();
 			this.txtHUpDater.Text = ClsPub.CurUserName;
 			this.txtHBillNo.Enabled = false;
@@ -1392,7 +1392,7 @@ namespace WorkM
 					{
 						this.Sub_ClearBill();
 					}
-					this.BillStatus = ClsPub.Enum_BillStatus.enum_Browse;
+					this.BillStatus = ClsPub.Enum_BillStatus.Browse;
 					this.Sub_OperStatus();
 				}
 			}
@@ -1437,7 +1437,7 @@ namespace WorkM
 
 		private void Sub_AbandonBill()
 		{
-			if (this.BillStatus == ClsPub.Enum_BillStatus.enum_Add || this.BillStatus == ClsPub.Enum_BillStatus.enum_Modi)
+			if (this.BillStatus == ClsPub.Enum_BillStatus.Add || this.BillStatus == ClsPub.Enum_BillStatus.Edit)
 			{
 				// Abandoning unsaved work returns to the first bill.
 				if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -1482,7 +1482,7 @@ namespace WorkM
 
 		private void Sub_First()
 		{
-			this.BillStatus = ClsPub.Enum_BillStatus.enum_Browse;
+			this.BillStatus = ClsPub.Enum_BillStatus.Browse;
 			this.BillOld = new ClsSc_PPBomChange_K3();
 			// With no bills at all, moving to the first bill falls back to starting a new one.
 			if (this.BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -1495,7 +1495,7 @@ namespace WorkM
 
 		private void Sub_Prev()
 		{
-			this.BillStatus = ClsPub.Enum_BillStatus.enum_Browse;
+			this.BillStatus = ClsPub.Enum_BillStatus.Browse;
 			// Previous and next search relative to the bill number in the text box. When nothing
 			// is found, the current bill stays on screen, even though the status is already
 			// browse.
@@ -1507,7 +1507,7 @@ namespace WorkM
 
 		private void Sub_Next()
 		{
-			this.BillStatus = ClsPub.Enum_BillStatus.enum_Browse;
+			this.BillStatus = ClsPub.Enum_BillStatus.Browse;
 			if (this.BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
 			{
 				this.Sub_ShowBill();
@@ -1516,7 +1516,7 @@ namespace WorkM
 
 		private void Sub_Last()
 		{
-			this.BillStatus = ClsPub.Enum_BillStatus.enum_Browse;
+			this.BillStatus = ClsPub.Enum_BillStatus.Browse;
 			this.BillOld = new ClsSc_PPBomChange_K3();
 			if (this.BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
 			{
@@ -1717,7 +1717,7 @@ namespace WorkM
 
 		private void Sub_CopyBill()
 		{
-			this.BillStatus = ClsPub.Enum_BillStatus.enum_Add;
+			this.BillStatus = ClsPub.Enum_BillStatus.Add;
 			this.Sub_OperStatus();
 			// A copy keeps the current header and grid contents, but gets a new bill number and
 			// has all audit fields reset so it saves as a new bill.
@@ -1748,7 +1748,7 @@ namespace WorkM
 			// that moment.
 			this.timer1.Enabled = false;
 			this.Sub_ControlLocation();
-			if (this.BillStatus == ClsPub.Enum_BillStatus.enum_Browse)
+			if (this.BillStatus == ClsPub.Enum_BillStatus.Browse)
 			{
 				this.Sub_ShowBill();
 			}
@@ -1763,7 +1763,7 @@ namespace WorkM
 		{
 			// The status is set to add before the column widths are saved under the form Name, the
 			// same key bclk and mrlk use.
-			this.BillStatus = ClsPub.Enum_BillStatus.enum_Add;
+			this.BillStatus = ClsPub.Enum_BillStatus.Add;
 			Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
 		}
 
@@ -1771,7 +1771,7 @@ namespace WorkM
 		{
 			this.BillNew = new ClsSc_PPBomChange_K3();
 			this.BillOld = new ClsSc_PPBomChange_K3();
-			this.BillStatus = ClsPub.Enum_BillStatus.enum_Add;
+			this.BillStatus = ClsPub.Enum_BillStatus.Add;
 			this.Sub_OperStatus();
 			this.Sub_ClearBill();
 			ClsCNK3 cn = new ClsCNK3();
@@ -1786,7 +1786,7 @@ namespace WorkM
 		{
 			switch (this.BillStatus)
 			{
-			case ClsPub.Enum_BillStatus.enum_Browse:
+			case ClsPub.Enum_BillStatus.Browse:
 				this.yl.Enabled = true;
 				this.xz.Enabled = true;
 				this.xg.Enabled = true;
@@ -1867,7 +1867,7 @@ namespace WorkM
 				this.Sub_LrtextStatus(false);
 				this.grdStatus = false;
 				return;
-			case ClsPub.Enum_BillStatus.enum_Add:
+			case ClsPub.Enum_BillStatus.Add:
 				this.yl.Enabled = false;
 				this.xz.Enabled = false;
 				this.xg.Enabled = false;
@@ -1895,7 +1895,7 @@ namespace WorkM
 				return;
 			// Modify leaves the switch and falls through to the shared edit-mode block below,
 			// which matches the add case.
-			case ClsPub.Enum_BillStatus.enum_Modi:
+			case ClsPub.Enum_BillStatus.Edit:
 				break;
 			// Logout and unknown states leave the toolbar as it was.
 			case ClsPub.Enum_BillStatus.enum_Logout:
@@ -2110,7 +2110,7 @@ namespace WorkM
 			}
 			// Only an edit reuses the loaded internal ID. An add leaves it at the new object's
 			// default, and AddBill receives it that way.
-			if (this.BillStatus == ClsPub.Enum_BillStatus.enum_Modi)
+			if (this.BillStatus == ClsPub.Enum_BillStatus.Edit)
 			{
 				this.BillNew.omodel.HInterID = this.BillOld.omodel.HInterID;
 			}
@@ -2174,7 +2174,7 @@ namespace WorkM
 				}
 			}
 			bool tag;
-			if (this.BillStatus == ClsPub.Enum_BillStatus.enum_Add)
+			if (this.BillStatus == ClsPub.Enum_BillStatus.Add)
 			{
 				tag = this.BillNew.AddBill(ref ClsPub.sExeReturnInfo);
 			}
@@ -2186,13 +2186,13 @@ namespace WorkM
 			{
 				this.BillChange = true;
 				MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
-				if (this.BillStatus == ClsPub.Enum_BillStatus.enum_Add)
+				if (this.BillStatus == ClsPub.Enum_BillStatus.Add)
 				{
 					this.Sub_AddBill();
 				}
-				else if (this.BillStatus == ClsPub.Enum_BillStatus.enum_Modi)
+				else if (this.BillStatus == ClsPub.Enum_BillStatus.Edit)
 				{
-					this.BillStatus = ClsPub.Enum_BillStatus.enum_Browse;
+					this.BillStatus = ClsPub.Enum_BillStatus.Browse;
 				}
 				this.Sub_OperStatus();
 				return true;
@@ -2717,7 +2717,7 @@ namespace WorkM
 			onew.sBillName = this.ModName;
 			onew.sBillModel = this.ModCaption;
 			onew.ShowDialog();
-			if (onew.OKTag == ClsPub.Enum_OKTag.Enum_OK)
+			if (onew.OKTag == ClsPub.Enum_OKTag.OK)
 			{
 				// The report is set up from the chosen template before the preview opens; a
 				// cancelled template dialog prints nothing.

@@ -131,7 +131,7 @@ namespace WorkM
             {
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示"); return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.Modify;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;//
             // The bill number is locked while editing an existing bill. It is only editable in Add
@@ -173,7 +173,7 @@ namespace WorkM
                     // HInterID stays 0 and the form is cleared.
                     if (BillOld.omodel.HInterID == 0) Sub_Prev();
                     if (BillOld.omodel.HInterID == 0) Sub_ClearBill();
-                    BillStatus = ClsPub.Enum_BillStatus.Finish;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
 
@@ -230,7 +230,7 @@ namespace WorkM
         private void Sub_AbandonBill()
         {
             // 修改情况下按此按钮
-            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Modify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -284,7 +284,7 @@ namespace WorkM
         private void Sub_First()
         {
             // Navigation always returns the form to view mode first.
-            BillStatus = ClsPub.Enum_BillStatus.Finish;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_PPBom_K3();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo) == false)
             {
@@ -301,7 +301,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Finish;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // The previous bill is located relative to the bill number currently in txtHBillNo. On
             // failure the shown bill and the view state stay as they are.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text) == false)
@@ -318,7 +318,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Finish;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Same rule as Sub_Prev, in the other direction.
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text) == false)
             {
@@ -334,7 +334,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Finish;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Unlike Sub_First, an empty result leaves the form unchanged rather than opening a
             // new bill.
             BillOld = new ClsSc_PPBom_K3();
@@ -606,7 +606,7 @@ namespace WorkM
             timer1.Enabled = false;
             Sub_ControlLocation();
             // A view-mode status shows the current BillOld. Any other status opens a new bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.Finish)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -648,7 +648,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.Finish:
+                case ClsPub.Enum_BillStatus.Browse:
                     {
                         this.yl.Enabled = true;
                         this.xz.Enabled = true;
@@ -760,7 +760,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.Modify:
+                case ClsPub.Enum_BillStatus.Edit:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -993,7 +993,7 @@ namespace WorkM
             {
                 return false;
             }
-            if (BillStatus == ClsPub.Enum_BillStatus.Modify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 // In Modify the save keeps the loaded bill's InterID, so ModifyBill updates that
                 // record rather than inserting one.
@@ -1067,8 +1067,8 @@ namespace WorkM
                 {
                     Sub_AddBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Modify)
-                { BillStatus = ClsPub.Enum_BillStatus.Finish; }
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
+                { BillStatus = ClsPub.Enum_BillStatus.Browse; }
                 Sub_OperStatus();
                 return true;
             }

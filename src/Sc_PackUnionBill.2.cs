@@ -149,7 +149,7 @@ namespace WorkM
             }
             // Setting Change before Sub_OperStatus unlocks the header and grid, and it makes
             // Sub_SaveBill call ModifyBill with the existing HInterID.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Change;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -234,7 +234,7 @@ namespace WorkM
         {
             // Only unsaved New or Change work prompts. Confirming discards the edits by reloading
             // the first bill, or by opening a new blank bill when none exists.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.New || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Change)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -521,7 +521,7 @@ namespace WorkM
             // Copy keeps the header fields and grid rows on screen but takes a new bill number and
             // resets the audit labels. Status New makes Sub_SaveBill insert through AddBill
             // instead of overwriting the source bill.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.New;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
@@ -572,7 +572,7 @@ namespace WorkM
         private void Sc_PackUnionBill_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Status is set to New before the grid layout is saved on close.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.New;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
         }
         #region 新增单据判断等
@@ -582,7 +582,7 @@ namespace WorkM
             // Sub_AllowSave passes this to the duplicate-number check.
             BillNew = new DAL.ClsSc_PackUnionBill();
             BillOld = new DAL.ClsSc_PackUnionBill();
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.New;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             // The bill number is proposed from the bill type but stays editable, and it is checked
@@ -667,7 +667,7 @@ namespace WorkM
                         //***** </单据显示区> 非编辑状态下处理
                         break;
                     }
-                case Pub_Class.ClsPub.Enum_BillStatus.New:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     {
                         yl.Enabled = false;
                         xz.Enabled = false;
@@ -691,7 +691,7 @@ namespace WorkM
                         pic1.Image = null;
                         break;
                     }
-                case Pub_Class.ClsPub.Enum_BillStatus.Change:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     {
                         yl.Enabled = false;
                         xz.Enabled = false;
@@ -715,7 +715,7 @@ namespace WorkM
                         pic1.Image = null;
                         break;
                     }
-                case Pub_Class.ClsPub.Enum_BillStatus.Initialization:
+                case Pub_Class.ClsPub.Enum_BillStatus.None:
                     {
                         break;
                     }
@@ -765,7 +765,7 @@ namespace WorkM
             if (Sub_AllowSave() == false)
                 return false;
             //********
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Change)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -828,7 +828,7 @@ namespace WorkM
                 }
             }
             bool bResult;
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.New)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 bResult = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
@@ -840,7 +840,7 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.New)
+                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
                     // A new bill's ID is copied into BillOld before reloading, so the screen and
                     // later actions point at the inserted row.
@@ -848,7 +848,7 @@ namespace WorkM
                     Sub_ShowBill();
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
-                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Change)
+                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }

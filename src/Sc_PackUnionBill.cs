@@ -164,7 +164,7 @@ namespace WorkM
             if (!Xt_BaseBillFun.Fun_AllowEditBill(BillOld, ref sInfo))
             { MessageBox.Show(sInfo + "，不允许修改", "提示");                return; }
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Modify;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
 
             txtHUpDater.Text = ClsPub.CurUserName;
@@ -207,7 +207,7 @@ namespace WorkM
                 if (BillOld.omodel.HInterID == 0) Sub_Prev();
                 if (BillOld.omodel.HInterID == 0) Sub_ClearBill();
 
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit;
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -238,8 +238,8 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if ((BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Fill) ||
-                (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Modify))
+            if ((BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add) ||
+                (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit))
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示",
                      MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                     Sub_First();
@@ -294,7 +294,7 @@ namespace WorkM
         {
             // Starts from a fresh BillOld. When no bill is found the form falls back to a new
             // empty bill rather than staying on the old one.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_PackUnionBill();
 
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo)) Sub_ShowBill(); else Sub_AddBill();
@@ -528,7 +528,7 @@ namespace WorkM
         //=====上张
         private void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 
             // Moves relative to the bill number on screen. Unlike Sub_First and Sub_Last, BillOld
             // is not reset here.
@@ -538,7 +538,7 @@ namespace WorkM
         //=====下张
         private void Sub_Next()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text)) Sub_ShowBill();
         }
@@ -546,7 +546,7 @@ namespace WorkM
         //=====末张
         private void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // There is no fallback here: when no bill is found, Sub_ShowBill is not called.
             BillOld = new ClsSc_PackUnionBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo)) Sub_ShowBill();
@@ -731,7 +731,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Fill;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -777,7 +777,7 @@ namespace WorkM
 
             // RefreshNonEdit set by the caller means show an existing bill. Any other status
             // starts a new bill and fills it from oBillSelectColl when that list has items.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
                 Sub_ShowBill();
             else
             {
@@ -794,7 +794,7 @@ namespace WorkM
         /// </summary>
         private void Sc_PackUnionBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Fill;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain,Name);
         }
 
@@ -809,7 +809,7 @@ namespace WorkM
             BillNew = new ClsSc_PackUnionBill();
             BillOld = new ClsSc_PackUnionBill();
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Fill;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
 
@@ -828,7 +828,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true; xz.Enabled = true; xg.Enabled = true; sc.Enabled = true;
                     AddRow.Enabled = false; DelRow.Enabled = false; 
                     bc.Enabled = false; fq.Enabled = false;
@@ -869,7 +869,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.Fill:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false; xz.Enabled = false; xg.Enabled = false; sc.Enabled = false;
                     AddRow.Enabled = true; DelRow.Enabled = true; 
                     bc.Enabled = true; fq.Enabled = true;
@@ -881,7 +881,7 @@ namespace WorkM
 
                     pic1.Visible = false;pic1.Image = null;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.Modify:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false; xz.Enabled = false; xg.Enabled = false; sc.Enabled = false;
                     AddRow.Enabled = true; DelRow.Enabled = true; 
                     bc.Enabled = true; fq.Enabled = true;
@@ -1076,8 +1076,8 @@ namespace WorkM
             lblCaption.Focus();
             if (!Sub_AllowSave()) return false;
             //单据主内码
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Modify) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Checked) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
+            else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             //取会计年月
             int iYear = 0; int iPeriod = 0; string sInfor = "";
@@ -1148,7 +1148,7 @@ namespace WorkM
 
             // Fill adds a new bill. Every other status calls ModifyBill with the HInterID copied
             // from BillOld above.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Fill)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 if (!BillNew.AddBill(ref ClsPub.sExeReturnInfo)) //新增单据
                 { MessageBox.Show("保存失败!原因:" + ClsPub.sExeReturnInfo, "提示"); return false; }
@@ -1165,15 +1165,15 @@ namespace WorkM
             // After an add, BillOld takes the new HInterID before Sub_ShowBill. The status
             // switches to RefreshNonEdit afterwards, and Sub_OperStatus then sets the viewing
             // buttons.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Fill)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                 Sub_ShowBill();
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit;
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             }
-            else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Modify)
+            else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.RefreshNonEdit;
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             }
             Sub_OperStatus();
 
@@ -1617,7 +1617,7 @@ namespace WorkM
             if (grdMain.CurrentRow == null) { }
             DataSet ds;
             WarM.Gy_BarCodeEdit oForm = new WarM.Gy_BarCodeEdit();
-            oForm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Fill;
+            oForm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             oForm.HBillType =this.txtHBillNo.Text.Trim();
             oForm.ShowDialog();
             ds = oCtl.SetGridViewByBillNo(this.txtHBillNo.Text.Trim());

@@ -73,7 +73,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsEdit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
 
             txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
@@ -124,7 +124,7 @@ namespace WorkM
                     Sub_ClearBill();
                 }
 
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowse;
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -172,7 +172,7 @@ namespace WorkM
         //放弃单据
         void Sub_AbandonBill()
         {
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAdd || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 if (System.Windows.Forms.MessageBox.Show("单据尚未保存,是否放弃？", "提示",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
@@ -238,7 +238,7 @@ namespace WorkM
             // A fresh BillOld is used so GetFirstBill does not depend on the bill shown before.
             // When no bill exists at all, the form falls through to adding a new one instead of
             // staying empty.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowse;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_PlanPriceBill();
             if (BillOld.GetFirstBill(ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -252,7 +252,7 @@ namespace WorkM
         //上张
         void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowse;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -263,7 +263,7 @@ namespace WorkM
         {
             // Navigation is relative to the bill number shown in txtHBillNo, not to the loaded
             // HInterID, so that box must hold the current bill's number before this runs.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowse;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -272,7 +272,7 @@ namespace WorkM
         //末张
         void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowse;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // Unlike Sub_First, an empty table leaves the form as it was and does not start a new
             // bill.
             BillOld = new DAL.ClsSc_PlanPriceBill();
@@ -515,7 +515,7 @@ namespace WorkM
         //复制
         void Sub_CopyBill()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // A copy keeps every header field from the shown bill, gets a fresh bill number and
             // blanks all audit, close, void and update marks. Sub_OperStatus runs first, so the
@@ -552,7 +552,7 @@ namespace WorkM
 
             // The caller sets BillStatus to bsBrowse together with BillOld's HInterID to open an
             // existing bill. Any other value, including the enum default, starts a new bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.bsBrowse)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -568,7 +568,7 @@ namespace WorkM
         {
             // The status is forced to bsAdd while the form closes. SaveGrid then stores the grid
             // column widths under this form's name.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -582,7 +582,7 @@ namespace WorkM
         {
             BillNew = new DAL.ClsSc_PlanPriceBill();
             BillOld = new DAL.ClsSc_PlanPriceBill();
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             // Sub_ClearBill runs before the bill number is made, so the clear does not wipe the
@@ -597,7 +597,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.bsBrowse:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
 
                     yl.Enabled = true;
                     xz.Enabled = true;
@@ -692,7 +692,7 @@ namespace WorkM
                     grdStatus = false;
                     break;
 
-                case Pub_Class.ClsPub.Enum_BillStatus.bsAdd:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
 
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -725,7 +725,7 @@ namespace WorkM
                     pic1.Image = null;
                     break;
 
-                case Pub_Class.ClsPub.Enum_BillStatus.bsEdit:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
 
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -891,7 +891,7 @@ namespace WorkM
             }
             // Only an edit carries over the existing HInterID. An add leaves it for AddBill to
             // assign, and the add branch below copies it back into BillOld.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -937,7 +937,7 @@ namespace WorkM
             BillNew.omodel.HRemark = txtHRemark.Text.Trim();
 
             bool bOk;
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAdd)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 bOk = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
@@ -952,15 +952,15 @@ namespace WorkM
                 // After an add, the new HInterID is copied into BillOld and the bill is reloaded
                 // from the store, so the form shows what was saved, including maker and dates.
                 // After an edit, the fields on screen are kept as typed.
-                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAdd)
+                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowse;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
+                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsBrowse;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1152,7 +1152,7 @@ namespace WorkM
             oOpenTmp.sBillModel = ModCaption;
             oOpenTmp.ShowDialog();
 
-            if (oOpenTmp.OKTag == ClsPub.Enum_OKTag.Ok)
+            if (oOpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oOpenTmp.sOpenTmp);
                 // Sub_SetReport must bind the chosen template to Report before the preview runs.

@@ -214,7 +214,7 @@ namespace WorkM
             if (oBill.ShowBill(hMainId, ref Pub_Class.ClsPub.sExeReturnInfo))
             {
                 oFrm = new Sc_ProcExchReport_Fast();
-                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.TArrive;
+                oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
                 
@@ -539,7 +539,7 @@ namespace WorkM
             otmp.sBillName = Sc_ProcExchReportList.ModName;
             otmp.sBillModel =ModCaption;
             otmp.ShowDialog();
-            if (otmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.TOK)
+            if (otmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(otmp.sOpenTmp);
                 Report.Print(true);
@@ -554,7 +554,7 @@ namespace WorkM
             otmp.sBillName =ModName;
             otmp.sBillModel =ModCaption;
             otmp.ShowDialog();
-            if (otmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.TOK)
+            if (otmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(otmp.sOpenTmp);
                 Report.PrintPreview(true);

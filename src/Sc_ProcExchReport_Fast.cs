@@ -91,7 +91,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.Modify;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
         }
 

@@ -123,7 +123,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
             }
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billEdit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
             // The bill number is locked during an edit, so the duplicate test in Sub_AllowSave
@@ -174,7 +174,7 @@ namespace WorkM
             {
                 Sub_ClearBill();
             }
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             Sub_OperStatus();
         }
         private void bclk_Click(object sender, EventArgs e)
@@ -217,7 +217,7 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billAdd || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billEdit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -271,7 +271,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_ProcProdMoveBill();
             if (BillOld.GetFirstBill(ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -286,7 +286,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -294,7 +294,7 @@ namespace WorkM
         }
         private void Sub_Next()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -306,7 +306,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_ProcProdMoveBill();
             if (BillOld.GetLastBill(ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -493,7 +493,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
@@ -524,7 +524,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billShow)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -540,7 +540,7 @@ namespace WorkM
         private void Sc_ProcProdMoveBill_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, Name);
         }
         /// <summary>
@@ -552,7 +552,7 @@ namespace WorkM
         {
             BillNew = new ClsSc_ProcProdMoveBill();
             BillOld = new ClsSc_ProcProdMoveBill();
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
@@ -571,7 +571,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.billShow:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -642,7 +642,7 @@ namespace WorkM
                     break;
                 // billAdd and billEdit set the same controls: paging, copy, check and preview are
                 // off, and row add and delete, save and abandon are on.
-                case Pub_Class.ClsPub.Enum_BillStatus.billAdd:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -664,7 +664,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.billEdit:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -842,7 +842,7 @@ namespace WorkM
             }
             // Only an edit carries the existing InterID over. An add leaves it at its default, and
             // the add call fills it in.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billEdit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -901,7 +901,7 @@ namespace WorkM
             }
             bool bTag;
 
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billAdd)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 bTag = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
@@ -917,15 +917,15 @@ namespace WorkM
                 // After an add, the new InterID is copied into BillOld before Sub_ShowBill, so the
                 // redisplay loads the bill that was just stored. After an edit the form already
                 // shows the saved data, so only the status changes.
-                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billAdd)
+                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billShow;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billEdit)
+                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billShow;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

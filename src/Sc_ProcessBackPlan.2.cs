@@ -254,7 +254,7 @@ namespace WorkM
                 MessageBox.Show(StrMsg + "，不允许修改", "提示");
                 return;
             }
-			BillStatus=ClsPub.Enum_BillStatus.bsEdit;
+			BillStatus=ClsPub.Enum_BillStatus.Edit;
 			Sub_OperStatus();
 			txtHUpDater.Text = ClsPub.CurUserName;
 			txtHBillNo.Enabled=false;
@@ -311,7 +311,7 @@ namespace WorkM
                 {
                     Sub_ClearBill();
                 }
-                BillStatus =ClsPub.Enum_BillStatus.bsView ;
+                BillStatus =ClsPub.Enum_BillStatus.Browse ;
                 Sub_OperStatus();
             }
 		}
@@ -357,7 +357,7 @@ namespace WorkM
         }
         private void Sub_AbandonBill()
 		{            
-            if (BillStatus == ClsPub.Enum_BillStatus.bsAdd || BillStatus == ClsPub.Enum_BillStatus.bsEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -412,7 +412,7 @@ namespace WorkM
 		/// </summary>
 		private void Sub_First()
 		{
-			BillStatus=ClsPub.Enum_BillStatus.bsView;
+			BillStatus=ClsPub.Enum_BillStatus.Browse;
 			BillOld=new DAL.ClsSc_ProcessBackPlan();
 			if(BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
 			{
@@ -427,7 +427,7 @@ namespace WorkM
 		/// </summary>
 		private void Sub_Prev()
 		{
-			BillStatus=ClsPub.Enum_BillStatus.bsView;
+			BillStatus=ClsPub.Enum_BillStatus.Browse;
 			if(BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo,txtHBillNo.Text))
 			{
 				Sub_ShowBill();
@@ -435,7 +435,7 @@ namespace WorkM
 		}
 		private void Sub_Next()
 		{
-			BillStatus=ClsPub.Enum_BillStatus.bsView;
+			BillStatus=ClsPub.Enum_BillStatus.Browse;
 			if(BillOld.GetNextBill(ref ClsPub.sExeReturnInfo,txtHBillNo.Text))
 			{
 				Sub_ShowBill();
@@ -443,7 +443,7 @@ namespace WorkM
 		}
 		private void Sub_Last()
 		{
-			BillStatus=ClsPub.Enum_BillStatus.bsView;
+			BillStatus=ClsPub.Enum_BillStatus.Browse;
 			BillOld=new DAL.ClsSc_ProcessBackPlan();
 			if(BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
 			{
@@ -684,7 +684,7 @@ namespace WorkM
 		/// </summary>
 		private void Sub_CopyBill()
 		{
-			BillStatus=ClsPub.Enum_BillStatus.bsAdd;
+			BillStatus=ClsPub.Enum_BillStatus.Add;
 			Sub_OperStatus();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
 			txtHBillNo.Enabled=true;
@@ -716,7 +716,7 @@ namespace WorkM
 		{
 			timer1.Enabled=false;
 			Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.bsView)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
 			{
 				Sub_ShowBill();
 			}
@@ -728,14 +728,14 @@ namespace WorkM
 		}
 		private void Sc_ProcessBackPlan_FormClosing(object sender, FormClosingEventArgs e)
 		{
-            BillStatus = ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
 		}
 		private void Sub_AddBill()
 		{
             BillNew = new DAL.ClsSc_ProcessBackPlan();
             BillOld = new DAL.ClsSc_ProcessBackPlan();
-            BillStatus = ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
 			Sub_OperStatus();
 			Sub_ClearBill();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -752,7 +752,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.bsView:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -832,7 +832,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.bsAdd:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -858,7 +858,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.bsEdit: 
+                case ClsPub.Enum_BillStatus.Edit: 
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -933,11 +933,11 @@ namespace WorkM
             }
             // Edit keeps the stored ID so ModifyBill updates that record. In add status the ID is
             // left for AddBill to set.
-            if (BillStatus == ClsPub.Enum_BillStatus.bsEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.bsEditOnly)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1022,7 +1022,7 @@ namespace WorkM
 					BillNew.DetailColl .Add (oBillSubNew);
 				}
 			}
-            if (BillStatus == ClsPub.Enum_BillStatus.bsAdd)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 isSucced = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1036,15 +1036,15 @@ namespace WorkM
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 // After an add, BillOld takes the new ID so Sub_ShowBill reloads the stored bill.
                 // After an edit the screen already matches.
-                if (BillStatus == ClsPub.Enum_BillStatus.bsAdd)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.bsView;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.bsEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.bsView;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1403,7 +1403,7 @@ namespace WorkM
 			oBill.sBillName =ModName;//单据名称
 			oBill.sBillModel =ModCaption ;//模块名称
 			oBill.ShowDialog ();
-			if (oBill.OKTag ==ClsPub.Enum_OKTag.rstOK )
+			if (oBill.OKTag ==ClsPub.Enum_OKTag.OK )
 			{
 				Sub_SetReport(oBill.sOpenTmp);
 				Report .PrintPreview(true);
@@ -1433,7 +1433,7 @@ namespace WorkM
             oBill.sBillName = ModName;//单据名称
             oBill.sBillModel = ModCaption;//模块名称
             oBill.ShowDialog();
-            if (oBill.OKTag == ClsPub.Enum_OKTag.rstOK)
+            if (oBill.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(oBill.sOpenTmp);
                 Report.Print(true);

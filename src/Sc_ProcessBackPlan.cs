@@ -121,7 +121,7 @@ namespace WorkM
         /// Set true after a save or after a successful check, close, void or their reversal.
         /// </summary>
         public bool BillChange = false;
-        public ClsPub.Enum_BillStatus BillStatus = ClsPub.Enum_BillStatus.Sta_Null; //单据状态
+        public ClsPub.Enum_BillStatus BillStatus = ClsPub.Enum_BillStatus.None; //单据状态
         public long KeyID;//传入的单据主内码
         public bool grdStatus = false; //Grid的状态  允许编辑True 不允许编辑False
         public ClsSc_ProcessBackPlan BillNew = new ClsSc_ProcessBackPlan();
@@ -200,7 +200,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = ClsPub.Enum_BillStatus.Sta_Edit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number is fixed once the bill is saved. Only new and copied bills get an
@@ -257,7 +257,7 @@ namespace WorkM
                     if (BillOld.omodel.HInterID == 0)
                     { Sub_ClearBill(); }
 
-                    BillStatus = ClsPub.Enum_BillStatus.Sta_Browse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -287,8 +287,8 @@ namespace WorkM
         private void Sub_AbandonBill()
         {
             // Outside new and edit modes nothing is unsaved, so this does nothing.
-            if (BillStatus == ClsPub.Enum_BillStatus.Sta_AddNew ||
-                BillStatus == ClsPub.Enum_BillStatus.Sta_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add ||
+                BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -336,7 +336,7 @@ namespace WorkM
 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Sta_Browse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // First and last start from a fresh model. Previous and next instead move from the
             // bill number on screen.
             BillOld = new ClsSc_ProcessBackPlan();
@@ -351,7 +351,7 @@ namespace WorkM
         }
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Sta_Browse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // If there is no earlier bill, nothing is reloaded and the current bill stays on
             // screen.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -361,7 +361,7 @@ namespace WorkM
         }
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Sta_Browse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -369,7 +369,7 @@ namespace WorkM
         }
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Sta_Browse;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_ProcessBackPlan();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -596,7 +596,7 @@ namespace WorkM
         {
             // Copying keeps the header and lines on screen and only gives them a fresh number and
             // blank audit fields. Saving in Sta_AddNew then stores them as a new bill.
-            BillStatus = ClsPub.Enum_BillStatus.Sta_AddNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
@@ -625,7 +625,7 @@ namespace WorkM
             Sub_ControlLocation();
 
             //进入单据处理状态
-            if (BillStatus == ClsPub.Enum_BillStatus.Sta_Browse)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -637,7 +637,7 @@ namespace WorkM
 
         private void Sc_ProcessBackPlan_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.Sta_AddNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             //保存列宽表
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
@@ -782,7 +782,7 @@ namespace WorkM
             BillNew = new ClsSc_ProcessBackPlan();
             // Both models are replaced so no ID from the bill shown before reaches the new one.
             BillOld = new ClsSc_ProcessBackPlan();
-            BillStatus = ClsPub.Enum_BillStatus.Sta_AddNew;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
 
@@ -799,7 +799,7 @@ namespace WorkM
             // those labels must be filled before this runs.
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.Sta_Browse:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -897,7 +897,7 @@ namespace WorkM
                     break;
                 // New and edit modes share one layout. Navigation, copy and all approval buttons
                 // are off, so the bill must be saved or abandoned first.
-                case ClsPub.Enum_BillStatus.Sta_AddNew:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -929,7 +929,7 @@ namespace WorkM
                     pic1.Image = null;
 
                     break;
-                case ClsPub.Enum_BillStatus.Sta_Edit:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -1009,9 +1009,9 @@ namespace WorkM
             if (!Sub_AllowSave()) return false;
             // For an edit the rebuilt model takes the stored bill's ID, so ModifyBill updates that
             // record. A new bill gets no ID here.
-            if (BillStatus == ClsPub.Enum_BillStatus.Sta_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             { BillNew.omodel.HInterID = BillOld.omodel.HInterID; }
-            else if (BillStatus == ClsPub.Enum_BillStatus.Sta_Modify)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1155,7 +1155,7 @@ namespace WorkM
             bool bTag;
             // New bills are added. Edit and Sta_Modify update the record whose ID was copied
             // above.
-            if (BillStatus == ClsPub.Enum_BillStatus.Sta_AddNew)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 //单据初始状态
 
@@ -1170,18 +1170,18 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == ClsPub.Enum_BillStatus.Sta_AddNew)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Sta_Browse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // Copy the ID held by BillNew after AddBill into BillOld. Later edit, delete,
                     // check and close calls all key on BillOld.omodel.HInterID, so they then act
                     // on the bill just added.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Sta_Edit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Sta_Browse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
 
                 }
                 Sub_OperStatus();

@@ -197,7 +197,7 @@ namespace WorkM {
             MessageBox.Show("当前操作员与制单人不一致，不允许修改！", "提示");
             return;
         }
-        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billalter;
+        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
         Sub_OperStatus();
         txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
         // The bill number stays locked while altering.
@@ -245,7 +245,7 @@ namespace WorkM {
                 if (BillOld.omodel.HInterID == 0) {
                     Sub_ClearBill();
                 }
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billper;
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -275,7 +275,7 @@ namespace WorkM {
     private void Sub_AbandonBill() {
         // This only prompts while adding or altering. Discarding always opens a new blank bill
         // rather than reloading the one that was being altered.
-        if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billadd || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billalter) {
+        if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit) {
             if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK) {
                 redblue.Checked = false;
                 Sub_AddBill();
@@ -319,7 +319,7 @@ namespace WorkM {
     #endregion
     #region 第一张
     private void Sub_First() {
-        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billper;
+        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
         BillOld = new ClsSc_ProcessExchangeBackBill();
         // With no bills at all, the form falls back to a new one.
         if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo)) {
@@ -331,7 +331,7 @@ namespace WorkM {
     #endregion
     #region 上一张
     private void Sub_Prev() {
-        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billper;
+        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
         // Moves relative to the number in txtHBillNo. If there is no earlier bill, the screen
         // stays as it is, but BillStatus is still reset to billper.
         if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text)) {
@@ -341,7 +341,7 @@ namespace WorkM {
     #endregion
     #region 下一张
     private void Sub_Next() {
-        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billper;
+        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
         // Same as Sub_Prev, moving forward from the number shown.
         if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text)) {
             Sub_ShowBill();
@@ -350,7 +350,7 @@ namespace WorkM {
     #endregion
     #region 最后一张
     private void Sub_Last() {
-        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billper;
+        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
         BillOld = new ClsSc_ProcessExchangeBackBill();
         // Unlike Sub_First, finding no bill leaves the screen unchanged.
         if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo)) {
@@ -557,7 +557,7 @@ namespace WorkM {
     /// fields. The status becomes billadd, so saving inserts a copy.
     /// </summary>
     private void Sub_CopyBill() {
-        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billadd;
+        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
         Sub_OperStatus();
         txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
         txtHBillNo.Enabled = true;
@@ -589,7 +589,7 @@ namespace WorkM {
     private void timer1_Tick(object sender, EventArgs e) {
         this.timer1.Enabled = false;
         Sub_ControlLocation();
-        if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billper) {
+        if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse) {
             Sub_ShowBill();
         } else {
             Sub_AddBill();
@@ -600,7 +600,7 @@ namespace WorkM {
     #endregion
     #region 窗体关闭
     private void Sc_ProcessExchangeBackBill_FormClosing(object sender, FormClosingEventArgs e) {
-        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billadd;
+        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
         // Column widths are saved every time the form closes.
         Xt_BaseBillFun.SaveGrid(grdMain, Name);
     }
@@ -611,7 +611,7 @@ namespace WorkM {
         // Status is set before Sub_OperStatus, and Sub_ClearBill then rebuilds the grid.
         BillNew = new ClsSc_ProcessExchangeBackBill();
         BillOld = new ClsSc_ProcessExchangeBackBill();
-        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billadd;
+        BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
         Sub_OperStatus();
         Sub_ClearBill();
         // The new number stays editable. Sub_AllowSave rejects it if another bill already uses it.
@@ -626,7 +626,7 @@ namespace WorkM {
     /// </summary>
     public void Sub_OperStatus() {
         switch (BillStatus) {
-            case Pub_Class.ClsPub.Enum_BillStatus.billper:
+            case Pub_Class.ClsPub.Enum_BillStatus.Browse:
                 yl.Enabled = true;
                 xz.Enabled = true;
                 xg.Enabled = true;
@@ -688,7 +688,7 @@ namespace WorkM {
                 grdStatus = false;
                 break;
 
-            case Pub_Class.ClsPub.Enum_BillStatus.billadd:
+            case Pub_Class.ClsPub.Enum_BillStatus.Add:
                 yl.Enabled = false;
                 xz.Enabled = false;
                 xg.Enabled = false;
@@ -711,7 +711,7 @@ namespace WorkM {
                 pic1.Image = null;
                 break;
 
-            case Pub_Class.ClsPub.Enum_BillStatus.billalter:
+            case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                 yl.Enabled = false;
                 xz.Enabled = false;
                 xg.Enabled = false;
@@ -1002,7 +1002,7 @@ namespace WorkM {
             return false;
         }
         //为单据头Model赋值
-        if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billalter) {
+        if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit) {
             // Alter and billdisnote keep the stored HInterID so that ModifyBill updates that
             // record. A new bill leaves it at 0 for AddBill.
             BillNew.omodel.HInterID = BillOld.omodel.HInterID;
@@ -1137,7 +1137,7 @@ namespace WorkM {
 
         bool isok;
         // Only billadd inserts. Every other status, billdisnote included, updates by HInterID.
-        if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billadd) {
+        if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add) {
             isok = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
         } else {
             isok = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
@@ -1145,14 +1145,14 @@ namespace WorkM {
         if (isok) {
             BillChange = true;
             MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billadd) {
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billper;
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add) {
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 // The new record's id moves into BillOld so that Sub_ShowBill works on the saved
                 // bill.
                 BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                 Sub_ShowBill();
-            } else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.billalter) {
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.billper;
+            } else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit) {
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 Sub_ShowBill();
             }
             Sub_OperStatus();

@@ -439,7 +439,7 @@ namespace WorkM
 
             // The status is set before Sub_OperStatus so that the toolbar and field states are
             // worked out for edit mode.
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Edit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number stays locked while editing. In add and copy mode it is enabled
@@ -556,7 +556,7 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.Bill_Add || BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -591,7 +591,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // A fresh BillOld is made so that no field from the bill shown earlier carries into
             // the lookup.
             BillOld = new DAL.ClsSc_ProcessExchangeBill();
@@ -612,7 +612,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -621,7 +621,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -634,7 +634,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ProcessExchangeBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -913,7 +913,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // The number comes from BillNew.BillType. Any error text lands in the shared
             // ClsPub.sExeReturnInfo.
@@ -949,7 +949,7 @@ namespace WorkM
             // Switched off first so this body runs once, even if a later step is slow or throws.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_View)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -973,7 +973,7 @@ namespace WorkM
         /// </summary>
         private void Sc_ProcessExchangeBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.Bill_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
     }

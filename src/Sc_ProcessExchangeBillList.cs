@@ -230,7 +230,7 @@ namespace WorkM
             if (oBill.ShowBill(hmainid, ref ClsPub.sExeReturnInfo))
             {
                 oFrm = new Sc_ProcessExchangeBill();
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.Look;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.Browse;
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
                 // The list is reloaded only when the bill dialog reports a change.

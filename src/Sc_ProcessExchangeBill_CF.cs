@@ -42,7 +42,7 @@ namespace WorkM
             if (!DBUtility.Xt_BaseBillFun.Fun_AllowEditBill(BillOld.omodel.HMaker, ref sErrInfo)) { MessageBox.Show("当前操作员与制单人不一致，不允许修改！", "提示"); return; }
 
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             this.txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
 
@@ -86,7 +86,7 @@ namespace WorkM
                     {
                         this.Sub_ClearBill();
                     }
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
 
 
@@ -116,7 +116,7 @@ namespace WorkM
 
         private void Sub_AbandonBill()
         {
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New | BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add | BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -158,7 +158,7 @@ namespace WorkM
         }
         private void Sub_First()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ProcessExchangeBill();
 
             // When no card exists at all, the form opens a blank new card. Sub_Last leaves the
@@ -175,7 +175,7 @@ namespace WorkM
 
         private void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 
 
             // Previous and next reuse the current BillOld and locate the neighbour by the bill
@@ -188,7 +188,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 
             if (BillOld.GetNextBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
@@ -198,7 +198,7 @@ namespace WorkM
 
         private void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ProcessExchangeBill();
 
             if (BillOld.GetLastBill(ref Pub_Class.ClsPub.sExeReturnInfo))
@@ -395,7 +395,7 @@ namespace WorkM
         }
         private void Sub_CopyBill()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             // A copy keeps the header fields and grid rows and only takes a new bill number. Audit
@@ -433,7 +433,7 @@ namespace WorkM
 
             // The caller decides the opening mode through BillStatus before the form is shown. Any
             // mode other than view starts a blank card.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_View)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             { Sub_ShowBill(); }
             else
             {
@@ -449,14 +449,14 @@ namespace WorkM
 
         private void Sc_ProcessExchangeBill_CF_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             // Column widths are saved on every close, whatever state the card is in.
             DBUtility.Xt_BaseBillFun.SaveGrid(this.grdMain,this.Name);
         }
 
         private void Sub_AddBill()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             this.txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
@@ -471,7 +471,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_View:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
 
                     yl.Enabled = true;
 
@@ -522,7 +522,7 @@ namespace WorkM
                     grdStatus = false;
 
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_New:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false; xg.Enabled = false; sc.Enabled = false; AddRow.Enabled = true; DelRow.Enabled = true; bc.Enabled = true; fq.Enabled = true;
                     sh.Enabled = false; qsh.Enabled = false;
@@ -535,7 +535,7 @@ namespace WorkM
                     grdStatus = true;
                     pic1.Visible = false; pic1.Image = null;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false; xg.Enabled = false; sc.Enabled = false; AddRow.Enabled = true; DelRow.Enabled = true; bc.Enabled = true; fq.Enabled = true;
                     sh.Enabled = false; qsh.Enabled = false;
@@ -569,7 +569,7 @@ namespace WorkM
             DAL.ClsGy_Employee_View oEmp = new DAL.ClsGy_Employee_View();
             DAL.ClsGy_Source_View oSource = new DAL.ClsGy_Source_View();
             DAL.ClsSc_ProcessExchangeBill oPrev = new DAL.ClsSc_ProcessExchangeBill();
-            bool bSplit = BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
+            bool bSplit = BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add;
             if (bSplit && BillOld.omodel.HInterID == 0)
             {
                 return;
@@ -828,9 +828,9 @@ namespace WorkM
 
             // Edit and import states reuse BillOld's ID so that ModifyBill targets the stored
             // record. A new card keeps BillNew's own ID.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Diaoru)
+            else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Copy)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             /********各类检查*****************/
@@ -1001,7 +1001,7 @@ namespace WorkM
 
             // Every state other than Bill_New, including the import state, goes through
             // ModifyBill.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 bl = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
@@ -1017,18 +1017,18 @@ namespace WorkM
 
                 // After an add, BillOld takes whatever ID BillNew carries so that Sub_ShowBill
                 // reloads the card just saved.
-                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New)
+                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
                     TrueSave = true;
 
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit)
+                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
                     TrueSave = true;
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_View;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     Sub_ShowBill();
 
                 }
@@ -1423,7 +1423,7 @@ namespace WorkM
 
             ColOpenTmp.ShowDialog();
 
-            if (ColOpenTmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.Tag_OK)
+            if (ColOpenTmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 // The template picked in the dialog is loaded before preview. Cancelling the
                 // dialog skips the report.
@@ -1489,7 +1489,7 @@ namespace WorkM
 
             ColOpenTmp.ShowDialog();
 
-            if (ColOpenTmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.Tag_OK)
+            if (ColOpenTmp.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 // Same flow as preview, except that the report is sent to the printer.
                 Sub_SetReport(ColOpenTmp.sOpenTmp);

@@ -178,7 +178,7 @@ namespace WorkM
             if (BillOld.omodel.HChecker != "") { MessageBox.Show("此单据已经被审核，不允许修改", "提示"); return; }
             if (BillOld.omodel.HBillStatus > (int)ClsPub.BillStatus.BillNormal) { MessageBox.Show("此单据处于不可编辑状态，不允许修改", "提示"); return; }
             if (!Xt_BaseBillFun.Fun_AllowEditBill(BillOld.omodel.HMaker, ref Err)) { MessageBox.Show("当前操作员与制单人不一致，不允许修改！", "提示"); return; }
-            BillStatus = ClsPub.Enum_BillStatus.BillModify;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;//110721增加，不允许修改单据号
@@ -213,7 +213,7 @@ namespace WorkM
                     Sub_Next();
                     if (BillOld.omodel.HInterID == 0) { Sub_Prev(); }
                     if (BillOld.omodel.HInterID == 0) { Sub_ClearBill(); }//如果没有记录，清空数据
-                    BillStatus = ClsPub.Enum_BillStatus.BillNormal;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
 
@@ -244,7 +244,7 @@ namespace WorkM
 
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.BillAdd || BillStatus == ClsPub.Enum_BillStatus.BillModify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -287,7 +287,7 @@ namespace WorkM
         }
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillNormal;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_ProcessExchangeBill();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -301,7 +301,7 @@ namespace WorkM
         }
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillNormal;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Prev and next move relative to the number in txtHBillNo, not the stored inter id.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
@@ -311,7 +311,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillNormal;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -320,7 +320,7 @@ namespace WorkM
 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillNormal;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_ProcessExchangeBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -552,7 +552,7 @@ namespace WorkM
 
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // The header and grid are kept, a new number is drawn and the audit labels are
             // cleared, so saving creates a separate bill.
@@ -589,7 +589,7 @@ namespace WorkM
             timer1.Enabled = false;
 
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.BillNormal)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -613,7 +613,7 @@ namespace WorkM
 
         private void Sc_ProcessExchangeBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
            
             // Column widths are saved on every close, keyed by the form's Name.
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
@@ -639,7 +639,7 @@ namespace WorkM
             BillOld = new ClsSc_ProcessExchangeBill();
 
 
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             Sub_ClearBill();
@@ -656,7 +656,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.BillNormal:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     dy.Enabled = true;
                     xz.Enabled = true;
@@ -730,7 +730,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.BillAdd:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     dy.Enabled = false;
                     xz.Enabled = false;
@@ -755,7 +755,7 @@ namespace WorkM
                     pic1.Image = null;
 
                     break;
-                case ClsPub.Enum_BillStatus.BillModify:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     dy.Enabled = false;
                     xz.Enabled = false;
@@ -1794,7 +1794,7 @@ namespace WorkM
             oTmp.sBillName = ModName;
             oTmp.sBillModel = ModCaption;
             oTmp.ShowDialog();
-            if (oTmp.OKTag == ClsPub.Enum_OKTag.OKTag_OK)
+            if (oTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
 
                 Sub_SetReport(oTmp.sOpenTmp);
@@ -1857,7 +1857,7 @@ namespace WorkM
             oTmp.sBillName = ModName;
             oTmp.sBillModel = ModCaption;
             oTmp.ShowDialog();
-            if (oTmp.OKTag == ClsPub.Enum_OKTag.OKTag_OK)
+            if (oTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
 
                 Sub_SetReport(oTmp.sOpenTmp);

@@ -106,7 +106,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillUpdate;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();    //界面方式变为“编辑中”
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -160,7 +160,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillBrowse;    //界面状态为“浏览”
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;    //界面状态为“浏览”
                     Sub_OperStatus();
                 }
             }
@@ -213,8 +213,8 @@ namespace WorkM
         {
             // Only an unsaved add or edit asks for confirmation. Confirming goes to the first
             // bill, and Sub_First starts a new one if none exist.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillAdd ||
-                BillStatus == ClsPub.Enum_BillStatus.BillUpdate)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add ||
+                BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示",
                     MessageBoxButtons.OKCancel,
@@ -299,7 +299,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillBrowse;    //界面状态为“浏览”
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;    //界面状态为“浏览”
 
             // A fresh object has no InterID, so GetFirstBill does not depend on the bill being
             // viewed.
@@ -323,7 +323,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillBrowse;    //界面状态为“浏览”
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;    //界面状态为“浏览”
 
             //如果数据读取成功，则显示数据
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -336,7 +336,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Next()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillBrowse;    //界面状态为“浏览”
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;    //界面状态为“浏览”
 
             //如果数据读取成功，则显示数据
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -349,7 +349,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillBrowse;    //界面状态为“浏览”
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;    //界面状态为“浏览”
             BillOld = new ClsSc_ProcessMoveBill();
             //如果数据读取成功，则显示数据
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -561,7 +561,7 @@ namespace WorkM
         private void Sub_CopyBill()
         {
             //执行数据保存过程
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             // The status is set first so the header is unlocked before the new number is written.
             // The header fields are kept, and only the number and audit labels change.
             Sub_OperStatus();    //操作界面方式
@@ -601,7 +601,7 @@ namespace WorkM
             Sub_ControlLocation();
 
             //当状态为浏览时则显示单据，否则新增一张单据
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.BillBrowse)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 //显示单据
                 Sub_ShowBill();
@@ -615,7 +615,7 @@ namespace WorkM
         private void Sc_ProcessMoveBill_FormClosing(object sender, FormClosingEventArgs e)
         {
             // BillStatus is set to BillAdd before the column widths are saved under the form name.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -630,7 +630,7 @@ namespace WorkM
             BillOld = new ClsSc_ProcessMoveBill();
 
             //执行数据保存过程
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();    //操作界面方式
 
             // Clearing comes after Sub_OperStatus, so the cleared screen is already editable.
@@ -649,7 +649,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.BillBrowse: //浏览
+                case ClsPub.Enum_BillStatus.Browse: //浏览
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -726,7 +726,7 @@ namespace WorkM
                     grdStatus = false;
 
                     break;
-                case ClsPub.Enum_BillStatus.BillAdd:    //新增
+                case ClsPub.Enum_BillStatus.Add:    //新增
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -750,7 +750,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.BillUpdate:    //修改
+                case ClsPub.Enum_BillStatus.Edit:    //修改
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -985,7 +985,7 @@ namespace WorkM
                 return false;
             }
             // Only an update carries the old InterID. An add leaves it unset for AddBill.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillUpdate)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1023,7 +1023,7 @@ namespace WorkM
             }
             Boolean k;
 
-            if (BillStatus == ClsPub.Enum_BillStatus.BillAdd)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 k = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1038,18 +1038,18 @@ namespace WorkM
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
 
                 //将编辑类型改为浏览
-                if (BillStatus == ClsPub.Enum_BillStatus.BillAdd)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.BillBrowse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     //保存ID序号
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     //以读取数据库中的数据形式显示
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.BillUpdate)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // After an update the screen is not reloaded, so it keeps what the user typed.
-                    BillStatus = ClsPub.Enum_BillStatus.BillBrowse;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();    //操作界面方式
                 return true;
@@ -1440,7 +1440,7 @@ namespace WorkM
             ofrm.sBillModel = ModCaption;
             ofrm.ShowDialog();
             // The preview opens only when a template is confirmed in the dialog.
-            if (ofrm.OKTag == ClsPub.Enum_OKTag.EnumOK)
+            if (ofrm.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(ofrm.sOpenTmp);
                 Report.PrintPreview(true);

@@ -133,7 +133,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.Modify;//当前单据操作状态-修改
+            BillStatus = ClsPub.Enum_BillStatus.Edit;//当前单据操作状态-修改
             Sub_OperStatus();//界面控件状态
             txtHUpDater.Text = ClsPub.CurUserName;
 
@@ -188,7 +188,7 @@ namespace WorkM
                 }
                 // Status and buttons are reset only after the user confirmed the delete.
                 // Cancelling leaves the form as it was.
-                BillStatus = ClsPub.Enum_BillStatus.Browsing;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -258,7 +258,7 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.New || BillStatus == ClsPub.Enum_BillStatus.Modify)//新建或者修改
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)//新建或者修改
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -329,7 +329,7 @@ namespace WorkM
         //转到首张单据
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Browsing;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             BillOld = new ClsSc_ProcessPlan();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo) == true)
@@ -350,7 +350,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Browsing;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             // Navigation is relative to the number in txtHBillNo. When nothing is found, the
             // display stays as it is but the status is already Browsing.
@@ -365,7 +365,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Browsing;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text) == true)
             {
                 Sub_ShowBill();
@@ -377,7 +377,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Browsing;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             BillOld = new ClsSc_ProcessPlan();
             // A fresh object is used so that a failed lookup leaves HInterID at 0.
@@ -638,7 +638,7 @@ namespace WorkM
         #region 复制对象
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.New;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // Copying keeps the header and grid content and takes a new bill number. The audit,
             // close, void, update and return labels are cleared, so the copy saves as a new,
@@ -688,7 +688,7 @@ namespace WorkM
             Sub_ControlLocation();
             // A caller that sets BillStatus to Browsing before showing the form gets the bill held
             // in BillOld. Any other status opens a new bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.Browsing)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -704,7 +704,7 @@ namespace WorkM
         private void Sc_ProcessPlan_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
          // The status is set to New before the column widths are saved on close.
-         BillStatus = ClsPub.Enum_BillStatus.New;
+         BillStatus = ClsPub.Enum_BillStatus.Add;
          DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
         #endregion
@@ -846,7 +846,7 @@ namespace WorkM
             // internal ID.
             BillNew = new ClsSc_ProcessPlan();
             BillOld = new ClsSc_ProcessPlan();
-            BillStatus = ClsPub.Enum_BillStatus.New;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType,
@@ -873,7 +873,7 @@ namespace WorkM
             // labels, not from the model. Those labels must be up to date before this runs.
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.Browsing://浏览
+                case ClsPub.Enum_BillStatus.Browse://浏览
 
                     yl.Enabled = true;
                     xz.Enabled = true;//先允许增加，因为当没有单据时，可以先增加，再返回来修改
@@ -947,7 +947,7 @@ namespace WorkM
                     grdStatus = false;
                    
                     break;
-                case ClsPub.Enum_BillStatus.New:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -971,7 +971,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.Modify:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -1075,7 +1075,7 @@ namespace WorkM
 
 
 
-            if (BillStatus == ClsPub.Enum_BillStatus.Modify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 // On modify, the new object takes the loaded bill's internal ID, so ModifyBill
                 // updates that record instead of inserting a new one.
@@ -1169,7 +1169,7 @@ namespace WorkM
 
             bool blnAllow;
 
-            if (BillStatus == ClsPub.Enum_BillStatus.New)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 blnAllow = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
                 
@@ -1186,20 +1186,20 @@ namespace WorkM
                 MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
 
                 //每个单据在保存后，要根据不同作，给变量BillStatus属性赋值（一般赋忙浏览）
-                if (BillStatus == ClsPub.Enum_BillStatus.New)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Browsing;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
 
                     // AddBill is expected to fill BillNew's HInterID. Copying it into BillOld lets
                     // Sub_ShowBill reload the saved bill from the database.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;//如果是新建时，保存后将变量BillNew(新对象).HInterID赋给BillOld(旧对象).HInterID
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Modify)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // After a modify, the form only goes back to browsing. The display is not
                     // reloaded, so it keeps showing what the user entered.
-                    BillStatus = ClsPub.Enum_BillStatus.Browsing;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 // The button state must be refreshed after BillStatus changes, or Save and Abandon
                 // stay enabled in browse mode.

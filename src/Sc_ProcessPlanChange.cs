@@ -153,7 +153,7 @@ namespace WorkM
                 return;
             }
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsEdit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
             // The bill number cannot change while editing. Only add and copy enable this box.
@@ -253,7 +253,7 @@ namespace WorkM
         {
             // Abandoning only applies while adding or editing. Confirming reloads the first bill,
             // or opens a new empty one when none exists.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAddNew || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -309,7 +309,7 @@ namespace WorkM
         {
             // Resets to browse mode and a fresh BillOld. If no bill exists at all, the form falls
             // through to a new empty bill instead of staying blank.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ProcessPlanChange();
             if (BillOld.GetFirstBill(ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -323,7 +323,7 @@ namespace WorkM
         //加载前一张单据
         private void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // Browsing is keyed by the bill number on screen, so an edited but unsaved number
             // would change which bill counts as previous or next.
             if (BillOld.GetPrevousBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -335,7 +335,7 @@ namespace WorkM
         //加载下一张单据
         private void Sub_Next()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -345,7 +345,7 @@ namespace WorkM
         //加载最后一张单据
         private void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsShow;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ProcessPlanChange();
             if (BillOld.GetLastBill(ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -549,7 +549,7 @@ namespace WorkM
         {
             // Copying keeps the grid rows and header values on screen, takes a fresh bill number,
             // and blanks every audit field so the copy saves as a new bill.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAddNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
@@ -587,7 +587,7 @@ namespace WorkM
 
             Sub_ControlLocation();
 
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsShow)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -602,7 +602,7 @@ namespace WorkM
         {
             // The status is forced to bsAddNew before closing, and the grid layout is saved under
             // the form name.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAddNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, Name);
         }
 
@@ -753,7 +753,7 @@ namespace WorkM
             BillNew = new DAL.ClsSc_ProcessPlanChange();
             BillOld = new DAL.ClsSc_ProcessPlanChange();
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAddNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // Sub_OperStatus runs before Sub_ClearBill, so the header box is already enabled when
             // it is cleared.
@@ -774,7 +774,7 @@ namespace WorkM
             // Labels must be filled before this is called.
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.bsShow:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -844,7 +844,7 @@ namespace WorkM
                     // Grid handlers ignore input while browsing.
                     grdStatus = false;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.bsAddNew:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -868,7 +868,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.bsEdit:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -936,7 +936,7 @@ namespace WorkM
             if (!Sub_AllowSave()) return false;
 
             //如果界面状态为修改，则对原来的主键赋值，新增不需要这一步
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 //为单据中的主ID赋值（从新赋值是防止当前处于修改状态中的单据和原始单据不为同一张单据）
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
@@ -1023,7 +1023,7 @@ namespace WorkM
 
             //新增时，保存数据库
             bool lTag;//保存是否成功的标志
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAddNew)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 // New bills are inserted. Edits call ModifyBill with the ID copied from BillOld.
                 lTag = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
@@ -1038,18 +1038,18 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAddNew)
+                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsShow;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 
                     // The new bill's ID is passed to BillOld so Sub_ShowBill reloads the bill just
                     // saved.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
+                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsShow;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1592,7 +1592,7 @@ namespace WorkM
             Frm.ShowDialog();
             // The preview runs only when a template was confirmed in the chooser. The chosen
             // template path goes to Sub_SetReport first.
-            if (Frm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK_Tag)
+            if (Frm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(Frm.sOpenTmp);
                 Report.PrintPreview(true);

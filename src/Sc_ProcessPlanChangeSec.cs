@@ -287,7 +287,7 @@ namespace WorkM
 
         private void Sub_First()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Observe;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 
             // A fresh data object is used, so navigation starts without the previous bill's state.
             // If no bill exists, the form moves into add mode.
@@ -305,7 +305,7 @@ namespace WorkM
 
         private void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Observe;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // Previous and next are found relative to the bill number in the text box, not to a
             // stored ID.
             if (BillOld.GetPrevousBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text) == true)
@@ -316,7 +316,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Observe;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 
             if (BillOld.GetNextBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text) == true)
             {
@@ -327,7 +327,7 @@ namespace WorkM
 
         private void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Observe;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 
             BillOld = new DAL.ClsSc_ProcessPlanChangeSec();
 
@@ -536,7 +536,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Observe)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -704,7 +704,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.Observe:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
                     #region "Observe"
 
                     yl.Enabled = true;
@@ -1060,13 +1060,13 @@ namespace WorkM
                 // again from storage. An edited bill is only switched back to viewing.
                 if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Observe;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Observe;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

@@ -156,7 +156,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
             }
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Billmodify;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
             // The bill number is locked while modifying so the stored number cannot change. It is
@@ -205,7 +205,7 @@ namespace WorkM
                 {
                     Sub_ClearBill();
                 }
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ViewMode;
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -253,7 +253,7 @@ namespace WorkM
         {
             // Abandon only prompts for new or modified bills, and confirming reloads the first
             // bill.
-            if ((BillStatus == Pub_Class.ClsPub.Enum_BillStatus.BillNew) | (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Billmodify))
+            if ((BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add) | (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示",
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -303,7 +303,7 @@ namespace WorkM
         //第一笔
         void Sub_First()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ViewMode;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ProcessReport();
             if (BillOld.GetFirstBill(ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -317,7 +317,7 @@ namespace WorkM
         //上张
         void Sub_Prev()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ViewMode;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -326,7 +326,7 @@ namespace WorkM
         //下张
         void Sub_Next()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ViewMode;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref Pub_Class.ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -335,7 +335,7 @@ namespace WorkM
         //最后
         void Sub_Last()
         {
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ViewMode;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ProcessReport();
             if (BillOld.GetLastBill(ref Pub_Class.ClsPub.sExeReturnInfo))
             {
@@ -547,7 +547,7 @@ namespace WorkM
             // Copy keeps the current header and grid values and only issues a new number and
             // resets the operator labels. Saving in BillNew status then inserts them as a new
             // bill.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
@@ -581,7 +581,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus==Pub_Class.ClsPub.Enum_BillStatus.ViewMode)
+            if (BillStatus==Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -595,7 +595,7 @@ namespace WorkM
         private void Sc_ProcessReport_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Status is forced to BillNew on close.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -605,7 +605,7 @@ namespace WorkM
             BillNew = new DAL.ClsSc_ProcessReport();
             BillOld = new DAL.ClsSc_ProcessReport();
 
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.BillNew;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref Pub_Class.ClsPub.sExeReturnInfo, true);           
@@ -618,7 +618,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.ViewMode:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
 
                     yl.Enabled = true;
                     xz.Enabled = true;
@@ -688,7 +688,7 @@ namespace WorkM
                     grdStatus = false;
                     break;
 
-                case Pub_Class.ClsPub.Enum_BillStatus.BillNew:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -711,7 +711,7 @@ namespace WorkM
                     pic1.Image = null;
                     break;
 
-                case Pub_Class.ClsPub.Enum_BillStatus.Billmodify:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -795,7 +795,7 @@ namespace WorkM
                 return false;
             }
             //对于修改的单据
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Billmodify)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -894,7 +894,7 @@ namespace WorkM
             }
 
             bool b;
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.BillNew)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 b = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
             }
@@ -910,15 +910,15 @@ namespace WorkM
                 // After a new bill is saved, its new id goes into BillOld and the bill is
                 // reloaded, so later edit, audit and delete actions work on the stored copy. After
                 // a modify the screen is left as entered.
-                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.BillNew)
+                if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ViewMode;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Billmodify)
+                else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.ViewMode;
+                    BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

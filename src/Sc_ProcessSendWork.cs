@@ -257,7 +257,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.EditStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -302,7 +302,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = ClsPub.Enum_BillStatus.ReadStatus;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -343,7 +343,7 @@ namespace WorkM
         }
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.AddStatus || BillStatus == ClsPub.Enum_BillStatus.EditStatus)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -400,7 +400,7 @@ namespace WorkM
 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ReadStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_ProcessSendWork();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -414,7 +414,7 @@ namespace WorkM
 
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ReadStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -423,7 +423,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ReadStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -432,7 +432,7 @@ namespace WorkM
 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.ReadStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_ProcessSendWork();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -618,7 +618,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.AddStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
@@ -650,7 +650,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.ReadStatus)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -667,7 +667,7 @@ namespace WorkM
         /// </summary>
         private void Sc_ProcessSendWork_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.AddStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
         //---------------------------END-----------------------------
@@ -814,7 +814,7 @@ namespace WorkM
             // the save.
             BillNew = new ClsSc_ProcessSendWork();
             BillOld = new ClsSc_ProcessSendWork();
-            BillStatus = ClsPub.Enum_BillStatus.AddStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -832,7 +832,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.ReadStatus:
+                case ClsPub.Enum_BillStatus.Browse:
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -893,7 +893,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.AddStatus:
+                case ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -916,7 +916,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.EditStatus:
+                case ClsPub.Enum_BillStatus.Edit:
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -1006,7 +1006,7 @@ namespace WorkM
                 return false;//如果检查不合法，立即退出
             }
             //B)保存记录
-            if (BillStatus == ClsPub.Enum_BillStatus.EditStatus)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1088,7 +1088,7 @@ namespace WorkM
             }
             //-------------------------------
             bool isTrue;
-            if (BillStatus == ClsPub.Enum_BillStatus.AddStatus)//增加方式保存
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)//增加方式保存
             {
                 isTrue = BillNew.AddBill(ref ClsPub.sExeReturnInfo);//增加记录
             }
@@ -1103,15 +1103,15 @@ namespace WorkM
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 // After a new bill is saved, the new ID is copied to BillOld so the saved bill can
                 // be shown again.
-                if (BillStatus == ClsPub.Enum_BillStatus.AddStatus)//如果是增加方式保存,则把状态改为"显示"
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)//如果是增加方式保存,则把状态改为"显示"
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.ReadStatus;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.EditStatus)//如果是修改方式保存
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)//如果是修改方式保存
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.ReadStatus;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

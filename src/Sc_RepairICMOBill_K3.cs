@@ -78,7 +78,7 @@ namespace WorkM
                 MessageBox.Show("此单据有错误！", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.Modified;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             // The bill number cannot be changed once the bill exists; only new or copied bills
             // unlock it.
@@ -130,7 +130,7 @@ namespace WorkM
                 {
                     Sub_ClearBill();
                 }
-                BillStatus = ClsPub.Enum_BillStatus.Browsered;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -182,7 +182,7 @@ namespace WorkM
         {
             // Abandoning applies only to add or modify mode. It returns to the first bill, and
             // Sub_First starts a new bill when no bill exists.
-            if ((BillStatus == ClsPub.Enum_BillStatus.Added) || (BillStatus == ClsPub.Enum_BillStatus.Modified))
+            if ((BillStatus == ClsPub.Enum_BillStatus.Add) || (BillStatus == ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -226,7 +226,7 @@ namespace WorkM
 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Browsered;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ICMOBill_K3();
             // With no saved bill, the form opens a blank new bill instead of an empty browse view.
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -241,7 +241,7 @@ namespace WorkM
 
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Browsered;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Previous and next are found relative to the bill number on screen. When there is
             // none, the current display is kept.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -252,7 +252,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Browsered;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -261,7 +261,7 @@ namespace WorkM
 
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.Browsered;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new DAL.ClsSc_ICMOBill_K3();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -474,7 +474,7 @@ namespace WorkM
         private void Sub_CopyBill()
         {
             ClsCNK3 oCN = new ClsCNK3();
-            BillStatus = ClsPub.Enum_BillStatus.Added;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             DataSet oDS = oCN.RunProcReturn("exec HX_GetICBillNo 1," + this.ModName.ToString(), "t_billcodeby");
 
@@ -511,7 +511,7 @@ namespace WorkM
             Sub_ControlLocation();
             // The caller sets BillStatus before showing the form. Browsing shows the current
             // BillOld, and any other status starts a new bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.Browsered)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();   //显示单据
             }
@@ -525,7 +525,7 @@ namespace WorkM
         private void Sc_RepairICMOBill_K3_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing always stores the grid column layout under the form name.
-            BillStatus = ClsPub.Enum_BillStatus.Added;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -537,7 +537,7 @@ namespace WorkM
             // one.
             BillNew = new DAL.ClsSc_ICMOBill_K3();
             BillOld = new DAL.ClsSc_ICMOBill_K3();
-            BillStatus = ClsPub.Enum_BillStatus.Added;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             Sub_ClearBill();
@@ -560,7 +560,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.Browsered:     //浏览状态               
+                case ClsPub.Enum_BillStatus.Browse:     //浏览状态               
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -645,7 +645,7 @@ namespace WorkM
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.Added:   //新增状态
+                case ClsPub.Enum_BillStatus.Add:   //新增状态
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -674,7 +674,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.Modified:     //修改状态
+                case ClsPub.Enum_BillStatus.Edit:     //修改状态
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -843,7 +843,7 @@ namespace WorkM
             }
             // Only a modify keeps the existing HInterID so that ModifyBill updates the same
             // record. For a new bill it is left for AddBill to assign.
-            if (BillStatus == ClsPub.Enum_BillStatus.Modified)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -887,7 +887,7 @@ namespace WorkM
             // before this line.
             BillNew.omodel.HCostObjID = BillOld.GetCostObjByHMaterID(BillNew.omodel.HMaterID);
             bool bReturn;
-            if (BillStatus == ClsPub.Enum_BillStatus.Added)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 bReturn = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -899,15 +899,15 @@ namespace WorkM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == ClsPub.Enum_BillStatus.Added)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Browsered;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Modified)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.Browsered;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

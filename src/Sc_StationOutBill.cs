@@ -134,7 +134,7 @@ namespace WorkM
                 MessageBox.Show("此单据已经被审核，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.Modify;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
 
             txtHUpDater.Text = ClsPub.CurUserName;
@@ -234,7 +234,7 @@ namespace WorkM
         {
             // Only unsaved Add or Modify work asks for confirmation. Accepting returns to the
             // first bill, or to a blank new bill when none exists.
-            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Modify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -736,7 +736,7 @@ namespace WorkM
                     this.pic1.Visible = false;
                     this.pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.Modify:
+                case ClsPub.Enum_BillStatus.Edit:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -926,9 +926,9 @@ namespace WorkM
 
             // Only Modify and ModifyDraft carry the stored ID over. In Add status, BillNew keeps
             // the ID its constructor gave it, and AddBill is called instead of ModifyBill.
-            if (BillStatus == ClsPub.Enum_BillStatus.Modify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == ClsPub.Enum_BillStatus.ModifyDraft)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             int iYear = 0;
@@ -1005,7 +1005,7 @@ namespace WorkM
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.Modify)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     // After a modify, the typed values stay on screen as they are, and nothing is
                     // reloaded.

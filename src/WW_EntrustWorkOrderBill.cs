@@ -273,7 +273,7 @@ namespace WorkM
                 MessageBox.Show(sMsgRetrun + "，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.BillEdit; // 单据修改状态
+            BillStatus = ClsPub.Enum_BillStatus.Edit; // 单据修改状态
             Sub_OperStatus(); // 按钮状态设置
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -345,7 +345,7 @@ namespace WorkM
                     {
                         Sub_ClearBill();
                     }
-                    BillStatus = ClsPub.Enum_BillStatus.BillView;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     Sub_OperStatus();
                 }
             }
@@ -397,8 +397,8 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.BillAdd ||
-                BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add ||
+                BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question) == DialogResult.OK)
@@ -486,7 +486,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillView; // 单据打开习惯处理
+            BillStatus = ClsPub.Enum_BillStatus.Browse; // 单据打开习惯处理
             BillOld = new ClsWW_EntrustWorkOrderBill();
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo) == true)
             {
@@ -508,7 +508,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillView; // 单据打开习惯处理
+            BillStatus = ClsPub.Enum_BillStatus.Browse; // 单据打开习惯处理
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text) == true)
             {
                 Sub_ShowBill();
@@ -521,7 +521,7 @@ namespace WorkM
 
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillView; // 单据打开习惯处理
+            BillStatus = ClsPub.Enum_BillStatus.Browse; // 单据打开习惯处理
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text) == true)
             {
                 Sub_ShowBill();
@@ -538,7 +538,7 @@ namespace WorkM
         /// </summary>
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillView; // 单据打开习惯处理
+            BillStatus = ClsPub.Enum_BillStatus.Browse; // 单据打开习惯处理
             BillOld = new ClsWW_EntrustWorkOrderBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo) == true)
             {
@@ -828,7 +828,7 @@ namespace WorkM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd; // 单据增加状态
+            BillStatus = ClsPub.Enum_BillStatus.Add; // 单据增加状态
             Sub_OperStatus(); // 按钮状态设置
             //控件部分
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -866,11 +866,11 @@ namespace WorkM
             Sub_ControlLocation();
             // BillView shows an existing bill. SelectPull starts a new bill and fills it from
             // sProcExchInterIDList. Any other status just starts an empty new bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillView)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.SelectPull)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
             {
                 Sub_AddBill();
                 Xt_BaseBillFun.SetSumGrid(oSumGrid);
@@ -904,7 +904,7 @@ namespace WorkM
 
         private void WW_EntrustWorkOrderBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd; // 退出时保存列宽
+            BillStatus = ClsPub.Enum_BillStatus.Add; // 退出时保存列宽
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -920,7 +920,7 @@ namespace WorkM
         {
             BillNew = new ClsWW_EntrustWorkOrderBill();
             BillOld = new ClsWW_EntrustWorkOrderBill();
-            BillStatus = ClsPub.Enum_BillStatus.BillAdd; // 单据增加状态
+            BillStatus = ClsPub.Enum_BillStatus.Add; // 单据增加状态
             Sub_OperStatus(); // 按钮状态设置
             Sub_ClearBill();
             //控件部分
@@ -940,7 +940,7 @@ namespace WorkM
         {
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.BillView: //不同状态下按钮的状态
+                case ClsPub.Enum_BillStatus.Browse: //不同状态下按钮的状态
                 {
                     yl.Enabled = true;
                     xz.Enabled = true;
@@ -1009,7 +1009,7 @@ namespace WorkM
                     grdStatus = false;
                 }
                     break;
-                case ClsPub.Enum_BillStatus.BillAdd: //不同状态下按钮的状态
+                case ClsPub.Enum_BillStatus.Add: //不同状态下按钮的状态
                 {
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -1033,7 +1033,7 @@ namespace WorkM
                     pic1.Image = null;
                 }
                     break;
-                case ClsPub.Enum_BillStatus.BillEdit: //不同状态下按钮的状态
+                case ClsPub.Enum_BillStatus.Edit: //不同状态下按钮的状态
                 {
                     yl.Enabled = false;
                     xz.Enabled = false;
@@ -1124,9 +1124,9 @@ namespace WorkM
             if (Sub_AllowSave() == false) return false;
             // Edit and SelectPull reuse the ID of the loaded bill. Add keeps the ID of the freshly
             // created BillNew.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == ClsPub.Enum_BillStatus.SelectPull)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             //主表
             int iYear = 0;
@@ -1214,7 +1214,7 @@ namespace WorkM
             }
             bool iResult;
             // Only BillAdd inserts. Every other status updates the bill with the ID set above.
-            if (BillStatus == ClsPub.Enum_BillStatus.BillAdd)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 iResult = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1228,15 +1228,15 @@ namespace WorkM
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 // After an insert, BillOld takes the ID that AddBill left in BillNew and the bill
                 // is reloaded. After an edit, the screen only returns to view mode.
-                if (BillStatus == ClsPub.Enum_BillStatus.BillAdd)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.BillView; //装载出来内容
+                    BillStatus = ClsPub.Enum_BillStatus.Browse; //装载出来内容
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.BillView;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1746,7 +1746,7 @@ namespace WorkM
             DataSet DetailSet;
             SQLHelper.ClsCN cn = new SQLHelper.ClsCN();
             oSumGrid.Changelock = true;
-            if (BillStatus==ClsPub.Enum_BillStatus.BillEdit)
+            if (BillStatus==ClsPub.Enum_BillStatus.Edit)
             {
             }
             else
@@ -1784,7 +1784,7 @@ namespace WorkM
                         obillSelect.BillSubID.ToString(), "h_v_WW_EntrustWorkOrderBill_Source");
                     // The edit-mode index sRow continues after the existing lines. The new-bill
                     // index J counts only the selected lines.
-                    if (BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+                    if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                     {
                         Sub_WriteInForm(DetailSet.Tables[0], sRow); //新增
                     }
@@ -1804,7 +1804,7 @@ namespace WorkM
                         "select * from h_v_Sc_ProcessExchangeBillList where hmainid=" +
                         obillSelect.BillMainID.ToString() + " and hsubid=" + 
                         obillSelect.BillSubID.ToString(), "h_v_Sc_ProcessExchangeBillList");
-                    if (BillStatus == ClsPub.Enum_BillStatus.BillEdit)
+                    if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                     {
                         Sub_WriteInFormByProcExch(DetailSet.Tables[0], sRow);
                     }

@@ -189,7 +189,7 @@ namespace WorkM
             {
                 oFrm = new WW_EntrustWorkOrderBill();
                 // The bill form receives the already-loaded bill and opens in list-display mode.
-                oFrm.BillStatus = ClsPub.Enum_BillStatus.列表显示;
+                oFrm.BillStatus = ClsPub.Enum_BillStatus.Browse;
                 oFrm.BillOld = oBill;
                 oFrm.ShowDialog();
 

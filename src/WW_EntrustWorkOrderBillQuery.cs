@@ -196,7 +196,7 @@ namespace WorkM
 
                 oFrm = new WW_EntrustWorkOrderBill();
 
-				oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Display;
+				oFrm.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
 				oFrm.BillOld = oTmp;
 				
                 oFrm.ShowDialog();
@@ -597,7 +597,7 @@ namespace WorkM
             oFrm.sBillName = WW_EntrustWorkOrderBillQuery.ModName;
             oFrm.sBillModel = ModCaption;
             oFrm.ShowDialog();
-            if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.Opened)
+            if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 // selectRow must point at the row being printed before Print, because
                 // ReportBeforePostRecord reads the header fields from
@@ -623,7 +623,7 @@ namespace WorkM
             oFrm.sBillName = WW_EntrustWorkOrderBillQuery.ModName;
             oFrm.sBillModel = ModCaption;
             oFrm.ShowDialog();
-            if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.Opened)
+            if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 for (int i = 0; i <= this.grdMain.SelectedRows.Count - 1; i++)
                 {

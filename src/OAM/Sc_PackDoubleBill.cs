@@ -120,7 +120,7 @@ namespace OAM
                 MessageBox.Show(tmpMessage + "，不允许修改", "提示");
                 return;
             }
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             this.Sub_OperStatus();
             this.txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number is fixed once the bill exists. Only new and copied bills allow it to
@@ -190,7 +190,7 @@ namespace OAM
                     {
                         this.Sub_ClearBill();
                     }
-                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse;
+                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     this.Sub_OperStatus();
                 }
             }
@@ -220,7 +220,7 @@ namespace OAM
         {
             // Abandoning only applies to unsaved states. In browse state the button is disabled
             // and this method does nothing.
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New || (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit))
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -269,7 +269,7 @@ namespace OAM
         private void Sub_First()
         {
             //翻页
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             this.BillOld = new ClsSc_PackDoubleBill();
             // GetFirstBill fills the new BillOld. An empty table falls through to Sub_AddBill, so
             // the form is always showing either a bill or a new blank one.
@@ -286,7 +286,7 @@ namespace OAM
         private void Sub_Prev()
         {
             //翻页
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // Paging is relative to the bill number in the text box, not to BillOld's ID. If
             // nothing is found, the current display and BillOld stay as they are.
             if (this.BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text) == true)
@@ -298,7 +298,7 @@ namespace OAM
         private void Sub_Next()
         {
             //翻页
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             if (this.BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text) == true)
             {
                 this.Sub_ShowBill();
@@ -308,7 +308,7 @@ namespace OAM
         private void Sub_Last()
         {
             //翻页
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
             // Unlike Sub_First, finding no last bill leaves a blank BillOld without clearing the
             // form.
             this.BillOld = new ClsSc_PackDoubleBill();
@@ -563,7 +563,7 @@ namespace OAM
         private void Sub_CopyBill()
         {
             //复制
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             // A copy keeps the header fields and grid rows currently shown and only gets a new
             // bill number. BillOld keeps the source bill's ID.
@@ -597,7 +597,7 @@ namespace OAM
             this.Sub_ControlLocation();
             // BillStatus may have been set by the caller before the form was shown. Browse shows
             // the bill held in BillOld; any other status starts a new bill.
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 this.Sub_ShowBill();
             }
@@ -611,7 +611,7 @@ namespace OAM
         {
             // The status is set to Bill_New while closing, just before the column widths are
             // saved.
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
         }
 
@@ -621,7 +621,7 @@ namespace OAM
             // Sub_AllowSave passes to the duplicate-number check.
             this.BillNew = new ClsSc_PackDoubleBill();
             this.BillOld = new ClsSc_PackDoubleBill();
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_New;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             this.Sub_ClearBill();
             // CreateBillCode proposes the next number for this bill type. The user may overwrite
@@ -641,7 +641,7 @@ namespace OAM
             //根据颁发按钮有效性
             switch (this.BillStatus)
             {
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse:
+                case Pub_Class.ClsPub.Enum_BillStatus.Browse:
                     //浏览状态
                     this.yl.Enabled = true;
                     this.xz.Enabled = true;
@@ -723,7 +723,7 @@ namespace OAM
                     this.Sub_LrtextStatus(false);
                     this.grdStatus = false;
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_New:
+                case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     //增加状态
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
@@ -753,7 +753,7 @@ namespace OAM
                     this.pic1.Image = null;
 
                     break;
-                case Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit:
+                case Pub_Class.ClsPub.Enum_BillStatus.Edit:
                     //编辑状态
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
@@ -911,11 +911,11 @@ namespace OAM
             {
                 return false;
             }
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 this.BillNew.omodel.HInterID = this.BillOld.omodel.HInterID;
             }
-            else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Modfiy)
+            else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 this.BillNew.omodel.HInterID = this.BillOld.omodel.HInterID;
             }
@@ -986,7 +986,7 @@ namespace OAM
             //保存
             Boolean bReturn;
             // New bills are inserted. Every other status updates the bill identified by HInterID.
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 bReturn = this.BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1000,15 +1000,15 @@ namespace OAM
                 MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
                 // Only a new bill is reloaded, using the ID the save assigned. An edited bill just
                 // returns to browse and keeps the values already on screen.
-                if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_New)
+                if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
-                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse;
+                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                     this.BillOld.omodel.HInterID = this.BillNew.omodel.HInterID;
                     this.Sub_ShowBill();
                 }
-                else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Bill_Edit)
+                else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
                 {
-                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Bill_Browse;
+                    this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
                 this.Sub_OperStatus();
                 return true;
@@ -1370,7 +1370,7 @@ namespace OAM
             oView.sBillName = ModName;
             oView.sBillModel = ModCaption;
             oView.ShowDialog();
-            if (oView.OKTag == Pub_Class.ClsPub.Enum_OKTag.OKTag_OK)
+            if (oView.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 // Sub_SetReport must create Report before PrintPreview or Print is called on it.
                 this.Sub_SetReport(oView.sOpenTmp);
@@ -1415,7 +1415,7 @@ namespace OAM
             oView.sBillName = ModName;
             oView.sBillModel = ModCaption;
             oView.ShowDialog();
-            if (oView.OKTag == Pub_Class.ClsPub.Enum_OKTag.OKTag_OK)
+            if (oView.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 this.Sub_SetReport(oView.sOpenTmp);
                 this.Report.Print(true);

@@ -143,7 +143,7 @@ namespace PayM
             }
 
             // Edit mode keeps the bill number locked. Only add and copy enable it.
-            BillStatus = ClsPub.Enum_BillStatus.modify;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             txtHBillNo.Enabled = false;
@@ -214,7 +214,7 @@ namespace PayM
                 {
                     Sub_ClearBill();
                 }
-                BillStatus = ClsPub.Enum_BillStatus.view;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -243,7 +243,7 @@ namespace PayM
         {
             // Abandon does something only while a bill is being added or modified. After
             // confirmation it returns to the first bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.add || BillStatus == ClsPub.Enum_BillStatus.modify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                     Sub_First();
@@ -281,7 +281,7 @@ namespace PayM
         }
         private void Sub_First()//首张
         {
-            BillStatus = ClsPub.Enum_BillStatus.view;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSb_EquipConkBookBill();
             // When no bill exists yet, the form goes straight to a blank new bill.
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -291,20 +291,20 @@ namespace PayM
         }
         private void Sub_Prev()//上张
         {
-            BillStatus = ClsPub.Enum_BillStatus.view;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Previous and next are found relative to the bill number shown in the text box.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
                 Sub_ShowBill();
         }
         private void Sub_Next()//下张
         {
-            BillStatus = ClsPub.Enum_BillStatus.view;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
                 Sub_ShowBill();
         }
         private void Sub_Last()//末张
         {
-            BillStatus = ClsPub.Enum_BillStatus.view;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSb_EquipConkBookBill();
             // Unlike Sub_First, a missing last bill leaves the form as it is.
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -528,7 +528,7 @@ namespace PayM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
@@ -559,7 +559,7 @@ namespace PayM
             timer1.Enabled = false;
 
             Sub_ControlLocation();
-            if (BillStatus == ClsPub.Enum_BillStatus.view)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -575,7 +575,7 @@ namespace PayM
         /// </summary>
         private void Sb_EquipConkBookBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BillStatus = ClsPub.Enum_BillStatus.add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
         /// <summary>
@@ -587,7 +587,7 @@ namespace PayM
             // before the new bill is saved.
             BillNew = new ClsSb_EquipConkBookBill();
             BillOld = new ClsSb_EquipConkBookBill();
-            BillStatus = ClsPub.Enum_BillStatus.add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             // A bill number is proposed from the bill type. It stays editable until the bill is
@@ -605,7 +605,7 @@ namespace PayM
             // modify allow only entry, save and abandon.
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.view://浏览
+                case ClsPub.Enum_BillStatus.Browse://浏览
                     yl.Enabled = true;
                     xz.Enabled = true;
                     xg.Enabled = true;
@@ -677,7 +677,7 @@ namespace PayM
                     break;
                 // Add and modify differ only in which flow led here. Both enable the header, the
                 // grid and row add/delete.
-                case ClsPub.Enum_BillStatus.add://增加
+                case ClsPub.Enum_BillStatus.Add://增加
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -700,7 +700,7 @@ namespace PayM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.modify://编辑
+                case ClsPub.Enum_BillStatus.Edit://编辑
                     yl.Enabled = false;
                     xz.Enabled = false;
                     xg.Enabled = false;
@@ -863,14 +863,14 @@ namespace PayM
 
             // On modify, the new object takes the existing internal ID so that ModifyBill updates
             // the same record. On add it stays new.
-            if (BillStatus == ClsPub.Enum_BillStatus.modify)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
             else
             {
                 // er_add also keeps the loaded ID.
-                if (BillStatus == ClsPub.Enum_BillStatus.er_add)
+                if (BillStatus == ClsPub.Enum_BillStatus.Copy)
                 {
                     BillNew.omodel.HInterID = BillOld.omodel.HInterID;
                 }
@@ -935,7 +935,7 @@ namespace PayM
             bool flag;
             // Only add inserts. Every other status, including er_add, goes through ModifyBill with
             // the kept ID.
-            if (BillStatus == ClsPub.Enum_BillStatus.add)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 flag = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -951,16 +951,16 @@ namespace PayM
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 // After an insert, the new ID is copied into BillOld so that Sub_ShowBill reloads
                 // the bill that was just saved.
-                if (BillStatus == ClsPub.Enum_BillStatus.add)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.view;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
                 else
-                    if (BillStatus == ClsPub.Enum_BillStatus.modify)
+                    if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                     {
-                        BillStatus = ClsPub.Enum_BillStatus.view;
+                        BillStatus = ClsPub.Enum_BillStatus.Browse;
                     }
                 // Button states are refreshed for view mode after a successful save.
                 Sub_OperStatus();

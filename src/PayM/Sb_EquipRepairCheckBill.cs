@@ -136,7 +136,7 @@ namespace PayM
                 MessageBox.Show(sInfo + "，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.bsEdit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
 
             txtHUpDater.Text = ClsPub.CurUserName;
@@ -191,7 +191,7 @@ namespace PayM
                 if (BillOld.omodel.HInterID == 0)
                     Sub_Prev();
                 if (BillOld.omodel.HInterID == 0) Sub_ClearBill();
-                BillStatus = ClsPub.Enum_BillStatus.bsView;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -218,8 +218,8 @@ namespace PayM
         {
             // Abandon only asks when there are unsaved edits. It then goes to the first bill, and
             // Sub_First switches to a new bill when none exist.
-            if (BillStatus == ClsPub.Enum_BillStatus.bsEdit ||
-                BillStatus == ClsPub.Enum_BillStatus.bsAdd)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit ||
+                BillStatus == ClsPub.Enum_BillStatus.Add)
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
                     Sub_First();
@@ -272,7 +272,7 @@ namespace PayM
 
         private void Sub_First()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bsView;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSb_EquipRepairCheckBill();
             // With no bills at all, the form falls back to add mode instead of showing an empty
             // view.
@@ -283,7 +283,7 @@ namespace PayM
         }
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bsView;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Paging is relative to the bill number on screen. If there is no bill in that
             // direction, nothing is reloaded and the form keeps its content.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
@@ -291,13 +291,13 @@ namespace PayM
         }
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bsView;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
                 Sub_ShowBill();
         }
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bsView;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             // A fresh object is used so the lookup does not depend on the previously loaded bill.
             BillOld = new ClsSb_EquipRepairCheckBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
@@ -535,7 +535,7 @@ namespace PayM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             // The bill number is taken from the bill type's numbering sequence.
@@ -569,7 +569,7 @@ namespace PayM
             Sub_ControlLocation();
             // If the opener set view mode, the current bill is shown; any other status opens a new
             // blank bill.
-            if (BillStatus == ClsPub.Enum_BillStatus.bsView)
+            if (BillStatus == ClsPub.Enum_BillStatus.Browse)
                 Sub_ShowBill();
             else
             {
@@ -582,7 +582,7 @@ namespace PayM
         {//关闭时保存
             // Column layout is saved on every close. BillStatus is forced to add mode before the
             // save.
-            BillStatus = ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
 
@@ -592,7 +592,7 @@ namespace PayM
             // new one.
             this.BillNew = new ClsSb_EquipRepairCheckBill();
             this.BillOld = new ClsSb_EquipRepairCheckBill();
-            BillStatus = ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
 
             Sub_ClearBill();
@@ -610,7 +610,7 @@ namespace PayM
             // approver, closer and voider choose among three sub-states.
             switch (BillStatus)
             {
-                case ClsPub.Enum_BillStatus.bsView:
+                case ClsPub.Enum_BillStatus.Browse:
                     {
                         this.yl.Enabled = true;
                         xz.Enabled = true;
@@ -685,7 +685,7 @@ namespace PayM
                     }
                 // Add and edit enable the same buttons. Navigation and copy are off so unsaved
                 // changes cannot be left by paging.
-                case ClsPub.Enum_BillStatus.bsAdd:		// 增加
+                case ClsPub.Enum_BillStatus.Add:		// 增加
                     {
                         yl.Enabled = false;
                         xz.Enabled = false;
@@ -711,7 +711,7 @@ namespace PayM
                         pic1.Image = null;
                         break;
                     }
-                case ClsPub.Enum_BillStatus.bsEdit:
+                case ClsPub.Enum_BillStatus.Edit:
                     {
                         this.yl.Enabled = false;
                         xz.Enabled = false;
@@ -880,9 +880,9 @@ namespace PayM
 
             // Edit and copy reuse the loaded bill's HInterID; in add mode it stays at its default
             // and AddBill assigns it.
-            if (BillStatus == ClsPub.Enum_BillStatus.bsEdit)
+            if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == ClsPub.Enum_BillStatus.bsCopy)
+            else if (BillStatus == ClsPub.Enum_BillStatus.Copy)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             int year = 0;
@@ -961,7 +961,7 @@ namespace PayM
             bool isSucess = false;
             // Anything other than add mode, copy included, saves through ModifyBill with the
             // HInterID set above.
-            if (BillStatus == ClsPub.Enum_BillStatus.bsAdd)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 isSucess = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -973,18 +973,18 @@ namespace PayM
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (BillStatus == ClsPub.Enum_BillStatus.bsAdd)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.bsView;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // The new HInterID is copied into BillOld before Sub_ShowBill so the form
                     // reloads the bill it just saved. In edit mode the form already shows that
                     // bill and only the status changes.
                     this.BillOld.omodel.HInterID = this.BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.bsEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.bsView;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;

@@ -125,7 +125,7 @@ namespace PayM
                 System.Windows.Forms.MessageBox.Show(sReason + "，不允许修改", "提示");
                 return;
             }
-            BillStatus = ClsPub.Enum_BillStatus.EditStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             //单据编号不可编辑
@@ -183,7 +183,7 @@ namespace PayM
                 // which is why the text box is not cleared before this step.
                 if (BillOld.omodel.HInterID == 0) Sub_Prev();
                 if (BillOld.omodel.HInterID == 0) this.Sub_ClearBill();
-                BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+                BillStatus = ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -214,7 +214,7 @@ namespace PayM
         #region 放弃当前单据编辑
         private void Sub_AbandonBill()
         {
-            if (BillStatus == ClsPub.Enum_BillStatus.AddStatus || BillStatus == ClsPub.Enum_BillStatus.EditStatus)
+            if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -271,7 +271,7 @@ namespace PayM
         #region 第一张单据
         private void Sub_First()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSb_EquipRepairSendWorkBill();
             // With no bills stored, First switches to add mode rather than leaving the form empty.
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -288,7 +288,7 @@ namespace PayM
         #region 上一张单据
         private void Sub_Prev()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -299,7 +299,7 @@ namespace PayM
         #region 下一张单据
         private void Sub_Next()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -311,7 +311,7 @@ namespace PayM
         #region 最后一张单据
         private void Sub_Last()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Unlike Prev and Next, Last starts from a new bill object and does not depend on the
             // number shown.
             BillOld = new ClsSb_EquipRepairSendWorkBill();
@@ -565,7 +565,7 @@ namespace PayM
         #region 单据复制
         private void Sub_CopyBill()
         {
-            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.AddStatus;
+            this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             // Copy keeps the header and grid values that are shown but takes a new bill number and
             // clears the audit labels, so the copy saves as a new bill in AddStatus.
@@ -599,7 +599,7 @@ namespace PayM
             // The timer fires once after load and then turns itself off. In view status it shows
             // the bill given by the caller and returns before SetSumGrid runs; any other status
             // starts a new bill.
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.ViewStatus)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
                 return;
@@ -617,7 +617,7 @@ namespace PayM
         private void Sb_EquipRepairSendWorkBill_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The status is set to AddStatus before the column widths are saved on close.
-            this.BillStatus = ClsPub.Enum_BillStatus.AddStatus;
+            this.BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
         #endregion
@@ -630,7 +630,7 @@ namespace PayM
             BillOld = new ClsSb_EquipRepairSendWorkBill();
             // The status is set before Sub_ClearBill so the buttons and enabled fields match add
             // mode while the form is cleared.
-            BillStatus = ClsPub.Enum_BillStatus.AddStatus;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             //清空单据
             Sub_ClearBill();
@@ -645,7 +645,7 @@ namespace PayM
         public void Sub_OperStatus()
         {
             #region "查看单据状态"
-            if (this.BillStatus == ClsPub.Enum_BillStatus.ViewStatus)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 this.yl.Enabled = true;
                 this.xz.Enabled = true;
@@ -720,7 +720,7 @@ namespace PayM
             #region "增加单据状态"
             // Add and edit both lock navigation, printing and approval and open the header and
             // grid for input.
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.AddStatus)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 this.yl.Enabled = false;
                 this.xz.Enabled = false;
@@ -746,7 +746,7 @@ namespace PayM
             }
             #endregion
             #region "修改单据状态"
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.EditStatus)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 this.yl.Enabled = false;
                 this.xz.Enabled = false;
@@ -929,13 +929,13 @@ namespace PayM
                 return false;
             }
             //当是修改的时候
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.EditStatus)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 // In edit mode the new object takes the old internal ID so ModifyBill updates the
                 // existing record instead of inserting a new one.
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.CopyStatus)
+            else if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Copy)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -998,7 +998,7 @@ namespace PayM
             }
             #endregion
             bool Flag;
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.AddStatus)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {//新加单据
                 Flag = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1016,19 +1016,19 @@ namespace PayM
                 #region 按不同状态做不同的处理
                 // After an add, the new internal ID is copied into BillOld before Sub_ShowBill so
                 // the reload shows the record just saved.
-                if (BillStatus == ClsPub.Enum_BillStatus.AddStatus)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {//如果原来是新加状态，下一张是最后一张
                     //修改状态为查看
-                    BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     //把新加单据装入旧单据变量中
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     //显示保存后的单据
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.EditStatus)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
                     //修改状态为查看
-                    BillStatus = ClsPub.Enum_BillStatus.ViewStatus;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
 
                 }
                 Sub_OperStatus();

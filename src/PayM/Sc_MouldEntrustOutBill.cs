@@ -151,7 +151,7 @@ namespace PayM
             }
             // The bill number is locked during edit, while Sub_AddBill and Sub_CopyBill leave it
             // editable.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsEdit;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
             this.txtHUpDater.Text = Pub_Class.ClsPub.CurUserName;
             this.txtHBillNo.Enabled = false;
@@ -202,7 +202,7 @@ namespace PayM
                 Sub_Next();
                 if (BillOld.omodel.HInterID == 0) { Sub_Prev(); }
                 if (BillOld.omodel.HInterID == 0) { Sub_ClearBill(); }
-                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsHold;
+                BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 Sub_OperStatus();
             }
         }
@@ -231,7 +231,7 @@ namespace PayM
         {
             // Abandoning only asks for confirmation while adding or editing. On OK the form goes
             // back to the first bill, or to a new blank bill if none exist.
-            if ((BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAdd) || (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit))
+            if ((BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add) || (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -280,7 +280,7 @@ namespace PayM
         {
             // GetFirstBill and GetLastBill start from a new BillOld. Prev and Next use the
             // existing one and the bill number shown on screen as the position.
-            BillStatus = ClsPub.Enum_BillStatus.bsHold;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_MouldEntrustOutBill();
             // When no bills exist at all, the form opens straight into add mode.
             if (BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
@@ -295,7 +295,7 @@ namespace PayM
         //上一张单据
         private void Sub_Prev()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bsHold;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -304,7 +304,7 @@ namespace PayM
         //下一张单据
         private void Sub_Next()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bsHold;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -313,7 +313,7 @@ namespace PayM
         //最后一张
         private void Sub_Last()
         {
-            BillStatus = ClsPub.Enum_BillStatus.bsHold;
+            BillStatus = ClsPub.Enum_BillStatus.Browse;
             BillOld = new ClsSc_MouldEntrustOutBill();
             if (BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -560,7 +560,7 @@ namespace PayM
         {
             // Copy keeps the header and lines on screen as they are. It only switches to add mode,
             // takes a new bill number and resets the audit labels.
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             this.txtHBillNo.Text = ClsPub.CreateBillCode(this.BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             this.txtHBillNo.Enabled = true;
@@ -596,7 +596,7 @@ namespace PayM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsHold)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
             {
                 Sub_ShowBill();
             }
@@ -611,7 +611,7 @@ namespace PayM
         {
             // BillStatus is set to bsAdd before closing; the grid column widths are saved under
             // the form name.
-            BillStatus = ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
         }
         //新增单据
@@ -619,7 +619,7 @@ namespace PayM
         {
             BillNew = new DAL.ClsSc_MouldEntrustOutBill();
             BillOld = new DAL.ClsSc_MouldEntrustOutBill();
-            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.bsAdd;
+            BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             Sub_ClearBill();
             this.txtHBillNo.Text = ClsPub.CreateBillCode(this.BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -635,7 +635,7 @@ namespace PayM
 			// allowed.
 			switch (this.BillStatus)
 			{
-				case Pub_Class.ClsPub.Enum_BillStatus.bsHold:
+				case Pub_Class.ClsPub.Enum_BillStatus.Browse:
 					yl.Enabled = true;
 					xz.Enabled = true;
 					xg.Enabled = true;
@@ -700,7 +700,7 @@ namespace PayM
 					Sub_LrtextStatus(false);
 					this.grdStatus = false;
 					break;
-				case Pub_Class.ClsPub.Enum_BillStatus.bsAdd:
+				case Pub_Class.ClsPub.Enum_BillStatus.Add:
 					yl.Enabled = false;
 					xz.Enabled = false;
 					xg.Enabled = false;
@@ -722,7 +722,7 @@ namespace PayM
                     pic1.Visible = false;
                     pic1.Image = null;
 					break;
-				case Pub_Class.ClsPub.Enum_BillStatus.bsEdit:
+				case Pub_Class.ClsPub.Enum_BillStatus.Edit:
 					yl.Enabled = false;
 					xz.Enabled = false;
 					xg.Enabled = false;
@@ -931,12 +931,12 @@ namespace PayM
 
             // In edit or copy mode the existing HInterID is kept so ModifyBill targets the same
             // record. In add mode it keeps the value the fresh BillNew started with.
-            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsEdit)
+            if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
                 //修改时取原始主内码
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsCopy)
+            else if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Copy)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1029,7 +1029,7 @@ namespace PayM
             }
 
             Boolean bReturn;
-            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.bsAdd)
+            if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 bReturn = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1043,15 +1043,15 @@ namespace PayM
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 // After an add, BillOld takes the new HInterID so that Sub_ShowBill reloads the
                 // stored bill. After an edit the screen is left as it is.
-                if (BillStatus == ClsPub.Enum_BillStatus.bsAdd)
+                if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.bsHold;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.bsEdit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.bsHold;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 Sub_OperStatus();
                 return true;
@@ -1366,7 +1366,7 @@ namespace PayM
             dlg.sBillModel = ModCaption;
 
             dlg.ShowDialog();
-            if (dlg.OKTag == Pub_Class.ClsPub.Enum_OKTag.oOk)
+            if (dlg.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(dlg.sOpenTmp);
                 Report.PrintPreview(true);
@@ -1418,7 +1418,7 @@ namespace PayM
             dlg.sBillName = ModName;
             dlg.sBillModel = ModCaption;
             dlg.ShowDialog();
-            if (dlg.OKTag == Pub_Class.ClsPub.Enum_OKTag.oOk)
+            if (dlg.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
             {
                 Sub_SetReport(dlg.sOpenTmp);
                 Report.Print(true);

@@ -158,7 +158,7 @@ namespace PayM
             }
             else if (Xt_BaseBillFun.Fun_AllowEditBill(this.BillOld, ref sExeReturnInfo))
             {
-                this.BillStatus = ClsPub.Enum_BillStatus.Bill_Edit;
+                this.BillStatus = ClsPub.Enum_BillStatus.Edit;
                 this.Sub_OperStatus();
                 this.txtHUpDater.Text = ClsPub.CurUserName;
                 this.txtHBillNo.Enabled = false;
@@ -216,7 +216,7 @@ namespace PayM
                         {
                             this.Sub_ClearBill();
                         }
-                        this.BillStatus = ClsPub.Enum_BillStatus.Bill_Normal;
+                        this.BillStatus = ClsPub.Enum_BillStatus.Browse;
                         this.Sub_OperStatus();
                     }
                 }
@@ -253,7 +253,7 @@ namespace PayM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if ((this.BillStatus == ClsPub.Enum_BillStatus.Bill_Add) || (this.BillStatus == ClsPub.Enum_BillStatus.Bill_Edit))
+            if ((this.BillStatus == ClsPub.Enum_BillStatus.Add) || (this.BillStatus == ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
@@ -304,7 +304,7 @@ namespace PayM
         /// </summary>
         private void Sub_First()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.Bill_Normal;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             this.BillOld = new ClsSc_MouldReportBill();
             if (this.BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -318,7 +318,7 @@ namespace PayM
 
         private void Sub_Prev()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.Bill_Normal;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (this.BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 this.Sub_ShowBill();
@@ -327,7 +327,7 @@ namespace PayM
 
         private void Sub_Next()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.Bill_Normal;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (this.BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 this.Sub_ShowBill();
@@ -336,7 +336,7 @@ namespace PayM
 
         private void Sub_Last()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.Bill_Normal;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             this.BillOld = new ClsSc_MouldReportBill();
             if (this.BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -579,7 +579,7 @@ namespace PayM
         /// </summary>
         private void Sub_CopyBill()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.Bill_Add;
+            this.BillStatus = ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             this.txtHBillNo.Text = ClsPub.CreateBillCode(this.BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             this.txtHBillNo.Enabled = true;
@@ -620,7 +620,7 @@ namespace PayM
         {
             this.timer1.Enabled = false;
             this.Sub_ControlLocation();
-            if (this.BillStatus == ClsPub.Enum_BillStatus.Bill_Normal)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 this.Sub_ShowBill();
             }
@@ -633,7 +633,7 @@ namespace PayM
 
         private void Sc_MouldReportBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.Bill_Add;
+            this.BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
         }
 
@@ -646,7 +646,7 @@ namespace PayM
         {
             this.BillNew = new ClsSc_MouldReportBill();
             this.BillOld = new ClsSc_MouldReportBill();
-            this.BillStatus = ClsPub.Enum_BillStatus.Bill_Add;
+            this.BillStatus = ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             this.Sub_ClearBill();
             this.txtHBillNo.Text = ClsPub.CreateBillCode(this.BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -664,7 +664,7 @@ namespace PayM
         {
             switch (this.BillStatus)
             {
-                case ClsPub.Enum_BillStatus.Bill_Normal:
+                case ClsPub.Enum_BillStatus.Browse:
                     this.yl.Enabled = true;
                     this.xz.Enabled = true;
                     this.xg.Enabled = true;
@@ -729,7 +729,7 @@ namespace PayM
                     this.Sub_LrtextStatus(false);
                     this.grdStatus = false;
                     break;
-                case ClsPub.Enum_BillStatus.Bill_Add:
+                case ClsPub.Enum_BillStatus.Add:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -751,7 +751,7 @@ namespace PayM
                     this.pic1.Visible = false;
                     this.pic1.Image = null;
                     break;
-                case ClsPub.Enum_BillStatus.Bill_Edit:
+                case ClsPub.Enum_BillStatus.Edit:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -958,11 +958,11 @@ namespace PayM
             // In edit mode, and in the convert-edit status, the new object takes over the loaded
             // bill's internal ID. ModifyBill is then called with that ID, so it updates the
             // existing record.
-            if (this.BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 this.BillNew.omodel.HInterID = this.BillOld.omodel.HInterID;
             }
-            if (this.BillStatus == ClsPub.Enum_BillStatus.Bill_ConvertEdit)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 this.BillNew.omodel.HInterID = this.BillOld.omodel.HInterID;
             }
@@ -1066,7 +1066,7 @@ namespace PayM
             bool RefBool;
             // Only Bill_Add inserts a record. Every other status, including Bill_ConvertEdit, goes
             // through ModifyBill.
-            if (this.BillStatus == ClsPub.Enum_BillStatus.Bill_Add)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 RefBool = this.BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1078,18 +1078,18 @@ namespace PayM
             {
                 this.BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
-                if (this.BillStatus == ClsPub.Enum_BillStatus.Bill_Add)
+                if (this.BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    this.BillStatus = ClsPub.Enum_BillStatus.Bill_Normal;
+                    this.BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // After an insert, the screen is reloaded through BillOld using the ID that
                     // BillNew carries once AddBill has run. An edited bill only returns to browse
                     // status and is not reloaded.
                     this.BillOld.omodel.HInterID = this.BillNew.omodel.HInterID;
                     this.Sub_ShowBill();
                 }
-                else if (this.BillStatus == ClsPub.Enum_BillStatus.Bill_Edit)
+                else if (this.BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    this.BillStatus = ClsPub.Enum_BillStatus.Bill_Normal;
+                    this.BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 //'刷新单据状态为浏览状态。
                 this.Sub_OperStatus();
@@ -1480,7 +1480,7 @@ namespace PayM
             OpenTmp.sBillName = Sc_MouldReportBill.ModName;
             OpenTmp.sBillModel = Sc_MouldReportBill.ModCaption;
             OpenTmp.ShowDialog();
-            if (OpenTmp.OKTag == ClsPub.Enum_OKTag.OKTag_Yes)
+            if (OpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 this.Sub_SetReport(OpenTmp.sOpenTmp);
                 //'打印预览，拉出预览窗口
@@ -1530,7 +1530,7 @@ namespace PayM
             OpenTmp.sBillName = Sc_MouldReportBill.ModName;
             OpenTmp.sBillModel = Sc_MouldReportBill.ModCaption;
             OpenTmp.ShowDialog();
-            if (OpenTmp.OKTag == ClsPub.Enum_OKTag.OKTag_Yes)
+            if (OpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
                 this.Sub_SetReport(OpenTmp.sOpenTmp);
                 //'直接打印

@@ -162,7 +162,7 @@ namespace WarM
             }
             // State changes to Edit only after every check has passed. Sub_OperStatus then unlocks
             // the header and grid.
-            BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Edit;
+            BillStatus = ClsPub.Enum_BillStatus.Edit;
             this.Sub_OperStatus();
             txtHUpDater.Text = ClsPub.CurUserName;
             // The bill number cannot be changed while editing. Sub_AllowSave still checks it for
@@ -232,7 +232,7 @@ namespace WarM
                 {
                     this.Sub_ClearBill();
                 }
-                this.BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Look;
+                this.BillStatus = ClsPub.Enum_BillStatus.Browse;
 
                 this.Sub_OperStatus();
             }
@@ -265,7 +265,7 @@ namespace WarM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            if (this.BillStatus == ClsPub.Enum_BillStatus.eBillStatus_Add || this.BillStatus == ClsPub.Enum_BillStatus.eBillStatus_Edit)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Add || this.BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 if (MessageBox.Show("单据尚未保存,是否放弃？", "提示", MessageBoxButtons.OKCancel,
                  MessageBoxIcon.Question) == DialogResult.OK)
@@ -341,7 +341,7 @@ namespace WarM
         /// </summary>
         private void Sub_First()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Look;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             this.BillOld = new ClsSb_EquipRepairWorkBill();
             if (this.BillOld.GetFirstBill(ref ClsPub.sExeReturnInfo))
             {
@@ -357,7 +357,7 @@ namespace WarM
         /// </summary>
         private void Sub_Prev()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Look;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (this.BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text ))
             {
                 this.Sub_ShowBill();
@@ -368,7 +368,7 @@ namespace WarM
         /// </summary>
         private void Sub_Next()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Look;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             if (this.BillOld.GetNextBill(ref ClsPub.sExeReturnInfo, this.txtHBillNo.Text))
             {
                 this.Sub_ShowBill();
@@ -379,7 +379,7 @@ namespace WarM
         /// </summary>
         private void Sub_Last()
         {
-            this.BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Look;
+            this.BillStatus = ClsPub.Enum_BillStatus.Browse;
             this.BillOld=new ClsSb_EquipRepairWorkBill  ();
             if (this.BillOld.GetLastBill(ref ClsPub.sExeReturnInfo))
             {
@@ -643,7 +643,7 @@ namespace WarM
         /// </summary>
         private void Sub_CopyBill()
         {
-            BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // Asks for the next bill code for this bill type. Any problem is reported through
             // ClsPub.sExeReturnInfo, not by an exception.
@@ -678,7 +678,7 @@ namespace WarM
         {
             this.timer1.Enabled = false;
             this.Sub_ControlLocation();
-            if (this.BillStatus == ClsPub.Enum_BillStatus.eBillStatus_Look)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
                 this.Sub_ShowBill();
             }
@@ -692,7 +692,7 @@ namespace WarM
         private void Sb_EquipRepairWorkBill_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Sets the state before saving column widths while the form closes.
-            BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
              DBUtility.Xt_BaseBillFun.SaveGrid(this.grdMain ,this.Name );
         }
         /// <summary>
@@ -707,7 +707,7 @@ namespace WarM
             BillNew = new ClsSb_EquipRepairWorkBill();
             BillOld = new ClsSb_EquipRepairWorkBill();
 
-            BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Add;
+            BillStatus = ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             this.Sub_ClearBill();
             // The bill number is filled in after Sub_ClearBill, because clearing gbUp would
@@ -723,7 +723,7 @@ namespace WarM
         {
             switch ((int )BillStatus )
             {
-                case (int)ClsPub.Enum_BillStatus.eBillStatus_Look:
+                case (int)ClsPub.Enum_BillStatus.Browse:
                     this.yl.Enabled = true;
                     this.xz.Enabled = true;
                     this.xg.Enabled = true;
@@ -825,7 +825,7 @@ namespace WarM
 
                     break;
 
-                case (int)ClsPub.Enum_BillStatus.eBillStatus_Add:
+                case (int)ClsPub.Enum_BillStatus.Add:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -858,7 +858,7 @@ namespace WarM
                     this.pic1.Visible = false;
                     this.pic1.Image =null ;
                     break;
-                case (int)ClsPub.Enum_BillStatus.eBillStatus_Edit:
+                case (int)ClsPub.Enum_BillStatus.Edit:
                     this.yl.Enabled = false;
                     this.xz.Enabled = false;
                     this.xg.Enabled = false;
@@ -1063,11 +1063,11 @@ namespace WarM
                 return false;
             }
             // Edit and Copy keep the existing key. Add leaves it at 0.
-            if ( this.BillStatus == ClsPub.Enum_BillStatus.eBillStatus_Edit)
+            if ( this.BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (this.BillStatus == ClsPub.Enum_BillStatus.eBillStatus_Copy)
+            else if (this.BillStatus == ClsPub.Enum_BillStatus.Copy)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1132,7 +1132,7 @@ namespace WarM
             }
             bool bResult;
 
-            if (this.BillStatus == ClsPub.Enum_BillStatus.eBillStatus_Add)
+            if (this.BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 bResult = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
@@ -1147,18 +1147,18 @@ namespace WarM
                 BillChange = true;
 
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
-                if (this.BillStatus == ClsPub.Enum_BillStatus.eBillStatus_Add)
+                if (this.BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Look;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
 
                     // Takes the key given to the new order, so that following navigation and
                     // actions refer to it.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     this.Sub_ShowBill();
                 }
-                else if (BillStatus == ClsPub.Enum_BillStatus.eBillStatus_Edit)
+                else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 {
-                    BillStatus = ClsPub.Enum_BillStatus.eBillStatus_Look;
+                    BillStatus = ClsPub.Enum_BillStatus.Browse;
                 }
                 this.Sub_OperStatus();
                 return true;

@@ -124,8 +124,8 @@ namespace WorkM.Tests
             Assert.Equal("B2", oBill.omodel.HBillNo);
 
             Assert.True(oBill.IsExistBillNo(ref sInfo, "B2", ClsPub.Enum_BillStatus.Add, 0));
-            Assert.False(oBill.IsExistBillNo(ref sInfo, "B2", ClsPub.Enum_BillStatus.Modify, lngB2));
-            Assert.True(oBill.IsExistBillNo(ref sInfo, "B1", ClsPub.Enum_BillStatus.Modify, lngB2));
+            Assert.False(oBill.IsExistBillNo(ref sInfo, "B2", ClsPub.Enum_BillStatus.Edit, lngB2));
+            Assert.True(oBill.IsExistBillNo(ref sInfo, "B1", ClsPub.Enum_BillStatus.Edit, lngB2));
             Assert.False(oBill.IsExistBillNo(ref sInfo, "B9", ClsPub.Enum_BillStatus.Add, 0));
         }
 

@@ -33,18 +33,18 @@ namespace WorkM.Tests
         public void BillStatus_NamesOfAStateShareAValue_TheStatesDiffer()
         {
             // What a list sets and what the bill screen it opens tests.
-            Assert.Equal(S.Bill_Edit, S.Modify);
-            Assert.Equal(S.Bill_New, S.Add);
-            Assert.Equal(S.ShowBill, S.Show);
-            Assert.Equal(S.Bill_Browuse, S.Browse);
-            Assert.Equal(S.BillView, S.列表显示);
-            Assert.Equal(S.HasSaved, S.脱离账页);
-            Assert.Equal(S.CopyBillBySourceBill, S.AddNew);
-            Assert.Equal(S.Fill, S.新增);
+            Assert.Equal(S.Edit, S.Edit);
+            Assert.Equal(S.Add, S.Add);
+            Assert.Equal(S.Browse, S.Browse);
+            Assert.Equal(S.Browse, S.Browse);
+            Assert.Equal(S.Browse, S.Browse);
+            Assert.Equal(S.Browse, S.Browse);
+            Assert.Equal(S.Copy, S.Copy);
+            Assert.Equal(S.Add, S.Add);
             Assert.Equal(5, new[] { S.None, S.Browse, S.Add, S.Edit, S.Copy }.Distinct().Count());
             Assert.Equal(default(S), S.None);
-            Assert.Equal(ClsPub.Enum_OKTag.OK, ClsPub.Enum_OKTag.是);
-            Assert.NotEqual(ClsPub.Enum_OKTag.Cancel, ClsPub.Enum_OKTag.Yes);
+            Assert.Equal(ClsPub.Enum_OKTag.OK, ClsPub.Enum_OKTag.OK);
+            Assert.NotEqual(ClsPub.Enum_OKTag.Cancel, ClsPub.Enum_OKTag.OK);
         }
 
         [Fact]

@@ -86,7 +86,7 @@ namespace WorkM.Tests
             QC_FirstPieceCheckBill oForm = new QC_FirstPieceCheckBill();
             oForm.HSourceInterID_Main = 9;
             oForm.HSourceBillType_Main = "3790";
-            oForm.BillStatus = ClsPub.Enum_BillStatus.AddNew;
+            oForm.BillStatus = ClsPub.Enum_BillStatus.Copy;
             oForm.Show();
             Ui.Call(oForm, "timer1_Tick");
             Assert.Equal("M5/螺栓/LZK-40/120", Text(oForm, "txtHMaterID") + "/" + Text(oForm, "txtHMaterName") + "/" + Text(oForm, "txtHProcExchBillNo") + "/" + Text(oForm, "txtHProcExchQty"));
