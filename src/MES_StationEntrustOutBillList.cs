@@ -504,7 +504,7 @@ namespace WorkM
                 sHBillID = sHBillID.Remove(sHBillID.Length - 1, 1);
             }
             // The report is built from the template chosen in this dialog, and only when the
-            // dialog returns eOK.
+            // dialog returns OK.
             Gy_OpenTmp frmopen = new Gy_OpenTmp();
             frmopen.sBillName = MES_StationEntrustOutBillList.ModName;
             frmopen.sBillModel = ModCaption;

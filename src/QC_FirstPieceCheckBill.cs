@@ -89,7 +89,7 @@ namespace WorkM
             public bool grdStatus;
 
             /// <summary>
-            /// These four source fields are read only in CopyBillBySourceBill mode, by
+            /// These four source fields are read only in Copy mode, by
             /// Sub_GetBillInfoBySourceBill.
             /// </summary>
             public long HSourceInterID_Main;
@@ -621,7 +621,7 @@ namespace WorkM
 
         /// <summary>
         /// Header and grid are kept, and only the bill number and audit labels are reset. Because
-        /// the status becomes AddStatus, saving inserts a new bill rather than changing the source.
+        /// the status becomes Add, saving inserts a new bill rather than changing the source.
         /// </summary>
         private void Sub_CopyBill()
         {
@@ -1115,7 +1115,7 @@ namespace WorkM
 
 
             bool mOK;
-            // Only AddStatus inserts. Every other status, CopyBillBySourceBill included, goes
+            // Only Add inserts. Every other status, Copy included, goes
             // through ModifyBill with BillNew's HInterID.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {

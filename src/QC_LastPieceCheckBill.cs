@@ -306,7 +306,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// When no sheet exists, a new sheet is started, so the form never sits in Show state with
+        /// When no sheet exists, a new sheet is started, so the form never sits in Browse state with
         /// nothing loaded.
         /// </summary>
         private void Sub_First()
@@ -326,7 +326,7 @@ namespace WorkM
 
         }
         /// <summary>
-        /// If there is no previous sheet, the state is still set to Show, but the display and
+        /// If there is no previous sheet, the state is still set to Browse, but the display and
         /// button states are left as they were.
         /// </summary>
         private void Sub_Prev()
@@ -687,7 +687,7 @@ namespace WorkM
 
 
         /// <summary>
-        /// The Show branch decides from the footer labels, so it must run after they hold the
+        /// The Browse branch decides from the footer labels, so it must run after they hold the
         /// loaded sheet's values. A non-empty delete man overrides the checked and closed states,
         /// disabling all edit and state buttons and replacing the image with the voided one.
         /// </summary>
@@ -1129,7 +1129,7 @@ namespace WorkM
 
 
             // After an insert, BillNew's key is copied into BillOld, so Sub_ShowBill reloads the
-            // sheet just saved. After an edit the form only returns to Show without reloading, so
+            // sheet just saved. After an edit the form only returns to Browse without reloading, so
             // footer fields keep their on-screen values.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
@@ -1755,7 +1755,7 @@ namespace WorkM
 
         /// <summary>
         /// In Add or Edit state, confirming discards the current input and starts a new sheet. In
-        /// Show state nothing happens.
+        /// Browse state nothing happens.
         /// </summary>
         private void Sub_ChangeSourceBill()
         {

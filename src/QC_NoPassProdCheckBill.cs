@@ -170,7 +170,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.Browse;
             // The shown bill number is the anchor. At the first bill nothing is reloaded, but
-            // BillStatus is still set to HasSaved.
+            // BillStatus is still set to Browse.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -598,7 +598,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
-            // A copy keeps the header and grid but takes a new bill number and status UnSave, so
+            // A copy keeps the header and grid but takes a new bill number and status Add, so
             // saving inserts a new record. The audit, close, void and update fields are cleared
             // below.
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, false);
@@ -628,7 +628,7 @@ namespace WorkM
             // is shown.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            // A caller that sets BillStatus to HasSaved before showing the form gets the current
+            // A caller that sets BillStatus to Browse before showing the form gets the current
             // bill displayed. Any other status opens a new blank bill.
             if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
@@ -1172,7 +1172,7 @@ namespace WorkM
                 }
             }
             bool Res = false;
-            // UnSave, which also covers a copied bill, inserts a new record. Every other status
+            // Add, which also covers a copied bill, inserts a new record. Every other status
             // updates the record by HInterID.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 Res = BillNew.AddBill(ref ClsPub.sExeReturnInfo);

@@ -190,7 +190,7 @@ namespace WorkM
 
 
         /// <summary>
-        /// Opens the sheet of the current row read-only (BillVisit). If the current row is missing
+        /// Opens the sheet of the current row read-only (Browse). If the current row is missing
         /// or its hmainid is 0, nothing happens. The list is reloaded only when the sheet form
         /// reports a change.
         /// </summary>

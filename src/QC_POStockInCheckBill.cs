@@ -588,7 +588,7 @@ namespace WorkM
         }
         /// <summary>
         /// One-shot start-up step. The timer starts enabled in the designer and switches itself off
-        /// first, so this body runs once, after Load. A caller that sets BillStatus to sBrow (with
+        /// first, so this body runs once, after Load. A caller that sets BillStatus to Browse (with
         /// BillOld) before showing the form gets that bill shown; any other status opens a new
         /// bill.
         /// </summary>
@@ -989,7 +989,7 @@ namespace WorkM
                 //'endif  是否录入判断
             } //' endfor  grid循环
             bool Boo_Save;
-            // The status picks insert or update; sEdit and sRed both go through ModifyBill.
+            // The status picks insert or update; Edit and sRed both go through ModifyBill.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 Boo_Save = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
@@ -1211,7 +1211,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// The template is chosen per ModName. Preview runs only when the dialog returns sOK.
+        /// The template is chosen per ModName. Preview runs only when the dialog returns OK.
         /// </summary>
         private void yl_Click(object sender, EventArgs e)
         {

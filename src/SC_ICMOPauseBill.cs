@@ -392,7 +392,7 @@ namespace WorkM
 
         /// <summary>
         /// The current header values are kept as the new bill's content. Only the number and the
-        /// audit fields are reset. Because the status becomes New, saving adds a new bill instead
+        /// audit fields are reset. Because the status becomes Add, saving adds a new bill instead
         /// of changing the source bill.
         /// </summary>
         private void Sub_CopyBill()
@@ -426,7 +426,7 @@ namespace WorkM
 
         /// <summary>
         /// This runs once after the form loads: the timer turns itself off on its first tick. The
-        /// caller sets BillStatus and BillOld before the form is shown, so View status shows that
+        /// caller sets BillStatus and BillOld before the form is shown, so Browse status shows that
         /// bill and any other status opens a blank new bill. Because this is deferred, Load only
         /// has to wire up oSumGrid.
         /// </summary>
@@ -444,7 +444,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// The status is forced to New before closing. The grid's column layout is then saved under
+        /// The status is forced to Add before closing. The grid's column layout is then saved under
         /// the form name.
         /// </summary>
         private void Sc_ICMOPauseBill_FormClosing(object sender, FormClosingEventArgs e)
@@ -470,10 +470,10 @@ namespace WorkM
             txtHBillNo.Focus();
         }
         /// <summary>
-        /// Sets which buttons work for the current BillStatus. In View, the check state is tested
+        /// Sets which buttons work for the current BillStatus. In Browse, the check state is tested
         /// first (not checked, then checked but open, then closed). The void state is tested after
         /// that and overrides it: a voided bill allows only "restore to normal" and the navigation
-        /// buttons. New and Edit lock navigation, printing and status actions until the bill is
+        /// buttons. Add and Edit lock navigation, printing and status actions until the bill is
         /// saved or abandoned.
         /// </summary>
         public void Sub_OperStatus()
@@ -562,7 +562,7 @@ namespace WorkM
                         pic1.Visible = true;
                         pic1.Image = Image.FromFile(ClsPub.AppPath + "/Pic/Deleted.jpg");
                     }
-                    // View status always locks the header group and switches the grid to the view
+                    // Browse status always locks the header group and switches the grid to the view
                     // colour.
                     Sub_LrtextStatus(false);
                     grdStatus = false;
@@ -784,7 +784,7 @@ namespace WorkM
                 {
                     BillStatus = ClsPub.Enum_BillStatus.Browse;
                     // Uses the ID that AddBill set on BillNew, so the saved bill is read back and
-                    // shown in View status.
+                    // shown in Browse status.
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
                     Sub_ShowBill();
                 }

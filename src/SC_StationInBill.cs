@@ -376,7 +376,7 @@ namespace WorkM
 		}
 		/// <summary>
 		/// Prev and Next reuse BillOld and search from the number in txtHBillNo. If no bill is
-		/// found, the display is unchanged, but BillStatus is still set to bsView.
+		/// found, the display is unchanged, but BillStatus is still set to Browse.
 		/// </summary>
 		private void Sub_Prev()
 		{
@@ -601,7 +601,7 @@ namespace WorkM
 		}
 		/// <summary>
 		/// Keeps every header value of the bill on screen, giving it a new bill number and blank
-		/// audit fields. Because the status is bsAdd, saving calls AddBill and creates a separate
+		/// audit fields. Because the status is Add, saving calls AddBill and creates a separate
 		/// record.
 		/// </summary>
 		private void Sub_CopyBill()
@@ -630,8 +630,8 @@ namespace WorkM
 
 		/// <summary>
 		/// The timer is enabled at design time and switched off on its first tick, so this runs
-		/// once after the form opens. The BillStatus set by the caller picks the start: bsView
-		/// shows BillOld's current HInterID, bsEdit (the list's Modify) shows it open for editing,
+		/// once after the form opens. The BillStatus set by the caller picks the start: Browse
+		/// shows BillOld's current HInterID, Edit shows it open for editing,
 		/// and any other status starts a new bill.
 		/// </summary>
 		private void timer1_Tick(object sender, System.EventArgs e)
@@ -655,7 +655,7 @@ namespace WorkM
 			Xt_BaseBillFun.SaveGrid(this.grdMain ,this.Name);
 		}
 		/// <summary>
-		/// Sub_OperStatus can run before the form is cleared, because its bsAdd branch does not
+		/// Sub_OperStatus can run before the form is cleared, because its Add branch does not
 		/// read the audit labels.
 		/// </summary>
 		private void Sub_AddBill()
@@ -670,7 +670,7 @@ namespace WorkM
 			txtHBillNo.Focus();
 		}
 		/// <summary>
-		/// Sets toolbar, header and grid state from BillStatus. In bsView the buttons depend on the
+		/// Sets toolbar, header and grid state from BillStatus. In Browse the buttons depend on the
 		/// texts of the txtHChecker, txtHCloseMan and txtHDeleteMan labels, not on BillOld. Any
 		/// caller must set those labels before calling, or the buttons will describe the previous
 		/// bill.
@@ -937,7 +937,7 @@ namespace WorkM
 			this.txtHUpDateDate.Text=this.BillOld.omodel.HUpDateDate;
 			//显示表身
 			Xt_BaseBillFun.SetSumGrid(oSumGrid);
-			// The audit labels above must be filled before this call, because the bsView branch of
+			// The audit labels above must be filled before this call, because the Browse branch of
 			// Sub_OperStatus reads them.
 			Sub_OperStatus();
 			return;

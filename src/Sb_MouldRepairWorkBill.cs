@@ -566,7 +566,7 @@ namespace WorkM
             // form is already shown when it runs, so the grid and labels exist.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            // Whoever opens the form sets BillStatus beforehand. Fst_Status means display the bill
+            // Whoever opens the form sets BillStatus beforehand. Browse means display the bill
             // already loaded in BillOld; any other value starts a new bill and lays out the sum
             // row.
             if (BillStatus == ClsPub.Enum_BillStatus.Browse)
@@ -879,8 +879,8 @@ namespace WorkM
             {
                 return false;
             }
-            // Both Upd_Status and UpdTimeStamp_Status keep the existing HInterID so ModifyBill
-            // updates that bill. In Add_Status it stays 0 until AddBill assigns one.
+            // Edit keeps the existing HInterID so ModifyBill
+            // updates that bill. In Add it stays 0 until AddBill assigns one.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;

@@ -277,7 +277,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.Browse;
             // If there is no earlier document, nothing changes except that BillStatus becomes
-            // eBrowse.
+            // Browse.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -682,7 +682,7 @@ namespace WorkM
                     pic1.Visible = false;
                     pic1.Image = null;
                     break;
-                // eCopy changes no buttons. Sub_CopyBill switches to eAdd instead.
+                // Copy changes no buttons. Sub_CopyBill switches to Add instead.
                 case Pub_Class.ClsPub.Enum_BillStatus.Copy://复制
                     break;
             }
@@ -977,7 +977,7 @@ namespace WorkM
                     BillNew.DetailColl.Add(m);
                 }
             }
-            // Any status other than eAdd is saved through ModifyBill using the key set above.
+            // Any status other than Add is saved through ModifyBill using the key set above.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
                 b = BillNew.AddBill(ref Pub_Class.ClsPub.sExeReturnInfo);
@@ -993,7 +993,7 @@ namespace WorkM
                 if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
                     BillOld.omodel.HInterID = BillNew.omodel.HInterID;
-                    // Sub_ShowBill runs while BillStatus is still eAdd. The switch to eBrowse
+                    // Sub_ShowBill runs while BillStatus is still Add. The switch to Browse
                     // comes after it.
                     Sub_ShowBill();
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
@@ -1002,7 +1002,7 @@ namespace WorkM
                 {
                     BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
                 }
-                // The toolbar is refreshed only after BillStatus has reached eBrowse.
+                // The toolbar is refreshed only after BillStatus has reached Browse.
                 Sub_OperStatus();
                 return true;
             }

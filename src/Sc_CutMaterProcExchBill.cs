@@ -552,7 +552,7 @@ namespace WorkM
         private void timer1_Tick(object sender, EventArgs e)
         {
             // The timer is turned off first so this runs once, after Load. If the caller set
-            // BillStatus to dtScan (with BillOld loaded), that bill is shown. Any other status
+            // BillStatus to Browse (with BillOld loaded), that bill is shown. Any other status
             // opens a new blank bill.
             timer1.Enabled = false;
             Sub_ControlLocation();
@@ -997,7 +997,7 @@ namespace WorkM
                 this.BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
                 
-                // Status goes back to dtScan before Sub_ShowBill and Sub_OperStatus, so the
+                // Status goes back to Browse before Sub_ShowBill and Sub_OperStatus, so the
                 // reloaded bill is shown read-only with browse buttons.
                 if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
@@ -1172,7 +1172,7 @@ namespace WorkM
         {
             string sSQL = "";
 
-            // Keys are ignored in browse mode. grdStatus is true only in dtNew and dtEdit.
+            // Keys are ignored in browse mode. grdStatus is true only in Add and Edit.
             if (!grdStatus) { return; }
             oSumGrid.EditStatus = true;
 

@@ -96,7 +96,7 @@ namespace WorkM
         }
         private void grdMain_RowColChange(object sender, EventArgs e)
         {
-            // grdStatus is false in View, so grid events do nothing unless the bill is in Add or
+            // grdStatus is false in Browse, so grid events do nothing unless the bill is in Add or
             // Edit.
             if (grdStatus == false)
             {
@@ -178,7 +178,7 @@ namespace WorkM
         {
             BillStatus = ClsPub.Enum_BillStatus.Browse;
             // Previous and next are found relative to the bill number in txtHBillNo. When there is
-            // no such bill, the current one stays on screen, but the status is still set to View.
+            // no such bill, the current one stays on screen, but the status is still set to Browse.
             if (BillOld.GetPrevousBill(ref  ClsPub.sExeReturnInfo,txtHBillNo.Text))
             {
                 Sub_ShowBill();
@@ -450,7 +450,7 @@ namespace WorkM
             txtHBillNo.Focus();
         }
         /// <summary>
-        /// Enables toolbar buttons for the current BillStatus. In View the state comes only from
+        /// Enables toolbar buttons for the current BillStatus. In Browse the state comes only from
         /// the audit label texts (checker, close man, delete man), so those labels must be filled
         /// before this is called.
         /// </summary>
@@ -475,7 +475,7 @@ namespace WorkM
                     mz.Enabled = true;
                     tc.Enabled = true;
                     fz.Enabled = true;
-                    // Precedence in View: not approved, then approved but open, then closed. The
+                    // Precedence in Browse: not approved, then approved but open, then closed. The
                     // closed branch is reached only when both checker and close man are set.
                     if (txtHChecker.Text.Trim() == "")
                     {
@@ -540,7 +540,7 @@ namespace WorkM
                         pic1.Visible = true;
                         pic1.Image = Image.FromFile(ClsPub.AppPath + "/Pic/Deleted.jpg");
                     }
-                    // In View the header group is disabled and grdStatus goes false, so the grid
+                    // In Browse the header group is disabled and grdStatus goes false, so the grid
                     // event handlers return early.
                     Sub_LrtextStatus(false);
                     
@@ -836,7 +836,7 @@ namespace WorkM
                 // After an Add, the new id is copied into BillOld and the record is reloaded from
                 // the store, so the form shows what was actually saved. This relies on AddBill
                 // having filled BillNew.omodel.HInterID. After an Edit the form only switches to
-                // View without reloading.
+                // Browse without reloading.
                 if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
                     BillStatus = ClsPub.Enum_BillStatus.Browse;

@@ -652,7 +652,7 @@ namespace WorkM
             Sub_OperStatus();
 
             // Copying keeps every header field of the displayed bill, issues a new number and
-            // resets the audit labels. Because BillStatus is New, the save goes through AddBill
+            // resets the audit labels. Because BillStatus is Add, the save goes through AddBill
             // and creates a separate bill.
             txtHBillNo.Text = Pub_Class.ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;

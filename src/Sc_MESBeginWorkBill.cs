@@ -2739,7 +2739,7 @@ namespace WorkM
 
             BillNew.omodel.HAddr = Pub_Class.ClsPub.isStrNull(txtHAddr.Text);
 
-            // Only Bill_add inserts. Every other status goes through ModifyBill with the ID copied
+            // Only Add inserts. Every other status goes through ModifyBill with the ID copied
             // above.
             bool flag;
             if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)

@@ -138,7 +138,7 @@ namespace WorkM
             string sMsg = "";
             if (Pub_Class.ClsPub.Security_Log(Sc_MESBeginWorkBill_Fast.ModRightNameEdit, Pub_Class.ClsPub.EnumPopedomType.Edit, true, Pub_Class.ClsPub.CurUserName) == false) return;
             // The bill is reloaded before editing, so a bill that cannot be read cannot be put
-            // into Revise mode.
+            // into Edit mode.
             if (BillOld.ShowBill(BillOld.omodel.HInterID, ref sMsg) == false)
             {
                 MessageBox.Show("此单据有错误！", "提示");
@@ -665,7 +665,7 @@ namespace WorkM
                         pic1.Image = Image.FromFile(Pub_Class.ClsPub.AppPath + "/Pic/Deleted.jpg");
                     }
                     // Browse locks the header group box and shows the grid in view colour. Add and
-                    // Revise unlock both.
+                    // Edit unlock both.
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
@@ -838,7 +838,7 @@ namespace WorkM
                 return false;
             }
 
-            // The duplicate check passes the current status and HInterID, so that in Revise mode
+            // The duplicate check passes the current status and HInterID, so that in Edit mode
             // the bill's own number does not count as a duplicate.
             if (BillNew.IsExistBillNo(ref ClsPub.sExeReturnInfo, txtHBillNo.Text.Trim(), BillStatus, BillOld.omodel.HInterID) == true)
             {
@@ -856,7 +856,7 @@ namespace WorkM
         {
             Model.ClsSc_MESBeginWorkBillSub omodelSub = new Model.ClsSc_MESBeginWorkBillSub();//子表
             // A fresh BillNew is used for each save so that no values are left over from an
-            // earlier attempt. In Revise mode HInterID is copied below, so ModifyBill updates the
+            // earlier attempt. In Edit mode HInterID is copied below, so ModifyBill updates the
             // existing row.
             BillNew = new DAL.ClsSc_MESBeginWorkBill();
             //主要是用于让grdmain 里东西写进去
@@ -896,7 +896,7 @@ namespace WorkM
             // The barcode make date is always stored as the fixed placeholder date 1900-01-01.
             BillNew.omodel.HBarCodeMakeDate = ClsPub.isDate("1900-01-01");
 
-            // Only Add inserts a new row. Every other status, including Revise2, goes to
+            // Only Add inserts a new row. Every other status, including Edit, goes to
             // ModifyBill.
             if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
@@ -910,7 +910,7 @@ namespace WorkM
             {
                 BillChange = true;
                 // After an insert, the new HInterID is copied into BillOld so that Sub_ShowBill
-                // reloads the row that was just saved. A Revise2 save leaves the status unchanged.
+                // reloads the row that was just saved. An Edit save leaves the status unchanged.
                 if (this.BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
                 {
                     this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
@@ -925,7 +925,7 @@ namespace WorkM
                 Sub_OperStatus();
                 return true;
             }
-            // Both Add and Modify report failure through ClsPub.sExeReturnInfo, which is a shared
+            // Both Add and Edit report failure through ClsPub.sExeReturnInfo, which is a shared
             // static. Its text is the message from the last call that wrote it.
             MessageBox.Show("保存失败!原因:" + ClsPub.sExeReturnInfo, "提示");
             return false;

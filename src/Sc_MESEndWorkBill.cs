@@ -541,7 +541,7 @@ namespace WorkM
             // while the message boxes below are open.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            // This runs after the form is shown. A caller that sets BillStatus to BillOpen and
+            // This runs after the form is shown. A caller that sets BillStatus to Browse and
             // sets BillOld's HInterID before showing the form gets that bill displayed. Any other
             // status starts a new bill.
             if (BillStatus == ClsPub.Enum_BillStatus.Browse)
@@ -676,7 +676,7 @@ namespace WorkM
                         this.pic1.Visible = true;
                         pic1.Image = Image.FromFile(ClsPub.AppPath + "/Pic/Deleted.jpg");
                     }
-                    // Browsing locks the header inputs and sets grdStatus to false, which makes
+                    // Browse locks the header inputs and sets grdStatus to false, which makes
                     // the grid handlers return early.
                     Sub_LrtextStatus(false);
                     grdStatus = false;

@@ -2738,7 +2738,7 @@ namespace WorkM
             lblCaption.Focus();
             if (!Sub_AllowSave()) return false;
             
-            // Both edit states write back to the existing record by keeping its internal ID. A new
+            // An edit writes back to the existing record by keeping its internal ID. A new
             // bill leaves HInterID for AddBill to assign.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {

@@ -528,7 +528,7 @@ namespace WorkM
         private void Sub_CopyBill()
         {
             // Everything in the header is kept. Only the bill number and the audit trail are
-            // renewed, and the status becomes billNew so the save inserts a new record.
+            // renewed, and the status becomes Add so the save inserts a new record.
             BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             // The bill number is regenerated so the copy does not collide with its source in
@@ -556,7 +556,7 @@ namespace WorkM
         private void timer1_Tick(object sender, System.EventArgs e)
         {
             // The timer is switched off on its first tick, so this runs once, shortly after the
-            // form has loaded. It shows BillOld if BillStatus is already bilAudit and otherwise
+            // form has loaded. It shows BillOld if BillStatus is already Browse and otherwise
             // starts a new bill.
             timer1.Enabled = false;
             Sub_ControlLocation();
@@ -962,7 +962,7 @@ namespace WorkM
             BillNew.omodel.HStopBeginWorkTime = this.dtpHStopBeginWorkTime.Value;
             BillNew.omodel.HBarCodeMakeDate = this.dtpHBarCodeMakeDate.Value;
             BillNew.omodel.HAddr = ClsPub.isStrNull(this.txtHAddr.Text);
-            // Only billNew inserts a record. Any other status, including billEdit and billCopy,
+            // Only Add inserts a record. Any other status, including Edit and Copy,
             // goes to ModifyBill with the HInterID set above.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 bSave = BillNew.AddBill(ref ClsPub.sExeReturnInfo);

@@ -1015,7 +1015,7 @@ namespace WorkM
             lblCaption.Focus();
             if (!Sub_AllowSave())
                 return false;
-            // Edit and Charge reuse BillOld's internal ID so ModifyBill updates that bill. In the
+            // Edit reuses BillOld's internal ID so ModifyBill updates that bill. In the
             // Add state the fresh BillNew keeps whatever ID it was created with.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;

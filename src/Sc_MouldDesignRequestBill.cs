@@ -2156,7 +2156,7 @@ namespace WorkM
         }
         /// <summary>
         /// One-shot startup step: the timer turns itself off first so the bill is loaded only once,
-        /// after the form has finished loading. A caller that sets BillStatus to View (with BillOld
+        /// after the form has finished loading. A caller that sets BillStatus to Browse (with BillOld
         /// pointing at a bill) gets that bill shown. Any other status starts a new bill.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
@@ -2462,7 +2462,7 @@ namespace WorkM
         private bool Sub_SaveBill()
         {
             // BillNew is rebuilt on every save, so nothing from an earlier save or copy carries
-            // over. The internal id is copied from BillOld only for Modify and Change. AddNew
+            // over. The internal id is copied from BillOld only for Edit. Copy
             // leaves it unset, so AddBill inserts a new record.
             ClsSc_MouldDesignRequestBillSub msub;
             msub = new ClsSc_MouldDesignRequestBillSub();
@@ -2535,7 +2535,7 @@ namespace WorkM
 
                 // For a new bill, BillOld takes the id BillNew holds after AddBill, and the bill
                 // is reloaded so the header and audit fields show the stored values. For a modify,
-                // only the status changes back to View, and the fields on screen stay as typed.
+                // only the status changes back to Browse, and the fields on screen stay as typed.
                 if (BillStatus == ClsPub.Enum_BillStatus.Add)
                 {
                     BillStatus = ClsPub.Enum_BillStatus.Browse;

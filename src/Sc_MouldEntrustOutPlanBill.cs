@@ -1472,7 +1472,7 @@ namespace WorkM
             frm.sBillName = ModName;
             frm.sBillModel = ModCaption;
 
-            // The template picker returns OK_Open and a template in sOpenTmp; Sub_SetReport must
+            // The template picker returns OK and a template in sOpenTmp; Sub_SetReport must
             // set up Report before it is previewed or printed.
             frm.ShowDialog();
             //传递模板，只打印主网格

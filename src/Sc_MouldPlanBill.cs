@@ -327,7 +327,7 @@ namespace WorkM
         /// </summary>
         private void Sub_First()
         {
-            // View is set before loading, so if no document exists Sub_AddBill moves the state to
+            // Browse is set before loading, so if no document exists Sub_AddBill moves the state to
             // Add.
             BillStatus = ClsPub.Enum_BillStatus.Browse;
            BillOld = new ClsSc_MouldPlanBill();
@@ -757,7 +757,7 @@ namespace WorkM
             // start-up logic does not run again on later ticks.
             timer1.Enabled = false;
             Sub_ControlLocation();
-            // A caller that sets BillStatus to View before showing the form gets the chosen
+            // A caller that sets BillStatus to Browse before showing the form gets the chosen
             // document displayed; otherwise a new blank document is started.
             if (this.BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
@@ -888,7 +888,7 @@ namespace WorkM
                             this.pic1.Image = Image.FromFile(ClsPub.AppPath + "/Pic/Deleted.jpg");
                         }
 
-                        // Header entry and grid editing are turned off together in View; both are
+                        // Header entry and grid editing are turned off together in Browse; both are
                         // turned on again in Add and Edit.
                         this.Sub_LrtextStatus(false);
                         grdStatus = false;//单据体不可编辑
@@ -1297,7 +1297,7 @@ namespace WorkM
                 {
                     BillChange = true;
                     MessageBox.Show("单据存盘完毕!单据号:" + this.txtHBillNo.Text.Trim(), "提示");
-                    // Only Edit returns to View after a modify; any other state reaching this
+                    // Only Edit returns to Browse after a modify; any other state reaching this
                     // branch keeps its state when Sub_OperStatus resets the buttons.
                     if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                     {

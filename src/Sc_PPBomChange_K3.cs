@@ -1893,7 +1893,7 @@ namespace WorkM
 				this.pic1.Visible = false;
 				this.pic1.Image = null;
 				return;
-			// Modify leaves the switch and falls through to the shared edit-mode block below,
+			// Edit leaves the switch and falls through to the shared edit-mode block below,
 			// which matches the add case.
 			case ClsPub.Enum_BillStatus.Edit:
 				break;

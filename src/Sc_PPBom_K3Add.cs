@@ -85,7 +85,7 @@ namespace WorkM
         /// </summary>
         ClsGridViewSum oSumGrid = new ClsGridViewSum();
         /// <summary>
-        /// True only in Add or Modify. The grid handlers that return early on false treat the grid
+        /// True only in Add or Edit. The grid handlers that return early on false treat the grid
         /// as read-only.
         /// </summary>
         public bool grdStatus = false;
@@ -116,7 +116,7 @@ namespace WorkM
             initGrid();
         }
         /// <summary>
-        /// Reloads the bill from the database before switching to Modify, so the audit check sees
+        /// Reloads the bill from the database before switching to Edit, so the audit check sees
         /// the stored state rather than what the form last showed.
         /// </summary>
         private void Sub_EditBill()
@@ -211,7 +211,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// Ignored outside Add/Modify. Otherwise the summary grid is refreshed and the row that was
+        /// Ignored outside Add/Edit. Otherwise the summary grid is refreshed and the row that was
         /// just left is checked.
         /// </summary>
         private void grdMain_RowColChange(object sender, EventArgs e)
@@ -224,7 +224,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// Only acts in Add or Modify. On confirmation the unsaved edits are dropped by jumping to
+        /// Only acts in Add or Edit. On confirmation the unsaved edits are dropped by jumping to
         /// the first bill, which reloads from the database or opens a new bill if none exist.
         /// </summary>
         private void Sub_AbandonBill()
@@ -732,7 +732,7 @@ namespace WorkM
                         grdStatus = false;
                     }
                     break;
-                // Add and Modify enable the same buttons. Navigation, copy, preview and all audit
+                // Add and Edit enable the same buttons. Navigation, copy, preview and all audit
                 // actions are off until save or abandon.
                 case ClsPub.Enum_BillStatus.Add:
                     this.yl.Enabled = false;
@@ -995,7 +995,7 @@ namespace WorkM
             }
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
-                // In Modify the save keeps the loaded bill's InterID, so ModifyBill updates that
+                // In Edit the save keeps the loaded bill's InterID, so ModifyBill updates that
                 // record rather than inserting one.
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
@@ -1215,7 +1215,7 @@ namespace WorkM
             ClsK3_Material_View oMViewMain = new ClsK3_Material_View();
             ClsK3_Unit_View oUnitView = new ClsK3_Unit_View() ;
             ClsGy_Source_View oSourceView = new ClsGy_Source_View() ;
-            // Keys are ignored outside Add/Modify. Otherwise the grid is put into edit status
+            // Keys are ignored outside Add/Edit. Otherwise the grid is put into edit status
             // before any lookup.
             if (grdStatus == false) return;
             oSumGrid.EditStatus = true;

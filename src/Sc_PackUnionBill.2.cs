@@ -81,7 +81,7 @@ namespace WorkM
         public Int64 KeyID;
         /// <summary>
         /// While false, function keys in the grid do nothing and grid-driven checks are skipped.
-        /// Only Sub_OperStatus sets it: true in New and Change, false in Browse.
+        /// Only Sub_OperStatus sets it: true in Add and Edit, false in Browse.
         /// </summary>
         public Boolean grdStatus = false;//表格可不可以强制修改的，不由界面中控制的设置它只可以由以下三部分控制
         /// <summary>
@@ -147,7 +147,7 @@ namespace WorkM
             {
                 MessageBox.Show(sInfo + "，不允许修改", "提示"); return;
             }
-            // Setting Change before Sub_OperStatus unlocks the header and grid, and it makes
+            // Setting Edit before Sub_OperStatus unlocks the header and grid, and it makes
             // Sub_SaveBill call ModifyBill with the existing HInterID.
             BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Edit;
             Sub_OperStatus();
@@ -232,7 +232,7 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            // Only unsaved New or Change work prompts. Confirming discards the edits by reloading
+            // Only unsaved Add or Edit work prompts. Confirming discards the edits by reloading
             // the first bill, or by opening a new blank bill when none exists.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add || BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Edit)
             {
@@ -519,7 +519,7 @@ namespace WorkM
         private void Sub_CopyBill()
         {
             // Copy keeps the header fields and grid rows on screen but takes a new bill number and
-            // resets the audit labels. Status New makes Sub_SaveBill insert through AddBill
+            // resets the audit labels. Status Add makes Sub_SaveBill insert through AddBill
             // instead of overwriting the source bill.
             BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
@@ -571,7 +571,7 @@ namespace WorkM
 
         private void Sc_PackUnionBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Status is set to New before the grid layout is saved on close.
+            // Status is set to Add before the grid layout is saved on close.
             BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
         }
@@ -982,7 +982,7 @@ namespace WorkM
             DAL.ClsGy_EquipMent_View oEquipment = new DAL.ClsGy_EquipMent_View();
             DAL.ClsGy_Group_View oGroup = new DAL.ClsGy_Group_View();
             DAL.ClsGy_Employee_View oEmployee = new DAL.ClsGy_Employee_View();
-            // Function keys do nothing unless the bill is in New or Change.
+            // Function keys do nothing unless the bill is in Add or Edit.
             if (grdStatus == false) return;
             oSumGrid.EditStatus = true;
             switch (sKeyCode)
@@ -1115,7 +1115,7 @@ namespace WorkM
         {
             int icol = this.grdMain.CurrentCell.ColumnIndex;
             // When AllowEdit returns true the edit is cancelled, which keeps the grid read-only
-            // outside New and Change and on columns the helper excludes.
+            // outside Add and Edit and on columns the helper excludes.
             if (DBUtility.Xt_BaseBillFun.AllowEdit(this.grdStatus, this.oSumGrid, icol) == true)
             {
                 e.Cancel = true;

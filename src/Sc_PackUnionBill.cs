@@ -108,7 +108,7 @@ namespace WorkM
         public long KeyID;
 
         /// <summary>
-        /// True only in Fill and Modify, as set by Sub_OperStatus. Grid lookups and cell-leave
+        /// True only in Add and Edit, as set by Sub_OperStatus. Grid lookups and cell-leave
         /// checks do nothing while it is false.
         /// </summary>
         public bool grdStatus;
@@ -144,7 +144,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// Puts the shown bill into Modify after checking it again; any failed check leaves the
+        /// Puts the shown bill into Edit after checking it again; any failed check leaves the
         /// status unchanged.
         /// </summary>
         private void Sub_EditBill()
@@ -168,7 +168,7 @@ namespace WorkM
             Sub_OperStatus();
 
             txtHUpDater.Text = ClsPub.CurUserName;
-            // The bill number is locked during Modify; only a new or copied bill can change it.
+            // The bill number is locked during Edit; only a new or copied bill can change it.
             txtHBillNo.Enabled = false;
         }
 
@@ -233,7 +233,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// Asks only when there is unsaved input (Fill or Modify). Confirming drops the typed
+        /// Asks only when there is unsaved input (Add or Edit). Confirming drops the typed
         /// values and loads the first bill, or starts a new one when none exists.
         /// </summary>
         private void Sub_AbandonBill()
@@ -726,7 +726,7 @@ namespace WorkM
 
         /// <summary>
         /// Keeps the header and grid values on screen and gives them a new bill number. BillOld is
-        /// left as it was, but a Fill save does not take its HInterID, so the copy is added as a
+        /// left as it was, but an Add save does not take its HInterID, so the copy is added as a
         /// new bill.
         /// </summary>
         private void Sub_CopyBill()
@@ -775,7 +775,7 @@ namespace WorkM
             timer1.Enabled = false;
             Sub_ControlLocation();
 
-            // RefreshNonEdit set by the caller means show an existing bill. Any other status
+            // Browse set by the caller means show an existing bill. Any other status
             // starts a new bill and fills it from oBillSelectColl when that list has items.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Browse)
                 Sub_ShowBill();
@@ -819,7 +819,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// Sets button and field states from BillStatus. In RefreshNonEdit the audit labels decide
+        /// Sets button and field states from BillStatus. In Browse the audit labels decide
         /// the rest: no checker means unchecked, a checker without a close man means checked, and
         /// anything else means closed. A void man then overrides all three. Because the labels are
         /// read, they must already show the loaded bill when this runs.
@@ -1146,7 +1146,7 @@ namespace WorkM
                 BillNew.DetailColl.Add(oDetail);
             }
 
-            // Fill adds a new bill. Every other status calls ModifyBill with the HInterID copied
+            // Add adds a new bill. Every other status calls ModifyBill with the HInterID copied
             // from BillOld above.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
@@ -1163,7 +1163,7 @@ namespace WorkM
             MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");
 
             // After an add, BillOld takes the new HInterID before Sub_ShowBill. The status
-            // switches to RefreshNonEdit afterwards, and Sub_OperStatus then sets the viewing
+            // switches to Browse afterwards, and Sub_OperStatus then sets the viewing
             // buttons.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {
@@ -1291,7 +1291,7 @@ namespace WorkM
         /// being edited. A chosen item fills the id, number and name cells, and the editor text is
         /// set too, so the number is what stays in the cell when the edit ends. Cancelling clears
         /// all three, and a material id of 0 makes the save skip the row. Nothing happens outside
-        /// Fill and Modify.
+        /// Add and Edit.
         /// </summary>
         private void Sub_GridKey(int sKeyCode,int sRow,int sCol,DataGridViewTextBoxEditingControl oEdit)
     {

@@ -550,7 +550,7 @@ namespace WorkM
             timer1.Enabled = false;
             Sub_ControlLocation();
 
-            // The caller sets BillStatus to bsBrowse together with BillOld's HInterID to open an
+            // The caller sets BillStatus to Browse together with BillOld's HInterID to open an
             // existing bill. Any other value, including the enum default, starts a new bill.
             if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
@@ -566,7 +566,7 @@ namespace WorkM
         //窗体关闭时发生
         private void Sc_PlanPriceBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The status is forced to bsAdd while the form closes. SaveGrid then stores the grid
+            // The status is forced to Add while the form closes. SaveGrid then stores the grid
             // column widths under this form's name.
             BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);

@@ -108,7 +108,7 @@ namespace WorkM
         private grproLib.GridppReport Report;
         /// <summary>
         /// Editing also reloads the bill from the store, so a check made elsewhere since the bill
-        /// was displayed still blocks the edit. Only unchecked bills can move to billEdit.
+        /// was displayed still blocks the edit. Only unchecked bills can move to Edit.
         /// </summary>
         private void Sub_EditBill()
         {
@@ -489,7 +489,7 @@ namespace WorkM
         /// <summary>
         /// Copy keeps the header and grid of the shown bill. It only issues a new bill number,
         /// stamps the maker and the server date, and clears the audit labels. Because the status is
-        /// billAdd, saving stores a new bill rather than changing the source.
+        /// Add, saving stores a new bill rather than changing the source.
         /// </summary>
         private void Sub_CopyBill()
         {
@@ -518,7 +518,7 @@ namespace WorkM
 
         /// <summary>
         /// The timer is stopped on its first tick, so this runs once after the form has loaded. It
-        /// shows a bill when the status is billShow and starts a new one otherwise.
+        /// shows a bill when the status is Browse and starts a new one otherwise.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -535,7 +535,7 @@ namespace WorkM
             DBUtility.Xt_BaseBillFun.SetSumGrid( oSumGrid);
         }
         /// <summary>
-        /// The status is switched to billAdd before the column layout is saved on close.
+        /// The status is switched to Add before the column layout is saved on close.
         /// </summary>
         private void Sc_ProcProdMoveBill_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -561,7 +561,7 @@ namespace WorkM
             txtHInnerBillNo.Text = HInnerBillNo;
         }
         /// <summary>
-        /// Sets toolbar and menu availability from BillStatus. In billShow the footer labels decide
+        /// Sets toolbar and menu availability from BillStatus. In Browse the footer labels decide
         /// the rest: no checker means checkable and editable; checked but not closed means only
         /// uncheck is offered; checked and closed means neither. The void test runs last, so a
         /// voided bill turns everything off whatever the earlier branches set, and the Deleted
@@ -634,13 +634,13 @@ namespace WorkM
                         pic1.Visible = true;
                         pic1.Image = Image.FromFile(Pub_Class.ClsPub.AppPath + "/Pic/Deleted.jpg");
                     }
-                    // Show mode disables the header group and sets grdStatus to false. Grid key
+                    // Browse mode disables the header group and sets grdStatus to false. Grid key
                     // lookups and row or column handlers check grdStatus and do nothing while it
                     // is false.
                     Sub_LrtextStatus(false);
                     grdStatus = false;
                     break;
-                // billAdd and billEdit set the same controls: paging, copy, check and preview are
+                // Add and Edit set the same controls: paging, copy, check and preview are
                 // off, and row add and delete, save and abandon are on.
                 case Pub_Class.ClsPub.Enum_BillStatus.Add:
                     yl.Enabled = false;

@@ -595,7 +595,7 @@ namespace WorkM
         private void Sub_CopyBill()
         {
             // Copying keeps the header and lines on screen and only gives them a fresh number and
-            // blank audit fields. Saving in Sta_AddNew then stores them as a new bill.
+            // blank audit fields. Saving in Add then stores them as a new bill.
             BillStatus = ClsPub.Enum_BillStatus.Add;
             Sub_OperStatus();
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
@@ -1153,7 +1153,7 @@ namespace WorkM
             //保存数据
 
             bool bTag;
-            // New bills are added. Edit and Sta_Modify update the record whose ID was copied
+            // New bills are added. Edit updates the record whose ID was copied
             // above.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {

@@ -333,7 +333,7 @@ namespace WorkM {
     private void Sub_Prev() {
         BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Browse;
         // Moves relative to the number in txtHBillNo. If there is no earlier bill, the screen
-        // stays as it is, but BillStatus is still reset to billper.
+        // stays as it is, but BillStatus is still reset to Browse.
         if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text)) {
             Sub_ShowBill();
         }
@@ -554,7 +554,7 @@ namespace WorkM {
     #region 复制单据
     /// <summary>
     /// Keeps the header and grid as shown and only swaps in a new number and blanks the audit
-    /// fields. The status becomes billadd, so saving inserts a copy.
+    /// fields. The status becomes Add, so saving inserts a copy.
     /// </summary>
     private void Sub_CopyBill() {
         BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
@@ -583,7 +583,7 @@ namespace WorkM {
     /// <summary>
     /// The timer is enabled from the designer and turns itself off first, so this body runs once.
     /// Because it runs on the first tick rather than in Load, fields set on the form after
-    /// construction, such as BillStatus, are already in place. Status billper shows the current
+    /// construction, such as BillStatus, are already in place. Status Browse shows the current
     /// bill; any other status starts a new one.
     /// </summary>
     private void timer1_Tick(object sender, EventArgs e) {
@@ -1136,7 +1136,7 @@ namespace WorkM {
         }
 
         bool isok;
-        // Only billadd inserts. Every other status, billdisnote included, updates by HInterID.
+        // Only Add inserts. Every other status, billdisnote included, updates by HInterID.
         if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add) {
             isok = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
         } else {

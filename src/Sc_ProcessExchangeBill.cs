@@ -28,7 +28,7 @@ namespace WorkM
         /// </summary>
         public bool BillChange = false;
         /// <summary>
-        /// Read by timer1_Tick: Bill_View shows a stored bill, and any other value starts a new
+        /// Read by timer1_Tick: Browse shows a stored bill, and any other value starts a new
         /// one. It must therefore be set before the timer first fires.
         /// </summary>
         public Pub_Class.ClsPub.Enum_BillStatus BillStatus;

@@ -999,7 +999,7 @@ namespace WorkM
 
             Boolean bl;
 
-            // Every state other than Bill_New, including the import state, goes through
+            // Every state other than Add, including the import state, goes through
             // ModifyBill.
             if (BillStatus == Pub_Class.ClsPub.Enum_BillStatus.Add)
             {

@@ -614,7 +614,7 @@ namespace WorkM
         }
         private void Sc_ProcessMoveBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // BillStatus is set to BillAdd before the column widths are saved under the form name.
+            // BillStatus is set to Add before the column widths are saved under the form name.
             BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }

@@ -353,7 +353,7 @@ namespace WorkM
             BillStatus = ClsPub.Enum_BillStatus.Browse;
 
             // Navigation is relative to the number in txtHBillNo. When nothing is found, the
-            // display stays as it is but the status is already Browsing.
+            // display stays as it is but the status is already Browse.
             if (BillOld.GetPrevousBill(ref ClsPub.sExeReturnInfo, txtHBillNo.Text) == true)
             {
                 Sub_ShowBill();
@@ -686,7 +686,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            // A caller that sets BillStatus to Browsing before showing the form gets the bill held
+            // A caller that sets BillStatus to Browse before showing the form gets the bill held
             // in BillOld. Any other status opens a new bill.
             if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
@@ -703,7 +703,7 @@ namespace WorkM
 
         private void Sc_ProcessPlan_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-         // The status is set to New before the column widths are saved on close.
+         // The status is set to Add before the column widths are saved on close.
          BillStatus = ClsPub.Enum_BillStatus.Add;
          DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
@@ -963,7 +963,7 @@ namespace WorkM
                     xyz.Enabled = false;
                     mz.Enabled = false;
                     tc.Enabled = true;
-                    // New and Modify enable the same controls. They differ only in what
+                    // Add and Edit enable the same controls. They differ only in what
                     // Sub_SaveBill does with the bill.
                     Sub_LrtextStatus(true);
                     grdStatus = true;
@@ -1067,7 +1067,7 @@ namespace WorkM
 
 
             // Validation runs before any field is copied. On failure, nothing is sent to the
-            // database and the form stays in New or Modify.
+            // database and the form stays in Add or Edit.
             if (Sub_AllowSave() == false)
             {
                 return false;

@@ -87,7 +87,7 @@ namespace WorkM
         public DAL.ClsSc_ProcessPlanChange BillOld = new DAL.ClsSc_ProcessPlanChange();
 
         /// <summary>
-        /// Drives Sub_OperStatus. bsShow means browse only, while bsAddNew and bsEdit enable the
+        /// Drives Sub_OperStatus. Browse means browse only, while Add and Edit enable the
         /// header box and the grid.
         /// </summary>
         public Pub_Class.ClsPub.Enum_BillStatus BillStatus;
@@ -579,7 +579,7 @@ namespace WorkM
         /// <summary>
         /// The timer is enabled in the designer and turns itself off on the first tick, so this
         /// runs once after the form is shown. It opens either the bill set up by the caller
-        /// (bsShow) or a new one.
+        /// (Browse) or a new one.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -600,7 +600,7 @@ namespace WorkM
 
         private void Sc_ProcessPlanChange_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The status is forced to bsAddNew before closing, and the grid layout is saved under
+            // The status is forced to Add before closing, and the grid layout is saved under
             // the form name.
             BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             DBUtility.Xt_BaseBillFun.SaveGrid(grdMain, Name);

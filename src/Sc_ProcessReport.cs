@@ -635,7 +635,7 @@ namespace WorkM
                     tc.Enabled = true;
                     fz.Enabled = true;
 
-                    // The ViewMode buttons follow a priority order: not audited, then audited and
+                    // The Browse buttons follow a priority order: not audited, then audited and
                     // open, otherwise closed. A voided state is checked last and overrides the
                     // other three. The checks read the label text, so the labels must be filled
                     // before this runs.
@@ -682,7 +682,7 @@ namespace WorkM
                         pic1.Visible = true;
                         pic1.Image = Image.FromFile(Pub_Class.ClsPub.AppPath + "/Pic/Deleted.jpg");
                     }
-                    // ViewMode disables the header and grid editing. grdStatus false also makes
+                    // Browse disables the header and grid editing. grdStatus false also makes
                     // Sub_GridKey and the cell handlers return early.
                     Sub_LrtextStatus(false);
                     grdStatus = false;

@@ -509,7 +509,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            // The caller sets BillStatus before showing the form. Browsing shows the current
+            // The caller sets BillStatus before showing the form. Browse shows the current
             // BillOld, and any other status starts a new bill.
             if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {

@@ -217,7 +217,7 @@ namespace WorkM
 
         private void grdMain_RowColChange(object sender, EventArgs e)
         {
-            // Row checks run only while the grid is editable, that is in Add or Modify.
+            // Row checks run only while the grid is editable, that is in Add or Edit.
             if (!grdStatus)
                 return;
 
@@ -232,7 +232,7 @@ namespace WorkM
         /// </summary>
         private void Sub_AbandonBill()
         {
-            // Only unsaved Add or Modify work asks for confirmation. Accepting returns to the
+            // Only unsaved Add or Edit work asks for confirmation. Accepting returns to the
             // first bill, or to a blank new bill when none exists.
             if (BillStatus == ClsPub.Enum_BillStatus.Add || BillStatus == ClsPub.Enum_BillStatus.Edit)
             {
@@ -924,7 +924,7 @@ namespace WorkM
             if (!Sub_AllowSave())
                 return false;
 
-            // Only Modify and ModifyDraft carry the stored ID over. In Add status, BillNew keeps
+            // Only Edit carries the stored ID over. In Add status, BillNew keeps
             // the ID its constructor gave it, and AddBill is called instead of ModifyBill.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;

@@ -95,7 +95,7 @@ namespace WorkM
         public bool HEditFlag_Relation;
         private ClsGridViewSum oSumGrid = new ClsGridViewSum();
         /// <summary>
-        /// Comma-separated source main IDs, read only when the form opens in SelectPull status.
+        /// Comma-separated source main IDs, read only when the form opens in Copy status.
         /// </summary>
         public string sProcExchInterIDList = "";
         /// <summary>
@@ -864,7 +864,7 @@ namespace WorkM
         {
             timer1.Enabled = false;
             Sub_ControlLocation();
-            // BillView shows an existing bill. SelectPull starts a new bill and fills it from
+            // Browse shows an existing bill. Copy starts a new bill and fills it from
             // sProcExchInterIDList. Any other status just starts an empty new bill.
             if (BillStatus == ClsPub.Enum_BillStatus.Browse)
             {
@@ -1122,7 +1122,7 @@ namespace WorkM
             BillNew = new ClsWW_EntrustWorkOrderBill(); //刷新BillNew
             lblCaption.Focus(); //关闭每张单据上的保存按钮的默认按钮true，防止保存错单
             if (Sub_AllowSave() == false) return false;
-            // Edit and SelectPull reuse the ID of the loaded bill. Add keeps the ID of the freshly
+            // Edit and Copy reuse the ID of the loaded bill. Add keeps the ID of the freshly
             // created BillNew.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
@@ -1213,7 +1213,7 @@ namespace WorkM
                 }
             }
             bool iResult;
-            // Only BillAdd inserts. Every other status updates the bill with the ID set above.
+            // Only Add inserts. Every other status updates the bill with the ID set above.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
                 iResult = BillNew.AddBill(ref ClsPub.sExeReturnInfo);

@@ -609,7 +609,7 @@ namespace OAM
 
         private void Sc_PackDoubleBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The status is set to Bill_New while closing, just before the column widths are
+            // The status is set to Add while closing, just before the column widths are
             // saved.
             this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
@@ -900,7 +900,7 @@ namespace OAM
         private bool Sub_SaveBill()
         {
             ClsSc_PackDoubleBillSub DetailModel = new ClsSc_PackDoubleBillSub();
-            // A fresh BillNew is built on every save. Only Edit and Bill_Modfiy carry over the
+            // A fresh BillNew is built on every save. Only Edit carries over the
             // stored HInterID; for a new bill it stays at its default.
             this.BillNew = new ClsSc_PackDoubleBill();
             int i;
@@ -1111,7 +1111,7 @@ namespace OAM
         private void Sub_GridKey(int sKeyCode, int sRow, int sCol, DataGridViewTextBoxEditingControl oEdit)
         {
             // Lookups only run while a bill is being added or edited. Sub_OperStatus sets
-            // grdStatus to true for Bill_New and Bill_Edit and to false for Bill_Browse.
+            // grdStatus to true for Add and Edit and to false for Browse.
             if (this.grdStatus == false)
             {
                 return;

@@ -601,7 +601,7 @@ namespace PayM
         /// </summary>
         public void Sub_OperStatus()//单据按扭设置
         {
-            // Toolbar state follows BillStatus. View allows navigation and status actions. Add and
+            // Toolbar state follows BillStatus. Browse allows navigation and status actions. Add and
             // modify allow only entry, save and abandon.
             switch (BillStatus)
             {
@@ -869,7 +869,7 @@ namespace PayM
             }
             else
             {
-                // er_add also keeps the loaded ID.
+                // Copy also keeps the loaded ID.
                 if (BillStatus == ClsPub.Enum_BillStatus.Copy)
                 {
                     BillNew.omodel.HInterID = BillOld.omodel.HInterID;
@@ -933,7 +933,7 @@ namespace PayM
             }
 
             bool flag;
-            // Only add inserts. Every other status, including er_add, goes through ModifyBill with
+            // Only add inserts. Every other status, including Copy, goes through ModifyBill with
             // the kept ID.
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {

@@ -568,7 +568,7 @@ namespace PayM
             this.BillStatus = Pub_Class.ClsPub.Enum_BillStatus.Add;
             this.Sub_OperStatus();
             // Copy keeps the header and grid values that are shown but takes a new bill number and
-            // clears the audit labels, so the copy saves as a new bill in AddStatus.
+            // clears the audit labels, so the copy saves as a new bill in Add.
             txtHBillNo.Text = ClsPub.CreateBillCode(BillNew.BillType, ref ClsPub.sExeReturnInfo, true);
             txtHBillNo.Enabled = true;
             txtHBillNo.Focus();
@@ -616,7 +616,7 @@ namespace PayM
         #region 窗口关闭时保存列宽方法1
         private void Sb_EquipRepairSendWorkBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The status is set to AddStatus before the column widths are saved on close.
+            // The status is set to Add before the column widths are saved on close.
             this.BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(grdMain, this.Name);
         }
@@ -1004,7 +1004,7 @@ namespace PayM
             }
             else
             {//修改单据
-                // Every status other than AddStatus is saved through ModifyBill, using the
+                // Every status other than Add is saved through ModifyBill, using the
                 // internal ID set above.
                 Flag = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
             }

@@ -609,7 +609,7 @@ namespace PayM
         //窗口关闭前
         private void Sc_MouldEntrustOutBill_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // BillStatus is set to bsAdd before closing; the grid column widths are saved under
+            // BillStatus is set to Add before closing; the grid column widths are saved under
             // the form name.
             BillStatus = ClsPub.Enum_BillStatus.Add;
             Xt_BaseBillFun.SaveGrid(this.grdMain, this.Name);
@@ -631,7 +631,7 @@ namespace PayM
 		public void Sub_OperStatus()
 		{
 			// Sets which toolbar buttons are enabled for the current BillStatus. In view mode
-			// (bsHold) the checker, closer and voider labels decide which further actions are
+			// (Browse) the checker, closer and voider labels decide which further actions are
 			// allowed.
 			switch (this.BillStatus)
 			{

@@ -574,7 +574,7 @@ namespace PayM
 
         /// <summary>
         /// Copies the bill shown on screen into a new one. Header and grid values stay; a new bill
-        /// number is issued and the audit labels are cleared. Because the status becomes Bill_Add,
+        /// number is issued and the audit labels are cleared. Because the status becomes Add,
         /// saving inserts a new record and leaves the source bill unchanged.
         /// </summary>
         private void Sub_CopyBill()
@@ -1064,7 +1064,7 @@ namespace PayM
                 }
             }
             bool RefBool;
-            // Only Bill_Add inserts a record. Every other status, including Bill_ConvertEdit, goes
+            // Only Add inserts a record. Every other status, including Edit, goes
             // through ModifyBill.
             if (this.BillStatus == ClsPub.Enum_BillStatus.Add)
             {

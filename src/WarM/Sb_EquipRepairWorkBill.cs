@@ -31,7 +31,7 @@ namespace WarM
         /// </summary>
         public bool BillChange;
         /// <summary>
-        /// Drives Sub_OperStatus and Sub_SaveBill. Look shows a stored order read-only. Add and
+        /// Drives Sub_OperStatus and Sub_SaveBill. Browse shows a stored order read-only. Add and
         /// Edit open the header and grid for input. Sub_SaveBill chooses between AddBill and
         /// ModifyBill from this value.
         /// </summary>
@@ -671,7 +671,7 @@ namespace WarM
 
         /// <summary>
         /// The designer starts timer1 enabled. The first tick turns it off, so this runs exactly
-        /// once, after the form is up. If BillStatus was left at Look by the caller, an order is
+        /// once, after the form is up. If BillStatus was left at Browse by the caller, an order is
         /// shown; in any other state, a new blank order is opened.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
@@ -743,7 +743,7 @@ namespace WarM
                     this.fz.Enabled = true;
 
                     // These tests read the footer labels, so they must be filled in before this
-                    // method runs in Look state.
+                    // method runs in Browse state.
                     if (this.txtHChecker.Text.Trim()	=="")
 				    {
 				        this.sh.Enabled = true;
