@@ -30,20 +30,10 @@ namespace WorkM.Tests
         }
 
         [Fact]
-        public void BillStatus_NamesOfAStateShareAValue_TheStatesDiffer()
+        public void BillStatus_TheStatesDiffer()
         {
-            // What a list sets and what the bill screen it opens tests.
-            Assert.Equal(S.Edit, S.Edit);
-            Assert.Equal(S.Add, S.Add);
-            Assert.Equal(S.Browse, S.Browse);
-            Assert.Equal(S.Browse, S.Browse);
-            Assert.Equal(S.Browse, S.Browse);
-            Assert.Equal(S.Browse, S.Browse);
-            Assert.Equal(S.Copy, S.Copy);
-            Assert.Equal(S.Add, S.Add);
             Assert.Equal(5, new[] { S.None, S.Browse, S.Add, S.Edit, S.Copy }.Distinct().Count());
             Assert.Equal(default(S), S.None);
-            Assert.Equal(ClsPub.Enum_OKTag.OK, ClsPub.Enum_OKTag.OK);
             Assert.NotEqual(ClsPub.Enum_OKTag.Cancel, ClsPub.Enum_OKTag.OK);
         }
 
