@@ -199,7 +199,7 @@ namespace WorkM
         /// </summary>
         private void Display()
         {
-            SQLHelper.ClsCN p_Cs2000 = new SQLHelper.ClsCN();
+            SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
             DataSet dsResultBase;
             DataSet ds_i, ds;
             int iCol = 7;
@@ -227,7 +227,7 @@ namespace WorkM
                 }
 
 
-                dsResultBase = p_Cs2000.RunProcReturn("exec h_p_Mes_OrderProcFlowAllReport_Rate " + sCols, "Gy_Czygl");
+                dsResultBase = oCn.RunProcReturn("exec h_p_Mes_OrderProcFlowAllReport_Rate " + sCols, "Gy_Czygl");
                 // A null result means the call failed. The grid keeps its earlier rows.
                 if (dsResultBase == null)
                 {

@@ -1461,7 +1461,7 @@ namespace WorkM
         private void FillSelectData(List<BillSelect> oList)
         {
             DataSet DataSetTmp;
-            var _with1 = new ClsCN();
+            var oCn = new ClsCN();
             // Changelock stays on for the whole fill and is released before a single SetSumGrid.
             oSumGrid.Changelock = true;
             // initGrid rebuilds the grid, so earlier rows are replaced by the selection.
@@ -1476,7 +1476,7 @@ namespace WorkM
                         grdMain.Rows.Add();
                         //'执行刷新操作
                         System.Windows.Forms.Application.DoEvents();
-                        DataSetTmp = _with1.RunProcReturn("select * from h_v_Sc_ICMOBillList where hmainid=" + sM.BillMainID + " and hsubid=" + sM.BillSubID, "h_v_Cg_POOrderBillList");
+                        DataSetTmp = oCn.RunProcReturn("select * from h_v_Sc_ICMOBillList where hmainid=" + sM.BillMainID + " and hsubid=" + sM.BillSubID, "h_v_Cg_POOrderBillList");
                         Sub_WriteInForm(DataSetTmp.Tables[0], i);
                         System.Windows.Forms.Application.DoEvents();
                     
@@ -1490,7 +1490,7 @@ namespace WorkM
         private void FillSelectData2(List<BillSelect> oList)
         {
             DataSet DataSetTmp;
-            var _with1 = new ClsCN();
+            var oCn = new ClsCN();
             oSumGrid.Changelock = true;
             initGrid();
             int i = -1;
@@ -1503,7 +1503,7 @@ namespace WorkM
                     grdMain.Rows.Add();
                     //'执行刷新操作
                     System.Windows.Forms.Application.DoEvents();
-                    DataSetTmp = _with1.RunProcReturn("select * from h_v_Sc_ProcessExchangeList where hmainid=" + sM.BillMainID + " and hsubid=" + sM.BillSubID, "h_v_Cg_POOrderBillList");
+                    DataSetTmp = oCn.RunProcReturn("select * from h_v_Sc_ProcessExchangeList where hmainid=" + sM.BillMainID + " and hsubid=" + sM.BillSubID, "h_v_Cg_POOrderBillList");
                     Sub_WriteInForm2(DataSetTmp.Tables[0], i);
                     System.Windows.Forms.Application.DoEvents();
 

@@ -1147,19 +1147,19 @@ namespace WorkM
             }
 
             //保存单据
-            bool Rzt;
+            bool bResult;
             if (BillStatus == ClsPub.Enum_BillStatus.Add)
             {
-                Rzt = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
+                bResult = BillNew.AddBill(ref ClsPub.sExeReturnInfo);
             }
             else
             {
-                Rzt = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
+                bResult = BillNew.ModifyBill(BillNew.omodel.HInterID, ref ClsPub.sExeReturnInfo);
             }
             // On success, a new bill switches to browse and is reloaded from storage. An edited
             // bill switches to browse and keeps the values on screen. Any other status is left as
             // it was.
-            if (Rzt)
+            if (bResult)
             {
                 BillChange = true;
                 MessageBox.Show("单据存盘完毕!单据号:" + txtHBillNo.Text.Trim(), "提示");

@@ -85,7 +85,7 @@ namespace WorkM
         }
         private void Display()
         {
-            ClsCN sh = new ClsCN();
+            ClsCN oCn = new ClsCN();
             DataSet ds;
 
             string Sql = "";
@@ -108,7 +108,7 @@ namespace WorkM
             }
 
 
-            ds = sh.RunProcReturn(Sql, ViewName, ref ClsPub.sExeReturnInfo);
+            ds = oCn.RunProcReturn(Sql, ViewName, ref ClsPub.sExeReturnInfo);
             // A null result leaves the previous data in the grid. sExeReturnInfo carries the
             // failure text.
             if (ds == null)

@@ -1241,14 +1241,14 @@ namespace WorkM
         #region"BAR CODE"
         private void yl_Click(object sender, EventArgs e)
         {
-            BLL.Gy_OpenTmp oBill = new BLL.Gy_OpenTmp();
-            oBill.sBillName = this.ModName;
-            oBill.sBillModel = this.ModCaption;
-            oBill.ShowDialog();
+            BLL.Gy_OpenTmp oOpenTmp = new BLL.Gy_OpenTmp();
+            oOpenTmp.sBillName = this.ModName;
+            oOpenTmp.sBillModel = this.ModCaption;
+            oOpenTmp.ShowDialog();
             // The preview appears only when the template dialog is confirmed.
-            if (oBill.OKTag == ClsPub.Enum_OKTag.OK)
+            if (oOpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
-                Sub_SetReport(oBill.sOpenTmp);
+                Sub_SetReport(oOpenTmp.sOpenTmp);
 
                 // Sub_SetReport must assign Report before this call.
                 Report.PrintPreview(true);

@@ -2606,9 +2606,9 @@ namespace WorkM
         }
         private void Sub_GridKey(int sKeyCode, int sRow, int sCol, DataGridViewTextBoxEditingControl oEdit)
         {
-            DAL.ClsGy_Employee_View list1 = new DAL.ClsGy_Employee_View();
-            DAL.ClsGy_Department_View list2 = new DAL.ClsGy_Department_View();
-            DAL.ClsGy_Project_View list3 = new DAL.ClsGy_Project_View();
+            DAL.ClsGy_Employee_View oEmpView = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_Department_View oDeptView = new DAL.ClsGy_Department_View();
+            DAL.ClsGy_Project_View oProjectView = new DAL.ClsGy_Project_View();
             if (this.grdStatus == false)
             {
                 return;
@@ -2621,15 +2621,15 @@ namespace WorkM
                 case 118:
                     if (sCol == HEmpNumberCol)
                     {
-                        list1.WherePart = "";
-                        if (list1.RefreshView() == true)
+                        oEmpView.WherePart = "";
+                        if (oEmpView.RefreshView() == true)
                         {
-                            if (list1.GetInfoByID(list1.oModel.HItemID) == true)
+                            if (oEmpView.GetInfoByID(oEmpView.oModel.HItemID) == true)
                             {
-                                grdMain.Rows[sRow].Cells[HEmpIDCol].Value = list1.omodel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[HEmpNumberCol].Value = list1.omodel.HNumber;
-                                grdMain.Rows[sRow].Cells[HEmpNameCol].Value = list1.omodel.HName;
-                                oEdit.Text = list1.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HEmpIDCol].Value = oEmpView.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HEmpNumberCol].Value = oEmpView.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HEmpNameCol].Value = oEmpView.omodel.HName;
+                                oEdit.Text = oEmpView.omodel.HNumber;
                             }
                             else
                             {
@@ -2647,13 +2647,13 @@ namespace WorkM
                     }
                     if (sCol == HProjectStepNumberCol)
                     {
-                        list3.WherePart = "";
-                        if (list3.RefreshView() == true)
+                        oProjectView.WherePart = "";
+                        if (oProjectView.RefreshView() == true)
                         {
-                            grdMain.Rows[sRow].Cells[HProjectStepIDCol].Value = list3.oModel.HItemID.ToString();
-                            grdMain.Rows[sRow].Cells[HProjectStepNumberCol].Value = list3.oModel.HNumber;
-                            grdMain.Rows[sRow].Cells[HProjectStepNameCol].Value = list3.oModel.HName;
-                            EditingControl.Text = list3.oModel.HNumber;
+                            grdMain.Rows[sRow].Cells[HProjectStepIDCol].Value = oProjectView.oModel.HItemID.ToString();
+                            grdMain.Rows[sRow].Cells[HProjectStepNumberCol].Value = oProjectView.oModel.HNumber;
+                            grdMain.Rows[sRow].Cells[HProjectStepNameCol].Value = oProjectView.oModel.HName;
+                            EditingControl.Text = oProjectView.oModel.HNumber;
                         }
                         else
                         {

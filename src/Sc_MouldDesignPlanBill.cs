@@ -8,34 +8,34 @@ namespace WorkM
     {
         public void Sub_ShowBill()
         {
-            DAL.ClsGy_Employee_View list1 = new DAL.ClsGy_Employee_View();
-            DAL.ClsGy_Department_View list2 = new DAL.ClsGy_Department_View();
-            DAL.ClsGy_Project_View list3 = new DAL.ClsGy_Project_View();
+            DAL.ClsGy_Employee_View oEmpView = new DAL.ClsGy_Employee_View();
+            DAL.ClsGy_Department_View oDeptView = new DAL.ClsGy_Department_View();
+            DAL.ClsGy_Project_View oProjectView = new DAL.ClsGy_Project_View();
             if (!BillOld.ShowBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo))
             {
                 MessageBox.Show(ClsPub.sExeReturnInfo, "提示");
                 return;
             }
             Sub_ClearBill();
-            if (list2.GetInfoByID(BillOld.omodel.HDeptID))
+            if (oDeptView.GetInfoByID(BillOld.omodel.HDeptID))
             {
-                txtHDeptID.Text = list2.omodel.HName;
-                txtHDeptID.Tag = list2.omodel.HItemID.ToString();
+                txtHDeptID.Text = oDeptView.omodel.HName;
+                txtHDeptID.Tag = oDeptView.omodel.HItemID.ToString();
             }
-            if (list1.GetInfoByID(BillOld.omodel.HEmpID))
+            if (oEmpView.GetInfoByID(BillOld.omodel.HEmpID))
             {
-                txtHEmpID.Text = list1.omodel.HName;
-                txtHEmpID.Tag = list1.omodel.HItemID.ToString();
+                txtHEmpID.Text = oEmpView.omodel.HName;
+                txtHEmpID.Tag = oEmpView.omodel.HItemID.ToString();
             }
-            if (list1.GetInfoByID(BillOld.omodel.HManagerID))
+            if (oEmpView.GetInfoByID(BillOld.omodel.HManagerID))
             {
-                txtHManagerID.Text = list1.omodel.HName;
-                txtHManagerID.Tag = list1.omodel.HItemID.ToString();
+                txtHManagerID.Text = oEmpView.omodel.HName;
+                txtHManagerID.Tag = oEmpView.omodel.HItemID.ToString();
             }
-            if (list1.GetInfoByID(BillOld.omodel.HArtManagerID))
+            if (oEmpView.GetInfoByID(BillOld.omodel.HArtManagerID))
             {
-                txtHArtManagerID.Text = list1.omodel.HName;
-                txtHArtManagerID.Tag = list1.omodel.HItemID.ToString();
+                txtHArtManagerID.Text = oEmpView.omodel.HName;
+                txtHArtManagerID.Tag = oEmpView.omodel.HItemID.ToString();
             }
             txtHBillNo.Text = BillOld.omodel.HBillNo;
             dtpHDate.Value = BillOld.omodel.HDate;
@@ -73,16 +73,16 @@ namespace WorkM
                 DataGridViewRow oRow = grdMain.Rows[n];
                 oRow.Cells[HTagCol].Value = "*";
                 oRow.Cells[HProjectStepIDCol].Value = omodel.HProjectStepID.ToString();
-                if (list3.GetInfoByID(omodel.HProjectStepID))
+                if (oProjectView.GetInfoByID(omodel.HProjectStepID))
                 {
-                    oRow.Cells[HProjectStepNumberCol].Value = list3.omodel.HNumber;
-                    oRow.Cells[HProjectStepNameCol].Value = list3.omodel.HName;
+                    oRow.Cells[HProjectStepNumberCol].Value = oProjectView.omodel.HNumber;
+                    oRow.Cells[HProjectStepNameCol].Value = oProjectView.omodel.HName;
                 }
                 oRow.Cells[HEmpIDCol].Value = omodel.HEmpID.ToString();
-                if (list1.GetInfoByID(omodel.HEmpID))
+                if (oEmpView.GetInfoByID(omodel.HEmpID))
                 {
-                    oRow.Cells[HEmpNumberCol].Value = list1.omodel.HNumber;
-                    oRow.Cells[HEmpNameCol].Value = list1.omodel.HName;
+                    oRow.Cells[HEmpNumberCol].Value = oEmpView.omodel.HNumber;
+                    oRow.Cells[HEmpNameCol].Value = oEmpView.omodel.HName;
                 }
                 oRow.Cells[HPlanBeginDateCol].Value = omodel.HPlanBeginDate.ToShortDateString();
                 oRow.Cells[HPlanEndDateCol].Value = omodel.HPlanEndDate.ToShortDateString();

@@ -1399,13 +1399,13 @@ namespace WorkM
 		}
 		private void yl_Click(object sender, EventArgs e)
 		{
-            BLL.Gy_OpenTmp oBill = new BLL.Gy_OpenTmp();
-			oBill.sBillName =ModName;//单据名称
-			oBill.sBillModel =ModCaption ;//模块名称
-			oBill.ShowDialog ();
-			if (oBill.OKTag ==ClsPub.Enum_OKTag.OK )
+            BLL.Gy_OpenTmp oOpenTmp = new BLL.Gy_OpenTmp();
+			oOpenTmp.sBillName =ModName;//单据名称
+			oOpenTmp.sBillModel =ModCaption ;//模块名称
+			oOpenTmp.ShowDialog ();
+			if (oOpenTmp.OKTag ==ClsPub.Enum_OKTag.OK )
 			{
-				Sub_SetReport(oBill.sOpenTmp);
+				Sub_SetReport(oOpenTmp.sOpenTmp);
 				Report .PrintPreview(true);
 			}
 		}
@@ -1421,21 +1421,21 @@ namespace WorkM
 
         private void set_Click(object sender, EventArgs e)
         {
-            BLL.Gy_OpenTmp oBill = new BLL.Gy_OpenTmp();
-            oBill.sBillName = ModName;//单据名称
-            oBill.sBillModel = ModCaption;//模块名称
-            oBill.ShowDialog();
+            BLL.Gy_OpenTmp oOpenTmp = new BLL.Gy_OpenTmp();
+            oOpenTmp.sBillName = ModName;//单据名称
+            oOpenTmp.sBillModel = ModCaption;//模块名称
+            oOpenTmp.ShowDialog();
         }
 
         private void dy_Click(object sender, EventArgs e)
         {
-            BLL.Gy_OpenTmp oBill = new BLL.Gy_OpenTmp();
-            oBill.sBillName = ModName;//单据名称
-            oBill.sBillModel = ModCaption;//模块名称
-            oBill.ShowDialog();
-            if (oBill.OKTag == ClsPub.Enum_OKTag.OK)
+            BLL.Gy_OpenTmp oOpenTmp = new BLL.Gy_OpenTmp();
+            oOpenTmp.sBillName = ModName;//单据名称
+            oOpenTmp.sBillModel = ModCaption;//模块名称
+            oOpenTmp.ShowDialog();
+            if (oOpenTmp.OKTag == ClsPub.Enum_OKTag.OK)
             {
-                Sub_SetReport(oBill.sOpenTmp);
+                Sub_SetReport(oOpenTmp.sOpenTmp);
                 Report.Print(true);
             }
         }

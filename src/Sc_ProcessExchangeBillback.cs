@@ -1994,12 +1994,12 @@ namespace WorkM
             ClsCN SqlHelp = new ClsCN();
             string fbillno = "";
             // Header fields are taken from the last row of oTable. The table must hold at least
-            // one row, or iii is -1 and the indexing throws.
-            int iii = oTable.Rows.Count - 1;
+            // one row, or iLastRow is -1 and the indexing throws.
+            int iLastRow = oTable.Rows.Count - 1;
             string ffbillno = "";
             // This number is only shown on screen. Sub_SaveBill builds the stored number again for
             // each card, from HBillNo with a length-first order.
-            DS_BarCode  = SqlHelp.RunProcReturn("select top 1 HBillNo  from Sc_ProcessExchangeBillmain where  hicmointerid=" + ClsPub.isLong(oTable.Rows[iii]["hmainid"]) + "   order by HbillNo desc ", "Sc_ProcessExchangeBillmain");
+            DS_BarCode  = SqlHelp.RunProcReturn("select top 1 HBillNo  from Sc_ProcessExchangeBillmain where  hicmointerid=" + ClsPub.isLong(oTable.Rows[iLastRow]["hmainid"]) + "   order by HbillNo desc ", "Sc_ProcessExchangeBillmain");
             if (DS_BarCode == null || DS_BarCode.Tables[0].Rows.Count == 0)
                 fbillno = "00001";
             else
@@ -2018,7 +2018,7 @@ namespace WorkM
                 fbillno = "0000" + ClsPub.isStrNull(ClsPub.isLong(ffbillno) + 1);
             }
             fbillno = fbillno.Substring(fbillno.Length - 3, 3);
-            string ffbillnoo = oTable.Rows[iii ]["任务单号"].ToString();
+            string ffbillnoo = oTable.Rows[iLastRow ]["任务单号"].ToString();
             ffbillnoo = ffbillnoo.Replace("WORKX", "");
             ffbillnoo = ffbillnoo.Replace("WORK", "");
             ffbillnoo = ffbillnoo.Replace("_", "-");
@@ -2027,30 +2027,30 @@ namespace WorkM
 
             // The Tag holds the task's hmainid; Sub_GridKey copies it into a row's source inter id
             // when a process is picked.
-            txtHICMOBillNo.Tag = oTable.Rows[iii]["hmainid"].ToString();
-            txtHICMOBillNo.Text = oTable.Rows[iii]["任务单号"].ToString();
-            txtHMaterID.Text = oTable.Rows[iii]["物料名称"].ToString();
-            txtHMaterID.Tag = oTable.Rows[iii]["hmaterid"].ToString();
-            txtHMaterID2.Text = oTable.Rows[iii]["物料名称"].ToString();
-            txtHMaterID2.Tag = oTable.Rows[iii]["hmaterid"].ToString();
-            txtHMaterNumber.Text = oTable.Rows[iii]["物料代码"].ToString();
-            txtHModel.Text = oTable.Rows[iii]["规格型号"].ToString(); 
-            txtHBatchNo.Text = oTable.Rows[iii]["批号"].ToString(); 
-            txtHUnitID.Text = oTable.Rows[iii]["计量单位名称"].ToString();
-            txtHUnitID.Tag = oTable.Rows[iii]["hunitid"].ToString();
-            txtHUnitNumber.Text = oTable.Rows[iii]["计量单位代码"].ToString();
+            txtHICMOBillNo.Tag = oTable.Rows[iLastRow]["hmainid"].ToString();
+            txtHICMOBillNo.Text = oTable.Rows[iLastRow]["任务单号"].ToString();
+            txtHMaterID.Text = oTable.Rows[iLastRow]["物料名称"].ToString();
+            txtHMaterID.Tag = oTable.Rows[iLastRow]["hmaterid"].ToString();
+            txtHMaterID2.Text = oTable.Rows[iLastRow]["物料名称"].ToString();
+            txtHMaterID2.Tag = oTable.Rows[iLastRow]["hmaterid"].ToString();
+            txtHMaterNumber.Text = oTable.Rows[iLastRow]["物料代码"].ToString();
+            txtHModel.Text = oTable.Rows[iLastRow]["规格型号"].ToString(); 
+            txtHBatchNo.Text = oTable.Rows[iLastRow]["批号"].ToString(); 
+            txtHUnitID.Text = oTable.Rows[iLastRow]["计量单位名称"].ToString();
+            txtHUnitID.Tag = oTable.Rows[iLastRow]["hunitid"].ToString();
+            txtHUnitNumber.Text = oTable.Rows[iLastRow]["计量单位代码"].ToString();
             // Card quantity starts equal to the plan quantity. With the designer's default count
             // of 1, a single card holds the whole quantity.
-            txtHQty.Text = ClsPub.isDoule(oTable.Rows[iii]["计划生产数量"], 0);
-            txtHPlanQty.Text = ClsPub.isDoule(oTable.Rows[iii]["计划生产数量"], 0);
-            dtpHPlanBeginDate.Value = ClsPub.isDate(oTable.Rows[iii]["计划开工日期"]);
-            dtpHPlanEndDate.Value = ClsPub.isDate(oTable.Rows[iii]["计划完工日期"]);
-            txtHWorkShopID.Text = oTable.Rows[iii]["生产车间名称"].ToString();
-            txtHWorkShopID.Tag = oTable.Rows[iii]["hdeptid"].ToString();
+            txtHQty.Text = ClsPub.isDoule(oTable.Rows[iLastRow]["计划生产数量"], 0);
+            txtHPlanQty.Text = ClsPub.isDoule(oTable.Rows[iLastRow]["计划生产数量"], 0);
+            dtpHPlanBeginDate.Value = ClsPub.isDate(oTable.Rows[iLastRow]["计划开工日期"]);
+            dtpHPlanEndDate.Value = ClsPub.isDate(oTable.Rows[iLastRow]["计划完工日期"]);
+            txtHWorkShopID.Text = oTable.Rows[iLastRow]["生产车间名称"].ToString();
+            txtHWorkShopID.Tag = oTable.Rows[iLastRow]["hdeptid"].ToString();
             DAL.ClsIF_WorkType_View Bilwor = new DAL.ClsIF_WorkType_View();
             // Work type is matched by FNumber. On a miss only the text is cleared, and the Tag
             // keeps its earlier value.
-            if (Bilwor.GetInfoByNumber(oTable.Rows[iii]["FNumber"].ToString()))
+            if (Bilwor.GetInfoByNumber(oTable.Rows[iLastRow]["FNumber"].ToString()))
             {
                 txtHWorkTypeID.Tag = Bilwor.omodel.HItemID.ToString().Trim();
                 txtHWorkTypeID.Text = Bilwor.omodel.HName;

@@ -1300,10 +1300,10 @@ namespace PayM
         #region 打印模板设置
         private void set_Click(object sender, EventArgs e)
         {
-            Gy_OpenTmp oval = new Gy_OpenTmp();
-            oval.sBillName = ModName;//单据代码
-            oval.sBillModel = ModCaption;//模块名称
-            oval.ShowDialog();
+            Gy_OpenTmp oOpenTmp = new Gy_OpenTmp();
+            oOpenTmp.sBillName = ModName;//单据代码
+            oOpenTmp.sBillModel = ModCaption;//模块名称
+            oOpenTmp.ShowDialog();
         }
         #endregion
         #region 打印

@@ -1181,12 +1181,12 @@ namespace PayM
             //'设置行次控件
             strArray = HMaterNumberCol + "," + HPropertyNumberCol + "," + HSecUnitNumberCol + "," + HSecUnitRateCol + "," + HUnitNumberCol + "," + HQtyCol + "," + HPriceCol + "," + HMoneyCol + "," + HBatchNoCol + "," + HRelBeginDateCol + "," + HRelEndDateCol + "," + HCheckQtyCol + "," + HBadCountCol + "," + HDesignLifeCol + "," + HLeaveLifeCol + "," + HEmpNumberCol + "," + HTimesCol + "," + HWasterQtyCol + "," + HWasterQty2Col + "," + HCheckEmpNumberCol + "," + HSourceNumberCol + "," + HProcNumberCol + "," + HRemarkCol;
             //'设置合计控件
-            string headSunmCols;
+            string headSumCols;
             // Totals are kept for quantity and piece-rate amount. The tag column is listed first
             // with them.
-            headSunmCols = HTagCol + "," + HQtyCol + "," + HMoneyCol;
+            headSumCols = HTagCol + "," + HQtyCol + "," + HMoneyCol;
             //'设置合计控件对齐方式
-            Xt_BaseBillFun.initGridLast(strArray, headSunmCols, this.oSumGrid);
+            Xt_BaseBillFun.initGridLast(strArray, headSumCols, this.oSumGrid);
 
         }
 
