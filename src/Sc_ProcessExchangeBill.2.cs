@@ -559,14 +559,14 @@ namespace WorkM
             BillNew.omodel.HMaterIDD = ClsPub.isStrNull(txtHMaterIDD.Text);
 
 
-            // Finds the largest row number already stored in column 57. In Edit and Copy it is the
-            // base for rows that have no number yet.
+            // Finds the largest row number already stored in HEntryIDCol. In Edit and Copy it is
+            // the base for rows that have no number yet.
             int no = 0;
             for (int i = 0; i < grdMain.Rows.Count; i++)//取第几个行为新做的工序行
             {
-                if (ClsPub.isInt(grdMain.Rows[i].Cells[57].Value) > no)//取最大单据体行号
+                if (ClsPub.isInt(grdMain.Rows[i].Cells[HEntryIDCol].Value) > no)//取最大单据体行号
                 {
-                    no = ClsPub.isInt(grdMain.Rows[i].Cells[57].Value);
+                    no = ClsPub.isInt(grdMain.Rows[i].Cells[HEntryIDCol].Value);
                 }
             }
 
@@ -575,23 +575,23 @@ namespace WorkM
             BillNew.DetailColl = new List<ClsSc_ProcessExchangeBillSub>();
             for (int i = 0; i <= grdMain.RowCount - 1; i++)
             {
-                // Rows with no process ID in column 3 are skipped without a message. The row
+                // Rows with no process ID are skipped without a message. The row
                 // checks below apply only to rows that have a process.
-                if (ClsPub.isLong(grdMain.Rows[i].Cells[3].Value) != 0)//检查工序内码是否为空
+                if (ClsPub.isLong(grdMain.Rows[i].Cells[HProcIDCol].Value) != 0)//检查工序内码是否为空
                 {
                     ClsSc_ProcessExchangeBillSub omodel = new ClsSc_ProcessExchangeBillSub();
 
                     if (BillStatus == ClsPub.Enum_BillStatus.Edit)//修改
                     {
-                        if (ClsPub.isInt(grdMain.Rows[i].Cells[57].Value) == 0)
+                        if (ClsPub.isInt(grdMain.Rows[i].Cells[HEntryIDCol].Value) == 0)
                         {
                             // Worked example: if the highest stored row number is 5 and an
                             // unnumbered row sits at grid index 6, it gets 5 + 6 = 11. The number
-                            // is written back to column 57, so a second save keeps 11.
+                            // is written back to HEntryIDCol, so a second save keeps 11.
                             omodel.HEntryID = no + i; //取新生成记录最大行号
-                            grdMain.Rows[i].Cells[57].Value = omodel.HEntryID;//赋值表格行号
+                            grdMain.Rows[i].Cells[HEntryIDCol].Value = omodel.HEntryID;//赋值表格行号
                         }
-                        else { omodel.HEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[57].Value); }
+                        else { omodel.HEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HEntryIDCol].Value); }
                     }
                     else if (BillStatus == ClsPub.Enum_BillStatus.Add)//新增状态
                     {
@@ -601,30 +601,30 @@ namespace WorkM
                     }
                     else//复制状态
                     {
-                        if (ClsPub.isInt(grdMain.Rows[i].Cells[57].Value) == 0)
+                        if (ClsPub.isInt(grdMain.Rows[i].Cells[HEntryIDCol].Value) == 0)
                         {
                             omodel.HEntryID = no + i;
-                            grdMain.Rows[i].Cells[57].Value = omodel.HEntryID;
+                            grdMain.Rows[i].Cells[HEntryIDCol].Value = omodel.HEntryID;
                         }
-                        else { omodel.HEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[57].Value); }
+                        else { omodel.HEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HEntryIDCol].Value); }
                     }
-                    omodel.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[42].Value);
-                    omodel.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[43].Value);
-                    omodel.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[44].Value);
-                    omodel.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[46].Value);
-                    omodel.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[45].Value);
-                    omodel.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[52].Value);
+                    omodel.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
+                    omodel.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceInterIDCol].Value);
+                    omodel.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceEntryIDCol].Value);
+                    omodel.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillTypeCol].Value);
+                    omodel.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillNoCol].Value);
+                    omodel.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQtyCol].Value);
 
-                    omodel.HRelationQty_In = ClsPub.isDoule(grdMain.Rows[i].Cells[66].Value);
-                    omodel.HRelationQty_Out = ClsPub.isDoule(grdMain.Rows[i].Cells[67].Value);
-                    omodel.HRelationQty_WWOrder = ClsPub.isDoule(grdMain.Rows[i].Cells[68].Value);
-                    omodel.HRelationQty_Bad = ClsPub.isDoule(grdMain.Rows[i].Cells[69].Value);
+                    omodel.HRelationQty_In = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQty_InCol].Value);
+                    omodel.HRelationQty_Out = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQty_OutCol].Value);
+                    omodel.HRelationQty_WWOrder = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQty_WWOrderCol].Value);
+                    omodel.HRelationQty_Bad = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQty_BadCol].Value);
 
-                    omodel.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[53].Value);
-                    omodel.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[54].Value);
-                    omodel.HEntryCloseDate = ClsPub.isDate(grdMain.Rows[i].Cells[55].Value);
-                    omodel.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[56].Value);
-                    omodel.HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[22].Value);
+                    omodel.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationMoneyCol].Value);
+                    omodel.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[HCloseManCol].Value);
+                    omodel.HEntryCloseDate = ClsPub.isDate(grdMain.Rows[i].Cells[HEntryCloseDateCol].Value);
+                    omodel.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[HCloseTypeCol].Value);
+                    omodel.HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HQtyCol].Value);
                     // Any failing row aborts the whole save before AddBill or ModifyBill runs. The
                     // row shown to the user is the grid position plus one.
                     if (omodel.HQty <= 0)
@@ -632,69 +632,69 @@ namespace WorkM
                         MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，流转卡数量不能为0或者小于0");
                         return false;
                     }
-                    omodel.HProcNo = ClsPub.isLong(grdMain.Rows[i].Cells[2].Value);
+                    omodel.HProcNo = ClsPub.isLong(grdMain.Rows[i].Cells[HProcNoCol].Value);
                     if (omodel.HProcNo <= 0)
                     {
                         MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，流水号不能为0或者小于0");
                         return false;
                     }
-                    omodel.HProcID = ClsPub.isLong(grdMain.Rows[i].Cells[3].Value);
-                    omodel.HProcNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[4].Value);
-                    omodel.HWorkRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[6].Value);
-                    omodel.HCenterID = ClsPub.isLong(grdMain.Rows[i].Cells[7].Value);
-                    omodel.HDeptID = ClsPub.isLong(grdMain.Rows[i].Cells[13].Value);
-                    omodel.HDeptNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[14].Value);
-                    omodel.HGroupNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[64].Value);
-                    omodel.HWorkerID = ClsPub.isLong(grdMain.Rows[i].Cells[16].Value);
-                    omodel.HWorkerNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[17].Value);
-                    omodel.HSourceID = ClsPub.isLong(grdMain.Rows[i].Cells[19].Value);
-                    omodel.HTimeUnit = ClsPub.isStrNull(grdMain.Rows[i].Cells[23].Value);
-                    omodel.HPlanWorkTimes = ClsPub.isSingle(grdMain.Rows[i].Cells[24].Value);
-                    omodel.HPlanBeginDate = ClsPub.isDate(grdMain.Rows[i].Cells[25].Value);
-                    omodel.HPlanEndDate = ClsPub.isDate(grdMain.Rows[i].Cells[26].Value);
-                    omodel.HRelBeginDate = ClsPub.isDate(grdMain.Rows[i].Cells[27].Value);
-                    omodel.HRelEndDate = ClsPub.isDate(grdMain.Rows[i].Cells[28].Value);
+                    omodel.HProcID = ClsPub.isLong(grdMain.Rows[i].Cells[HProcIDCol].Value);
+                    omodel.HProcNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[HProcNumberCol].Value);
+                    omodel.HWorkRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HWorkRemarkCol].Value);
+                    omodel.HCenterID = ClsPub.isLong(grdMain.Rows[i].Cells[HCenterIDCol].Value);
+                    omodel.HDeptID = ClsPub.isLong(grdMain.Rows[i].Cells[HDeptIDCol].Value);
+                    omodel.HDeptNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[HDeptNumberCol].Value);
+                    omodel.HGroupNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[HGroupNumberCol].Value);
+                    omodel.HWorkerID = ClsPub.isLong(grdMain.Rows[i].Cells[HWorkerIDCol].Value);
+                    omodel.HWorkerNumber = ClsPub.isStrNull(grdMain.Rows[i].Cells[HWorkerNumberCol].Value);
+                    omodel.HSourceID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceIDCol].Value);
+                    omodel.HTimeUnit = ClsPub.isStrNull(grdMain.Rows[i].Cells[HTimeUnitCol].Value);
+                    omodel.HPlanWorkTimes = ClsPub.isSingle(grdMain.Rows[i].Cells[HPlanWorkTimesCol].Value);
+                    omodel.HPlanBeginDate = ClsPub.isDate(grdMain.Rows[i].Cells[HPlanBeginDateCol].Value);
+                    omodel.HPlanEndDate = ClsPub.isDate(grdMain.Rows[i].Cells[HPlanEndDateCol].Value);
+                    omodel.HRelBeginDate = ClsPub.isDate(grdMain.Rows[i].Cells[HRelBeginDateCol].Value);
+                    omodel.HRelEndDate = ClsPub.isDate(grdMain.Rows[i].Cells[HRelEndDateCol].Value);
                     // Ready, queue and move times are always saved as 0, and the first/last
                     // process flags always as "否", whatever the grid holds.
                     omodel.HReadyTime = 0;
                     omodel.HQueueTime = 0;
                     omodel.HMoveTime = 0;
-                    omodel.HBeginDayQty = ClsPub.isSingle(grdMain.Rows[i].Cells[32].Value);
-                    omodel.HBeginFixQty = ClsPub.isSingle(grdMain.Rows[i].Cells[33].Value);
-                    omodel.HFixWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[34].Value);
-                    omodel.HTrunWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[35].Value);
-                    omodel.HReadyTimes = ClsPub.isSingle(grdMain.Rows[i].Cells[36].Value);
-                    omodel.HMyWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[37].Value);
-                    omodel.HOutPrice = ClsPub.isSingle(grdMain.Rows[i].Cells[38].Value);
-                    omodel.HOutMoney = ClsPub.isSingle(grdMain.Rows[i].Cells[39].Value);
+                    omodel.HBeginDayQty = ClsPub.isSingle(grdMain.Rows[i].Cells[HBeginDayQtyCol].Value);
+                    omodel.HBeginFixQty = ClsPub.isSingle(grdMain.Rows[i].Cells[HBeginFixQtyCol].Value);
+                    omodel.HFixWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[HFixWorkDaysCol].Value);
+                    omodel.HTrunWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[HTrunWorkDaysCol].Value);
+                    omodel.HReadyTimes = ClsPub.isSingle(grdMain.Rows[i].Cells[HReadyTimesCol].Value);
+                    omodel.HMyWorkDays = ClsPub.isSingle(grdMain.Rows[i].Cells[HMyWorkDaysCol].Value);
+                    omodel.HOutPrice = ClsPub.isSingle(grdMain.Rows[i].Cells[HOutPriceCol].Value);
+                    omodel.HOutMoney = ClsPub.isSingle(grdMain.Rows[i].Cells[HOutMoneyCol].Value);
                     omodel.HLastProc = "否";
                     omodel.HFstProc = "否";
-                    omodel.HKeyProc = ClsPub.isStrNull(grdMain.Rows[i].Cells[61].Value);
-                    omodel.HSupID = ClsPub.isLong(grdMain.Rows[i].Cells[62].Value);
-                    omodel.HSupFlag = ClsPub.isBool(grdMain.Rows[i].Cells[12].Value);
-                    omodel.HBackProc = ClsPub.isBool(grdMain.Rows[i].Cells[70].Value);
-                    omodel.HEdit = ClsPub.isBool(grdMain.Rows[i].Cells[73].Value);
+                    omodel.HKeyProc = ClsPub.isStrNull(grdMain.Rows[i].Cells[HKeyProcCol].Value);
+                    omodel.HSupID = ClsPub.isLong(grdMain.Rows[i].Cells[HSupIDCol].Value);
+                    omodel.HSupFlag = ClsPub.isBool(grdMain.Rows[i].Cells[HSupFlagCol].Value);
+                    omodel.HBackProc = ClsPub.isBool(grdMain.Rows[i].Cells[HBackProcCol].Value);
+                    omodel.HEdit = ClsPub.isBool(grdMain.Rows[i].Cells[HEditCol].Value);
                     // A row must have either a work center or the outsourcing flag.
                     if ((omodel.HCenterID == 0) && (omodel.HSupFlag == false))
                     {
                         MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，工作中心或委外标记不能同时为空");
                         return false;
                     }
-                    omodel.HICMOBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[48].Value);
-                    omodel.HICMOInterID = ClsPub.isLong(grdMain.Rows[i].Cells[47].Value);
-                    omodel.HSeOrderInterID = ClsPub.isLong(grdMain.Rows[i].Cells[49].Value);
-                    omodel.HSeOrderEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[50].Value);
-                    omodel.HSeOrderBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[51].Value);
-                    omodel.HWWOrderInterID = ClsPub.isLong(grdMain.Rows[i].Cells[58].Value);
-                    omodel.HWWOrderEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[59].Value);
-                    omodel.HWWOrderBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[60].Value);
-                    omodel.HSumPassRate = ClsPub.isSingle(grdMain.Rows[i].Cells[75].Value);
-                    omodel.HPassRate = ClsPub.isSingle(grdMain.Rows[i].Cells[74].Value);
-                    omodel.HOverRate = ClsPub.isDoule(grdMain.Rows[i].Cells[71].Value);
-                    omodel.HMaxQty = ClsPub.isDoule(grdMain.Rows[i].Cells[72].Value);
-                    omodel.HTechnologyParameter = ClsPub.isStrNull(grdMain.Rows[i].Cells[76].Value);
-                    omodel.HPicNum = ClsPub.isStrNull(grdMain.Rows[i].Cells[77].Value);
-                    omodel.HProcCheckNote = ClsPub.isStrNull(grdMain.Rows[i].Cells[78].Value);
+                    omodel.HICMOBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HICMOBillNoCol].Value);
+                    omodel.HICMOInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HICMOInterIDCol].Value);
+                    omodel.HSeOrderInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value);
+                    omodel.HSeOrderEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value);
+                    omodel.HSeOrderBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value);
+                    omodel.HWWOrderInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HWWOrderInterIDCol].Value);
+                    omodel.HWWOrderEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HWWOrderEntryIDCol].Value);
+                    omodel.HWWOrderBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HWWOrderBillNoCol].Value);
+                    omodel.HSumPassRate = ClsPub.isSingle(grdMain.Rows[i].Cells[HSumPassRateCol].Value);
+                    omodel.HPassRate = ClsPub.isSingle(grdMain.Rows[i].Cells[HPassRateCol].Value);
+                    omodel.HOverRate = ClsPub.isDoule(grdMain.Rows[i].Cells[HOverRateCol].Value);
+                    omodel.HMaxQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HMaxQtyCol].Value);
+                    omodel.HTechnologyParameter = ClsPub.isStrNull(grdMain.Rows[i].Cells[HTechnologyParameterCol].Value);
+                    omodel.HPicNum = ClsPub.isStrNull(grdMain.Rows[i].Cells[HPicNumCol].Value);
+                    omodel.HProcCheckNote = ClsPub.isStrNull(grdMain.Rows[i].Cells[HProcCheckNoteCol].Value);
                     BillNew.DetailColl.Add(omodel);
                 }
             }

@@ -16,8 +16,8 @@ namespace WorkM
 		private void initGrid()
 		{
 
-            // Column indices 0 to 78 are used by number throughout this form, so the count must
-            // stay at least 79 or the later index lookups fail.
+            // The column constants run from HTagCol (0) to HProcCheckNoteCol (78), so the count
+            // must stay at least 79 or the later index lookups fail.
             grdMain.ColumnCount = 79;
             Xt_BaseBillFun.initGridFst(grdMain, Name);
 			grdMain.RowsDefaultCellStyle.WrapMode = DataGridViewTriState.True;
@@ -25,184 +25,184 @@ namespace WorkM
 			grdMain.RowHeadersVisible = true;
 			grdMain.AllowUserToResizeRows = true;
 			
-			grdMain.Columns[2].HeaderText = "流水号";
-			grdMain.Columns[3].HeaderText = "工序ID";
-			grdMain.Columns[4].HeaderText = "工序代码";
-			grdMain.Columns[5].HeaderText = "工序名称";
-			grdMain.Columns[6].HeaderText = "加工说明";
-			grdMain.Columns[7].HeaderText = "工作中心ID";
-			grdMain.Columns[8].HeaderText = "工作中心代码";
-			grdMain.Columns[9].HeaderText = "工作中心名称";
-			grdMain.Columns[11].HeaderText = "供应商";
-            grdMain.Columns[13].HeaderText = "加工车间ID";
-            grdMain.Columns[14].HeaderText = "加工车间代码";
-            grdMain.Columns[15].HeaderText = "加工车间名称";
-            grdMain.Columns[63].Visible = false;
-            grdMain.Columns[64].Visible = false;
-            grdMain.Columns[65].Visible = false;
-            grdMain.Columns[16].Visible = false;
-            grdMain.Columns[17].Visible = false;
-            grdMain.Columns[18].Visible = false;
-            grdMain.Columns[19].Visible = false;
-            grdMain.Columns[20].Visible = false;
-            grdMain.Columns[21].Visible = false;
+			grdMain.Columns[HProcNoCol].HeaderText = "流水号";
+			grdMain.Columns[HProcIDCol].HeaderText = "工序ID";
+			grdMain.Columns[HProcNumberCol].HeaderText = "工序代码";
+			grdMain.Columns[HProcNameCol].HeaderText = "工序名称";
+			grdMain.Columns[HWorkRemarkCol].HeaderText = "加工说明";
+			grdMain.Columns[HCenterIDCol].HeaderText = "工作中心ID";
+			grdMain.Columns[HCenterNumberCol].HeaderText = "工作中心代码";
+			grdMain.Columns[HCenterNameCol].HeaderText = "工作中心名称";
+			grdMain.Columns[HSupNameCol].HeaderText = "供应商";
+            grdMain.Columns[HDeptIDCol].HeaderText = "加工车间ID";
+            grdMain.Columns[HDeptNumberCol].HeaderText = "加工车间代码";
+            grdMain.Columns[HDeptNameCol].HeaderText = "加工车间名称";
+            grdMain.Columns[HGroupIDCol].Visible = false;
+            grdMain.Columns[HGroupNumberCol].Visible = false;
+            grdMain.Columns[HGroupNameCol].Visible = false;
+            grdMain.Columns[HWorkerIDCol].Visible = false;
+            grdMain.Columns[HWorkerNumberCol].Visible = false;
+            grdMain.Columns[HWorkerNameCol].Visible = false;
+            grdMain.Columns[HSourceIDCol].Visible = false;
+            grdMain.Columns[HSourceNumberCol].Visible = false;
+            grdMain.Columns[HSourceNameCol].Visible = false;
            
-			grdMain.Columns[22].HeaderText = "流转卡数量";
-			grdMain.Columns[23].HeaderText = "时间单位";
-			grdMain.Columns[24].HeaderText = "工序计划加工时间";
-			grdMain.Columns[25].HeaderText = "计划开工日期";
-			grdMain.Columns[26].HeaderText = "计划完工日期";
-			grdMain.Columns[27].HeaderText = "实际开工日期";
-			grdMain.Columns[28].HeaderText = "实际完工日期";
-			grdMain.Columns[29].HeaderText = "准备时间";
-			grdMain.Columns[30].HeaderText = "排队时间";
-			grdMain.Columns[31].HeaderText = "转移时间";
-			grdMain.Columns[32].HeaderText = "开工余量（天数)";
-			grdMain.Columns[33].HeaderText = "开工余量（固数)";
-			grdMain.Columns[34].HeaderText = "上道固定天数";
-			grdMain.Columns[35].HeaderText = "上道循环周期";
-			grdMain.Columns[36].HeaderText = "本道准备时间";
-			grdMain.Columns[37].HeaderText = "生产周期";
-			grdMain.Columns[38].HeaderText = "加工单价";
-			grdMain.Columns[39].HeaderText = "加工费用金额";
-			grdMain.Columns[40].HeaderText = "末道工序";
-			grdMain.Columns[41].HeaderText = "首道工序";
-			grdMain.Columns[48].HeaderText = "生产订单号";
-			grdMain.Columns[47].HeaderText = "生产订单主内码";
-			grdMain.Columns[49].HeaderText = "销售订单主内码";
-			grdMain.Columns[50].HeaderText = "销售订单子内码";
-			grdMain.Columns[51].HeaderText = "销售订单单号";
-            grdMain.Columns[58].HeaderText = "委外订单内码";
-            grdMain.Columns[59].HeaderText = "委外订单子内码";
-            grdMain.Columns[60].HeaderText = "委外订单号";
-            grdMain.Columns[74].HeaderText = "良率";
-            grdMain.Columns[75].HeaderText = "累计良率";
-            grdMain.Columns[76].HeaderText = "工艺参数";
-            grdMain.Columns[77].HeaderText = "图纸编号";
-            grdMain.Columns[78].HeaderText = "本工序确认记录";
-           grdMain.Columns[61].Visible = false;
-            grdMain.Columns[1].HeaderText = "序号";
-            grdMain.Columns[42].HeaderText = "备注";
-            grdMain.Columns[57].HeaderText = "行号";
+			grdMain.Columns[HQtyCol].HeaderText = "流转卡数量";
+			grdMain.Columns[HTimeUnitCol].HeaderText = "时间单位";
+			grdMain.Columns[HPlanWorkTimesCol].HeaderText = "工序计划加工时间";
+			grdMain.Columns[HPlanBeginDateCol].HeaderText = "计划开工日期";
+			grdMain.Columns[HPlanEndDateCol].HeaderText = "计划完工日期";
+			grdMain.Columns[HRelBeginDateCol].HeaderText = "实际开工日期";
+			grdMain.Columns[HRelEndDateCol].HeaderText = "实际完工日期";
+			grdMain.Columns[HReadyTimeCol].HeaderText = "准备时间";
+			grdMain.Columns[HQueueTimeCol].HeaderText = "排队时间";
+			grdMain.Columns[HMoveTimeCol].HeaderText = "转移时间";
+			grdMain.Columns[HBeginDayQtyCol].HeaderText = "开工余量（天数)";
+			grdMain.Columns[HBeginFixQtyCol].HeaderText = "开工余量（固数)";
+			grdMain.Columns[HFixWorkDaysCol].HeaderText = "上道固定天数";
+			grdMain.Columns[HTrunWorkDaysCol].HeaderText = "上道循环周期";
+			grdMain.Columns[HReadyTimesCol].HeaderText = "本道准备时间";
+			grdMain.Columns[HMyWorkDaysCol].HeaderText = "生产周期";
+			grdMain.Columns[HOutPriceCol].HeaderText = "加工单价";
+			grdMain.Columns[HOutMoneyCol].HeaderText = "加工费用金额";
+			grdMain.Columns[HLastProcCol].HeaderText = "末道工序";
+			grdMain.Columns[HFstProcCol].HeaderText = "首道工序";
+			grdMain.Columns[HICMOBillNoCol].HeaderText = "生产订单号";
+			grdMain.Columns[HICMOInterIDCol].HeaderText = "生产订单主内码";
+			grdMain.Columns[HSeOrderInterIDCol].HeaderText = "销售订单主内码";
+			grdMain.Columns[HSeOrderEntryIDCol].HeaderText = "销售订单子内码";
+			grdMain.Columns[HSeOrderBillNoCol].HeaderText = "销售订单单号";
+            grdMain.Columns[HWWOrderInterIDCol].HeaderText = "委外订单内码";
+            grdMain.Columns[HWWOrderEntryIDCol].HeaderText = "委外订单子内码";
+            grdMain.Columns[HWWOrderBillNoCol].HeaderText = "委外订单号";
+            grdMain.Columns[HPassRateCol].HeaderText = "良率";
+            grdMain.Columns[HSumPassRateCol].HeaderText = "累计良率";
+            grdMain.Columns[HTechnologyParameterCol].HeaderText = "工艺参数";
+            grdMain.Columns[HPicNumCol].HeaderText = "图纸编号";
+            grdMain.Columns[HProcCheckNoteCol].HeaderText = "本工序确认记录";
+           grdMain.Columns[HKeyProcCol].Visible = false;
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[HEntryIDCol].HeaderText = "行号";
             //隐藏列
-            grdMain.Columns[43].Visible = false;
-			grdMain.Columns[45].Visible = false;
-			grdMain.Columns[44].Visible = false;
-			grdMain.Columns[46].Visible = false;
-			grdMain.Columns[52].Visible = false;
-			grdMain.Columns[53].Visible = false;
-			grdMain.Columns[54].Visible = false;
-			grdMain.Columns[55].Visible = false;
-			grdMain.Columns[56].Visible = false;
-            grdMain.Columns[62].Visible = false;
-            grdMain.Columns[10].HeaderText = "供应商代码";
-            grdMain.Columns[12].HeaderText = "是否委外";
-            grdMain.Columns[66].HeaderText = "进站数量";
-            grdMain.Columns[67].HeaderText = "出站数量";
-            grdMain.Columns[68].HeaderText = "委外工单数量";
-            grdMain.Columns[69].HeaderText = "不合格单数量";
-            grdMain.Columns[70].HeaderText = "返工工序";
-            grdMain.Columns[73].HeaderText = "不可编辑";
-            grdMain.Columns[71].HeaderText = "超额比例";  
-            grdMain.Columns[72].HeaderText = " 最高上限";
+            grdMain.Columns[HSourceInterIDCol].Visible = false;
+			grdMain.Columns[HSourceBillNoCol].Visible = false;
+			grdMain.Columns[HSourceEntryIDCol].Visible = false;
+			grdMain.Columns[HSourceBillTypeCol].Visible = false;
+			grdMain.Columns[HRelationQtyCol].Visible = false;
+			grdMain.Columns[HRelationMoneyCol].Visible = false;
+			grdMain.Columns[HCloseManCol].Visible = false;
+			grdMain.Columns[HEntryCloseDateCol].Visible = false;
+			grdMain.Columns[HCloseTypeCol].Visible = false;
+            grdMain.Columns[HSupIDCol].Visible = false;
+            grdMain.Columns[HSupNumberCol].HeaderText = "供应商代码";
+            grdMain.Columns[HSupFlagCol].HeaderText = "是否委外";
+            grdMain.Columns[HRelationQty_InCol].HeaderText = "进站数量";
+            grdMain.Columns[HRelationQty_OutCol].HeaderText = "出站数量";
+            grdMain.Columns[HRelationQty_WWOrderCol].HeaderText = "委外工单数量";
+            grdMain.Columns[HRelationQty_BadCol].HeaderText = "不合格单数量";
+            grdMain.Columns[HBackProcCol].HeaderText = "返工工序";
+            grdMain.Columns[HEditCol].HeaderText = "不可编辑";
+            grdMain.Columns[HOverRateCol].HeaderText = "超额比例";  
+            grdMain.Columns[HMaxQtyCol].HeaderText = " 最高上限";
 		
             
-            grdMain.Columns[70].Visible = false;
-            grdMain.Columns[0].Visible = false;
-            grdMain.Columns[16].Visible = false;
-            grdMain.Columns[47].Visible = false;
-            grdMain.Columns[39].Visible = false;
-            grdMain.Columns[19].Visible = false;
-            grdMain.Columns[3].Visible = false;
-            grdMain.Columns[13].Visible = false;
-            grdMain.Columns[7].Visible = false;
-            grdMain.Columns[63].Visible = false;
-            grdMain.Columns[16].Visible = false;
-            grdMain.Columns[19].Visible = false;
-            grdMain.Columns[29].Visible = false;
-            grdMain.Columns[30].Visible = false;
-            grdMain.Columns[31].Visible = false;
-            grdMain.Columns[35].Visible = false;
-            grdMain.Columns[36].Visible = false;
-            grdMain.Columns[20].Visible = false;
-            grdMain.Columns[21].Visible = false;
-            grdMain.Columns[23].Visible = false;
-            grdMain.Columns[24].Visible = false;
-            grdMain.Columns[25].Visible = false;
-            grdMain.Columns[26].Visible = false;
-            grdMain.Columns[27].Visible = false;
-            grdMain.Columns[28].Visible = false;
-            grdMain.Columns[32].Visible = false;
-            grdMain.Columns[33].Visible = false;
-            grdMain.Columns[34].Visible = false;
-            grdMain.Columns[37].Visible = false;
-            grdMain.Columns[40].Visible = false;
-            grdMain.Columns[41].Visible = false;
-            grdMain.Columns[49].Visible = false;
-            grdMain.Columns[50].Visible = false;
-            grdMain.Columns[51].Visible = false;
-            grdMain.Columns[58].Visible = false;
-            grdMain.Columns[59].Visible = false;
-            grdMain.Columns[60].Visible = false;
-            grdMain.Columns[62].Visible = false;
-            grdMain.Columns[10].Visible = false;
-            grdMain.Columns[14].Visible = false;
-            grdMain.Columns[15].Visible = false;
-            grdMain.Columns[48].Visible = false;
-            grdMain.Columns[39].Visible = false;
+            grdMain.Columns[HBackProcCol].Visible = false;
+            grdMain.Columns[HTagCol].Visible = false;
+            grdMain.Columns[HWorkerIDCol].Visible = false;
+            grdMain.Columns[HICMOInterIDCol].Visible = false;
+            grdMain.Columns[HOutMoneyCol].Visible = false;
+            grdMain.Columns[HSourceIDCol].Visible = false;
+            grdMain.Columns[HProcIDCol].Visible = false;
+            grdMain.Columns[HDeptIDCol].Visible = false;
+            grdMain.Columns[HCenterIDCol].Visible = false;
+            grdMain.Columns[HGroupIDCol].Visible = false;
+            grdMain.Columns[HWorkerIDCol].Visible = false;
+            grdMain.Columns[HSourceIDCol].Visible = false;
+            grdMain.Columns[HReadyTimeCol].Visible = false;
+            grdMain.Columns[HQueueTimeCol].Visible = false;
+            grdMain.Columns[HMoveTimeCol].Visible = false;
+            grdMain.Columns[HTrunWorkDaysCol].Visible = false;
+            grdMain.Columns[HReadyTimesCol].Visible = false;
+            grdMain.Columns[HSourceNumberCol].Visible = false;
+            grdMain.Columns[HSourceNameCol].Visible = false;
+            grdMain.Columns[HTimeUnitCol].Visible = false;
+            grdMain.Columns[HPlanWorkTimesCol].Visible = false;
+            grdMain.Columns[HPlanBeginDateCol].Visible = false;
+            grdMain.Columns[HPlanEndDateCol].Visible = false;
+            grdMain.Columns[HRelBeginDateCol].Visible = false;
+            grdMain.Columns[HRelEndDateCol].Visible = false;
+            grdMain.Columns[HBeginDayQtyCol].Visible = false;
+            grdMain.Columns[HBeginFixQtyCol].Visible = false;
+            grdMain.Columns[HFixWorkDaysCol].Visible = false;
+            grdMain.Columns[HMyWorkDaysCol].Visible = false;
+            grdMain.Columns[HLastProcCol].Visible = false;
+            grdMain.Columns[HFstProcCol].Visible = false;
+            grdMain.Columns[HSeOrderInterIDCol].Visible = false;
+            grdMain.Columns[HSeOrderEntryIDCol].Visible = false;
+            grdMain.Columns[HSeOrderBillNoCol].Visible = false;
+            grdMain.Columns[HWWOrderInterIDCol].Visible = false;
+            grdMain.Columns[HWWOrderEntryIDCol].Visible = false;
+            grdMain.Columns[HWWOrderBillNoCol].Visible = false;
+            grdMain.Columns[HSupIDCol].Visible = false;
+            grdMain.Columns[HSupNumberCol].Visible = false;
+            grdMain.Columns[HDeptNumberCol].Visible = false;
+            grdMain.Columns[HDeptNameCol].Visible = false;
+            grdMain.Columns[HICMOBillNoCol].Visible = false;
+            grdMain.Columns[HOutMoneyCol].Visible = false;
 
-            // Only users with the money right see the unit price in column 38. The amount in
-            // column 39 is hidden either way.
+            // Only users with the money right see the unit price (HOutPriceCol). The amount
+            // (HOutMoneyCol) is hidden either way.
             if (ClsPub.Security_Log(ModRightNameMoney, 1, false, ClsPub.CurUserName) == false)
             {
-                grdMain.Columns[38].Visible = false;
+                grdMain.Columns[HOutPriceCol].Visible = false;
             }
             else
             {
-                grdMain.Columns[38].Visible = true;
+                grdMain.Columns[HOutPriceCol].Visible = true;
             }
 			// Both strings are comma-separated column indices handed to initGridLast. Because
-			// Columns[n].Index is n, the left list reads "2,4,22,6,...", and its order is the
+			// Columns[n].Index is n, each entry is the constant's value, in the
 			// order given here.
-			string lstrLeft = grdMain.Columns[2].Index.ToString() + ","
-				+ grdMain.Columns[4].Index.ToString() + ","
-				+ grdMain.Columns[22].Index.ToString() + ","
-				+ grdMain.Columns[6].Index.ToString() + ","
-				+ grdMain.Columns[8].Index.ToString() + ","
-				+ grdMain.Columns[14].Index.ToString() + ","
-				+ grdMain.Columns[64].Index.ToString() + ","
-				+ grdMain.Columns[17].Index.ToString() + ","
-				+ grdMain.Columns[20].Index.ToString() + ","
-				+ grdMain.Columns[23].Index.ToString() + ","
-				+ grdMain.Columns[24].Index.ToString() + ","
-				+ grdMain.Columns[25].Index.ToString() + ","
-				+ grdMain.Columns[26].Index.ToString() + ","
-				+ grdMain.Columns[27].Index.ToString() + ","
-				+ grdMain.Columns[28].Index.ToString() + ","
-				+ grdMain.Columns[32].Index.ToString() + ","
-                + grdMain.Columns[33].Index.ToString() + ","
-                + grdMain.Columns[34].Index.ToString() + ","
-                + grdMain.Columns[37].Index.ToString() + ","
-                + grdMain.Columns[38].Index.ToString() + ","
-                + grdMain.Columns[39].Index.ToString() + ","
-				+ grdMain.Columns[40].Index.ToString() + ","
-				+ grdMain.Columns[41].Index.ToString() + ","
-				+ grdMain.Columns[42].Index.ToString() + ","
-				+ grdMain.Columns[11].Index.ToString() + ","
-			+ grdMain.Columns[12].Index.ToString();
+			string lstrLeft = grdMain.Columns[HProcNoCol].Index.ToString() + ","
+				+ grdMain.Columns[HProcNumberCol].Index.ToString() + ","
+				+ grdMain.Columns[HQtyCol].Index.ToString() + ","
+				+ grdMain.Columns[HWorkRemarkCol].Index.ToString() + ","
+				+ grdMain.Columns[HCenterNumberCol].Index.ToString() + ","
+				+ grdMain.Columns[HDeptNumberCol].Index.ToString() + ","
+				+ grdMain.Columns[HGroupNumberCol].Index.ToString() + ","
+				+ grdMain.Columns[HWorkerNumberCol].Index.ToString() + ","
+				+ grdMain.Columns[HSourceNumberCol].Index.ToString() + ","
+				+ grdMain.Columns[HTimeUnitCol].Index.ToString() + ","
+				+ grdMain.Columns[HPlanWorkTimesCol].Index.ToString() + ","
+				+ grdMain.Columns[HPlanBeginDateCol].Index.ToString() + ","
+				+ grdMain.Columns[HPlanEndDateCol].Index.ToString() + ","
+				+ grdMain.Columns[HRelBeginDateCol].Index.ToString() + ","
+				+ grdMain.Columns[HRelEndDateCol].Index.ToString() + ","
+				+ grdMain.Columns[HBeginDayQtyCol].Index.ToString() + ","
+                + grdMain.Columns[HBeginFixQtyCol].Index.ToString() + ","
+                + grdMain.Columns[HFixWorkDaysCol].Index.ToString() + ","
+                + grdMain.Columns[HMyWorkDaysCol].Index.ToString() + ","
+                + grdMain.Columns[HOutPriceCol].Index.ToString() + ","
+                + grdMain.Columns[HOutMoneyCol].Index.ToString() + ","
+				+ grdMain.Columns[HLastProcCol].Index.ToString() + ","
+				+ grdMain.Columns[HFstProcCol].Index.ToString() + ","
+				+ grdMain.Columns[HRemarkCol].Index.ToString() + ","
+				+ grdMain.Columns[HSupNameCol].Index.ToString() + ","
+			+ grdMain.Columns[HSupFlagCol].Index.ToString();
 			// This list holds only the numeric columns: quantity, times, cycle, price and amount.
-			string lstrRight = grdMain.Columns[22].Index.ToString() + ","
-						+ grdMain.Columns[24].Index.ToString() + ","
-						+ grdMain.Columns[32].Index.ToString() + ","
-						+ grdMain.Columns[33].Index.ToString() + ","
-						+ grdMain.Columns[34].Index.ToString() + ","
-						+ grdMain.Columns[37].Index.ToString() + ","
-						+ grdMain.Columns[38].Index.ToString() + ","
-						+ grdMain.Columns[39].Index.ToString();
+			string lstrRight = grdMain.Columns[HQtyCol].Index.ToString() + ","
+						+ grdMain.Columns[HPlanWorkTimesCol].Index.ToString() + ","
+						+ grdMain.Columns[HBeginDayQtyCol].Index.ToString() + ","
+						+ grdMain.Columns[HBeginFixQtyCol].Index.ToString() + ","
+						+ grdMain.Columns[HFixWorkDaysCol].Index.ToString() + ","
+						+ grdMain.Columns[HMyWorkDaysCol].Index.ToString() + ","
+						+ grdMain.Columns[HOutPriceCol].Index.ToString() + ","
+						+ grdMain.Columns[HOutMoneyCol].Index.ToString();
 
 
-			// Only rows that exist when this runs get checkbox cells in columns 12 (outsourced)
-			// and 73 (not editable). They start unticked, with two states.
+			// Only rows that exist when this runs get checkbox cells in HSupFlagCol (outsourced)
+			// and HEditCol (not editable). They start unticked, with two states.
 			for (int i = 0; i < grdMain.Rows.Count; i++)
 			{
 				//为单元格设置复选框
@@ -210,14 +210,14 @@ namespace WorkM
 				checkCell.ThreeState = false;
 				checkCell.Value = 0;
 				checkCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-				grdMain.Rows[i].Cells[12] = checkCell;
+				grdMain.Rows[i].Cells[HSupFlagCol] = checkCell;
 
 
                 DataGridViewCheckBoxCell checkCells = new DataGridViewCheckBoxCell();
                 checkCells.ThreeState = false;
                 checkCells.Value = 0;
                 checkCells.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                grdMain.Rows[i].Cells[73] = checkCells;
+                grdMain.Rows[i].Cells[HEditCol] = checkCells;
 			}
 			// initGridLast must receive both index lists before SetGridMain applies them to the
 			// grid.
@@ -242,11 +242,11 @@ namespace WorkM
                 //如果是流转卡数量修改的，那么超发上限也自动改变
                 double dQtys = 0;
 
-                // The over-issue ratio in column 71 is a percentage on top of the flow-card
+                // The over-issue ratio in HOverRateCol is a percentage on top of the flow-card
                 // quantity. For example, quantity 200 and ratio 5 give 200 * 105 / 100 = 210,
-                // written into column 72 as text. With ratio 0 the limit equals the quantity.
-                dQtys = ClsPub.isDoule(grdMain.Rows[sRow].Cells[22].Value) * (100 + ClsPub.isDoule(grdMain.Rows[sRow].Cells[71].Value)) / 100;
-                grdMain.Rows[sRow].Cells[72].Value = dQtys.ToString();
+                // written into HMaxQtyCol as text. With ratio 0 the limit equals the quantity.
+                dQtys = ClsPub.isDoule(grdMain.Rows[sRow].Cells[HQtyCol].Value) * (100 + ClsPub.isDoule(grdMain.Rows[sRow].Cells[HOverRateCol].Value)) / 100;
+                grdMain.Rows[sRow].Cells[HMaxQtyCol].Value = dQtys.ToString();
                 
             }
 
@@ -268,9 +268,9 @@ namespace WorkM
 			//获取当前单元格
 			int Row = oCell.Row;
 			int Col = oCell.Col;
-            // Column 4 (process code) returns false without touching EditStatus. Every other
+            // The process code column returns false without touching EditStatus. Every other
             // column clears EditStatus and returns true.
-            if (Col == 4)
+            if (Col == HProcNumberCol)
             {
                 return false;
             }
@@ -323,7 +323,7 @@ namespace WorkM
 				case 118://F7
 					// Each lookup writes a triple of ID, code and name into adjacent columns. The
 					// ID column is one of those hidden in initGrid.
-					if (sCol == 4)     //工序数据
+					if (sCol == HProcNumberCol)     //工序数据
 					{
                         oGy_Process_View.WherePart = "";
                         if (oGy_Process_View.RefreshView("  "))
@@ -331,32 +331,32 @@ namespace WorkM
                             if (oGy_Process_View.GetInfoByID(oGy_Process_View.oModel.HItemID))
                             {
                                 //工序
-                                grdMain.Rows[sRow].Cells[3].Value = oGy_Process_View.omodel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[4].Value = oGy_Process_View.omodel.HNumber;
-                                grdMain.Rows[sRow].Cells[5].Value = oGy_Process_View.omodel.HName;
+                                grdMain.Rows[sRow].Cells[HProcIDCol].Value = oGy_Process_View.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HProcNumberCol].Value = oGy_Process_View.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HProcNameCol].Value = oGy_Process_View.omodel.HName;
                                 // The flow-card quantity is copied from the header plan quantity.
-                                // This method does not refresh the upper limit in column 72
+                                // This method does not refresh the upper limit in HMaxQtyCol
                                 // itself.
-                                grdMain.Rows[sRow].Cells[22].Value = txtHPlanQty.Text.Trim();
+                                grdMain.Rows[sRow].Cells[HQtyCol].Value = txtHPlanQty.Text.Trim();
                                 // The dates are stored as short-date strings, so their format
                                 // follows the current culture.
-                                grdMain.Rows[sRow].Cells[25].Value = dtpHPlanBeginDate.Value.ToShortDateString();
-                                grdMain.Rows[sRow].Cells[26].Value = dtpHPlanEndDate.Value.ToShortDateString();
-                                // Column 43 takes the Tag of the production-order box and column
-                                // 45 its text. Column 44 is reset to 0 and column 46 gets the
-                                // fixed value "85".
-                                grdMain.Rows[sRow].Cells[43].Value = txtHICMOBillNo.Tag;
-                                grdMain.Rows[sRow].Cells[44].Value = 0;
-                                grdMain.Rows[sRow].Cells[46].Value = "85";
+                                grdMain.Rows[sRow].Cells[HPlanBeginDateCol].Value = dtpHPlanBeginDate.Value.ToShortDateString();
+                                grdMain.Rows[sRow].Cells[HPlanEndDateCol].Value = dtpHPlanEndDate.Value.ToShortDateString();
+                                // The source ID takes the Tag of the production-order box and
+                                // the source bill number its text. The source entry ID is reset
+                                // to 0 and the source bill type gets the fixed value "85".
+                                grdMain.Rows[sRow].Cells[HSourceInterIDCol].Value = txtHICMOBillNo.Tag;
+                                grdMain.Rows[sRow].Cells[HSourceEntryIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HSourceBillTypeCol].Value = "85";
 
-                                grdMain.Rows[sRow].Cells[45].Value = txtHICMOBillNo.Text.Trim();
+                                grdMain.Rows[sRow].Cells[HSourceBillNoCol].Value = txtHICMOBillNo.Text.Trim();
 
                                 //添加  工作中心
                                 if (oGy_WorkCenter_View.GetInfoByID(oGy_Process_View.omodel.HWorkCenterID))
                                 {
-                                    grdMain.Rows[sRow].Cells[7].Value = oGy_WorkCenter_View.omodel.HItemID.ToString();
-                                    grdMain.Rows[sRow].Cells[8].Value = oGy_WorkCenter_View.omodel.HNumber;
-                                    grdMain.Rows[sRow].Cells[9].Value = oGy_WorkCenter_View.omodel.HName;
+                                    grdMain.Rows[sRow].Cells[HCenterIDCol].Value = oGy_WorkCenter_View.omodel.HItemID.ToString();
+                                    grdMain.Rows[sRow].Cells[HCenterNumberCol].Value = oGy_WorkCenter_View.omodel.HNumber;
+                                    grdMain.Rows[sRow].Cells[HCenterNameCol].Value = oGy_WorkCenter_View.omodel.HName;
                                 }
                                 // The editing control's text is written back into the cell when
                                 // the edit ends. It is set to the code so that the typed text does
@@ -369,113 +369,113 @@ namespace WorkM
                                 // A failed lookup or a cancelled picker resets the ID to 0 and the
                                 // texts to empty. This keeps the hidden ID from pointing at a
                                 // record whose code is no longer shown.
-                                grdMain.Rows[sRow].Cells[3].Value = 0;
-                                grdMain.Rows[sRow].Cells[4].Value = "";
-                                grdMain.Rows[sRow].Cells[5].Value = "";
-                                grdMain.Rows[sRow].Cells[22].Value = 0;
-                                grdMain.Rows[sRow].Cells[25].Value = "";
-                                grdMain.Rows[sRow].Cells[26].Value = "";
-                                grdMain.Rows[sRow].Cells[43].Value = 0;
-                                grdMain.Rows[sRow].Cells[44].Value = 0;
-                                grdMain.Rows[sRow].Cells[46].Value = "";
-                                grdMain.Rows[sRow].Cells[45].Value = "";
+                                grdMain.Rows[sRow].Cells[HProcIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HProcNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HProcNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HQtyCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HPlanBeginDateCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HPlanEndDateCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HSourceInterIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HSourceEntryIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HSourceBillTypeCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HSourceBillNoCol].Value = "";
                             }
                         }
                         else
                         {
-                            grdMain.Rows[sRow].Cells[3].Value = 0;
-                            grdMain.Rows[sRow].Cells[4].Value = "";
-                            grdMain.Rows[sRow].Cells[5].Value = "";
-                            grdMain.Rows[sRow].Cells[22].Value = 0;
-                            grdMain.Rows[sRow].Cells[25].Value = "";
-                            grdMain.Rows[sRow].Cells[26].Value = "";
-                            grdMain.Rows[sRow].Cells[43].Value = 0;
-                            grdMain.Rows[sRow].Cells[44].Value = 0;
-                            grdMain.Rows[sRow].Cells[46].Value = "";
-                            grdMain.Rows[sRow].Cells[45].Value = "";
+                            grdMain.Rows[sRow].Cells[HProcIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HProcNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HProcNameCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HQtyCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HPlanBeginDateCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HPlanEndDateCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HSourceInterIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HSourceEntryIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HSourceBillTypeCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HSourceBillNoCol].Value = "";
                         }
 					}
-					if (sCol == 8)     //工作中心数据
+					if (sCol == HCenterNumberCol)     //工作中心数据
 					{
                         oGy_WorkCenter_View.WherePart = "";
 					    if (oGy_WorkCenter_View.RefreshView())
 					    {
                             if (oGy_WorkCenter_View.GetInfoByID(oGy_WorkCenter_View.oModel.HItemID))
 					        {
-                                grdMain.Rows[sRow].Cells[7].Value = oGy_WorkCenter_View.omodel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[8].Value = oGy_WorkCenter_View.omodel.HNumber;
-                                grdMain.Rows[sRow].Cells[9].Value = oGy_WorkCenter_View.omodel.HName;
+                                grdMain.Rows[sRow].Cells[HCenterIDCol].Value = oGy_WorkCenter_View.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HCenterNumberCol].Value = oGy_WorkCenter_View.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HCenterNameCol].Value = oGy_WorkCenter_View.omodel.HName;
 					        	oEdit.Text = oGy_WorkCenter_View.omodel.HNumber;
 					        }
 					        else
 					        {
-					            grdMain.Rows[sRow].Cells[7].Value = 0;
-					            grdMain.Rows[sRow].Cells[8].Value = "";
-					            grdMain.Rows[sRow].Cells[9].Value = "";
+					            grdMain.Rows[sRow].Cells[HCenterIDCol].Value = 0;
+					            grdMain.Rows[sRow].Cells[HCenterNumberCol].Value = "";
+					            grdMain.Rows[sRow].Cells[HCenterNameCol].Value = "";
 					        }
 					    }
 						else
 						{
-                            grdMain.Rows[sRow].Cells[7].Value = 0;
-                            grdMain.Rows[sRow].Cells[8].Value = "";
-                            grdMain.Rows[sRow].Cells[9].Value = "";
+                            grdMain.Rows[sRow].Cells[HCenterIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HCenterNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HCenterNameCol].Value = "";
 						}
 					}
-                    if (sCol == 14)     //车间
+                    if (sCol == HDeptNumberCol)     //车间
                     {
                         oIF_Department_View.WherePart = "";
                         if (oIF_Department_View.RefreshView())
                         {
                             if (oIF_Department_View.GetInfoByID(oIF_Department_View.oModel.HItemID))
                             {
-                                grdMain.Rows[sRow].Cells[13].Value = oIF_Department_View.omodel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[14].Value = oIF_Department_View.omodel.HNumber;
-                                grdMain.Rows[sRow].Cells[15].Value = oIF_Department_View.omodel.HName;
+                                grdMain.Rows[sRow].Cells[HDeptIDCol].Value = oIF_Department_View.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HDeptNumberCol].Value = oIF_Department_View.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HDeptNameCol].Value = oIF_Department_View.omodel.HName;
                                 oEdit.Text = oIF_Department_View.omodel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[13].Value = 0;
-                                grdMain.Rows[sRow].Cells[14].Value = "";
-                                grdMain.Rows[sRow].Cells[15].Value = "";
+                                grdMain.Rows[sRow].Cells[HDeptIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HDeptNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HDeptNameCol].Value = "";
                             }
                         }
                         else
                         {
-                            grdMain.Rows[sRow].Cells[13].Value = 0;
-                            grdMain.Rows[sRow].Cells[14].Value = "";
-                            grdMain.Rows[sRow].Cells[15].Value = "";
+                            grdMain.Rows[sRow].Cells[HDeptIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HDeptNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HDeptNameCol].Value = "";
                         }
                     }
                     //班组类型
-                    if (sCol == 64)     
+                    if (sCol == HGroupNumberCol)     
                     {
                         oGy_Group_View.WherePart = "";
                         if (oGy_Group_View.RefreshView())
                         {
                             if (oGy_Group_View.GetInfoByID(oGy_Group_View.oModel.HItemID))
                             {
-                                grdMain.Rows[sRow].Cells[63].Value = oGy_Group_View.omodel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[64].Value = oGy_Group_View.omodel.HNumber;
-                                grdMain.Rows[sRow].Cells[65].Value = oGy_Group_View.omodel.HName;
+                                grdMain.Rows[sRow].Cells[HGroupIDCol].Value = oGy_Group_View.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = oGy_Group_View.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HGroupNameCol].Value = oGy_Group_View.omodel.HName;
                                 oEdit.Text = oGy_Group_View.omodel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[63].Value = 0;
-                                grdMain.Rows[sRow].Cells[64].Value = "";
-                                grdMain.Rows[sRow].Cells[65].Value = "";
+                                grdMain.Rows[sRow].Cells[HGroupIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HGroupNameCol].Value = "";
                             }
                         }
                         else
                         {
-                            grdMain.Rows[sRow].Cells[63].Value = 0;
-                            grdMain.Rows[sRow].Cells[64].Value = "";
-                            grdMain.Rows[sRow].Cells[65].Value = "";
+                            grdMain.Rows[sRow].Cells[HGroupIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HGroupNameCol].Value = "";
                         }
                     }
                     //职员
-                    if (sCol == 17)     // cell 17
+                    if (sCol == HWorkerNumberCol)     
                     {
                         oGy_Employee_View.WherePart = "";
                         
@@ -483,78 +483,78 @@ namespace WorkM
                         {
                             if (oGy_Employee_View.GetInfoByID(oGy_Employee_View.oModel.HItemID))
                             {
-                                grdMain.Rows[sRow].Cells[16].Value = oGy_Employee_View.omodel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[17].Value = oGy_Employee_View.omodel.HNumber;
-                                grdMain.Rows[sRow].Cells[18].Value = oGy_Employee_View.omodel.HName;
+                                grdMain.Rows[sRow].Cells[HWorkerIDCol].Value = oGy_Employee_View.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HWorkerNumberCol].Value = oGy_Employee_View.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = oGy_Employee_View.omodel.HName;
                                 oEdit.Text = oGy_Employee_View.omodel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[16].Value = 0;
-                                grdMain.Rows[sRow].Cells[17].Value = "";
-                                grdMain.Rows[sRow].Cells[18].Value = "";
+                                grdMain.Rows[sRow].Cells[HWorkerIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HWorkerNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = "";
                             }
                         }
                         else
                         {
-                            grdMain.Rows[sRow].Cells[16].Value = 0;
-                            grdMain.Rows[sRow].Cells[17].Value = "";
-                            grdMain.Rows[sRow].Cells[18].Value = "";
+                            grdMain.Rows[sRow].Cells[HWorkerIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HWorkerNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = "";
                         }
                     }
                     //结费类型
-                    if (sCol == 20)     
+                    if (sCol == HSourceNumberCol)     
                     {
                         oGy_Source_View.WherePart = "";
                         if (oGy_Source_View.RefreshView())
                         {
                             if (oGy_Source_View.GetInfoByID(oGy_Source_View.oModel.HItemID))
                             {
-                                grdMain.Rows[sRow].Cells[19].Value = oGy_Source_View.omodel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[20].Value = oGy_Source_View.omodel.HNumber;
-                                grdMain.Rows[sRow].Cells[21].Value = oGy_Source_View.omodel.HName;
+                                grdMain.Rows[sRow].Cells[HSourceIDCol].Value = oGy_Source_View.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HSourceNumberCol].Value = oGy_Source_View.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HSourceNameCol].Value = oGy_Source_View.omodel.HName;
                             oEdit.Text = oGy_Source_View.omodel.HNumber;
                         }
                         else
                         {
-                            grdMain.Rows[sRow].Cells[19].Value = 0;
-                            grdMain.Rows[sRow].Cells[20].Value = "";
-                            grdMain.Rows[sRow].Cells[21].Value = "";
+                            grdMain.Rows[sRow].Cells[HSourceIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HSourceNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HSourceNameCol].Value = "";
                         }
                         }
                         else
                         {
-                            grdMain.Rows[sRow].Cells[19].Value = 0;
-                            grdMain.Rows[sRow].Cells[20].Value = "";
-                            grdMain.Rows[sRow].Cells[21].Value = "";
+                            grdMain.Rows[sRow].Cells[HSourceIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HSourceNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HSourceNameCol].Value = "";
                         }
                     }
 
                     //供应商
-                    if (sCol == 10 || sCol == 11)
+                    if (sCol == HSupNumberCol || sCol == HSupNameCol)
                     {
                         oIF_Supplier_View.WherePart = "";
                         if (oIF_Supplier_View.RefreshView())
                         {
                             if (oIF_Supplier_View.GetInfoByID(oIF_Supplier_View.oModel.HItemID))
                             {
-                                grdMain.Rows[sRow].Cells[62].Value = oIF_Supplier_View.omodel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[10].Value = oIF_Supplier_View.omodel.HNumber;
-                                grdMain.Rows[sRow].Cells[11].Value = oIF_Supplier_View.omodel.HName;
+                                grdMain.Rows[sRow].Cells[HSupIDCol].Value = oIF_Supplier_View.omodel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HSupNumberCol].Value = oIF_Supplier_View.omodel.HNumber;
+                                grdMain.Rows[sRow].Cells[HSupNameCol].Value = oIF_Supplier_View.omodel.HName;
                        oEdit.Text = oIF_Supplier_View.omodel.HName;
                         }
                         else
                         {
-                            grdMain.Rows[sRow].Cells[62].Value = 0;
-                            grdMain.Rows[sRow].Cells[10].Value = "";
-                            grdMain.Rows[sRow].Cells[11].Value = "";
+                            grdMain.Rows[sRow].Cells[HSupIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HSupNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HSupNameCol].Value = "";
                         }
                         }
                         else
                         {
-                            grdMain.Rows[sRow].Cells[62].Value = 0;
-                            grdMain.Rows[sRow].Cells[10].Value = "";
-                            grdMain.Rows[sRow].Cells[11].Value = "";
+                            grdMain.Rows[sRow].Cells[HSupIDCol].Value = 0;
+                            grdMain.Rows[sRow].Cells[HSupNumberCol].Value = "";
+                            grdMain.Rows[sRow].Cells[HSupNameCol].Value = "";
                         }
                     }
 				    break;
@@ -715,7 +715,7 @@ namespace WorkM
         private bool IsNullRow(int Row)
         {
             //检测是否空行
-            return Xt_BaseBillFun.IsNullRow(Row, 3, grdMain);
+            return Xt_BaseBillFun.IsNullRow(Row, HProcIDCol, grdMain);
 
         }
 		#endregion
@@ -732,7 +732,7 @@ namespace WorkM
             // arguments.
             int iCol = grdMain.CurrentCell.ColumnIndex;
 			//根据不可编辑标记 验证
-            if (ClsPub.isBool(grdMain.Rows[grdMain.CurrentRow.Index].Cells[73].Value))
+            if (ClsPub.isBool(grdMain.Rows[grdMain.CurrentRow.Index].Cells[HEditCol].Value))
             {
                 e.Cancel = true;
             }

@@ -121,7 +121,7 @@ namespace WorkM
 
             DataTable DT = new DataTable();
 
-            BLL.Utility.FillRecordToReport(Report, grdMain, DT, 3);
+            BLL.Utility.FillRecordToReport(Report, grdMain, DT, HProcIDCol);
         }
         /// <summary>
         /// This only opens the template dialog and does nothing with its result.
@@ -389,47 +389,45 @@ namespace WorkM
                 {
                     grdMain.Rows.Add();
                 }
-                // Cells are addressed by position. Moving or inserting grid columns changes what
-                // each index refers to.
-                this.grdMain.Rows[i].Cells[0].Value = "*";//HSelectRow
-                this.grdMain.Rows[i].Cells[3].Value = oTable.Rows[i]["hprocid"].ToString();//HProcID
-                this.grdMain.Rows[i].Cells[2].Value = oTable.Rows[i]["工序号"].ToString();//HProcNumber
-                this.grdMain.Rows[i].Cells[4].Value = oTable.Rows[i]["工序代码"].ToString();//HProNumber
-                this.grdMain.Rows[i].Cells[5].Value = oTable.Rows[i]["工序"].ToString();//HProcName
-                this.grdMain.Rows[i].Cells[6].Value = oTable.Rows[i]["加工说明"].ToString();//HLineNote
-                this.grdMain.Rows[i].Cells[7].Value = oTable.Rows[i]["HWorkCenterID"].ToString();//HWorkCenterID
-                this.grdMain.Rows[i].Cells[8].Value = oTable.Rows[i]["工作中心代码"].ToString();//Hcontrol1
-                this.grdMain.Rows[i].Cells[9].Value = oTable.Rows[i]["工作中心"].ToString();//Hcontrol2
+                this.grdMain.Rows[i].Cells[HTagCol].Value = "*";//HSelectRow
+                this.grdMain.Rows[i].Cells[HProcIDCol].Value = oTable.Rows[i]["hprocid"].ToString();//HProcID
+                this.grdMain.Rows[i].Cells[HProcNoCol].Value = oTable.Rows[i]["工序号"].ToString();//HProcNumber
+                this.grdMain.Rows[i].Cells[HProcNumberCol].Value = oTable.Rows[i]["工序代码"].ToString();//HProNumber
+                this.grdMain.Rows[i].Cells[HProcNameCol].Value = oTable.Rows[i]["工序"].ToString();//HProcName
+                this.grdMain.Rows[i].Cells[HWorkRemarkCol].Value = oTable.Rows[i]["加工说明"].ToString();//HLineNote
+                this.grdMain.Rows[i].Cells[HCenterIDCol].Value = oTable.Rows[i]["HWorkCenterID"].ToString();//HWorkCenterID
+                this.grdMain.Rows[i].Cells[HCenterNumberCol].Value = oTable.Rows[i]["工作中心代码"].ToString();//Hcontrol1
+                this.grdMain.Rows[i].Cells[HCenterNameCol].Value = oTable.Rows[i]["工作中心"].ToString();//Hcontrol2
 
-                this.grdMain.Rows[i].Cells[13].Value = oTable.Rows[i]["hdeptid"].ToString();//HDeptID
-                this.grdMain.Rows[i].Cells[14].Value = oTable.Rows[i]["生产车间代码"].ToString();//Hprocl1
-                this.grdMain.Rows[i].Cells[15].Value = oTable.Rows[i]["生产车间名称"].ToString();//Hprocl2
+                this.grdMain.Rows[i].Cells[HDeptIDCol].Value = oTable.Rows[i]["hdeptid"].ToString();//HDeptID
+                this.grdMain.Rows[i].Cells[HDeptNumberCol].Value = oTable.Rows[i]["生产车间代码"].ToString();//Hprocl1
+                this.grdMain.Rows[i].Cells[HDeptNameCol].Value = oTable.Rows[i]["生产车间名称"].ToString();//Hprocl2
 
-                this.grdMain.Rows[i].Cells[22].Value = ClsPub.isDoule(oTable.Rows[i]["计划生产数量"], 0);//HProcExQty
-                this.grdMain.Rows[i].Cells[25].Value = oTable.Rows[i]["计划开工日期"].ToString();//HPlanBeginDate
-                this.grdMain.Rows[i].Cells[26].Value = oTable.Rows[i]["计划完工日期"].ToString();//HPlanEndDate
-                this.grdMain.Rows[i].Cells[38].Value = ClsPub.isSingle(oTable.Rows[i]["加工单价"]);
-                this.grdMain.Rows[i].Cells[62].Value = oTable.Rows[i]["HSupID"].ToString();  //供应商ID
-                this.grdMain.Rows[i].Cells[10].Value = oTable.Rows[i]["供应商代码"].ToString();  //供应商
-                this.grdMain.Rows[i].Cells[11].Value = oTable.Rows[i]["供应商"].ToString();  //供应商
-                this.grdMain.Rows[i].Cells[12].Value = ClsPub.isBool(oTable.Rows[i]["委外标记"]);  //委
-                this.grdMain.Rows[i].Cells[61].Value = oTable.Rows[i]["下道流转工序"].ToString();  //下道流转工序
-                this.grdMain.Rows[i].Cells[48].Value = oTable.Rows[i]["生产订单号"].ToString();  //H订单号
-                this.grdMain.Rows[i].Cells[47].Value = oTable.Rows[i]["hmainid"].ToString();
-                this.grdMain.Rows[i].Cells[43].Value = oTable.Rows[i]["hmainid"].ToString();
-                this.grdMain.Rows[i].Cells[44].Value = oTable.Rows[i]["HEntryID"].ToString();
-                this.grdMain.Rows[i].Cells[46].Value = oTable.Rows[i]["HBillType"].ToString();
-                this.grdMain.Rows[i].Cells[45].Value = oTable.Rows[i]["生产订单号"].ToString();  //H订单号
+                this.grdMain.Rows[i].Cells[HQtyCol].Value = ClsPub.isDoule(oTable.Rows[i]["计划生产数量"], 0);//HProcExQty
+                this.grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = oTable.Rows[i]["计划开工日期"].ToString();//HPlanBeginDate
+                this.grdMain.Rows[i].Cells[HPlanEndDateCol].Value = oTable.Rows[i]["计划完工日期"].ToString();//HPlanEndDate
+                this.grdMain.Rows[i].Cells[HOutPriceCol].Value = ClsPub.isSingle(oTable.Rows[i]["加工单价"]);
+                this.grdMain.Rows[i].Cells[HSupIDCol].Value = oTable.Rows[i]["HSupID"].ToString();  //供应商ID
+                this.grdMain.Rows[i].Cells[HSupNumberCol].Value = oTable.Rows[i]["供应商代码"].ToString();  //供应商
+                this.grdMain.Rows[i].Cells[HSupNameCol].Value = oTable.Rows[i]["供应商"].ToString();  //供应商
+                this.grdMain.Rows[i].Cells[HSupFlagCol].Value = ClsPub.isBool(oTable.Rows[i]["委外标记"]);  //委
+                this.grdMain.Rows[i].Cells[HKeyProcCol].Value = oTable.Rows[i]["下道流转工序"].ToString();  //下道流转工序
+                this.grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oTable.Rows[i]["生产订单号"].ToString();  //H订单号
+                this.grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oTable.Rows[i]["hmainid"].ToString();
+                this.grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oTable.Rows[i]["hmainid"].ToString();
+                this.grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oTable.Rows[i]["HEntryID"].ToString();
+                this.grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oTable.Rows[i]["HBillType"].ToString();
+                this.grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oTable.Rows[i]["生产订单号"].ToString();  //H订单号
 
-                this.grdMain.Rows[i].Cells[74].Value = oTable.Rows[i]["良率"].ToString();  //良率
-                this.grdMain.Rows[i].Cells[75].Value = oTable.Rows[i]["累计良率"].ToString();  //累计良率
+                this.grdMain.Rows[i].Cells[HPassRateCol].Value = oTable.Rows[i]["良率"].ToString();  //良率
+                this.grdMain.Rows[i].Cells[HSumPassRateCol].Value = oTable.Rows[i]["累计良率"].ToString();  //累计良率
 
-                this.grdMain.Rows[i].Cells[76].Value = oTable.Rows[i]["工艺参数"].ToString();  //工艺参数
-                this.grdMain.Rows[i].Cells[77].Value = oTable.Rows[i]["图纸编号"].ToString();  //图纸编号
-                this.grdMain.Rows[i].Cells[78].Value = oTable.Rows[i]["本工序确认记录"].ToString();  //本工序确认记录
+                this.grdMain.Rows[i].Cells[HTechnologyParameterCol].Value = oTable.Rows[i]["工艺参数"].ToString();  //工艺参数
+                this.grdMain.Rows[i].Cells[HPicNumCol].Value = oTable.Rows[i]["图纸编号"].ToString();  //图纸编号
+                this.grdMain.Rows[i].Cells[HProcCheckNoteCol].Value = oTable.Rows[i]["本工序确认记录"].ToString();  //本工序确认记录
 
-                this.grdMain.Rows[i].Cells[71].Value = oTable.Rows[i]["超额比例"].ToString();  //超额比例
-                this.grdMain.Rows[i].Cells[72].Value = oTable.Rows[i]["最高上限"].ToString();  //最高上限
+                this.grdMain.Rows[i].Cells[HOverRateCol].Value = oTable.Rows[i]["超额比例"].ToString();  //超额比例
+                this.grdMain.Rows[i].Cells[HMaxQtyCol].Value = oTable.Rows[i]["最高上限"].ToString();  //最高上限
             }
             // Setting txtHQty and txtHprocExQty above fires their TextChanged handlers before the
             // routing rows exist. The chain is worked out again here once the grid is filled.
@@ -437,9 +435,10 @@ namespace WorkM
         
         }
         /// <summary>
-        /// This works out each routing step's handover quantity (cell 22). The first row takes the
-        /// card quantity. Each later row takes the row above multiplied by its own yield (cell 74)
-        /// in percent. With 1000 and yields 98 and 95 you get 980, then 980 × 95 / 100 = 931.
+        /// This works out each routing step's handover quantity (HQtyCol). The first row takes the
+        /// card quantity. Each later row takes the row above multiplied by its own yield
+        /// (HPassRateCol) in percent. With 1000 and yields 98 and 95 you get 980, then
+        /// 980 × 95 / 100 = 931.
         /// </summary>
         private void Sub_CountProcExchQty()
         {
@@ -447,19 +446,19 @@ namespace WorkM
 
             for (int i = 0; i <= grdMain.RowCount - 1; i++)
             {
-                // Rows whose HProcID (cell 3) is zero, such as the spare row at the end, are
+                // Rows whose process ID (HProcIDCol) is zero, such as the spare row at the end, are
                 // skipped. The next row still reads from the row directly above it.
-                if (ClsPub.isLong(grdMain.Rows[i].Cells[3].Value) != 0)
+                if (ClsPub.isLong(grdMain.Rows[i].Cells[HProcIDCol].Value) != 0)
                 {
                     if (i == 0)
                     {
-                        this.grdMain.Rows[i].Cells[22].Value = txtHQty.Text;
+                        this.grdMain.Rows[i].Cells[HQtyCol].Value = txtHQty.Text;
                     }
                     else
                     {
                         // isSingle converts to float, so the multiplication runs at single
                         // precision.
-                        this.grdMain.Rows[i].Cells[22].Value = ClsPub.isDoule(ClsPub.isSingle(this.grdMain.Rows[i - 1].Cells[22].Value) * ClsPub.isSingle(this.grdMain.Rows[i].Cells[74].Value) / 100f, 0);//良率变化引发交接数变化
+                        this.grdMain.Rows[i].Cells[HQtyCol].Value = ClsPub.isDoule(ClsPub.isSingle(this.grdMain.Rows[i - 1].Cells[HQtyCol].Value) * ClsPub.isSingle(this.grdMain.Rows[i].Cells[HPassRateCol].Value) / 100f, 0);//良率变化引发交接数变化
                     }
 
                 }
@@ -473,15 +472,15 @@ namespace WorkM
         {
             for (int i = 0; i <= grdMain.RowCount - 1; i++)
             {
-                if (ClsPub.isLong(grdMain.Rows[i].Cells[3].Value) != 0)
+                if (ClsPub.isLong(grdMain.Rows[i].Cells[HProcIDCol].Value) != 0)
                 {
                     if (i == 0)
                     {
-                        this.grdMain.Rows[i].Cells[22].Value = txtHQty.Text;
+                        this.grdMain.Rows[i].Cells[HQtyCol].Value = txtHQty.Text;
                     }
                     else
                     {
-                        this.grdMain.Rows[i].Cells[22].Value = ClsPub.isDoule(ClsPub.isSingle(this.grdMain.Rows[i - 1].Cells[22].Value) * ClsPub.isSingle(this.grdMain.Rows[i].Cells[74].Value) / 100f, 0);//良率变化引发交接数变化
+                        this.grdMain.Rows[i].Cells[HQtyCol].Value = ClsPub.isDoule(ClsPub.isSingle(this.grdMain.Rows[i - 1].Cells[HQtyCol].Value) * ClsPub.isSingle(this.grdMain.Rows[i].Cells[HPassRateCol].Value) / 100f, 0);//良率变化引发交接数变化
                     }
                 }
             }
@@ -580,11 +579,11 @@ namespace WorkM
                 {
                     if (i == 0)
                     {
-                        this.grdMain.Rows[i].Cells[22].Value = this.txtHprocExQty.Text;
+                        this.grdMain.Rows[i].Cells[HQtyCol].Value = this.txtHprocExQty.Text;
                     }
                     else
                     {
-                        this.grdMain.Rows[i].Cells[22].Value = ClsPub.isDoule(ClsPub.isSingle(this.grdMain.Rows[i - 1].Cells[22].Value) * ClsPub.isSingle(this.grdMain.Rows[i].Cells[74].Value) / 100f, 0);//良率变化引发交接数变化
+                        this.grdMain.Rows[i].Cells[HQtyCol].Value = ClsPub.isDoule(ClsPub.isSingle(this.grdMain.Rows[i - 1].Cells[HQtyCol].Value) * ClsPub.isSingle(this.grdMain.Rows[i].Cells[HPassRateCol].Value) / 100f, 0);//良率变化引发交接数变化
                     }
                 }
             }

@@ -577,8 +577,7 @@ namespace WorkM
 
         private void Sc_ProcessExchangeBill_Load(object sender, EventArgs e)
         {
-            // NoCol 1 is the same index as HSnoCol, the row number column.
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             Text = ModCaption;
