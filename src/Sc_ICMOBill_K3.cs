@@ -206,7 +206,7 @@ using DAL;
 
 
             // Column 1 is the sequence column, the same as HSnoCol.
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -918,21 +918,20 @@ using DAL;
             // Nine columns, matching the HTagCol..HRelationMoneyCol constants 0 to 8.
             grdMain.ColumnCount = 9;
             Xt_BaseBillFun.initGridFst(grdMain, this.Name);
-            grdMain.Columns[1].HeaderText = "序号";
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
 
-            grdMain.Columns[2].HeaderText = "备注";
-            grdMain.Columns[3].HeaderText = "源单主内码";
-            grdMain.Columns[5].HeaderText = "源单单号";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
+            grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
 
-            grdMain.Columns[4].HeaderText = "源单子内码";
-            grdMain.Columns[6].HeaderText = "源单类型";
-            grdMain.Columns[7].HeaderText = "关联数量";
-            grdMain.Columns[8].HeaderText = "关联金额";
-            // Column 0 (HTagCol) holds only the row-changed mark and is kept hidden.
-            grdMain.Columns[0].Visible =false;
-            // The column indices are passed as strings; 2 and 7 are the remark and
-            // relation-quantity columns per the constants above.
-            Xt_BaseBillFun.initGridLast((2).ToString(), (7).ToString(), oSumGrid);
+            grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
+            grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+            grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+            grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
+            // HTagCol holds only the row-changed mark and is kept hidden.
+            grdMain.Columns[HTagCol].Visible =false;
+            // The column indices are passed as strings.
+            Xt_BaseBillFun.initGridLast(HRemarkCol.ToString(), HRelationQtyCol.ToString(), oSumGrid);
         }
 
         private void RowCount(int sRow, int sTag)
@@ -945,12 +944,12 @@ using DAL;
             int nCol = oCell.Col;
            
             // The sequence column cannot be edited by key handling; every other cell marks its row
-            // with "*" in the hidden column 0.
+            // with "*" in the hidden HTagCol.
             if (nCol == HSnoCol)
             {
                 return false;
             }
-            grdMain.Rows[nRow].Cells[0].Value = "*";
+            grdMain.Rows[nRow].Cells[HTagCol].Value = "*";
             oSumGrid.EditStatus = false;
               
             return true;
@@ -958,7 +957,7 @@ using DAL;
 
         private bool IsNullRow(int Row)
         {
-            return Xt_BaseBillFun.IsNullRow(Row, 2, grdMain);
+            return Xt_BaseBillFun.IsNullRow(Row, HRemarkCol, grdMain);
         }
 
         private bool CheckGridRow(int Row)
@@ -1129,8 +1128,7 @@ using DAL;
 
         private void ReportFetchRecordByDataTable()
         {
-            // The 2 passed here is the same remark column index used in initGrid.
-            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, 2);
+            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, HRemarkCol);
         }
 
   

@@ -38,8 +38,7 @@ namespace WorkM
 
 		/// <summary>
 		/// Each H...Col constant is a zero-based column index in grdMain, 58 columns in all
-		/// (0..57), matching ColumnCount in initGrid. Most of the code uses the bare numbers rather
-		/// than these names, so moving a column means changing every literal index as well.
+		/// (0..57), matching ColumnCount in initGrid.
 		/// </summary>
 		public const short HTagCol = 0;
 
@@ -1472,8 +1471,7 @@ namespace WorkM
 		private void Sc_PPBomChange_K3_Load(object sender, EventArgs e)
 		{
 			this.dtpHDate.Value = DateTime.Today;
-			// Column 1 is the sequence-number column used by the sum grid.
-			this.oSumGrid.NoCol = 1;
+			this.oSumGrid.NoCol = HSnoCol;
 			this.oSumGrid.ogrdMain = this.grdMain;
 			this.oSumGrid.oGridsum = this.grdSum;
 			this.Text = this.ModCaption;
@@ -1960,110 +1958,111 @@ namespace WorkM
 				{
 					this.grdMain.Rows.Add();
 				}
-				this.grdMain.Rows[r].Cells[0].Value = "*";
-				this.grdMain.Rows[r].Cells[4].Value = oDetail.FProductItemID.ToString();
+				this.grdMain.Rows[r].Cells[HTagCol].Value = "*";
+				this.grdMain.Rows[r].Cells[HProductItemIDCol].Value = oDetail.FProductItemID.ToString();
 				if (omodel_item.GetInfoByID(oDetail.FProductItemID))
 				{
-					this.grdMain.Rows[r].Cells[5].Value = omodel_item.omodel.HNumber;
-					this.grdMain.Rows[r].Cells[6].Value = omodel_item.omodel.HName;
-					this.grdMain.Rows[r].Cells[7].Value = omodel_item.omodel.HModel;
+					this.grdMain.Rows[r].Cells[HProductNumberCol].Value = omodel_item.omodel.HNumber;
+					this.grdMain.Rows[r].Cells[HProductNameCol].Value = omodel_item.omodel.HName;
+					this.grdMain.Rows[r].Cells[HProductModelCol].Value = omodel_item.omodel.HModel;
 				}
 				else
 				{
-					this.grdMain.Rows[r].Cells[5].Value = "";
-					this.grdMain.Rows[r].Cells[6].Value = "";
-					this.grdMain.Rows[r].Cells[7].Value = "";
+					this.grdMain.Rows[r].Cells[HProductNumberCol].Value = "";
+					this.grdMain.Rows[r].Cells[HProductNameCol].Value = "";
+					this.grdMain.Rows[r].Cells[HProductModelCol].Value = "";
 				}
-				this.grdMain.Rows[r].Cells[8].Value = oDetail.FProductUnitID.ToString();
+				this.grdMain.Rows[r].Cells[HProductUnitIDCol].Value = oDetail.FProductUnitID.ToString();
 				if (omodel_unit.GetInfoByID(oDetail.FProductUnitID))
 				{
-					this.grdMain.Rows[r].Cells[9].Value = omodel_unit.omodel.HName;
+					this.grdMain.Rows[r].Cells[HProductUnitNameCol].Value = omodel_unit.omodel.HName;
 				}
 				else
 				{
 					this.grdMain.Rows[r].Cells[22].Value = "";
 				}
-				this.grdMain.Rows[r].Cells[15].Value = oDetail.FItemID.ToString();
+				this.grdMain.Rows[r].Cells[HMaterIDCol].Value = oDetail.FItemID.ToString();
 				if (omodel_item.GetInfoByID(oDetail.FItemID))
 				{
-					this.grdMain.Rows[r].Cells[16].Value = omodel_item.omodel.HNumber;
-					this.grdMain.Rows[r].Cells[17].Value = omodel_item.omodel.HName;
-					this.grdMain.Rows[r].Cells[18].Value = omodel_item.omodel.HModel;
+					this.grdMain.Rows[r].Cells[HMaterNumberCol].Value = omodel_item.omodel.HNumber;
+					this.grdMain.Rows[r].Cells[HMaterNameCol].Value = omodel_item.omodel.HName;
+					this.grdMain.Rows[r].Cells[HMaterModelCol].Value = omodel_item.omodel.HModel;
 				}
 				else
 				{
-					this.grdMain.Rows[r].Cells[16].Value = "";
-					this.grdMain.Rows[r].Cells[17].Value = "";
-					this.grdMain.Rows[r].Cells[18].Value = "";
+					this.grdMain.Rows[r].Cells[HMaterNumberCol].Value = "";
+					this.grdMain.Rows[r].Cells[HMaterNameCol].Value = "";
+					this.grdMain.Rows[r].Cells[HMaterModelCol].Value = "";
 				}
-				this.grdMain.Rows[r].Cells[21].Value = oDetail.FUnitID.ToString();
+				this.grdMain.Rows[r].Cells[HUnitIDCol].Value = oDetail.FUnitID.ToString();
 				if (omodel_unit.GetInfoByID(oDetail.FUnitID))
 				{
-					this.grdMain.Rows[r].Cells[22].Value = omodel_unit.omodel.HNumber;
-					this.grdMain.Rows[r].Cells[23].Value = omodel_unit.omodel.HName;
+					this.grdMain.Rows[r].Cells[HUnitNumberCol].Value = omodel_unit.omodel.HNumber;
+					this.grdMain.Rows[r].Cells[HUnitNameCol].Value = omodel_unit.omodel.HName;
 				}
 				else
 				{
-					this.grdMain.Rows[r].Cells[23].Value = "";
-					this.grdMain.Rows[r].Cells[22].Value = "";
+					this.grdMain.Rows[r].Cells[HUnitNameCol].Value = "";
+					this.grdMain.Rows[r].Cells[HUnitNumberCol].Value = "";
 				}
-				this.grdMain.Rows[r].Cells[33].Value = oDetail.FStockID.ToString();
+				this.grdMain.Rows[r].Cells[HStockIDCol].Value = oDetail.FStockID.ToString();
 				if (omodel_wh.GetInfoByID(oDetail.FStockID))
 				{
-					this.grdMain.Rows[r].Cells[34].Value = omodel_wh.omodel.HNumber;
-					this.grdMain.Rows[r].Cells[35].Value = omodel_wh.omodel.HName;
+					this.grdMain.Rows[r].Cells[HStockNumberCol].Value = omodel_wh.omodel.HNumber;
+					this.grdMain.Rows[r].Cells[HStockNameCol].Value = omodel_wh.omodel.HName;
 				}
 				else
 				{
-					this.grdMain.Rows[r].Cells[34].Value = "";
-					this.grdMain.Rows[r].Cells[35].Value = "";
+					this.grdMain.Rows[r].Cells[HStockNumberCol].Value = "";
+					this.grdMain.Rows[r].Cells[HStockNameCol].Value = "";
 				}
-				this.grdMain.Rows[r].Cells[41].Value = oDetail.FOPerID.ToString();
+				this.grdMain.Rows[r].Cells[HOPerIDCol].Value = oDetail.FOPerID.ToString();
 				if (omodel_pro.GetInfoByID(oDetail.FOPerID))
 				{
-					this.grdMain.Rows[r].Cells[42].Value = omodel_pro.omodel.HNumber;
-					this.grdMain.Rows[r].Cells[43].Value = omodel_pro.omodel.HName;
+					this.grdMain.Rows[r].Cells[HOPerNumberCol].Value = omodel_pro.omodel.HNumber;
+					this.grdMain.Rows[r].Cells[HOPerNameCol].Value = omodel_pro.omodel.HName;
 				}
 				else
 				{
-					this.grdMain.Rows[r].Cells[42].Value = "";
-					this.grdMain.Rows[r].Cells[43].Value = "";
+					this.grdMain.Rows[r].Cells[HOPerNumberCol].Value = "";
+					this.grdMain.Rows[r].Cells[HOPerNameCol].Value = "";
 				}
-				// Columns 4 and 8 are written again here with the raw values, replacing the
-				// strings written above. The last write to a cell is what the grid holds.
-				this.grdMain.Rows[r].Cells[2].Value = oDetail.FICMOInterID;
-				this.grdMain.Rows[r].Cells[3].Value = oDetail.FICMOInterBN;
-				this.grdMain.Rows[r].Cells[4].Value = oDetail.FProductItemID;
-				this.grdMain.Rows[r].Cells[8].Value = oDetail.FProductUnitID;
-				this.grdMain.Rows[r].Cells[10].Value = oDetail.FAuxQty;
-				this.grdMain.Rows[r].Cells[11].Value = oDetail.FPPBomBillNo;
-				this.grdMain.Rows[r].Cells[12].Value = oDetail.FPPBomInterID;
-				this.grdMain.Rows[r].Cells[13].Value = oDetail.FPPBomEntryID;
-				this.grdMain.Rows[r].Cells[14].Value = oDetail.FChangeFlag;
-				this.grdMain.Rows[r].Cells[19].Value = oDetail.FMaterielType.ToString();
-				this.grdMain.Rows[r].Cells[20].Value = oDetail.FQtyScrap.ToString();
-				this.grdMain.Rows[r].Cells[24].Value = oDetail.FBOMInPutAuxQTY.ToString();
-				this.grdMain.Rows[r].Cells[25].Value = oDetail.FScrap.ToString();
-				this.grdMain.Rows[r].Cells[26].Value = oDetail.FAuxQtyLoss.ToString();
-				this.grdMain.Rows[r].Cells[27].Value = oDetail.FRealScrap.ToString();
-				this.grdMain.Rows[r].Cells[28].Value = oDetail.FAuxQtyPick.ToString();
-				this.grdMain.Rows[r].Cells[29].Value = oDetail.FAuxQtyMust.ToString();
-				this.grdMain.Rows[r].Cells[30].Value = oDetail.FAuxStockQty.ToString();
-				this.grdMain.Rows[r].Cells[31].Value = oDetail.FDisCardAuxQty.ToString();
-				this.grdMain.Rows[r].Cells[32].Value = oDetail.FSendItemDate.ToString();
-				this.grdMain.Rows[r].Cells[39].Value = oDetail.FBatchNo;
-				this.grdMain.Rows[r].Cells[40].Value = oDetail.FBackFlush.ToString();
-				this.grdMain.Rows[r].Cells[47].Value = oDetail.FISForBiden.ToString();
-				this.grdMain.Rows[r].Cells[48].Value = oDetail.FISPrimary.ToString();
-				this.grdMain.Rows[r].Cells[49].Value = oDetail.FUseStatus.ToString();
-				this.grdMain.Rows[r].Cells[50].Value = oDetail.FNote;
-				this.grdMain.Rows[r].Cells[51].Value = oDetail.FAuxQtySupply.ToString();
-				this.grdMain.Rows[r].Cells[52].Value = oDetail.FOperSN.ToString();
-				this.grdMain.Rows[r].Cells[53].Value = oDetail.FBomInterID.ToString();
-				this.grdMain.Rows[r].Cells[54].Value = oDetail.FIsREPITEM.ToString();
-				this.grdMain.Rows[r].Cells[55].Value = oDetail.FPositionNo;
-				this.grdMain.Rows[r].Cells[56].Value = oDetail.FItemSize;
-				this.grdMain.Rows[r].Cells[57].Value = oDetail.FItemSuite;
+				// HProductItemIDCol and HProductUnitIDCol are written again here with the raw
+				// values, replacing the strings written above. The last write to a cell is what
+				// the grid holds.
+				this.grdMain.Rows[r].Cells[HICMOInterIDCol].Value = oDetail.FICMOInterID;
+				this.grdMain.Rows[r].Cells[HICMOInterBNCol].Value = oDetail.FICMOInterBN;
+				this.grdMain.Rows[r].Cells[HProductItemIDCol].Value = oDetail.FProductItemID;
+				this.grdMain.Rows[r].Cells[HProductUnitIDCol].Value = oDetail.FProductUnitID;
+				this.grdMain.Rows[r].Cells[HAuxQtyCol].Value = oDetail.FAuxQty;
+				this.grdMain.Rows[r].Cells[HPPBomBillNoCol].Value = oDetail.FPPBomBillNo;
+				this.grdMain.Rows[r].Cells[HPPBomInterIDCol].Value = oDetail.FPPBomInterID;
+				this.grdMain.Rows[r].Cells[HPPBomEntryIDCol].Value = oDetail.FPPBomEntryID;
+				this.grdMain.Rows[r].Cells[HChangeFlagCol].Value = oDetail.FChangeFlag;
+				this.grdMain.Rows[r].Cells[HMaterielTypeCol].Value = oDetail.FMaterielType.ToString();
+				this.grdMain.Rows[r].Cells[HQtyScrapCol].Value = oDetail.FQtyScrap.ToString();
+				this.grdMain.Rows[r].Cells[HBOMInPutAuxQTYCol].Value = oDetail.FBOMInPutAuxQTY.ToString();
+				this.grdMain.Rows[r].Cells[HScrapCol].Value = oDetail.FScrap.ToString();
+				this.grdMain.Rows[r].Cells[HAuxQtyLossCol].Value = oDetail.FAuxQtyLoss.ToString();
+				this.grdMain.Rows[r].Cells[HRealScrapCol].Value = oDetail.FRealScrap.ToString();
+				this.grdMain.Rows[r].Cells[HAuxQtyPickCol].Value = oDetail.FAuxQtyPick.ToString();
+				this.grdMain.Rows[r].Cells[HAuxQtyMustCol].Value = oDetail.FAuxQtyMust.ToString();
+				this.grdMain.Rows[r].Cells[HAuxStockQtyCol].Value = oDetail.FAuxStockQty.ToString();
+				this.grdMain.Rows[r].Cells[HDisCardAuxQtyCol].Value = oDetail.FDisCardAuxQty.ToString();
+				this.grdMain.Rows[r].Cells[HSendItemDateCol].Value = oDetail.FSendItemDate.ToString();
+				this.grdMain.Rows[r].Cells[HBatchNoCol].Value = oDetail.FBatchNo;
+				this.grdMain.Rows[r].Cells[HBackFlushCol].Value = oDetail.FBackFlush.ToString();
+				this.grdMain.Rows[r].Cells[HISForBidenCol].Value = oDetail.FISForBiden.ToString();
+				this.grdMain.Rows[r].Cells[HISPrimaryCol].Value = oDetail.FISPrimary.ToString();
+				this.grdMain.Rows[r].Cells[HUseStatusCol].Value = oDetail.FUseStatus.ToString();
+				this.grdMain.Rows[r].Cells[HNoteCol].Value = oDetail.FNote;
+				this.grdMain.Rows[r].Cells[HAuxQtySupplyCol].Value = oDetail.FAuxQtySupply.ToString();
+				this.grdMain.Rows[r].Cells[HOperSNCol].Value = oDetail.FOperSN.ToString();
+				this.grdMain.Rows[r].Cells[HBomInterIDCol].Value = oDetail.FBomInterID.ToString();
+				this.grdMain.Rows[r].Cells[HIsREPITEMCol].Value = oDetail.FIsREPITEM.ToString();
+				this.grdMain.Rows[r].Cells[HPositionNoCol].Value = oDetail.FPositionNo;
+				this.grdMain.Rows[r].Cells[HItemSizeCol].Value = oDetail.FItemSize;
+				this.grdMain.Rows[r].Cells[HItemSuiteCol].Value = oDetail.FItemSuite;
 				r++;
 			}
 			Xt_BaseBillFun.SetSumGrid(this.oSumGrid);
@@ -2121,50 +2120,50 @@ namespace WorkM
 			this.BillNew.DetailColl = new List<ClsSc_PPBomChangeSub_K3>();
 			for (int i = 0; i <= this.grdMain.RowCount - 1; i++)
 			{
-				// Only rows with both a nonzero material ID (column 15) and a nonzero column 2 ID
-				// are saved. Other rows are skipped without a message.
-				if (ClsPub.isLong(this.grdMain.Rows[i].Cells[15].Value) != 0L && ClsPub.isLong(this.grdMain.Rows[i].Cells[2].Value) != 0L)
+				// Only rows with both a nonzero material ID (HMaterIDCol) and a nonzero task ID
+				// (HICMOInterIDCol) are saved. Other rows are skipped without a message.
+				if (ClsPub.isLong(this.grdMain.Rows[i].Cells[HMaterIDCol].Value) != 0L && ClsPub.isLong(this.grdMain.Rows[i].Cells[HICMOInterIDCol].Value) != 0L)
 				{
 					ClsSc_PPBomChangeSub_K3 oDetailObject = new ClsSc_PPBomChangeSub_K3();
 					// The entry ID comes from the grid row position, not from a running count. If
 					// grid rows 0 and 2 are kept and row 1 is skipped, the saved entries are 1 and
 					// 3.
 					oDetailObject.HEntryID = i + 1;
-					oDetailObject.FICMOInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[2].Value);
-					oDetailObject.FICMOInterBN = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[3].Value);
-					oDetailObject.FProductItemID = ClsPub.isLong(this.grdMain.Rows[i].Cells[4].Value);
-					oDetailObject.FProductUnitID = ClsPub.isLong(this.grdMain.Rows[i].Cells[8].Value);
-					oDetailObject.FAuxQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[10].Value);
-					oDetailObject.FPPBomBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[11].Value);
-					oDetailObject.FPPBomInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[12].Value);
-					oDetailObject.FPPBomEntryID = ClsPub.isLong(this.grdMain.Rows[i].Cells[13].Value);
-					oDetailObject.FChangeFlag = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[14].Value);
-					oDetailObject.FItemID = ClsPub.isLong(this.grdMain.Rows[i].Cells[15].Value);
-					oDetailObject.FUnitID = ClsPub.isLong(this.grdMain.Rows[i].Cells[21].Value);
-					oDetailObject.FBomInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[53].Value);
-					oDetailObject.FMaterielType = ClsPub.isLong(this.grdMain.Rows[i].Cells[19].Value);
-					// The material type is always written as 371, whatever the hidden column 19
-					// holds, so every saved entry carries that type.
+					oDetailObject.FICMOInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HICMOInterIDCol].Value);
+					oDetailObject.FICMOInterBN = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HICMOInterBNCol].Value);
+					oDetailObject.FProductItemID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HProductItemIDCol].Value);
+					oDetailObject.FProductUnitID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HProductUnitIDCol].Value);
+					oDetailObject.FAuxQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HAuxQtyCol].Value);
+					oDetailObject.FPPBomBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HPPBomBillNoCol].Value);
+					oDetailObject.FPPBomInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HPPBomInterIDCol].Value);
+					oDetailObject.FPPBomEntryID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HPPBomEntryIDCol].Value);
+					oDetailObject.FChangeFlag = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HChangeFlagCol].Value);
+					oDetailObject.FItemID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HMaterIDCol].Value);
+					oDetailObject.FUnitID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HUnitIDCol].Value);
+					oDetailObject.FBomInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HBomInterIDCol].Value);
+					oDetailObject.FMaterielType = ClsPub.isLong(this.grdMain.Rows[i].Cells[HMaterielTypeCol].Value);
+					// The material type is always written as 371, whatever HMaterielTypeCol holds,
+					// so every saved entry carries that type.
 					if (oDetailObject.FMaterielType != 371L)
 					{
 						oDetailObject.FMaterielType = 371L;
 					}
-					oDetailObject.FQtyScrap = ClsPub.isDoule(this.grdMain.Rows[i].Cells[20].Value);
-					oDetailObject.FBOMInPutAuxQTY = ClsPub.isDoule(this.grdMain.Rows[i].Cells[24].Value);
-					oDetailObject.FAuxQtyPick = ClsPub.isDoule(this.grdMain.Rows[i].Cells[28].Value);
-					oDetailObject.FAuxQtyMust = ClsPub.isDoule(this.grdMain.Rows[i].Cells[29].Value);
-					oDetailObject.FAuxStockQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[30].Value);
-					oDetailObject.FDisCardAuxQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[31].Value);
-					oDetailObject.FSendItemDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[32].Value);
+					oDetailObject.FQtyScrap = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HQtyScrapCol].Value);
+					oDetailObject.FBOMInPutAuxQTY = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HBOMInPutAuxQTYCol].Value);
+					oDetailObject.FAuxQtyPick = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HAuxQtyPickCol].Value);
+					oDetailObject.FAuxQtyMust = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HAuxQtyMustCol].Value);
+					oDetailObject.FAuxStockQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HAuxStockQtyCol].Value);
+					oDetailObject.FDisCardAuxQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HDisCardAuxQtyCol].Value);
+					oDetailObject.FSendItemDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[HSendItemDateCol].Value);
 					if (oDetailObject.FSendItemDate.Equals(null))
 					{
 						MessageBox.Show("第" + i.ToString() + "行物料计划发料日期为空", "提示");
 						return false;
 					}
-					oDetailObject.FStockID = ClsPub.isLong(this.grdMain.Rows[i].Cells[33].Value);
-					// A row is refused when its column 30 quantity is greater than its column 28
-					// quantity. The row number in the message is the zero-based grid index i, so
-					// the first grid row shows as 0.
+					oDetailObject.FStockID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HStockIDCol].Value);
+					// A row is refused when its HAuxStockQtyCol quantity is greater than its
+					// HAuxQtyPickCol quantity. The row number in the message is the zero-based
+					// grid index i, so the first grid row shows as 0.
 					if (oDetailObject.FAuxStockQty > oDetailObject.FAuxQtyPick)
 					{
 						MessageBox.Show("第" + i.ToString() + "行物料应发数量小于已领数量", "提示");
@@ -2207,73 +2206,73 @@ namespace WorkM
 			this.grdMain.RowCount = 20;
 			this.grdMain.ColumnCount = 58;
 			Xt_BaseBillFun.initGridFst(this.grdMain, this.Name);
-			this.grdMain.Columns[3].HeaderText = "生产任务单号";
-			this.grdMain.Columns[5].HeaderText = "产品代码";
-			this.grdMain.Columns[6].HeaderText = "产品名称";
-			this.grdMain.Columns[7].HeaderText = "产品规格";
-			this.grdMain.Columns[9].HeaderText = "生产单位";
-			this.grdMain.Columns[10].HeaderText = "生产数量";
-			this.grdMain.Columns[11].HeaderText = "投料单号";
-			this.grdMain.Columns[14].HeaderText = "变更标记";
-			this.grdMain.Columns[15].HeaderText = "物料ID";
-			this.grdMain.Columns[16].HeaderText = "物料代码";
-			this.grdMain.Columns[17].HeaderText = "物料名称";
-			this.grdMain.Columns[18].HeaderText = "规格型号";
-			this.grdMain.Columns[21].HeaderText = "单位ID";
-			this.grdMain.Columns[22].HeaderText = "单位代码";
-			this.grdMain.Columns[23].HeaderText = "单位名称";
-			this.grdMain.Columns[19].HeaderText = "子项类型";
-			this.grdMain.Columns[20].HeaderText = "基本单位用量";
-			this.grdMain.Columns[24].HeaderText = "标准用量";
-			this.grdMain.Columns[25].HeaderText = "损耗率(%)";
-			this.grdMain.Columns[26].HeaderText = "损耗数量";
-			this.grdMain.Columns[27].HeaderText = "实际损耗率(%)";
-			this.grdMain.Columns[28].HeaderText = "应发数量";
-			this.grdMain.Columns[29].HeaderText = "计划投料数量";
-			this.grdMain.Columns[30].HeaderText = "已领数量";
-			this.grdMain.Columns[31].HeaderText = "报废数量";
-			this.grdMain.Columns[1].HeaderText = "序号";
-			this.grdMain.Columns[32].HeaderText = "计划发料日期";
-			this.grdMain.Columns[33].HeaderText = "仓库ID";
-			this.grdMain.Columns[34].HeaderText = "仓库代码";
-			this.grdMain.Columns[35].HeaderText = "仓库";
-			this.grdMain.Columns[36].HeaderText = "仓位ID";
-			this.grdMain.Columns[37].HeaderText = "仓位代码";
-			this.grdMain.Columns[38].HeaderText = "仓位";
-			this.grdMain.Columns[39].HeaderText = "批号";
-			this.grdMain.Columns[40].HeaderText = "倒冲";
-			this.grdMain.Columns[41].HeaderText = "工序ID";
-			this.grdMain.Columns[42].HeaderText = "工序代码";
-			this.grdMain.Columns[43].HeaderText = "工序";
-			this.grdMain.Columns[44].HeaderText = "工位ID";
-			this.grdMain.Columns[45].HeaderText = "工位代码";
-			this.grdMain.Columns[46].HeaderText = "工位";
-			this.grdMain.Columns[47].HeaderText = "禁用";
-			this.grdMain.Columns[48].HeaderText = "关键件";
-			this.grdMain.Columns[49].HeaderText = "使用状态";
-			this.grdMain.Columns[50].HeaderText = "备注";
-			this.grdMain.Columns[51].HeaderText = "补料数量";
-			this.grdMain.Columns[52].HeaderText = "工序号";
-			this.grdMain.Columns[53].HeaderText = "客户BOM编号";
-			this.grdMain.Columns[54].HeaderText = "存在替代关系";
-			this.grdMain.Columns[55].HeaderText = "位置号";
-			this.grdMain.Columns[56].HeaderText = "坯料尺寸";
-			this.grdMain.Columns[57].HeaderText = "坯料数";
-			// Column 0 holds the "*" row marker; it and the ID columns stay hidden but are still
-			// read and written by index.
-			this.grdMain.Columns[0].Visible = false;
-			this.grdMain.Columns[15].Visible = false;
-			this.grdMain.Columns[21].Visible = false;
-			this.grdMain.Columns[41].Visible = false;
-			this.grdMain.Columns[44].Visible = false;
-			this.grdMain.Columns[33].Visible = false;
-			this.grdMain.Columns[36].Visible = false;
-			this.grdMain.Columns[2].Visible = false;
-			this.grdMain.Columns[4].Visible = false;
-			this.grdMain.Columns[8].Visible = false;
-			this.grdMain.Columns[12].Visible = false;
-			this.grdMain.Columns[13].Visible = false;
-			this.grdMain.Columns[19].Visible = false;
+			this.grdMain.Columns[HICMOInterBNCol].HeaderText = "生产任务单号";
+			this.grdMain.Columns[HProductNumberCol].HeaderText = "产品代码";
+			this.grdMain.Columns[HProductNameCol].HeaderText = "产品名称";
+			this.grdMain.Columns[HProductModelCol].HeaderText = "产品规格";
+			this.grdMain.Columns[HProductUnitNameCol].HeaderText = "生产单位";
+			this.grdMain.Columns[HAuxQtyCol].HeaderText = "生产数量";
+			this.grdMain.Columns[HPPBomBillNoCol].HeaderText = "投料单号";
+			this.grdMain.Columns[HChangeFlagCol].HeaderText = "变更标记";
+			this.grdMain.Columns[HMaterIDCol].HeaderText = "物料ID";
+			this.grdMain.Columns[HMaterNumberCol].HeaderText = "物料代码";
+			this.grdMain.Columns[HMaterNameCol].HeaderText = "物料名称";
+			this.grdMain.Columns[HMaterModelCol].HeaderText = "规格型号";
+			this.grdMain.Columns[HUnitIDCol].HeaderText = "单位ID";
+			this.grdMain.Columns[HUnitNumberCol].HeaderText = "单位代码";
+			this.grdMain.Columns[HUnitNameCol].HeaderText = "单位名称";
+			this.grdMain.Columns[HMaterielTypeCol].HeaderText = "子项类型";
+			this.grdMain.Columns[HQtyScrapCol].HeaderText = "基本单位用量";
+			this.grdMain.Columns[HBOMInPutAuxQTYCol].HeaderText = "标准用量";
+			this.grdMain.Columns[HScrapCol].HeaderText = "损耗率(%)";
+			this.grdMain.Columns[HAuxQtyLossCol].HeaderText = "损耗数量";
+			this.grdMain.Columns[HRealScrapCol].HeaderText = "实际损耗率(%)";
+			this.grdMain.Columns[HAuxQtyPickCol].HeaderText = "应发数量";
+			this.grdMain.Columns[HAuxQtyMustCol].HeaderText = "计划投料数量";
+			this.grdMain.Columns[HAuxStockQtyCol].HeaderText = "已领数量";
+			this.grdMain.Columns[HDisCardAuxQtyCol].HeaderText = "报废数量";
+			this.grdMain.Columns[HSnoCol].HeaderText = "序号";
+			this.grdMain.Columns[HSendItemDateCol].HeaderText = "计划发料日期";
+			this.grdMain.Columns[HStockIDCol].HeaderText = "仓库ID";
+			this.grdMain.Columns[HStockNumberCol].HeaderText = "仓库代码";
+			this.grdMain.Columns[HStockNameCol].HeaderText = "仓库";
+			this.grdMain.Columns[HSPIDCol].HeaderText = "仓位ID";
+			this.grdMain.Columns[HSPNumberCol].HeaderText = "仓位代码";
+			this.grdMain.Columns[HSPNameCol].HeaderText = "仓位";
+			this.grdMain.Columns[HBatchNoCol].HeaderText = "批号";
+			this.grdMain.Columns[HBackFlushCol].HeaderText = "倒冲";
+			this.grdMain.Columns[HOPerIDCol].HeaderText = "工序ID";
+			this.grdMain.Columns[HOPerNumberCol].HeaderText = "工序代码";
+			this.grdMain.Columns[HOPerNameCol].HeaderText = "工序";
+			this.grdMain.Columns[HMachinePosCol].HeaderText = "工位ID";
+			this.grdMain.Columns[HMachinePosNumberCol].HeaderText = "工位代码";
+			this.grdMain.Columns[HMachinePosNameCol].HeaderText = "工位";
+			this.grdMain.Columns[HISForBidenCol].HeaderText = "禁用";
+			this.grdMain.Columns[HISPrimaryCol].HeaderText = "关键件";
+			this.grdMain.Columns[HUseStatusCol].HeaderText = "使用状态";
+			this.grdMain.Columns[HNoteCol].HeaderText = "备注";
+			this.grdMain.Columns[HAuxQtySupplyCol].HeaderText = "补料数量";
+			this.grdMain.Columns[HOperSNCol].HeaderText = "工序号";
+			this.grdMain.Columns[HBomInterIDCol].HeaderText = "客户BOM编号";
+			this.grdMain.Columns[HIsREPITEMCol].HeaderText = "存在替代关系";
+			this.grdMain.Columns[HPositionNoCol].HeaderText = "位置号";
+			this.grdMain.Columns[HItemSizeCol].HeaderText = "坯料尺寸";
+			this.grdMain.Columns[HItemSuiteCol].HeaderText = "坯料数";
+			// HTagCol holds the "*" row marker; it and the ID columns stay hidden but are still
+			// read and written.
+			this.grdMain.Columns[HTagCol].Visible = false;
+			this.grdMain.Columns[HMaterIDCol].Visible = false;
+			this.grdMain.Columns[HUnitIDCol].Visible = false;
+			this.grdMain.Columns[HOPerIDCol].Visible = false;
+			this.grdMain.Columns[HMachinePosCol].Visible = false;
+			this.grdMain.Columns[HStockIDCol].Visible = false;
+			this.grdMain.Columns[HSPIDCol].Visible = false;
+			this.grdMain.Columns[HICMOInterIDCol].Visible = false;
+			this.grdMain.Columns[HProductItemIDCol].Visible = false;
+			this.grdMain.Columns[HProductUnitIDCol].Visible = false;
+			this.grdMain.Columns[HPPBomInterIDCol].Visible = false;
+			this.grdMain.Columns[HPPBomEntryIDCol].Visible = false;
+			this.grdMain.Columns[HMaterielTypeCol].Visible = false;
 			// Column indices the grid allows to be left empty, as a comma-separated list with a
 			// trailing comma.
 			string sCanEmptyCol = string.Concat(new string[]
@@ -2302,14 +2301,14 @@ namespace WorkM
 			if (sTag == 0)
 			{
 				double dCount = 0.0;
-				// Planned quantity is column 20 (usage per unit) times column 10 (production
-				// quantity), e.g. 2.5 * 40 = 100. The same product overwrites columns 24, 28 and
-				// 29, so any manual value there is lost after any cell edit on the row. Empty or
-				// non-numeric cells give 0 through isDoule.
-				dCount = ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[20].Value) * ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[10].Value);
-				this.grdMain.Rows[sRow].Cells[24].Value = dCount.ToString();
-				this.grdMain.Rows[sRow].Cells[28].Value = dCount.ToString();
-				this.grdMain.Rows[sRow].Cells[29].Value = dCount.ToString();
+				// Planned quantity is HQtyScrapCol (usage per unit) times HAuxQtyCol (production
+				// quantity), e.g. 2.5 * 40 = 100. The same product overwrites HBOMInPutAuxQTYCol,
+				// HAuxQtyPickCol and HAuxQtyMustCol, so any manual value there is lost after any
+				// cell edit on the row. Empty or non-numeric cells give 0 through isDoule.
+				dCount = ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[HQtyScrapCol].Value) * ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[HAuxQtyCol].Value);
+				this.grdMain.Rows[sRow].Cells[HBOMInPutAuxQTYCol].Value = dCount.ToString();
+				this.grdMain.Rows[sRow].Cells[HAuxQtyPickCol].Value = dCount.ToString();
+				this.grdMain.Rows[sRow].Cells[HAuxQtyMustCol].Value = dCount.ToString();
 			}
 		}
 
@@ -2332,23 +2331,23 @@ namespace WorkM
 			int col = oCell.Col;
 			// Material code and unit ID cells return false before the row is marked with "*" and
 			// edit status is reset.
-			if (col == 16)
+			if (col == HMaterNumberCol)
 			{
 				return false;
 			}
-			if (col == 21)
+			if (col == HUnitIDCol)
 			{
 				return false;
 			}
-			this.grdMain.Rows[row].Cells[0].Value = "*";
+			this.grdMain.Rows[row].Cells[HTagCol].Value = "*";
 			this.oSumGrid.EditStatus = false;
 			return true;
 		}
 
 		private bool IsNullRow(int Row)
 		{
-			// A row counts as empty based on column 15, the hidden material ID.
-			return Xt_BaseBillFun.IsNullRow(Row, 15, this.grdMain);
+			// A row counts as empty based on HMaterIDCol, the hidden material ID.
+			return Xt_BaseBillFun.IsNullRow(Row, HMaterIDCol, this.grdMain);
 		}
 
 		private bool CheckGridRow(int Row)
@@ -2384,65 +2383,65 @@ namespace WorkM
 			{
 			// F7 on the material code column looks up the material and fills ID, code, name and
 			// its unit. The unit columns are cleared when that unit is not found.
-			case 16:
+			case HMaterNumberCol:
 				omodel_item.WherePart = "";
 				if (omodel_item.RefreshView())
 				{
 					if (omodel_item.GetInfoByID(omodel_item.omodel.HItemID))
 					{
-						this.grdMain.Rows[sRow].Cells[15].Value = omodel_item.omodel.HItemID.ToString();
-						this.grdMain.Rows[sRow].Cells[16].Value = omodel_item.omodel.HNumber;
-						this.grdMain.Rows[sRow].Cells[17].Value = omodel_item.omodel.HName;
+						this.grdMain.Rows[sRow].Cells[HMaterIDCol].Value = omodel_item.omodel.HItemID.ToString();
+						this.grdMain.Rows[sRow].Cells[HMaterNumberCol].Value = omodel_item.omodel.HNumber;
+						this.grdMain.Rows[sRow].Cells[HMaterNameCol].Value = omodel_item.omodel.HName;
 						if (omodel_unit.GetInfoByID(omodel_item.omodel.HUnitID))
 						{
-							this.grdMain.Rows[sRow].Cells[21].Value = omodel_unit.omodel.HItemID.ToString();
-							this.grdMain.Rows[sRow].Cells[22].Value = omodel_unit.omodel.HNumber;
-							this.grdMain.Rows[sRow].Cells[23].Value = omodel_unit.omodel.HName;
+							this.grdMain.Rows[sRow].Cells[HUnitIDCol].Value = omodel_unit.omodel.HItemID.ToString();
+							this.grdMain.Rows[sRow].Cells[HUnitNumberCol].Value = omodel_unit.omodel.HNumber;
+							this.grdMain.Rows[sRow].Cells[HUnitNameCol].Value = omodel_unit.omodel.HName;
 						}
 						else
 						{
-							this.grdMain.Rows[sRow].Cells[21].Value = "";
-							this.grdMain.Rows[sRow].Cells[22].Value = "";
-							this.grdMain.Rows[sRow].Cells[23].Value = "";
+							this.grdMain.Rows[sRow].Cells[HUnitIDCol].Value = "";
+							this.grdMain.Rows[sRow].Cells[HUnitNumberCol].Value = "";
+							this.grdMain.Rows[sRow].Cells[HUnitNameCol].Value = "";
 						}
 					}
 					else
 					{
-						this.grdMain.Rows[sRow].Cells[15].Value = 0;
-						this.grdMain.Rows[sRow].Cells[16].Value = "";
-						this.grdMain.Rows[sRow].Cells[17].Value = "";
-						this.grdMain.Rows[sRow].Cells[21].Value = 0;
-						this.grdMain.Rows[sRow].Cells[22].Value = "";
-						this.grdMain.Rows[sRow].Cells[23].Value = "";
+						this.grdMain.Rows[sRow].Cells[HMaterIDCol].Value = 0;
+						this.grdMain.Rows[sRow].Cells[HMaterNumberCol].Value = "";
+						this.grdMain.Rows[sRow].Cells[HMaterNameCol].Value = "";
+						this.grdMain.Rows[sRow].Cells[HUnitIDCol].Value = 0;
+						this.grdMain.Rows[sRow].Cells[HUnitNumberCol].Value = "";
+						this.grdMain.Rows[sRow].Cells[HUnitNameCol].Value = "";
 					}
 				}
 				else
 				{
 					// When the lookup is cancelled, the name and IDs are cleared but the unit code
 					// and name columns keep their old text.
-					this.grdMain.Rows[sRow].Cells[15].Value = 0;
-					this.grdMain.Rows[sRow].Cells[16].Value = "";
-					this.grdMain.Rows[sRow].Cells[17].Value = "";
-					this.grdMain.Rows[sRow].Cells[21].Value = 0;
+					this.grdMain.Rows[sRow].Cells[HMaterIDCol].Value = 0;
+					this.grdMain.Rows[sRow].Cells[HMaterNumberCol].Value = "";
+					this.grdMain.Rows[sRow].Cells[HMaterNameCol].Value = "";
+					this.grdMain.Rows[sRow].Cells[HUnitIDCol].Value = 0;
 				}
 				break;
-			case 22:
+			case HUnitNumberCol:
 				omodel_unit.WherePart = "";
 				if (omodel_unit.RefreshView())
 				{
-					this.grdMain.Rows[sRow].Cells[21].Value = omodel_unit.oModel.HItemID.ToString();
-					this.grdMain.Rows[sRow].Cells[22].Value = omodel_unit.oModel.HNumber;
-					this.grdMain.Rows[sRow].Cells[23].Value = omodel_unit.oModel.HName;
+					this.grdMain.Rows[sRow].Cells[HUnitIDCol].Value = omodel_unit.oModel.HItemID.ToString();
+					this.grdMain.Rows[sRow].Cells[HUnitNumberCol].Value = omodel_unit.oModel.HNumber;
+					this.grdMain.Rows[sRow].Cells[HUnitNameCol].Value = omodel_unit.oModel.HName;
 				}
 				else
 				{
-					this.grdMain.Rows[sRow].Cells[21].Value = 0;
-					this.grdMain.Rows[sRow].Cells[22].Value = "";
-					this.grdMain.Rows[sRow].Cells[23].Value = "";
+					this.grdMain.Rows[sRow].Cells[HUnitIDCol].Value = 0;
+					this.grdMain.Rows[sRow].Cells[HUnitNumberCol].Value = "";
+					this.grdMain.Rows[sRow].Cells[HUnitNameCol].Value = "";
 				}
 				break;
 			// F7 on the issue-list number replaces the whole grid with the picked lines.
-			case 11:
+			case HPPBomBillNoCol:
 			{
 				Cls_S_K3_PPBomList oPPBomList = new Cls_S_K3_PPBomList();
 				if (oPPBomList.Refresh(""))
@@ -2451,18 +2450,18 @@ namespace WorkM
 				}
 				break;
 			}
-			case 34:
-				ClsBaseSelect_K3.SetGridByWareHouse_K3(this.grdMain, sRow, 33, 34, 35);
-				oEdit.Text = ClsPub.isStrNull(this.grdMain.Rows[sRow].Cells[34].Value);
+			case HStockNumberCol:
+				ClsBaseSelect_K3.SetGridByWareHouse_K3(this.grdMain, sRow, HStockIDCol, HStockNumberCol, HStockNameCol);
+				oEdit.Text = ClsPub.isStrNull(this.grdMain.Rows[sRow].Cells[HStockNumberCol].Value);
 				break;
-			case 32:
+			case HSendItemDateCol:
 				// The date picker starts from the cell's current date. The cell and editor change
 				// only when a date is actually selected.
-				this.oSelectDate.sDate = ClsPub.isDate(this.grdMain.Rows[sRow].Cells[32].Value);
+				this.oSelectDate.sDate = ClsPub.isDate(this.grdMain.Rows[sRow].Cells[HSendItemDateCol].Value);
 				this.oSelectDate.ShowDialog();
 				if (this.oSelectDate.isSelected)
 				{
-					this.grdMain.Rows[sRow].Cells[32].Value = this.oSelectDate.MC1.SelectionStart.ToShortDateString();
+					this.grdMain.Rows[sRow].Cells[HSendItemDateCol].Value = this.oSelectDate.MC1.SelectionStart.ToShortDateString();
 					oEdit.Text = this.oSelectDate.MC1.SelectionStart.ToShortDateString();
 				}
 				break;
@@ -2490,7 +2489,7 @@ namespace WorkM
 					// Because the grid starts with 20 rows, item i lands in existing row i and the
 					// appended rows pile up at the end.
 					this.grdMain.Rows.Add();
-					this.grdMain.Rows[i].Cells[0].Value = "*";
+					this.grdMain.Rows[i].Cells[HTagCol].Value = "*";
 					// Only the first returned row is read by Sub_WriteInForm. An empty result
 					// makes Rows[0] throw.
 					DataSet dsHead = cn.RunProcReturn(string.Concat(new object[]
@@ -2510,43 +2509,43 @@ namespace WorkM
 		private void Sub_WriteInForm(DataTable oTable, int i)
 		{
 			ClsK3_Material_View oUpdateModel = new ClsK3_Material_View();
-			this.grdMain.Rows[i].Cells[2].Value = oTable.Rows[0]["生产任务单内码"].ToString();
-			this.grdMain.Rows[i].Cells[3].Value = oTable.Rows[0]["任务单"].ToString();
-			this.grdMain.Rows[i].Cells[4].Value = oTable.Rows[0]["hmaterid"].ToString();
-			this.grdMain.Rows[i].Cells[5].Value = oTable.Rows[0]["产品代码"].ToString();
-			this.grdMain.Rows[i].Cells[6].Value = oTable.Rows[0]["产品"].ToString();
-			this.grdMain.Rows[i].Cells[7].Value = oTable.Rows[0]["产品规格型号"].ToString();
-			this.grdMain.Rows[i].Cells[8].Value = oTable.Rows[0]["hunitid"].ToString();
-			this.grdMain.Rows[i].Cells[9].Value = oTable.Rows[0]["产品单位"].ToString();
-			this.grdMain.Rows[i].Cells[10].Value = oTable.Rows[0]["生产数量"].ToString();
-			this.grdMain.Rows[i].Cells[11].Value = oTable.Rows[0]["单据号"].ToString();
-			this.grdMain.Rows[i].Cells[12].Value = oTable.Rows[0]["hmainid"].ToString();
-			this.grdMain.Rows[i].Cells[13].Value = oTable.Rows[0]["hsubid"].ToString();
+			this.grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oTable.Rows[0]["生产任务单内码"].ToString();
+			this.grdMain.Rows[i].Cells[HICMOInterBNCol].Value = oTable.Rows[0]["任务单"].ToString();
+			this.grdMain.Rows[i].Cells[HProductItemIDCol].Value = oTable.Rows[0]["hmaterid"].ToString();
+			this.grdMain.Rows[i].Cells[HProductNumberCol].Value = oTable.Rows[0]["产品代码"].ToString();
+			this.grdMain.Rows[i].Cells[HProductNameCol].Value = oTable.Rows[0]["产品"].ToString();
+			this.grdMain.Rows[i].Cells[HProductModelCol].Value = oTable.Rows[0]["产品规格型号"].ToString();
+			this.grdMain.Rows[i].Cells[HProductUnitIDCol].Value = oTable.Rows[0]["hunitid"].ToString();
+			this.grdMain.Rows[i].Cells[HProductUnitNameCol].Value = oTable.Rows[0]["产品单位"].ToString();
+			this.grdMain.Rows[i].Cells[HAuxQtyCol].Value = oTable.Rows[0]["生产数量"].ToString();
+			this.grdMain.Rows[i].Cells[HPPBomBillNoCol].Value = oTable.Rows[0]["单据号"].ToString();
+			this.grdMain.Rows[i].Cells[HPPBomInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
+			this.grdMain.Rows[i].Cells[HPPBomEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
 			// The change flag starts as the character '0' for every picked line.
-			this.grdMain.Rows[i].Cells[14].Value = '0';
-			this.grdMain.Rows[i].Cells[0].Value = "*";
-			this.grdMain.Rows[i].Cells[15].Value = oTable.Rows[0]["hmaterid2"].ToString();
-			this.grdMain.Rows[i].Cells[17].Value = oTable.Rows[0]["物料名称"].ToString();
-			this.grdMain.Rows[i].Cells[16].Value = oTable.Rows[0]["物料代码"].ToString();
+			this.grdMain.Rows[i].Cells[HChangeFlagCol].Value = '0';
+			this.grdMain.Rows[i].Cells[HTagCol].Value = "*";
+			this.grdMain.Rows[i].Cells[HMaterIDCol].Value = oTable.Rows[0]["hmaterid2"].ToString();
+			this.grdMain.Rows[i].Cells[HMaterNameCol].Value = oTable.Rows[0]["物料名称"].ToString();
+			this.grdMain.Rows[i].Cells[HMaterNumberCol].Value = oTable.Rows[0]["物料代码"].ToString();
 			// The material code cell is made read-only once it comes from a selected issue-list
 			// line.
-			this.grdMain.Rows[i].Cells[16].ReadOnly = true;
-			this.grdMain.Rows[i].Cells[18].Value = oTable.Rows[0]["规格型号"].ToString();
-			this.grdMain.Rows[i].Cells[21].Value = oTable.Rows[0]["hunitid2"].ToString();
-			this.grdMain.Rows[i].Cells[22].Value = oTable.Rows[0]["单位代码"].ToString();
-			this.grdMain.Rows[i].Cells[23].Value = oTable.Rows[0]["单位"].ToString();
-			this.grdMain.Rows[i].Cells[53].Value = ClsPub.isLong(oTable.Rows[0]["HBomInterID"]);
-			this.grdMain.Rows[i].Cells[19].Value = oTable.Rows[0]["HMaterielType"].ToString();
-			this.grdMain.Rows[i].Cells[20].Value = ClsPub.isDoule(oTable.Rows[0]["HAuxQtyScrap"]);
-			this.grdMain.Rows[i].Cells[24].Value = ClsPub.isDoule(oTable.Rows[0]["HBOMInPutAuxQTY"]);
-			this.grdMain.Rows[i].Cells[28].Value = ClsPub.isDoule(oTable.Rows[0]["HAuxQtyPick"]);
-			this.grdMain.Rows[i].Cells[29].Value = ClsPub.isDoule(oTable.Rows[0]["HAuxQtyMust"]);
-			this.grdMain.Rows[i].Cells[30].Value = ClsPub.isDoule(oTable.Rows[0]["HAuxStockQty"]);
-			this.grdMain.Rows[i].Cells[31].Value = ClsPub.isDoule(oTable.Rows[0]["HDiscardAuxQty"]);
-			this.grdMain.Rows[i].Cells[32].Value = ClsPub.isDate(oTable.Rows[0]["HSendItemDate"]);
-			this.grdMain.Rows[i].Cells[33].Value = oTable.Rows[0]["hstockid"].ToString();
-			this.grdMain.Rows[i].Cells[34].Value = oTable.Rows[0]["仓库代码"].ToString();
-			this.grdMain.Rows[i].Cells[35].Value = oTable.Rows[0]["仓库"].ToString();
+			this.grdMain.Rows[i].Cells[HMaterNumberCol].ReadOnly = true;
+			this.grdMain.Rows[i].Cells[HMaterModelCol].Value = oTable.Rows[0]["规格型号"].ToString();
+			this.grdMain.Rows[i].Cells[HUnitIDCol].Value = oTable.Rows[0]["hunitid2"].ToString();
+			this.grdMain.Rows[i].Cells[HUnitNumberCol].Value = oTable.Rows[0]["单位代码"].ToString();
+			this.grdMain.Rows[i].Cells[HUnitNameCol].Value = oTable.Rows[0]["单位"].ToString();
+			this.grdMain.Rows[i].Cells[HBomInterIDCol].Value = ClsPub.isLong(oTable.Rows[0]["HBomInterID"]);
+			this.grdMain.Rows[i].Cells[HMaterielTypeCol].Value = oTable.Rows[0]["HMaterielType"].ToString();
+			this.grdMain.Rows[i].Cells[HQtyScrapCol].Value = ClsPub.isDoule(oTable.Rows[0]["HAuxQtyScrap"]);
+			this.grdMain.Rows[i].Cells[HBOMInPutAuxQTYCol].Value = ClsPub.isDoule(oTable.Rows[0]["HBOMInPutAuxQTY"]);
+			this.grdMain.Rows[i].Cells[HAuxQtyPickCol].Value = ClsPub.isDoule(oTable.Rows[0]["HAuxQtyPick"]);
+			this.grdMain.Rows[i].Cells[HAuxQtyMustCol].Value = ClsPub.isDoule(oTable.Rows[0]["HAuxQtyMust"]);
+			this.grdMain.Rows[i].Cells[HAuxStockQtyCol].Value = ClsPub.isDoule(oTable.Rows[0]["HAuxStockQty"]);
+			this.grdMain.Rows[i].Cells[HDisCardAuxQtyCol].Value = ClsPub.isDoule(oTable.Rows[0]["HDiscardAuxQty"]);
+			this.grdMain.Rows[i].Cells[HSendItemDateCol].Value = ClsPub.isDate(oTable.Rows[0]["HSendItemDate"]);
+			this.grdMain.Rows[i].Cells[HStockIDCol].Value = oTable.Rows[0]["hstockid"].ToString();
+			this.grdMain.Rows[i].Cells[HStockNumberCol].Value = oTable.Rows[0]["仓库代码"].ToString();
+			this.grdMain.Rows[i].Cells[HStockNameCol].Value = oTable.Rows[0]["仓库"].ToString();
 		}
 
 		private void cmdSourceBillNo_Click(object sender, EventArgs e)
@@ -2578,7 +2577,7 @@ namespace WorkM
 				if (oBillSelect.BillType == "3708")
 				{
 					this.grdMain.Rows.Add();
-					this.grdMain.Rows[i].Cells[0].Value = "*";
+					this.grdMain.Rows[i].Cells[HTagCol].Value = "*";
 					DataSet dsHead = cn.RunProcReturn(string.Concat(new object[]
 					{
 						"select * from h_v_Sc_ICMOSortBillList where hmainid=",
@@ -2751,9 +2750,9 @@ namespace WorkM
 
 		private void ReportFetchRecordByDataTable()
 		{
-			// Grid rows are copied to the report through grdPrint, using column 15 as the key
+			// Grid rows are copied to the report through grdPrint, using HMaterIDCol as the key
 			// column.
-			Utility.FillRecordToReport(this.Report, this.grdMain, this.grdPrint, 15);
+			Utility.FillRecordToReport(this.Report, this.grdMain, this.grdPrint, HMaterIDCol);
 		}
 	}
 }

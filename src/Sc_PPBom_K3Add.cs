@@ -1180,7 +1180,7 @@ namespace WorkM
             {
                 return false;
             }
-            grdMain.Rows[iRow].Cells[0].Value = "*";
+            grdMain.Rows[iRow].Cells[HTagCol].Value = "*";
             oSumGrid.EditStatus = false;
             return true;
         }
@@ -1231,46 +1231,42 @@ namespace WorkM
                             {
                                 if(oMViewMain.GetInfoByID(oMViewMain.omodel.HItemID))
                                 {
-                                    // The literal indices 2, 3, 4 and 8, 9, 10 are HMaterIDCol,
-                                    // HMaterNumberCol, HMaterNameCol, HUnitIDCol, HUnitNumberCol
-                                    // and HUnitNameCol. They must change together with those
-                                    // constants.
-                                    grdMain.Rows[sRow].Cells[2].Value = oMViewMain.omodel.HItemID.ToString();
-                                    grdMain.Rows[sRow].Cells[3].Value = oMViewMain.omodel.HNumber;
-                                    grdMain.Rows[sRow].Cells[4].Value = oMViewMain.omodel.HName;
+                                    grdMain.Rows[sRow].Cells[HMaterIDCol].Value = oMViewMain.omodel.HItemID.ToString();
+                                    grdMain.Rows[sRow].Cells[HMaterNumberCol].Value = oMViewMain.omodel.HNumber;
+                                    grdMain.Rows[sRow].Cells[HMaterNameCol].Value = oMViewMain.omodel.HName;
                                     // The unit is taken from the chosen material's base unit, so
                                     // picking a material also fills the unit columns.
                                     if (oUnitView.GetInfoByID(oMViewMain.omodel.HUnitID))
                                     {
-                                        grdMain.Rows[sRow].Cells[8].Value = oUnitView.omodel.HItemID.ToString();
-                                        grdMain.Rows[sRow].Cells[9].Value = oUnitView.omodel.HNumber;
-                                        grdMain.Rows[sRow].Cells[10].Value = oUnitView.omodel.HName;
+                                        grdMain.Rows[sRow].Cells[HUnitIDCol].Value = oUnitView.omodel.HItemID.ToString();
+                                        grdMain.Rows[sRow].Cells[HUnitNumberCol].Value = oUnitView.omodel.HNumber;
+                                        grdMain.Rows[sRow].Cells[HUnitNameCol].Value = oUnitView.omodel.HName;
                                     }
                                     else
                                     {
-                                        grdMain.Rows[sRow].Cells[8].Value = "";
-                                        grdMain.Rows[sRow].Cells[9].Value = "";
-                                        grdMain.Rows[sRow].Cells[10].Value = "";
+                                        grdMain.Rows[sRow].Cells[HUnitIDCol].Value = "";
+                                        grdMain.Rows[sRow].Cells[HUnitNumberCol].Value = "";
+                                        grdMain.Rows[sRow].Cells[HUnitNameCol].Value = "";
                                     }
                                 }
                                 else
                                 {
-                                    grdMain.Rows[sRow].Cells[2].Value = 0;
-                                    grdMain.Rows[sRow].Cells[3].Value = "";
-                                    grdMain.Rows[sRow].Cells[4].Value = "";
-                                    grdMain.Rows[sRow].Cells[8].Value = 0;
-                                    grdMain.Rows[sRow].Cells[9].Value = "";
-                                    grdMain.Rows[sRow].Cells[10].Value = "";
+                                    grdMain.Rows[sRow].Cells[HMaterIDCol].Value = 0;
+                                    grdMain.Rows[sRow].Cells[HMaterNumberCol].Value = "";
+                                    grdMain.Rows[sRow].Cells[HMaterNameCol].Value = "";
+                                    grdMain.Rows[sRow].Cells[HUnitIDCol].Value = 0;
+                                    grdMain.Rows[sRow].Cells[HUnitNumberCol].Value = "";
+                                    grdMain.Rows[sRow].Cells[HUnitNameCol].Value = "";
                                 }
                             }
                             else
                             {
                                 // On a cancelled lookup the IDs are set to 0 and the number and
                                 // name cells to empty text.
-                                grdMain.Rows[sRow].Cells[2].Value = 0;
-                                grdMain.Rows[sRow].Cells[3].Value = "";
-                                grdMain.Rows[sRow].Cells[4].Value = "";
-                                grdMain.Rows[sRow].Cells[8].Value = 0;
+                                grdMain.Rows[sRow].Cells[HMaterIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HMaterNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HMaterNameCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HUnitIDCol].Value = 0;
                             }
                             break;
                         case HUnitNumberCol:
@@ -1321,7 +1317,7 @@ namespace WorkM
                 // entry's main ID and sub ID.
                 if (f.BillType == "3708")//生产派工单
                 {
-                    grdMain.Rows.Add(); grdMain.Rows[e].Cells[0].Value = "*";
+                    grdMain.Rows.Add(); grdMain.Rows[e].Cells[HTagCol].Value = "*";
                     oDataSet = myCommon.RunProcReturn("select * from h_v_Sc_ICMOSortBillList where hmainid=" + f.BillMainID + " and hsubid=" + f.BillSubID, "h_v_Sc_ICMOSortBillList");
                     Sub_WriteInForm(oDataSet.Tables[0], e);
                 }
@@ -1500,7 +1496,7 @@ namespace WorkM
         private void ReportFetchRecordByDataTable()
         {
             // Copies grid rows into the report through the hidden grdPrint grid.
-            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, 2);
+            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, HMaterIDCol);
         }
     }
 }
