@@ -13,8 +13,8 @@ namespace WorkM
     public partial class Sc_CutMaterProcExchBill : Form
     {
         /// <summary>
-        /// Column indexes of grdMain. initGrid, Sub_SaveBill, Sub_GridKey and CheckGridCell use the
-        /// same numbers as literals, so moving a column means changing all of them together.
+        /// Column indexes of grdMain, used by initGrid, Sub_SaveBill, Sub_GridKey and
+        /// CheckGridCell.
         /// </summary>
         public const short HTagCol = 0;
         public const short HSnoCol = 1;
@@ -262,8 +262,7 @@ namespace WorkM
         private void Sc_CutMaterProcExchBill_Load(object sender, EventArgs e)
         {
             dtpHDate.Value = System.DateTime.Today;
-            // NoCol 1 is the serial number column, HSnoCol.
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -951,34 +950,34 @@ namespace WorkM
             BillNew.DetailColl = new List<ClsSc_CutMaterProcExchBillSub>();
             for (int i = 0; i <= this.grdMain.RowCount - 1; i++)
             {
-                // Only rows whose hidden machine ID in column 5 is non-zero are saved, the same
+                // Only rows whose hidden machine ID is non-zero are saved, the same
                 // column IsNullRow tests. HEntryID keeps the grid position, so skipped rows leave
                 // gaps: if rows 0 and 2 are filled and row 1 is blank, the saved entries are 1 and
                 // 3.
-                if (ClsPub.isLong(grdMain.Rows[i].Cells[5].Value) != 0)
+                if (ClsPub.isLong(grdMain.Rows[i].Cells[HSourceID_CutCol].Value) != 0)
                 {
                     ClsSc_CutMaterProcExchBillSub oSubs = new ClsSc_CutMaterProcExchBillSub();
                     oSubs.HEntryID = i + 1;
-                    oSubs.HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[2].Value);
-                    oSubs.HDate  = ClsPub.isDate(grdMain.Rows[i].Cells[3].Value);
-                    oSubs.HWeight = ClsPub.isDoule(grdMain.Rows[i].Cells[4].Value);
-                    oSubs.HSourceID_Cut  = ClsPub.isLong(grdMain.Rows[i].Cells[5].Value); //碎料机台
-                    oSubs.HEmpID_Cut = ClsPub.isLong(grdMain.Rows[i].Cells[8].Value);    //碎料操作员代码
-                    oSubs.HBatchNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[11].Value);  //注射生产批次号
-                    oSubs.HSourceID_Put = ClsPub.isLong(grdMain.Rows[i].Cells[12].Value);
-                    oSubs.HEmpID_Put  = ClsPub.isLong(grdMain.Rows[i].Cells[15].Value);  //注塑操作员代码
-                    oSubs.HEmpID_Mater  = ClsPub.isLong(grdMain.Rows[i].Cells[18].Value);//物料员代码
-                    oSubs.HRemark  =  ClsPub.isStrNull(grdMain.Rows[i].Cells[21].Value);//备注
+                    oSubs.HQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HQtyCol].Value);
+                    oSubs.HDate  = ClsPub.isDate(grdMain.Rows[i].Cells[HDateCol].Value);
+                    oSubs.HWeight = ClsPub.isDoule(grdMain.Rows[i].Cells[HWeightCol].Value);
+                    oSubs.HSourceID_Cut  = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceID_CutCol].Value); //碎料机台
+                    oSubs.HEmpID_Cut = ClsPub.isLong(grdMain.Rows[i].Cells[HEmpID_CutCol].Value);    //碎料操作员代码
+                    oSubs.HBatchNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBatchNoCol].Value);  //注射生产批次号
+                    oSubs.HSourceID_Put = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceID_PutCol].Value);
+                    oSubs.HEmpID_Put  = ClsPub.isLong(grdMain.Rows[i].Cells[HEmpID_PutCol].Value);  //注塑操作员代码
+                    oSubs.HEmpID_Mater  = ClsPub.isLong(grdMain.Rows[i].Cells[HEmpID_MaterCol].Value);//物料员代码
+                    oSubs.HRemark  =  ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);//备注
                     // Every row carries the header bill number as typed at save time.
                     oSubs.HBillNo_bak = txtHBillNo.Text.Trim();//原始单据号   
-                    oSubs.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[22].Value);//行关闭 
-                    oSubs.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[23].Value);//关闭类型
-                    oSubs.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[24].Value);//源单主内码
-                    oSubs.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[25].Value);//源单子内码
-                    oSubs.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[27].Value);//源单类型
-                    oSubs.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[26].Value);//源单单号
-                    oSubs.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[28].Value);//关联数量
-                    oSubs.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[29].Value);//关联金额
+                    oSubs.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[HCloseManCol].Value);//行关闭 
+                    oSubs.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[HCloseTypeCol].Value);//关闭类型
+                    oSubs.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceInterIDCol].Value);//源单主内码
+                    oSubs.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceEntryIDCol].Value);//源单子内码
+                    oSubs.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillTypeCol].Value);//源单类型
+                    oSubs.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillNoCol].Value);//源单单号
+                    oSubs.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQtyCol].Value);//关联数量
+                    oSubs.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationMoneyCol].Value);//关联金额
                     BillNew.DetailColl.Add(oSubs);
                 }
             }
@@ -1032,95 +1031,94 @@ namespace WorkM
             grdMain.ColumnCount = 30;
             Xt_BaseBillFun.initGridFst(grdMain, this.Name);
 
-            grdMain.Columns[1].HeaderText = "序号";
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
             
 
-            grdMain.Columns[21].HeaderText = "备注";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
 
-            grdMain.Columns[2].HeaderText = "碎料次数";
-
-            
-
-            grdMain.Columns[3].HeaderText = "日期";
-
-            grdMain.Columns[4].HeaderText = "重量";
+            grdMain.Columns[HQtyCol].HeaderText = "碎料次数";
 
             
+
+            grdMain.Columns[HDateCol].HeaderText = "日期";
+
+            grdMain.Columns[HWeightCol].HeaderText = "重量";
+
             
-            grdMain.Columns[6].HeaderText = "碎料机台号代码";
+            
+            grdMain.Columns[HSourceNumber_CutCol].HeaderText = "碎料机台号代码";
 
-            grdMain.Columns[7].HeaderText = "碎料机台号";
+            grdMain.Columns[HSourceName_CutCol].HeaderText = "碎料机台号";
             
 
-            grdMain.Columns[9].HeaderText = "碎料操作员代码";
+            grdMain.Columns[HEmpNumber_CutCol].HeaderText = "碎料操作员代码";
 
-            grdMain.Columns[10].HeaderText = "碎料操作员";
+            grdMain.Columns[HEmpName_CutCol].HeaderText = "碎料操作员";
 
-            grdMain.Columns[11].HeaderText = "注射生产批次号";
-
-
-
-            grdMain.Columns[13].HeaderText = "注射机台号代码";
-
-            grdMain.Columns[14].HeaderText = "注射机台号";
-
-
-            grdMain.Columns[16].HeaderText = "注塑操作员代码";
-
-            grdMain.Columns[17].HeaderText = "注塑操作员";
+            grdMain.Columns[HBatchNoCol].HeaderText = "注射生产批次号";
 
 
 
-            grdMain.Columns[19].HeaderText = "物料员代码";
+            grdMain.Columns[HSourceNumber_PutCol].HeaderText = "注射机台号代码";
 
-            grdMain.Columns[20].HeaderText = "物料员";
+            grdMain.Columns[HSourceName_PutCol].HeaderText = "注射机台号";
 
 
+            grdMain.Columns[HEmpNumber_PutCol].HeaderText = "注塑操作员代码";
+
+            grdMain.Columns[HEmpName_PutCol].HeaderText = "注塑操作员";
+
+
+
+            grdMain.Columns[HEmpNumber_MaterCol].HeaderText = "物料员代码";
+
+            grdMain.Columns[HEmpName_MaterCol].HeaderText = "物料员";
 
 
 
 
-            grdMain.Columns[22].HeaderText = "行关闭";
 
-            grdMain.Columns[23].HeaderText = "关闭类型";
 
-            grdMain.Columns[24].HeaderText = "源单主内码";
+            grdMain.Columns[HCloseManCol].HeaderText = "行关闭";
 
-            grdMain.Columns[25].HeaderText = "源单子内码";
+            grdMain.Columns[HCloseTypeCol].HeaderText = "关闭类型";
 
-            grdMain.Columns[26].HeaderText = "源单单号";
+            grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
 
-            grdMain.Columns[27].HeaderText = "源单类型";
+            grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
 
-            grdMain.Columns[28].HeaderText = "关联数量";
+            grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
 
-            grdMain.Columns[29].HeaderText = "关联金额";
+            grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+
+            grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+
+            grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
 
             //Hiden
-            grdMain.Columns[0].Visible  = false;
-            grdMain.Columns[5].Visible  = false;
-            grdMain.Columns[8].Visible  = false;
-            grdMain.Columns[12].Visible  = false;
-            grdMain.Columns[15].Visible  = false;
-            grdMain.Columns[18].Visible  = false;
-            grdMain.Columns[22].Visible = false;
-            grdMain.Columns[23].Visible = false;
-            grdMain.Columns[24].Visible = false;
-            grdMain.Columns[25].Visible = false;
-            grdMain.Columns[26].Visible = false;
-            grdMain.Columns[27].Visible = false;
-            grdMain.Columns[28].Visible = false;
-            grdMain.Columns[29].Visible = false;
+            grdMain.Columns[HTagCol].Visible  = false;
+            grdMain.Columns[HSourceID_CutCol].Visible  = false;
+            grdMain.Columns[HEmpID_CutCol].Visible  = false;
+            grdMain.Columns[HSourceID_PutCol].Visible  = false;
+            grdMain.Columns[HEmpID_PutCol].Visible  = false;
+            grdMain.Columns[HEmpID_MaterCol].Visible  = false;
+            grdMain.Columns[HCloseManCol].Visible = false;
+            grdMain.Columns[HCloseTypeCol].Visible = false;
+            grdMain.Columns[HSourceInterIDCol].Visible = false;
+            grdMain.Columns[HSourceEntryIDCol].Visible = false;
+            grdMain.Columns[HSourceBillNoCol].Visible = false;
+            grdMain.Columns[HSourceBillTypeCol].Visible = false;
+            grdMain.Columns[HRelationQtyCol].Visible = false;
+            grdMain.Columns[HRelationMoneyCol].Visible = false;
 
             string sMustFill,sSumCol;
-            // Gives "3,2,4,6,9,11,13,16,19,21", the visible code columns plus date, count, weight,
-            // batch and remark, never the hidden ID columns. sSumCol "2" totals the crush count
-            // into grdSum.
-            sMustFill = 3 + "," + 2 + "," + 4 + "," 
-                + 6 + "," + 9 + "," + 11 + "," + 
-                + 13 + "," 
-                + 16 + "," + 19 + "," + 21 ;
-            sSumCol = 2 + "";
+            // Lists the visible code columns plus date, count, weight, batch and remark, never the
+            // hidden ID columns. sSumCol totals the crush count into grdSum.
+            sMustFill = HDateCol + "," + HQtyCol + "," + HWeightCol + "," 
+                + HSourceNumber_CutCol + "," + HEmpNumber_CutCol + "," + HBatchNoCol + "," + 
+                + HSourceNumber_PutCol + "," 
+                + HEmpNumber_PutCol + "," + HEmpNumber_MaterCol + "," + HRemarkCol ;
+            sSumCol = HQtyCol + "";
             Xt_BaseBillFun.initGridLast(sMustFill, sSumCol, oSumGrid);
         }
         #endregion
@@ -1140,11 +1138,11 @@ namespace WorkM
             int iRow = oCell.Row;
             int iCol = oCell.Col;
 
-            // Column 5 is the hidden machine ID, which is filled only through the F7 picker. For
-            // any other column, row marker column 0 gets "*" and EditStatus is cleared.
-            if (iCol == 5) { return false; }
+            // The hidden machine ID is filled only through the F7 picker. For any other column,
+            // the row marker HTagCol gets "*" and EditStatus is cleared.
+            if (iCol == HSourceID_CutCol) { return false; }
 
-            grdMain.Rows[iRow].Cells[0].Value = "*";
+            grdMain.Rows[iRow].Cells[HTagCol].Value = "*";
             oSumGrid.EditStatus = false;
             return true;
 
@@ -1152,7 +1150,7 @@ namespace WorkM
 
         private bool IsNullRow(int Row)
         {
-            return Xt_BaseBillFun.IsNullRow(Row, 5, grdMain);
+            return Xt_BaseBillFun.IsNullRow(Row, HSourceID_CutCol, grdMain);
         }
 
         private bool CheckGridRow(int Row)
@@ -1182,36 +1180,35 @@ namespace WorkM
                 case 118: // F7
                     switch (sCol)
                     {
-                        case 3://碎料日期
-                            ClsPub_BLL.Sub_SelectDate(grdMain, sRow, 3);
+                        case HDateCol://碎料日期
+                            ClsPub_BLL.Sub_SelectDate(grdMain, sRow, HDateCol);
                             // After a picker fills the cell, the editor text is replaced with that
                             // cell's value. Otherwise, ending the edit would write the typed text
                             // back over the picked code.
-                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[3].Value);
+                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[HDateCol].Value);
                             break;
-                        case 6://碎料机台号 6
+                        case HSourceNumber_CutCol://碎料机台号
                             // Each picker gets three columns: the hidden ID column, then the code
-                            // and name columns. These are 5/6/7, 8/9/10, 12/13/14, 15/16/17 and
-                            // 18/19/20, matching the H…ID/H…Number/H…Name constants.
-                            ClsBaseSelect.SetGridBySource(grdMain, sRow, 5, 6, 7);
-                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[6].Value);
+                            // and name columns.
+                            ClsBaseSelect.SetGridBySource(grdMain, sRow, HSourceID_CutCol, HSourceNumber_CutCol, HSourceName_CutCol);
+                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[HSourceNumber_CutCol].Value);
                             break;
-                        case 9://碎料操作员 9
-                            ClsBaseSelect.SetGridByEmp(grdMain, sRow, 8, 9, 10);
-                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[9].Value);
+                        case HEmpNumber_CutCol://碎料操作员
+                            ClsBaseSelect.SetGridByEmp(grdMain, sRow, HEmpID_CutCol, HEmpNumber_CutCol, HEmpName_CutCol);
+                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[HEmpNumber_CutCol].Value);
                             break;
-                        case 13://注塑机台号 13
-                            ClsBaseSelect.SetGridBySource(grdMain, sRow, 12, 13, 14);
-                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[13].Value);
+                        case HSourceNumber_PutCol://注塑机台号
+                            ClsBaseSelect.SetGridBySource(grdMain, sRow, HSourceID_PutCol, HSourceNumber_PutCol, HSourceName_PutCol);
+                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[HSourceNumber_PutCol].Value);
                             break;
-                        case 16://注塑操作员 16
-                            ClsBaseSelect.SetGridByEmp(grdMain, sRow, 15, 16, 17);
-                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[16].Value);
+                        case HEmpNumber_PutCol://注塑操作员
+                            ClsBaseSelect.SetGridByEmp(grdMain, sRow, HEmpID_PutCol, HEmpNumber_PutCol, HEmpName_PutCol);
+                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[HEmpNumber_PutCol].Value);
                             break;
 
-                        case 19://物料员 19
-                            ClsBaseSelect.SetGridByEmp(grdMain, sRow, 18, 19, 20);
-                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[19].Value);
+                        case HEmpNumber_MaterCol://物料员
+                            ClsBaseSelect.SetGridByEmp(grdMain, sRow, HEmpID_MaterCol, HEmpNumber_MaterCol, HEmpName_MaterCol);
+                            oEdit.Text = ClsPub.isStrNull(grdMain.Rows[sRow].Cells[HEmpNumber_MaterCol].Value);
                             break;
                     }
                    break;

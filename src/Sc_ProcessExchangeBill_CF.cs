@@ -149,8 +149,7 @@ namespace WorkM
 
         private void Sc_ProcessExchangeBill_CF_Load(object sender, EventArgs e)
         {
-            // NoCol 1 matches HSnoCol, the row number column.
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -1462,7 +1461,7 @@ namespace WorkM
         private void ReportFetchRecordByDataTable()
         {
             System.Data.DataTable oTableSub = new System.Data.DataTable();
-            BLL.Utility.FillRecordToReport(Report, this.grdMain, oTableSub, 3);
+            BLL.Utility.FillRecordToReport(Report, this.grdMain, oTableSub, HProcIDCol);
         }
 
         private void set_Click(object sender, EventArgs e)
@@ -1667,7 +1666,7 @@ namespace WorkM
             {
                
 
-                grdMain.Rows[i].Cells[0].Value = "*";
+                grdMain.Rows[i].Cells[HTagCol].Value = "*";
                 grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HProcIDCol].Value = oTable.Rows[i]["hprocid"].ToString();
                 grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HProcNoCol].Value = oTable.Rows[i]["工序号"].ToString();
                 grdMain.Rows[i].Cells[Sc_ProcessExchangeBill_CF.HProcNumberCol].Value = oTable.Rows[i]["工序代码"].ToString();

@@ -19,8 +19,7 @@ namespace WorkM
 
 
         /// <summary>
-        /// Column indexes of grdMain. initGrid creates 61 columns, one for each index 0–60, and the
-        /// literal indexes in initGrid and Sub_SaveBill must stay equal to these.
+        /// Column indexes of grdMain. initGrid creates 61 columns, one for each index 0–60.
         /// </summary>
         public const short HTagCol = 0;
         public const short HSnoCol = 1;
@@ -1097,10 +1096,10 @@ namespace WorkM
                     BilDn.DetailColl = new List<ClsSc_ProcessExchangeBillSub>();
                     for (int j = 0; j <= grdMain.Rows.Count - 1; j++)
                     {
-                        // Rows with no value in column 2 (HProcNoCol) are skipped, including the
+                        // Rows with no value in HProcNoCol are skipped, including the
                         // blank row Sub_WriteInForm can leave at the end. HEntryID still uses the
                         // grid position, so a skipped row leaves a gap in entry ids.
-                        if (grdMain.Rows[j].Cells[2].Value != null)
+                        if (grdMain.Rows[j].Cells[HProcNoCol].Value != null)
                         {
                             ClsSc_ProcessExchangeBillSub BilDns = new ClsSc_ProcessExchangeBillSub();
                             BilDns.HEntryID = j + 1;
@@ -1117,27 +1116,22 @@ namespace WorkM
                             // Each line carries this card's quantity, not the plan quantity shown
                             // in the grid.
                             BilDns.HQty = hqty;
-                            // The literal indexes here equal the column constants: 2 HProcNoCol, 3
-                            // HProcIDCol, 6 HWorkRemarkCol, 7 HCenterIDCol, 10 HDeptIDCol, 13
-                            // HGroupIDCol, 16 HWorkerIDCol, 19 HSourceIDCol, 23 HTimeUnitCol,
-                            // 25/26 plan dates, 38 HOutPriceCol. Keep them in step if the columns
-                            // move.
-                            BilDns.HProcNo = ClsPub.isLong(grdMain.Rows[j].Cells[2].Value);
-                            BilDns.HProcID = ClsPub.isLong(grdMain.Rows[j].Cells[3].Value);
+                            BilDns.HProcNo = ClsPub.isLong(grdMain.Rows[j].Cells[HProcNoCol].Value);
+                            BilDns.HProcID = ClsPub.isLong(grdMain.Rows[j].Cells[HProcIDCol].Value);
                             BilDns.HProcNumber = "";
-                            BilDns.HWorkRemark = ClsPub.isStrNull(grdMain.Rows[j].Cells[6].Value);
-                            BilDns.HCenterID = ClsPub.isLong(grdMain.Rows[j].Cells[7].Value);
-                            BilDns.HDeptID = ClsPub.isLong(grdMain.Rows[j].Cells[10].Value);
+                            BilDns.HWorkRemark = ClsPub.isStrNull(grdMain.Rows[j].Cells[HWorkRemarkCol].Value);
+                            BilDns.HCenterID = ClsPub.isLong(grdMain.Rows[j].Cells[HCenterIDCol].Value);
+                            BilDns.HDeptID = ClsPub.isLong(grdMain.Rows[j].Cells[HDeptIDCol].Value);
                             BilDns.HDeptNumber = "";
-                            BilDns.HGroupID = ClsPub.isLong(grdMain.Rows[j].Cells[13].Value);
+                            BilDns.HGroupID = ClsPub.isLong(grdMain.Rows[j].Cells[HGroupIDCol].Value);
                             BilDns.HGroupNumber = "";
-                            BilDns.HWorkerID = ClsPub.isLong(grdMain.Rows[j].Cells[16].Value);
+                            BilDns.HWorkerID = ClsPub.isLong(grdMain.Rows[j].Cells[HWorkerIDCol].Value);
                             BilDns.HWorkerNumber = "";
-                            BilDns.HSourceID = ClsPub.isLong(grdMain.Rows[j].Cells[19].Value);
-                            BilDns.HTimeUnit = ClsPub.isStrNull(grdMain.Rows[j].Cells[23].Value);
+                            BilDns.HSourceID = ClsPub.isLong(grdMain.Rows[j].Cells[HSourceIDCol].Value);
+                            BilDns.HTimeUnit = ClsPub.isStrNull(grdMain.Rows[j].Cells[HTimeUnitCol].Value);
                             BilDns.HPlanWorkTimes = 0;
-                            BilDns.HPlanBeginDate = ClsPub.isDate(grdMain.Rows[j].Cells[25].Value);
-                            BilDns.HPlanEndDate = ClsPub.isDate(grdMain.Rows[j].Cells[26].Value);
+                            BilDns.HPlanBeginDate = ClsPub.isDate(grdMain.Rows[j].Cells[HPlanBeginDateCol].Value);
+                            BilDns.HPlanEndDate = ClsPub.isDate(grdMain.Rows[j].Cells[HPlanEndDateCol].Value);
                             BilDns.HRelBeginDate = ClsPub.isDate("1990-01-01");
                             BilDns.HRelEndDate = ClsPub.isDate("1990-01-01");
                             BilDns.HReadyTime = 0;
@@ -1149,7 +1143,7 @@ namespace WorkM
                             BilDns.HTrunWorkDays = 0;
                             BilDns.HReadyTimes = 0;
                             BilDns.HMyWorkDays = 0;
-                            BilDns.HOutPrice = ClsPub.isSingle(grdMain.Rows[j].Cells[38].Value);
+                            BilDns.HOutPrice = ClsPub.isSingle(grdMain.Rows[j].Cells[HOutPriceCol].Value);
                             // Processing money is price times card quantity in single precision: a
                             // price of 1.5 and 100 pieces give 150.
                             BilDns.HOutMoney = ClsPub.isSingle(BilDns.HOutPrice) * ClsPub.isSingle(BilDns.HQty);
@@ -1199,114 +1193,114 @@ namespace WorkM
             //设置主表格的右键菜单
             Xt_BaseBillFun.initGridFst(grdMain, this.Name);
 
-            grdMain.Columns[2].HeaderText = "工序号";
-            grdMain.Columns[3].HeaderText = "工序ID";
-            grdMain.Columns[4].HeaderText = "工序代码";
-            grdMain.Columns[5].HeaderText = "工序名称";
-            grdMain.Columns[6].HeaderText = "加工说明";
-            grdMain.Columns[7].HeaderText = "工作中心ID";
-            grdMain.Columns[8].HeaderText = "工作中心代码";
-            grdMain.Columns[9].HeaderText = "工作中心名称";
-            grdMain.Columns[10].HeaderText = "加工车间ID";
-            grdMain.Columns[11].HeaderText = "加工车间代码";
-            grdMain.Columns[12].HeaderText = "加工车间名称";
-            grdMain.Columns[13].HeaderText = "班组ID";
-            grdMain.Columns[14].HeaderText = "班组代码";
-            grdMain.Columns[15].HeaderText = "班组名称";
-            grdMain.Columns[16].HeaderText = "操作工ID";
-            grdMain.Columns[17].HeaderText = "操作工代码";
-            grdMain.Columns[18].HeaderText = "操作工名称";
-            grdMain.Columns[19].HeaderText = "生产资源ID";
-            grdMain.Columns[20].HeaderText = "生产资源代码";
-            grdMain.Columns[21].HeaderText = "生产资源名称";
-            grdMain.Columns[22].HeaderText = "计划数量";
-            grdMain.Columns[23].HeaderText = "时间单位";
-            grdMain.Columns[24].HeaderText = "工序计划加工时间";
-            grdMain.Columns[25].HeaderText = "计划开工日期";
-            grdMain.Columns[26].HeaderText = "计划完工日期";
-            grdMain.Columns[27].HeaderText = "实际开工日期";
-            grdMain.Columns[28].HeaderText = "实际完工日期";
-            grdMain.Columns[29].HeaderText = "准备时间";
-            grdMain.Columns[30].HeaderText = "排队时间";
-            grdMain.Columns[31].HeaderText = "转移时间";
-            grdMain.Columns[32].HeaderText = "开工余量（天数)";
-            grdMain.Columns[33].HeaderText = "开工余量（固数)";
-            grdMain.Columns[34].HeaderText = "上道固定天数";
-            grdMain.Columns[35].HeaderText = "上道循环周期";
-            grdMain.Columns[36].HeaderText = "本道准备时间";
-            grdMain.Columns[37].HeaderText = "生产周期";
-            grdMain.Columns[38].HeaderText = "加工单价";
-            grdMain.Columns[39].HeaderText = "加工费用金额";
-            grdMain.Columns[40].HeaderText = "末道工序";
-            grdMain.Columns[41].HeaderText = "首道工序";
-            grdMain.Columns[48].HeaderText = "生产任务单号";
-            grdMain.Columns[47].HeaderText = "生产任务单主内码";
-            grdMain.Columns[49].HeaderText = "销售订单主内码";
-            grdMain.Columns[50].HeaderText = "销售订单子内码";
-            grdMain.Columns[51].HeaderText = "销售订单单号";
-            grdMain.Columns[58].HeaderText = "委外订单内码";
-            grdMain.Columns[59].HeaderText = "委外订单子内码";
-            grdMain.Columns[60].HeaderText = "委外订单号";
-            grdMain.Columns[1].HeaderText = "序号";
-            grdMain.Columns[42].HeaderText = "备注";
-            grdMain.Columns[43].HeaderText = "源单主内码";
-            grdMain.Columns[45].HeaderText = "源单单号";
-            grdMain.Columns[44].HeaderText = "源单子内码";
-            grdMain.Columns[46].HeaderText = "源单类型";
-            grdMain.Columns[52].HeaderText = "关联数量";
-            grdMain.Columns[53].HeaderText = "关联金额";
-            grdMain.Columns[54].HeaderText = "行关闭人";
-            grdMain.Columns[55].HeaderText = "关闭时间";
+            grdMain.Columns[HProcNoCol].HeaderText = "工序号";
+            grdMain.Columns[HProcIDCol].HeaderText = "工序ID";
+            grdMain.Columns[HProcNumberCol].HeaderText = "工序代码";
+            grdMain.Columns[HProcNameCol].HeaderText = "工序名称";
+            grdMain.Columns[HWorkRemarkCol].HeaderText = "加工说明";
+            grdMain.Columns[HCenterIDCol].HeaderText = "工作中心ID";
+            grdMain.Columns[HCenterNumberCol].HeaderText = "工作中心代码";
+            grdMain.Columns[HCenterNameCol].HeaderText = "工作中心名称";
+            grdMain.Columns[HDeptIDCol].HeaderText = "加工车间ID";
+            grdMain.Columns[HDeptNumberCol].HeaderText = "加工车间代码";
+            grdMain.Columns[HDeptNameCol].HeaderText = "加工车间名称";
+            grdMain.Columns[HGroupIDCol].HeaderText = "班组ID";
+            grdMain.Columns[HGroupNumberCol].HeaderText = "班组代码";
+            grdMain.Columns[HGroupNameCol].HeaderText = "班组名称";
+            grdMain.Columns[HWorkerIDCol].HeaderText = "操作工ID";
+            grdMain.Columns[HWorkerNumberCol].HeaderText = "操作工代码";
+            grdMain.Columns[HWorkerNameCol].HeaderText = "操作工名称";
+            grdMain.Columns[HSourceIDCol].HeaderText = "生产资源ID";
+            grdMain.Columns[HSourceNumberCol].HeaderText = "生产资源代码";
+            grdMain.Columns[HSourceNameCol].HeaderText = "生产资源名称";
+            grdMain.Columns[HQtyCol].HeaderText = "计划数量";
+            grdMain.Columns[HTimeUnitCol].HeaderText = "时间单位";
+            grdMain.Columns[HPlanWorkTimesCol].HeaderText = "工序计划加工时间";
+            grdMain.Columns[HPlanBeginDateCol].HeaderText = "计划开工日期";
+            grdMain.Columns[HPlanEndDateCol].HeaderText = "计划完工日期";
+            grdMain.Columns[HRelBeginDateCol].HeaderText = "实际开工日期";
+            grdMain.Columns[HRelEndDateCol].HeaderText = "实际完工日期";
+            grdMain.Columns[HReadyTimeCol].HeaderText = "准备时间";
+            grdMain.Columns[HQueueTimeCol].HeaderText = "排队时间";
+            grdMain.Columns[HMoveTimeCol].HeaderText = "转移时间";
+            grdMain.Columns[HBeginDayQtyCol].HeaderText = "开工余量（天数)";
+            grdMain.Columns[HBeginFixQtyCol].HeaderText = "开工余量（固数)";
+            grdMain.Columns[HFixWorkDaysCol].HeaderText = "上道固定天数";
+            grdMain.Columns[HTrunWorkDaysCol].HeaderText = "上道循环周期";
+            grdMain.Columns[HReadyTimesCol].HeaderText = "本道准备时间";
+            grdMain.Columns[HMyWorkDaysCol].HeaderText = "生产周期";
+            grdMain.Columns[HOutPriceCol].HeaderText = "加工单价";
+            grdMain.Columns[HOutMoneyCol].HeaderText = "加工费用金额";
+            grdMain.Columns[HLastProcCol].HeaderText = "末道工序";
+            grdMain.Columns[HFstProcCol].HeaderText = "首道工序";
+            grdMain.Columns[HICMOBillNoCol].HeaderText = "生产任务单号";
+            grdMain.Columns[HICMOInterIDCol].HeaderText = "生产任务单主内码";
+            grdMain.Columns[HSeOrderInterIDCol].HeaderText = "销售订单主内码";
+            grdMain.Columns[HSeOrderEntryIDCol].HeaderText = "销售订单子内码";
+            grdMain.Columns[HSeOrderBillNoCol].HeaderText = "销售订单单号";
+            grdMain.Columns[HWWOrderInterIDCol].HeaderText = "委外订单内码";
+            grdMain.Columns[HWWOrderEntryIDCol].HeaderText = "委外订单子内码";
+            grdMain.Columns[HWWOrderBillNoCol].HeaderText = "委外订单号";
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
+            grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
+            grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
+            grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+            grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+            grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
+            grdMain.Columns[HCloseManCol].HeaderText = "行关闭人";
+            grdMain.Columns[HEntryCloseDateCol].HeaderText = "关闭时间";
 
-            grdMain.Columns[56].HeaderText = "手工关闭";
+            grdMain.Columns[HCloseTypeCol].HeaderText = "手工关闭";
 
-            grdMain.Columns[0].Visible = false;
-            grdMain.Columns[16].Visible = false;
-            grdMain.Columns[19].Visible = false;
-            grdMain.Columns[57].Visible = false;
-            grdMain.Columns[3].Visible = false;  
-            grdMain.Columns[10].Visible = false;
-            grdMain.Columns[7].Visible = false;
-            grdMain.Columns[13].Visible = false;
-            grdMain.Columns[16].Visible = false;
-            grdMain.Columns[19].Visible = false;
-            grdMain.Columns[29].Visible = false;
-            grdMain.Columns[30].Visible = false;
-            grdMain.Columns[31].Visible = false;
-            grdMain.Columns[35].Visible = false;
-            grdMain.Columns[36].Visible = false;
-            grdMain.Columns[20].Visible = false;
-            grdMain.Columns[21].Visible = false;
-            grdMain.Columns[23].Visible = false;
-            grdMain.Columns[24].Visible = false;
-            grdMain.Columns[25].Visible = false;
-            grdMain.Columns[26].Visible = false;
-            grdMain.Columns[27].Visible = false;
-            grdMain.Columns[28].Visible = false;
-            grdMain.Columns[32].Visible = false;
-            grdMain.Columns[33].Visible = false;
-            grdMain.Columns[34].Visible = false;
-            grdMain.Columns[37].Visible = false;
-            grdMain.Columns[40].Visible = false;
-            grdMain.Columns[41].Visible = false;
-            grdMain.Columns[49].Visible = false;
-            grdMain.Columns[50].Visible = false;
-            grdMain.Columns[51].Visible = false;
-            grdMain.Columns[58].Visible = false;
-            grdMain.Columns[59].Visible = false;
-            grdMain.Columns[60].Visible = false;
-            grdMain.Columns[47].Visible = false;
-            grdMain.Columns[43].Visible = false;
-            grdMain.Columns[44].Visible = false;
-            grdMain.Columns[44].Visible = false;
-            grdMain.Columns[46].Visible = false;
+            grdMain.Columns[HTagCol].Visible = false;
+            grdMain.Columns[HWorkerIDCol].Visible = false;
+            grdMain.Columns[HSourceIDCol].Visible = false;
+            grdMain.Columns[HEntryIDCol].Visible = false;
+            grdMain.Columns[HProcIDCol].Visible = false;  
+            grdMain.Columns[HDeptIDCol].Visible = false;
+            grdMain.Columns[HCenterIDCol].Visible = false;
+            grdMain.Columns[HGroupIDCol].Visible = false;
+            grdMain.Columns[HWorkerIDCol].Visible = false;
+            grdMain.Columns[HSourceIDCol].Visible = false;
+            grdMain.Columns[HReadyTimeCol].Visible = false;
+            grdMain.Columns[HQueueTimeCol].Visible = false;
+            grdMain.Columns[HMoveTimeCol].Visible = false;
+            grdMain.Columns[HTrunWorkDaysCol].Visible = false;
+            grdMain.Columns[HReadyTimesCol].Visible = false;
+            grdMain.Columns[HSourceNumberCol].Visible = false;
+            grdMain.Columns[HSourceNameCol].Visible = false;
+            grdMain.Columns[HTimeUnitCol].Visible = false;
+            grdMain.Columns[HPlanWorkTimesCol].Visible = false;
+            grdMain.Columns[HPlanBeginDateCol].Visible = false;
+            grdMain.Columns[HPlanEndDateCol].Visible = false;
+            grdMain.Columns[HRelBeginDateCol].Visible = false;
+            grdMain.Columns[HRelEndDateCol].Visible = false;
+            grdMain.Columns[HBeginDayQtyCol].Visible = false;
+            grdMain.Columns[HBeginFixQtyCol].Visible = false;
+            grdMain.Columns[HFixWorkDaysCol].Visible = false;
+            grdMain.Columns[HMyWorkDaysCol].Visible = false;
+            grdMain.Columns[HLastProcCol].Visible = false;
+            grdMain.Columns[HFstProcCol].Visible = false;
+            grdMain.Columns[HSeOrderInterIDCol].Visible = false;
+            grdMain.Columns[HSeOrderEntryIDCol].Visible = false;
+            grdMain.Columns[HSeOrderBillNoCol].Visible = false;
+            grdMain.Columns[HWWOrderInterIDCol].Visible = false;
+            grdMain.Columns[HWWOrderEntryIDCol].Visible = false;
+            grdMain.Columns[HWWOrderBillNoCol].Visible = false;
+            grdMain.Columns[HICMOInterIDCol].Visible = false;
+            grdMain.Columns[HSourceInterIDCol].Visible = false;
+            grdMain.Columns[HSourceEntryIDCol].Visible = false;
+            grdMain.Columns[HSourceEntryIDCol].Visible = false;
+            grdMain.Columns[HSourceBillTypeCol].Visible = false;
             
 
-            grdMain.Columns[52].Visible = false;
-            grdMain.Columns[53].Visible = false;
-            grdMain.Columns[54].Visible = false;
-            grdMain.Columns[55].Visible = false;
-            grdMain.Columns[56].Visible = false;
+            grdMain.Columns[HRelationQtyCol].Visible = false;
+            grdMain.Columns[HRelationMoneyCol].Visible = false;
+            grdMain.Columns[HCloseManCol].Visible = false;
+            grdMain.Columns[HEntryCloseDateCol].Visible = false;
+            grdMain.Columns[HCloseTypeCol].Visible = false;
 
             // Comma-joined column indexes handed to initGridLast. LockCols2, for instance, comes
             // out as "22,24,32,33,34,37,38,39".
