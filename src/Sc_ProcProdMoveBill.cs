@@ -259,7 +259,7 @@ namespace WorkM
         private void Sc_ProcProdMoveBill_Load(object sender, EventArgs e)
         {
             dtpHDate.Value = System.DateTime.Today;
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -856,46 +856,44 @@ namespace WorkM
             BillNew.DetailColl = new List<ClsSc_ProcProdMoveBillSub>();
             for (int i = 0; i <= grdMain.RowCount - 1; i++)
             {
-                // Column 8 is HMaterIDCol. The literal indexes in this loop must stay in step with
-                // the column constants at the top of the class.
-                if (Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[8].Value) != 0)
+                if (Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HMaterIDCol].Value) != 0)
                 {
                     ClsSc_ProcProdMoveBillSub oNew = new ClsSc_ProcProdMoveBillSub();
                     // Entry IDs follow the grid position, not the count of saved lines. If rows 0
                     // and 2 hold material and row 1 is empty, the saved entries get IDs 1 and 3,
                     // with no 2.
                     oNew.HEntryID = i + 1;
-                    oNew.HOutProcPlanBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[2].Value);
-                    oNew.HOutProcPlanInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[3].Value);
-                    oNew.HOutProcPlanEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[4].Value);
-                    oNew.HInProcPlanBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[5].Value);
-                    oNew.HInProcPlanInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[6].Value);
-                    oNew.HInProcPlanEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[7].Value);
-                    oNew.HBatchNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[15].Value);
-                    oNew.HMaterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[8].Value);
-                    oNew.HUnitID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[12].Value);
-                    oNew.HOutCenterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[16].Value);
-                    oNew.HInCenterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[19].Value);
-                    oNew.HOutSourceID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[22].Value);
-                    oNew.HInSourceID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[25].Value);
-                    oNew.HOutEmpID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[30].Value);
-                    oNew.HInEmpID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[33].Value);
-                    oNew.HQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[28].Value);
-                    oNew.HMoveType = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[29].Value);
-                    oNew.HICMOInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[37].Value);
-                    oNew.HICMOBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[38].Value);
-                    oNew.HSeOrderInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[39].Value);
-                    oNew.HSeOrderEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[40].Value);
-                    oNew.HSeOrderBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[41].Value);
-                    oNew.HRemark = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[36].Value);
-                    oNew.HCloseMan = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[42].Value);
-                    oNew.HCloseType = Pub_Class.ClsPub.isBool(grdMain.Rows[i].Cells[43].Value);
-                    oNew.HSourceInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[46].Value);
-                    oNew.HSourceEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[47].Value);
-                    oNew.HSourceBillType = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[49].Value);
-                    oNew.HSourceBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[48].Value);
-                    oNew.HRelationQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[44].Value);
-                    oNew.HRelationMoney = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[45].Value);
+                    oNew.HOutProcPlanBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HOutProcPlanBillNoCol].Value);
+                    oNew.HOutProcPlanInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HOutProcPlanInterIDCol].Value);
+                    oNew.HOutProcPlanEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HOutProcPlanEntryIDCol].Value);
+                    oNew.HInProcPlanBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HInProcPlanBillNoCol].Value);
+                    oNew.HInProcPlanInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HInProcPlanInterIDCol].Value);
+                    oNew.HInProcPlanEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HInProcPlanEntryIDCol].Value);
+                    oNew.HBatchNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HBatchNoCol].Value);
+                    oNew.HMaterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HMaterIDCol].Value);
+                    oNew.HUnitID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HUnitIDCol].Value);
+                    oNew.HOutCenterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HOutCenterIDCol].Value);
+                    oNew.HInCenterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HInCenterIDCol].Value);
+                    oNew.HOutSourceID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HOutSourceIDCol].Value);
+                    oNew.HInSourceID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HInSourceIDCol].Value);
+                    oNew.HOutEmpID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HOutEmpIDCol].Value);
+                    oNew.HInEmpID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HInEmpIDCol].Value);
+                    oNew.HQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[HQtyCol].Value);
+                    oNew.HMoveType = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HMoveTypeCol].Value);
+                    oNew.HICMOInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HICMOInterIDCol].Value);
+                    oNew.HICMOBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HICMOBillNoCol].Value);
+                    oNew.HSeOrderInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value);
+                    oNew.HSeOrderEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value);
+                    oNew.HSeOrderBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value);
+                    oNew.HRemark = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
+                    oNew.HCloseMan = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HCloseManCol].Value);
+                    oNew.HCloseType = Pub_Class.ClsPub.isBool(grdMain.Rows[i].Cells[HCloseTypeCol].Value);
+                    oNew.HSourceInterID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HSourceInterIDCol].Value);
+                    oNew.HSourceEntryID = Pub_Class.ClsPub.isLong(grdMain.Rows[i].Cells[HSourceEntryIDCol].Value);
+                    oNew.HSourceBillType = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillTypeCol].Value);
+                    oNew.HSourceBillNo = Pub_Class.ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillNoCol].Value);
+                    oNew.HRelationQty = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQtyCol].Value);
+                    oNew.HRelationMoney = Pub_Class.ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationMoneyCol].Value);
                     BillNew.DetailColl.Add(oNew);
                 }
             }
@@ -1347,55 +1345,55 @@ namespace WorkM
         /// </summary>
         private void Sub_WriteInForm(DataTable oTable, int i, int sCol)
         {
-            grdMain.Rows[i].Cells[0].Value = "*";
+            grdMain.Rows[i].Cells[HTagCol].Value = "*";
             if (sCol == HOutProcPlanBillNoCol)
             {
-                grdMain.Rows[i].Cells[2].Value = oTable.Rows[0]["工序计划单号"].ToString();
-                grdMain.Rows[i].Cells[3].Value = oTable.Rows[0]["hmainid"].ToString(); ;
-                grdMain.Rows[i].Cells[4].Value = oTable.Rows[0]["hsubid"].ToString(); ;
-                grdMain.Rows[i].Cells[8].Value = oTable.Rows[0]["HMaterID"].ToString();
-                grdMain.Rows[i].Cells[9].Value = oTable.Rows[0]["物料代码"].ToString();
-                grdMain.Rows[i].Cells[10].Value = oTable.Rows[0]["物料名称"].ToString();
-                grdMain.Rows[i].Cells[11].Value = oTable.Rows[0]["规格型号"].ToString();
-                grdMain.Rows[i].Cells[12].Value = oTable.Rows[0]["HUnitID"].ToString();
-                grdMain.Rows[i].Cells[13].Value = oTable.Rows[0]["计量单位代码"].ToString();
-                grdMain.Rows[i].Cells[14].Value = oTable.Rows[0]["计量单位"].ToString();
-                grdMain.Rows[i].Cells[16].Value = oTable.Rows[0]["HCenterID"].ToString();
-                grdMain.Rows[i].Cells[17].Value = oTable.Rows[0]["工作中心代码"].ToString();
-                grdMain.Rows[i].Cells[18].Value = oTable.Rows[0]["工作中心"].ToString();
-                grdMain.Rows[i].Cells[22].Value = oTable.Rows[0]["HSourceID"].ToString();
-                grdMain.Rows[i].Cells[23].Value = oTable.Rows[0]["资源代码"].ToString();
-                grdMain.Rows[i].Cells[24].Value = oTable.Rows[0]["生产资源"].ToString();
+                grdMain.Rows[i].Cells[HOutProcPlanBillNoCol].Value = oTable.Rows[0]["工序计划单号"].ToString();
+                grdMain.Rows[i].Cells[HOutProcPlanInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString(); ;
+                grdMain.Rows[i].Cells[HOutProcPlanEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString(); ;
+                grdMain.Rows[i].Cells[HMaterIDCol].Value = oTable.Rows[0]["HMaterID"].ToString();
+                grdMain.Rows[i].Cells[HMaterNumberCol].Value = oTable.Rows[0]["物料代码"].ToString();
+                grdMain.Rows[i].Cells[HMaterNameCol].Value = oTable.Rows[0]["物料名称"].ToString();
+                grdMain.Rows[i].Cells[HMaterModelCol].Value = oTable.Rows[0]["规格型号"].ToString();
+                grdMain.Rows[i].Cells[HUnitIDCol].Value = oTable.Rows[0]["HUnitID"].ToString();
+                grdMain.Rows[i].Cells[HUnitNumberCol].Value = oTable.Rows[0]["计量单位代码"].ToString();
+                grdMain.Rows[i].Cells[HUnitNameCol].Value = oTable.Rows[0]["计量单位"].ToString();
+                grdMain.Rows[i].Cells[HOutCenterIDCol].Value = oTable.Rows[0]["HCenterID"].ToString();
+                grdMain.Rows[i].Cells[HOutCenterNumberCol].Value = oTable.Rows[0]["工作中心代码"].ToString();
+                grdMain.Rows[i].Cells[HOutCenterNameCol].Value = oTable.Rows[0]["工作中心"].ToString();
+                grdMain.Rows[i].Cells[HOutSourceIDCol].Value = oTable.Rows[0]["HSourceID"].ToString();
+                grdMain.Rows[i].Cells[HOutSourceNumberCol].Value = oTable.Rows[0]["资源代码"].ToString();
+                grdMain.Rows[i].Cells[HOutSourceNameCol].Value = oTable.Rows[0]["生产资源"].ToString();
                 grdMain.Rows[i].Cells[HQtyCol].Value = oTable.Rows[0]["计划数量"].ToString();
-                grdMain.Rows[i].Cells[37].Value = oTable.Rows[0]["hicmointerid"].ToString();
-                grdMain.Rows[i].Cells[38].Value = oTable.Rows[0]["任务单号"].ToString();
-                grdMain.Rows[i].Cells[41].Value = oTable.Rows[0]["销售订单号"].ToString();
-                grdMain.Rows[i].Cells[39].Value = oTable.Rows[0]["销售订单主ID"].ToString();
-                grdMain.Rows[i].Cells[40].Value = oTable.Rows[0]["销售订单子ID"].ToString();
+                grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oTable.Rows[0]["hicmointerid"].ToString();
+                grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oTable.Rows[0]["任务单号"].ToString();
+                grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value = oTable.Rows[0]["销售订单号"].ToString();
+                grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value = oTable.Rows[0]["销售订单主ID"].ToString();
+                grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value = oTable.Rows[0]["销售订单子ID"].ToString();
                 grdMain.Rows[i].Cells[HQtyDecimalCol].Value = oTable.Rows[0]["HQtyDecimal"].ToString();
                 grdMain.Rows[i].Cells[HPriceDecimalCol].Value = oTable.Rows[0]["HPriceDecimal"].ToString();
             }
             else
             {
-                grdMain.Rows[i].Cells[19].Value = oTable.Rows[0]["HCenterID"].ToString();
-                grdMain.Rows[i].Cells[20].Value = oTable.Rows[0]["工作中心代码"].ToString();
-                grdMain.Rows[i].Cells[21].Value = oTable.Rows[0]["工作中心"].ToString();
-                grdMain.Rows[i].Cells[25].Value = oTable.Rows[0]["HSourceID"].ToString();
-                grdMain.Rows[i].Cells[26].Value = oTable.Rows[0]["资源代码"].ToString();
-                grdMain.Rows[i].Cells[27].Value = oTable.Rows[0]["生产资源"].ToString();
+                grdMain.Rows[i].Cells[HInCenterIDCol].Value = oTable.Rows[0]["HCenterID"].ToString();
+                grdMain.Rows[i].Cells[HInCenterNumberCol].Value = oTable.Rows[0]["工作中心代码"].ToString();
+                grdMain.Rows[i].Cells[HInCenterNameCol].Value = oTable.Rows[0]["工作中心"].ToString();
+                grdMain.Rows[i].Cells[HInSourceIDCol].Value = oTable.Rows[0]["HSourceID"].ToString();
+                grdMain.Rows[i].Cells[HInSourceNumberCol].Value = oTable.Rows[0]["资源代码"].ToString();
+                grdMain.Rows[i].Cells[HInSourceNameCol].Value = oTable.Rows[0]["生产资源"].ToString();
                 grdMain.Rows[i].Cells[HQtyCol].Value = oTable.Rows[0]["计划数量"].ToString();
-                grdMain.Rows[i].Cells[8].Value = oTable.Rows[0]["HMaterID"].ToString();
-                grdMain.Rows[i].Cells[9].Value = oTable.Rows[0]["物料代码"].ToString();
-                grdMain.Rows[i].Cells[10].Value = oTable.Rows[0]["物料名称"].ToString();
-                grdMain.Rows[i].Cells[11].Value = oTable.Rows[0]["规格型号"].ToString();
-                grdMain.Rows[i].Cells[12].Value = oTable.Rows[0]["HUnitID"].ToString();
-                grdMain.Rows[i].Cells[13].Value = oTable.Rows[0]["计量单位代码"].ToString();
-                grdMain.Rows[i].Cells[14].Value = oTable.Rows[0]["计量单位"].ToString();
-                grdMain.Rows[i].Cells[37].Value = oTable.Rows[0]["hicmointerid"].ToString();
-                grdMain.Rows[i].Cells[38].Value = oTable.Rows[0]["任务单号"].ToString();
-                grdMain.Rows[i].Cells[41].Value = oTable.Rows[0]["销售订单号"].ToString();
-                grdMain.Rows[i].Cells[39].Value = oTable.Rows[0]["销售订单主ID"].ToString();
-                grdMain.Rows[i].Cells[40].Value = oTable.Rows[0]["销售订单子ID"].ToString();
+                grdMain.Rows[i].Cells[HMaterIDCol].Value = oTable.Rows[0]["HMaterID"].ToString();
+                grdMain.Rows[i].Cells[HMaterNumberCol].Value = oTable.Rows[0]["物料代码"].ToString();
+                grdMain.Rows[i].Cells[HMaterNameCol].Value = oTable.Rows[0]["物料名称"].ToString();
+                grdMain.Rows[i].Cells[HMaterModelCol].Value = oTable.Rows[0]["规格型号"].ToString();
+                grdMain.Rows[i].Cells[HUnitIDCol].Value = oTable.Rows[0]["HUnitID"].ToString();
+                grdMain.Rows[i].Cells[HUnitNumberCol].Value = oTable.Rows[0]["计量单位代码"].ToString();
+                grdMain.Rows[i].Cells[HUnitNameCol].Value = oTable.Rows[0]["计量单位"].ToString();
+                grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oTable.Rows[0]["hicmointerid"].ToString();
+                grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oTable.Rows[0]["任务单号"].ToString();
+                grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value = oTable.Rows[0]["销售订单号"].ToString();
+                grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value = oTable.Rows[0]["销售订单主ID"].ToString();
+                grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value = oTable.Rows[0]["销售订单子ID"].ToString();
                 grdMain.Rows[i].Cells[HInProcPlanBillNoCol].Value = oTable.Rows[0]["工序计划单号"].ToString();
                 grdMain.Rows[i].Cells[HInProcPlanInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString(); ;
                 grdMain.Rows[i].Cells[HInProcPlanEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString(); ;

@@ -325,7 +325,7 @@ namespace WorkM
         private void Sc_ProcessBackPlan_Load(object sender, EventArgs e)
         {
             //行汇总
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             // The sum helper is linked to grdMain and grdSum on load, before the timer tick builds
             // the grid and calls initGridLast.
             oSumGrid.ogrdMain = this.grdMain;
@@ -1228,7 +1228,7 @@ namespace WorkM
             //工作中心代码
             this.grdMain.Columns[HCenterNumberCol].HeaderText = "工作中心代码";
             //工作中心名称
-            this.grdMain.Columns[15].HeaderText = "工作中心名称";
+            this.grdMain.Columns[HCenterNameCol].HeaderText = "工作中心名称";
 
             //部门ID
             this.grdMain.Columns[HDeptIDCol].HeaderText = "部门ID";
@@ -1249,7 +1249,7 @@ namespace WorkM
             //操作工代码
             this.grdMain.Columns[HWorkerNumberCol].HeaderText = "操作工代码";
             //操作工名称
-            this.grdMain.Columns[24].HeaderText = "操作工名称";
+            this.grdMain.Columns[HWorkerNameCol].HeaderText = "操作工名称";
             //生产资源ID
             this.grdMain.Columns[HSourceIDCol].HeaderText = "生产资源ID";
             //生产资源代码
@@ -1437,10 +1437,6 @@ namespace WorkM
 
                         case HGroupNumberCol://班组代码
                             oRoutingGroup_View.WherePart = "";//where条件
-                            // Literal index 21 is HGroupNameCol. The other lookups likewise use 13
-                            // and 15 for the work centre, 18 for the department, 24 for the
-                            // operator, 25 to 27 for the resource and 9 to 11 for the process,
-                            // matching their constants.
                             if (oRoutingGroup_View.RefreshView())
                             {
                                 //班组ID
@@ -1448,7 +1444,7 @@ namespace WorkM
                                 //班组代码
                                 grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = oRoutingGroup_View.omodel.HNumber;
                                 //班组名称
-                                grdMain.Rows[sRow].Cells[21].Value = oRoutingGroup_View.omodel.HName;
+                                grdMain.Rows[sRow].Cells[HGroupNameCol].Value = oRoutingGroup_View.omodel.HName;
                                 //编辑框
                                 oEdit.Text = oRoutingGroup_View.omodel.HNumber;
                             }
@@ -1459,7 +1455,7 @@ namespace WorkM
                                 //班组代码
                                 grdMain.Rows[sRow].Cells[HGroupNumberCol].Value = "";
                                 //班组名称
-                                grdMain.Rows[sRow].Cells[21].Value = "";
+                                grdMain.Rows[sRow].Cells[HGroupNameCol].Value = "";
                             }
                             break;
 
@@ -1471,22 +1467,22 @@ namespace WorkM
                             if (oWorkCenter_View.RefreshView())
                             {
                                 //工作中心ID
-                                grdMain.Rows[sRow].Cells[13].Value = oWorkCenter_View.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HCenterIDCol].Value = oWorkCenter_View.oModel.HItemID.ToString();
                                 //工作中心代码
                                 grdMain.Rows[sRow].Cells[HCenterNumberCol].Value = oWorkCenter_View.oModel.HNumber;
                                 //工作中心名称
-                                grdMain.Rows[sRow].Cells[15].Value = oWorkCenter_View.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HCenterNameCol].Value = oWorkCenter_View.oModel.HName;
                                 //编辑框
                                 oEdit.Text = oWorkCenter_View.oModel.HNumber;
                             }
                             else
                             {
                                 //工作中心ID
-                                grdMain.Rows[sRow].Cells[13].Value = 0;
+                                grdMain.Rows[sRow].Cells[HCenterIDCol].Value = 0;
                                 //工作中心代码
                                 grdMain.Rows[sRow].Cells[HCenterNumberCol].Value = "";
                                 //工作中心名称
-                                grdMain.Rows[sRow].Cells[15].Value = "";
+                                grdMain.Rows[sRow].Cells[HCenterNameCol].Value = "";
                             }
                             break;
 
@@ -1499,7 +1495,7 @@ namespace WorkM
                                 //加工车间代码
                                 grdMain.Rows[sRow].Cells[HDeptNumberCol].Value = oDepartment_View.oModel.HNumber;
                                 //加工车间名称
-                                grdMain.Rows[sRow].Cells[18].Value = oDepartment_View.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HDeptNameCol].Value = oDepartment_View.oModel.HName;
                                 //编辑框
                                 oEdit.Text = oDepartment_View.oModel.HNumber;
                             }
@@ -1510,7 +1506,7 @@ namespace WorkM
                                 //加工车间代码
                                 grdMain.Rows[sRow].Cells[HDeptNumberCol].Value = "";
                                 //加工车间名称
-                                grdMain.Rows[sRow].Cells[18].Value = "";
+                                grdMain.Rows[sRow].Cells[HDeptNameCol].Value = "";
                             }
                             break;
 
@@ -1523,7 +1519,7 @@ namespace WorkM
                                 //操作工代码
                                 grdMain.Rows[sRow].Cells[HWorkerNumberCol].Value = oEmployee_View.oModel.HNumber;
                                 //操作工名称
-                                grdMain.Rows[sRow].Cells[24].Value = oEmployee_View.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = oEmployee_View.oModel.HName;
                                 //编辑框
                                 oEdit.Text = oEmployee_View.oModel.HNumber;
                             }
@@ -1534,7 +1530,7 @@ namespace WorkM
                                 //操作工代码
                                 grdMain.Rows[sRow].Cells[HWorkerNumberCol].Value = "";
                                 //操作工名称
-                                grdMain.Rows[sRow].Cells[24].Value = "";
+                                grdMain.Rows[sRow].Cells[HWorkerNameCol].Value = "";
                             }
                             break;
 
@@ -1547,45 +1543,45 @@ namespace WorkM
                                 //生产资源代码
                                 grdMain.Rows[sRow].Cells[HSourceNumberCol].Value = oSource_View.oModel.HNumber;
                                 //生产资源名称
-                                grdMain.Rows[sRow].Cells[27].Value = oSource_View.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HSourceNameCol].Value = oSource_View.oModel.HName;
                                 //编辑框
                                 oEdit.Text = oSource_View.oModel.HNumber;
                             }
                             else
                             {
                                 //生产资源ID
-                                grdMain.Rows[sRow].Cells[25].Value = 0;
+                                grdMain.Rows[sRow].Cells[HSourceIDCol].Value = 0;
                                 //生产资源代码
-                                grdMain.Rows[sRow].Cells[26].Value = "";
+                                grdMain.Rows[sRow].Cells[HSourceNumberCol].Value = "";
                                 //生产资源名称
-                                grdMain.Rows[sRow].Cells[27].Value = "";
+                                grdMain.Rows[sRow].Cells[HSourceNameCol].Value = "";
                             }
                             break;
 
 
                         case HProcNumberCol://工序
                             oProcess_View.WherePart = "";//where条件
-                            // The process lookup puts the name in HProcNumberCol (11) and the code
-                            // in HProcNoCol (9).
+                            // The process lookup puts the name in HProcNumberCol and the code in
+                            // HProcNoCol.
                             if (oProcess_View.RefreshView())
                             {
                                 //工序ID
-                                grdMain.Rows[sRow].Cells[10].Value = oProcess_View.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HProcIDCol].Value = oProcess_View.oModel.HItemID.ToString();
                                 //工序
-                                grdMain.Rows[sRow].Cells[11].Value = oProcess_View.oModel.HName;
+                                grdMain.Rows[sRow].Cells[HProcNumberCol].Value = oProcess_View.oModel.HName;
                                 //工序代码
-                                grdMain.Rows[sRow].Cells[9].Value = oProcess_View.oModel.HNumber;
+                                grdMain.Rows[sRow].Cells[HProcNoCol].Value = oProcess_View.oModel.HNumber;
                                 //编辑框
                                 oEdit.Text = oProcess_View.oModel.HName;
                             }
                             else
                             {
                                 //工序ID
-                                grdMain.Rows[sRow].Cells[10].Value = 0;
+                                grdMain.Rows[sRow].Cells[HProcIDCol].Value = 0;
                                 //工序
-                                grdMain.Rows[sRow].Cells[11].Value = "";
+                                grdMain.Rows[sRow].Cells[HProcNumberCol].Value = "";
                                 //工序代码
-                                grdMain.Rows[sRow].Cells[9].Value = "";
+                                grdMain.Rows[sRow].Cells[HProcNoCol].Value = "";
                             }
                             break;
                         case HPlanBeginDateCol://计划开工日期
@@ -1808,7 +1804,7 @@ namespace WorkM
                 {
                     curRow++;
                     grdMain.Rows.Add();
-                    grdMain.Rows[curRow].Cells[0].Value = "*";
+                    grdMain.Rows[curRow].Cells[HTagCol].Value = "*";
 
                     // One query runs per selected line, using its source main and sub IDs.
                     ds = oCn.RunProcReturn("select * from h_v_Sc_ProcessPlanList where hmainid=" + o.BillMainID.ToString() + " and hsubid=" + o.BillSubID.ToString(), "h_v_Sc_ProcessPlanList");
@@ -1848,57 +1844,57 @@ namespace WorkM
             txtHICMOBillNo.Text = oTable.Rows[0]["任务单号"].ToString();
 
             //序号
-            grdMain.Rows[i].Cells[0].Value = "*";
+            grdMain.Rows[i].Cells[HTagCol].Value = "*";
             //工序计划单号
-            grdMain.Rows[i].Cells[3].Value = oTable.Rows[0]["工序计划单号"].ToString();
+            grdMain.Rows[i].Cells[HBillNoCol].Value = oTable.Rows[0]["工序计划单号"].ToString();
             //物料ID
             grdMain.Rows[i].Cells[HMaterIDCol].Value = oTable.Rows[0]["HMaterID"].ToString();
             //物料代码
             grdMain.Rows[i].Cells[HMaterNumberCol].Value = oTable.Rows[0]["物料代码"].ToString();
             //物料名称
-            grdMain.Rows[i].Cells[6].Value = oTable.Rows[0]["物料名称"].ToString();
+            grdMain.Rows[i].Cells[HMaterNameCol].Value = oTable.Rows[0]["物料名称"].ToString();
             //物料规格
-            grdMain.Rows[i].Cells[7].Value = oTable.Rows[0]["规格型号"].ToString();
+            grdMain.Rows[i].Cells[HMaterModCol].Value = oTable.Rows[0]["规格型号"].ToString();
             //物料单位
-            grdMain.Rows[i].Cells[8].Value = oTable.Rows[0]["单位"].ToString();
+            grdMain.Rows[i].Cells[HUintCol].Value = oTable.Rows[0]["单位"].ToString();
             //工序内码
-            grdMain.Rows[i].Cells[10].Value = oTable.Rows[0]["hprocid"].ToString();
+            grdMain.Rows[i].Cells[HProcIDCol].Value = oTable.Rows[0]["hprocid"].ToString();
             //工序
-            grdMain.Rows[i].Cells[11].Value = oTable.Rows[0]["工序"].ToString();
+            grdMain.Rows[i].Cells[HProcNumberCol].Value = oTable.Rows[0]["工序"].ToString();
             //工序代码
-            grdMain.Rows[i].Cells[9].Value = oTable.Rows[0]["工序代码"].ToString();
+            grdMain.Rows[i].Cells[HProcNoCol].Value = oTable.Rows[0]["工序代码"].ToString();
 
 
             //加工车间
             grdMain.Rows[i].Cells[HDeptNumberCol].Value = oTable.Rows[0]["加工车间代码"].ToString();
-            grdMain.Rows[i].Cells[18].Value = oTable.Rows[0]["加工车间"].ToString();
+            grdMain.Rows[i].Cells[HDeptNameCol].Value = oTable.Rows[0]["加工车间"].ToString();
 
             //班组代码
-            grdMain.Rows[i].Cells[20].Value = oTable.Rows[0]["班组代码"].ToString();
+            grdMain.Rows[i].Cells[HGroupNumberCol].Value = oTable.Rows[0]["班组代码"].ToString();
             //班组名称
-            grdMain.Rows[i].Cells[21].Value = oTable.Rows[0]["班组名称"].ToString();
+            grdMain.Rows[i].Cells[HGroupNameCol].Value = oTable.Rows[0]["班组名称"].ToString();
             //操作工ID
             grdMain.Rows[i].Cells[HWorkerIDCol].Value = oTable.Rows[0]["HWorkerID"].ToString();
             //操作员
-            grdMain.Rows[i].Cells[23].Value = oTable.Rows[0]["操作员代码"].ToString();
-            grdMain.Rows[i].Cells[24].Value = oTable.Rows[0]["操作员"].ToString();
+            grdMain.Rows[i].Cells[HWorkerNumberCol].Value = oTable.Rows[0]["操作员代码"].ToString();
+            grdMain.Rows[i].Cells[HWorkerNameCol].Value = oTable.Rows[0]["操作员"].ToString();
 
             //生产资源id
             grdMain.Rows[i].Cells[HSourceIDCol].Value = oTable.Rows[0]["HSourceID"].ToString();
             //生产资源名称及代码
-            grdMain.Rows[i].Cells[27].Value = oTable.Rows[0]["生产资源"].ToString();
+            grdMain.Rows[i].Cells[HSourceNameCol].Value = oTable.Rows[0]["生产资源"].ToString();
             grdMain.Rows[i].Cells[HSourceNumberCol].Value = oTable.Rows[0]["资源代码"].ToString();
 
             //计划开工日期
-            grdMain.Rows[i].Cells[31].Value = oTable.Rows[0]["工序计划开工日期"].ToString();
+            grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = oTable.Rows[0]["工序计划开工日期"].ToString();
             //计划完工日期            
-            grdMain.Rows[i].Cells[32].Value = oTable.Rows[0]["工序计划完工日期"].ToString();
+            grdMain.Rows[i].Cells[HPlanEndDateCol].Value = oTable.Rows[0]["工序计划完工日期"].ToString();
 
             //计划加工时间
-            grdMain.Rows[i].Cells[30].Value = oTable.Rows[0]["计划加工时间"].ToString();
+            grdMain.Rows[i].Cells[HPlanWorkTimesCol].Value = oTable.Rows[0]["计划加工时间"].ToString();
 
             //计划数量
-            grdMain.Rows[i].Cells[28].Value = oTable.Rows[0]["计划数量"].ToString();
+            grdMain.Rows[i].Cells[HQtyCol].Value = oTable.Rows[0]["计划数量"].ToString();
 
             //源单主内码
             grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();

@@ -927,7 +927,7 @@ namespace WorkM
             {
                 if (n >= grdMain.RowCount - 1)
                     grdMain.Rows.Add();
-                grdMain.Rows[n].Cells[0].Value = "*";
+                grdMain.Rows[n].Cells[HTagCol].Value = "*";
                 n++; 
             }
 
@@ -1107,10 +1107,10 @@ namespace WorkM
         /// </summary>
         public bool CheckGridCell(Cell oCell)
         {
-            // Marks the cell's row as changed by writing "*" into column 0, the tag column.
+            // Marks the cell's row as changed by writing "*" into the tag column.
             Int32 r = oCell.Row;
             Int32 c = oCell.Col;
-            grdMain.Rows[r].Cells[0].Value = "*";
+            grdMain.Rows[r].Cells[HTagCol].Value = "*";
             return true;
         }
 

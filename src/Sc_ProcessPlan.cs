@@ -311,9 +311,7 @@ namespace WorkM
         private void Sc_ProcessPlan_Load(object sender, System.EventArgs e)
         {
             dtpHDate.Value = System.DateTime.Today;
-            // 1 is HSnoCol, the sequence-number column. It must change if the column layout
-            // changes.
-            oSumGrid.NoCol = 1;//注意根据具体情况设置
+            oSumGrid.NoCol = HSnoCol;//注意根据具体情况设置
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
 
@@ -1369,17 +1367,16 @@ namespace WorkM
             int Row = oCell.Row;
             int Col = oCell.Col;
 
-            // Column 4 is HProcIDCol. A check on that column returns false and does not mark the
-            // row.
-            if (Col == 4)//工序列
+            // A check on the process ID column returns false and does not mark the row.
+            if (Col == HProcIDCol)//工序列
             {
 
                 return false;
             }
 
 
-            // Column 0 is HTagCol, which is hidden. The "*" marks the row as edited.
-            grdMain.Rows[Row].Cells[0].Value = "*";
+            // HTagCol is hidden. The "*" marks the row as edited.
+            grdMain.Rows[Row].Cells[HTagCol].Value = "*";
             oSumGrid.EditStatus = false;//在Pub_GridView.dll中非引用型对象参数修改后，没有一次性传递给主窗体，作个补充。
 
             return true;
@@ -1393,8 +1390,8 @@ namespace WorkM
         /// <returns></returns>
         private bool IsNullRow(int Row)
         {
-            // Here 4 is HProcIDCol: a row counts as empty when it has no process ID.
-            return Xt_BaseBillFun.IsNullRow(Row, 4, this.grdMain);
+            // A row counts as empty when it has no process ID.
+            return Xt_BaseBillFun.IsNullRow(Row, HProcIDCol, this.grdMain);
         }
 
         /// <summary>
@@ -1622,7 +1619,7 @@ namespace WorkM
                 {
           
                     grdMain.Rows.Add();
-                    grdMain.Rows[i].Cells[0].Value = "*";
+                    grdMain.Rows[i].Cells[HTagCol].Value = "*";
 
                     //获得物料信息
                     sItemDs = downComm.RunProcReturn("select * from h_v_K3_ICMOProcByMaterType where hmainid=" + ClsPub.isLong(oSelect.BillMainID) + " and hsubid=" + ClsPub.isLong(oSelect.BillSubID), "h_v_K3_ICMOProcByMaterType");
@@ -1657,9 +1654,9 @@ namespace WorkM
             this.dtpHPlanEndDate.Value = ClsPub.isDate(oTable.Rows[0]["计划完工日期"].ToString());
             this.txtHICMOBillNo.Text = oTable.Rows[0]["单据号"].ToString();
 
-            // A "*" in column 0 (HTagCol) marks the row as touched, the same marker CheckGridCell
+            // A "*" in HTagCol marks the row as touched, the same marker CheckGridCell
             // sets.
-            grdMain.Rows[i].Cells[0].Value="*";
+            grdMain.Rows[i].Cells[HTagCol].Value="*";
             //工作中心
  
             grdMain.Rows[i].Cells[HCenterIDCol].Value = oTable.Rows[0]["Hcenterid"].ToString();

@@ -1195,8 +1195,8 @@ namespace WorkM
             {
                 return false;
             }
-            // Column 0 is the hidden tag column, and an asterisk there marks the row as touched.
-            grdMain.Rows[nRow].Cells[0].Value = "*";
+            // An asterisk in the hidden tag column marks the row as touched.
+            grdMain.Rows[nRow].Cells[HTagCol].Value = "*";
             oSumGrid.EditStatus = false;
             return true;
         }
@@ -1391,7 +1391,7 @@ namespace WorkM
                 {
                     i++;
                     grdMain.Rows.Add();
-                    grdMain.Rows[i].Cells[0].Value = "*";
+                    grdMain.Rows[i].Cells[HTagCol].Value = "*";
                     // Runs one query per selected line, keyed by source main ID and sub ID, and
                     // writes the first row returned.
                     lstTemp = cn.RunProcReturn("select * from h_v_Sc_ProcessPlanList where hmainid=" + oBillSelect.BillMainID + " and hsubid=" + oBillSelect.BillSubID, "h_v_Sc_ProcessPlanList");//工序计划
@@ -1423,7 +1423,7 @@ namespace WorkM
             txtHICMOBillNo.Text = oTable.Rows[0]["任务单号"].ToString();
 
             //将关联的任务单的值戴入到grdMain中
-            grdMain.Rows[i].Cells[0].Value = "*";
+            grdMain.Rows[i].Cells[HTagCol].Value = "*";
             grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterIDCol].Value = Pub_Class.ClsPub.isInt(oTable.Rows[0]["HMaterID"].ToString());
             grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterNameCol].Value = oTable.Rows[0]["物料名称"].ToString();
             grdMain.Rows[i].Cells[Sc_ProcessPlanChange.HMaterNumberCol].Value = oTable.Rows[0]["物料代码"].ToString();

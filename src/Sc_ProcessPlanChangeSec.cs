@@ -203,9 +203,8 @@ namespace WorkM
             int i = 0;
             for (i = 0; i < grdMain .SelectedRows .Count ; i++)
             {
-                // Column 36 is HRelationQtyCol. If any selected row has a linked quantity, the
-                // whole delete is refused.
-                if (Pub_Class.ClsPub.isDoule(grdMain.SelectedRows[i].Cells[36].Value) != 0)
+                // If any selected row has a linked quantity, the whole delete is refused.
+                if (Pub_Class.ClsPub.isDoule(grdMain.SelectedRows[i].Cells[HRelationQtyCol].Value) != 0)
                 {
                     MessageBox.Show("当前行物料有关联数量，不能删除!", "提示");
                     return;
@@ -277,7 +276,7 @@ namespace WorkM
             dtpHDate.Value = System.DateTime.Today;
 
             //'初始化小计处理类
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -1194,14 +1193,14 @@ namespace WorkM
             //******必须录入项
             //***************************************************************
 
-            if (Col == 4)
+            if (Col == HProcIDCol)
             {
                 return false;
             }
 
             //***************************************************************
             //******判断是否为空行
-            grdMain.Rows[Row].Cells[0].Value = "*";
+            grdMain.Rows[Row].Cells[HTagCol].Value = "*";
 
             oSumGrid.EditStatus = false;
             return true;
@@ -1257,24 +1256,23 @@ namespace WorkM
                     //'F7
                     switch (sCol)
                     {
-                        // Column 5 is the process number. The picked process fills the ID, number
-                        // and name cells (columns 4 to 6).
-                        case 5:
+                        // The picked process fills the ID, number and name cells.
+                        case HProcNumberCol:
                             #region "工序"
                             
                             oClsGy_Process_View .WherePart = "";
                             if (oClsGy_Process_View.RefreshView() == true)
                             {
-                                grdMain.Rows[sRow].Cells[4].Value = oClsGy_Process_View.oModel.HItemID.ToString();
-                                grdMain.Rows[sRow].Cells[5].Value = oClsGy_Process_View.oModel.HNumber ;
-                                grdMain.Rows[sRow].Cells[6].Value = oClsGy_Process_View.oModel.HName ;
+                                grdMain.Rows[sRow].Cells[HProcIDCol].Value = oClsGy_Process_View.oModel.HItemID.ToString();
+                                grdMain.Rows[sRow].Cells[HProcNumberCol].Value = oClsGy_Process_View.oModel.HNumber ;
+                                grdMain.Rows[sRow].Cells[HProcNameCol].Value = oClsGy_Process_View.oModel.HName ;
                                 this.EditingControl.Text = oClsGy_Process_View.oModel.HNumber;
                             }
                             else
                             {
-                                grdMain.Rows[sRow].Cells[4].Value = 0;
-                                grdMain.Rows[sRow].Cells[5].Value = "";
-                                grdMain.Rows[sRow].Cells[6].Value = "";
+                                grdMain.Rows[sRow].Cells[HProcIDCol].Value = 0;
+                                grdMain.Rows[sRow].Cells[HProcNumberCol].Value = "";
+                                grdMain.Rows[sRow].Cells[HProcNameCol].Value = "";
                             }
                             #endregion
                             break;
@@ -1440,29 +1438,29 @@ namespace WorkM
             txtHICMOBillNo.Text = oTable.Rows[i]["单据号"].ToString();
             //***************************************************************
             //******物料信息
-             grdMain.Rows[i].Cells[0].Value = "*";
-            grdMain.Rows[i].Cells[8].Value = oTable.Rows[i]["Hcenterid"].ToString();
-            grdMain.Rows[i].Cells[9].Value = oTable.Rows[i]["工作中心代码"].ToString();
-            grdMain.Rows[i].Cells[10].Value = oTable.Rows[i]["工作中心"].ToString();
-            grdMain.Rows[i].Cells[11].Value = oTable.Rows[i]["HDeptID"].ToString();
-            grdMain.Rows[i].Cells[12].Value = oTable.Rows[i]["部门代码"].ToString();
-            grdMain.Rows[i].Cells[13].Value = oTable.Rows[i]["部门"].ToString();
-            grdMain.Rows[i].Cells[3].Value = oTable.Rows[i]["工序号"].ToString();
-            grdMain.Rows[i].Cells[4].Value = oTable.Rows[i]["hprocid"].ToString();
-            grdMain.Rows[i].Cells[5].Value = oTable.Rows[i]["工序代码"].ToString();
-            grdMain.Rows[i].Cells[6].Value = oTable.Rows[i]["工序名称"].ToString();
+             grdMain.Rows[i].Cells[HTagCol].Value = "*";
+            grdMain.Rows[i].Cells[HCenterIDCol].Value = oTable.Rows[i]["Hcenterid"].ToString();
+            grdMain.Rows[i].Cells[HCenterNumberCol].Value = oTable.Rows[i]["工作中心代码"].ToString();
+            grdMain.Rows[i].Cells[HCenterNameCol].Value = oTable.Rows[i]["工作中心"].ToString();
+            grdMain.Rows[i].Cells[HDeptIDCol].Value = oTable.Rows[i]["HDeptID"].ToString();
+            grdMain.Rows[i].Cells[HDeptNumberCol].Value = oTable.Rows[i]["部门代码"].ToString();
+            grdMain.Rows[i].Cells[HDeptNameCol].Value = oTable.Rows[i]["部门"].ToString();
+            grdMain.Rows[i].Cells[HProcNoCol].Value = oTable.Rows[i]["工序号"].ToString();
+            grdMain.Rows[i].Cells[HProcIDCol].Value = oTable.Rows[i]["hprocid"].ToString();
+            grdMain.Rows[i].Cells[HProcNumberCol].Value = oTable.Rows[i]["工序代码"].ToString();
+            grdMain.Rows[i].Cells[HProcNameCol].Value = oTable.Rows[i]["工序名称"].ToString();
             // Each row gets a fresh bill code through CreateBillCode, and not the plan number
             // stored at the source.
-            grdMain.Rows[i].Cells[2].Value  = Pub_Class .ClsPub .CreateBillCode (BillNew .BillType ,ref Pub_Class .ClsPub .sExeReturnInfo ,true );
-            grdMain.Rows[i].Cells[27].Value = oTable.Rows[i]["计划开工日期"].ToString();
-            grdMain.Rows[i].Cells[28].Value = oTable.Rows[i]["计划完工日期"].ToString();
-            grdMain.Rows[i].Cells[23].Value = oTable.Rows[i]["任务数量"].ToString();
-            grdMain.Rows[i].Cells[29].Value = oTable.Rows[i]["hmainid"].ToString();
-            grdMain.Rows[i].Cells[30].Value = oTable.Rows[i]["单据号"].ToString();
-            grdMain.Rows[i].Cells[38].Value = oTable.Rows[i]["hmainid"].ToString();
-            grdMain.Rows[i].Cells[39].Value = oTable.Rows[i]["hsubid"].ToString();
-            grdMain.Rows[i].Cells[41].Value = oTable.Rows[i]["hbilltype"].ToString();
-            grdMain.Rows[i].Cells[40].Value = oTable.Rows[i]["单据号"].ToString();
+            grdMain.Rows[i].Cells[HBillNoCol].Value  = Pub_Class .ClsPub .CreateBillCode (BillNew .BillType ,ref Pub_Class .ClsPub .sExeReturnInfo ,true );
+            grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = oTable.Rows[i]["计划开工日期"].ToString();
+            grdMain.Rows[i].Cells[HPlanEndDateCol].Value = oTable.Rows[i]["计划完工日期"].ToString();
+            grdMain.Rows[i].Cells[HQtyCol].Value = oTable.Rows[i]["任务数量"].ToString();
+            grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oTable.Rows[i]["hmainid"].ToString();
+            grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oTable.Rows[i]["单据号"].ToString();
+            grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oTable.Rows[i]["hmainid"].ToString();
+            grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oTable.Rows[i]["hsubid"].ToString();
+            grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oTable.Rows[i]["hbilltype"].ToString();
+            grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oTable.Rows[i]["单据号"].ToString();
          
         }
 
@@ -1472,7 +1470,7 @@ namespace WorkM
             // rows are loaded in order.
             grdMain.Rows.Add();
 
-            grdMain.Rows[i].Cells[0].Value = "*";
+            grdMain.Rows[i].Cells[HTagCol].Value = "*";
             //***************************************************************
             //******表头信息
             txtHMaterID.Tag = Pub_Class.ClsPub.isInt(oTable.Rows[i]["HMaterID"].ToString());
@@ -1497,30 +1495,30 @@ namespace WorkM
             txtHUpDateDate .Text= oTable.Rows[i]["审核日期"].ToString();
             //***************************************************************
             //******物料信息
-            grdMain.Rows[i].Cells[0].Value = "*";
-            grdMain.Rows[i].Cells[8].Value = oTable.Rows[i]["Hcenterid"].ToString();
-            grdMain.Rows[i].Cells[9].Value = oTable.Rows[i]["工作中心代码"].ToString();
-            grdMain.Rows[i].Cells[10].Value = oTable.Rows[i]["工作中心"].ToString();
-            grdMain.Rows[i].Cells[11].Value = oTable.Rows[i]["HDeptID"].ToString();
-            grdMain.Rows[i].Cells[12].Value = oTable.Rows[i]["加工车间代码"].ToString();
-            grdMain.Rows[i].Cells[13].Value = oTable.Rows[i]["加工车间"].ToString();
+            grdMain.Rows[i].Cells[HTagCol].Value = "*";
+            grdMain.Rows[i].Cells[HCenterIDCol].Value = oTable.Rows[i]["Hcenterid"].ToString();
+            grdMain.Rows[i].Cells[HCenterNumberCol].Value = oTable.Rows[i]["工作中心代码"].ToString();
+            grdMain.Rows[i].Cells[HCenterNameCol].Value = oTable.Rows[i]["工作中心"].ToString();
+            grdMain.Rows[i].Cells[HDeptIDCol].Value = oTable.Rows[i]["HDeptID"].ToString();
+            grdMain.Rows[i].Cells[HDeptNumberCol].Value = oTable.Rows[i]["加工车间代码"].ToString();
+            grdMain.Rows[i].Cells[HDeptNameCol].Value = oTable.Rows[i]["加工车间"].ToString();
             // The process number shown is the source sub-ID + 1. For example, hsubid 0 is shown as
             // process 1.
-            grdMain.Rows[i].Cells[3].Value = Pub_Class.ClsPub.isInt(oTable.Rows[i]["hsubid"].ToString())+1;
-            grdMain.Rows[i].Cells[4].Value = oTable.Rows[i]["hprocid"].ToString();
-            grdMain.Rows[i].Cells[5].Value = oTable.Rows[i]["工序代码"].ToString();
-            grdMain.Rows[i].Cells[6].Value = oTable.Rows[i]["工序"].ToString();
-            grdMain.Rows[i].Cells[2].Value = oTable.Rows[i]["工序计划单号"].ToString();
-            grdMain.Rows[i].Cells[27].Value = oTable.Rows[i]["计划开工日期"].ToString();
-            grdMain.Rows[i].Cells[28].Value = oTable.Rows[i]["计划完工日期"].ToString();
-            grdMain.Rows[i].Cells[23].Value = Pub_Class.ClsPub.isDoule(oTable.Rows[i]["计划数量"]);
-            grdMain.Rows[i].Cells[36].Value = oTable.Rows[i]["关联数量"].ToString();
-            grdMain.Rows[i].Cells[29].Value = oTable.Rows[i]["hicmointerid"].ToString();
-            grdMain.Rows[i].Cells[30].Value = oTable.Rows[i]["任务单号"].ToString();
-            grdMain.Rows[i].Cells[38].Value = oTable.Rows[i]["源单主内码"].ToString();
-            grdMain.Rows[i].Cells[39].Value = oTable.Rows[i]["源单子内码"].ToString();
-            grdMain.Rows[i].Cells[41].Value = oTable.Rows[i]["源单类型"].ToString();
-            grdMain.Rows[i].Cells[40].Value = oTable.Rows[i]["源单单号"].ToString();
+            grdMain.Rows[i].Cells[HProcNoCol].Value = Pub_Class.ClsPub.isInt(oTable.Rows[i]["hsubid"].ToString())+1;
+            grdMain.Rows[i].Cells[HProcIDCol].Value = oTable.Rows[i]["hprocid"].ToString();
+            grdMain.Rows[i].Cells[HProcNumberCol].Value = oTable.Rows[i]["工序代码"].ToString();
+            grdMain.Rows[i].Cells[HProcNameCol].Value = oTable.Rows[i]["工序"].ToString();
+            grdMain.Rows[i].Cells[HBillNoCol].Value = oTable.Rows[i]["工序计划单号"].ToString();
+            grdMain.Rows[i].Cells[HPlanBeginDateCol].Value = oTable.Rows[i]["计划开工日期"].ToString();
+            grdMain.Rows[i].Cells[HPlanEndDateCol].Value = oTable.Rows[i]["计划完工日期"].ToString();
+            grdMain.Rows[i].Cells[HQtyCol].Value = Pub_Class.ClsPub.isDoule(oTable.Rows[i]["计划数量"]);
+            grdMain.Rows[i].Cells[HRelationQtyCol].Value = oTable.Rows[i]["关联数量"].ToString();
+            grdMain.Rows[i].Cells[HICMOInterIDCol].Value = oTable.Rows[i]["hicmointerid"].ToString();
+            grdMain.Rows[i].Cells[HICMOBillNoCol].Value = oTable.Rows[i]["任务单号"].ToString();
+            grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oTable.Rows[i]["源单主内码"].ToString();
+            grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oTable.Rows[i]["源单子内码"].ToString();
+            grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = oTable.Rows[i]["源单类型"].ToString();
+            grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oTable.Rows[i]["源单单号"].ToString();
 
         }
         #region "物料方法"

@@ -288,9 +288,9 @@ namespace WorkM
         private void Sc_ProcessReport_Load(object sender, EventArgs e)
         {
             dtpHDate.Value = DateTime.Today;//系统日期
-            // Column 1 holds the row number shown at the top left of the grid, as the sum grid
+            // HSnoCol holds the row number shown at the top left of the grid, as the sum grid
             // expects.
-            oSumGrid.NoCol = 1;//表格左上角序号的列数
+            oSumGrid.NoCol = HSnoCol;//表格左上角序号的列数
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
 
@@ -1401,7 +1401,7 @@ namespace WorkM
                 return false;
             }
             //编辑的[只要修改过单据的一个低价就要加*号
-            grdMain.Rows[Row].Cells[0].Value = "*";
+            grdMain.Rows[Row].Cells[HTagCol].Value = "*";
             oSumGrid.EditStatus = false;
             return true;
         }
@@ -1624,7 +1624,7 @@ namespace WorkM
             txtHPlanQty.Text = oTable.Rows[0]["生产数量"].ToString();
 
 
-            // Column 0 is set to "*" to mark the row as changed, the same marker CheckGridCell
+            // HTagCol is set to "*" to mark the row as changed, the same marker CheckGridCell
             // writes.
             grdMain.Rows[i].Cells[HTagCol].Value = "*";
             grdMain.Rows[i].Cells[HMaterIDCol].Value = oTable.Rows[0]["HMaterID"].ToString();          

@@ -390,7 +390,7 @@ namespace WorkM
         {
             dtpHDate.Value = DateTime.Today;
             //-----------------
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             //------------------
@@ -1052,37 +1052,37 @@ namespace WorkM
             // skipped rows leave gaps in the numbering.
             for (int i = 0; i <= grdMain.RowCount - 1; i++)//把表格记录加入模型对象
             {
-                if (ClsPub.isLong(this.grdMain.Rows[i].Cells[2].Value) != 0)
+                if (ClsPub.isLong(this.grdMain.Rows[i].Cells[HProcIDCol].Value) != 0)
                 {
                     ClsSc_ProcessSendWorkSub oDetailModel1 = new ClsSc_ProcessSendWorkSub();
                     oDetailModel1.HEntryID =i;
-                    oDetailModel1.HProcID = ClsPub.isLong(this.grdMain.Rows[i].Cells[2].Value);
-                    oDetailModel1.HProcNumber = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[3].Value);
-                    oDetailModel1.HGroupID = ClsPub.isLong(this.grdMain.Rows[i].Cells[5].Value);
-                    oDetailModel1.HGroupNumber = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[6].Value);
-                    oDetailModel1.HSourceID = ClsPub.isLong(this.grdMain.Rows[i].Cells[8].Value);
-                    oDetailModel1.HSourceNumber = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[9].Value);
-                    oDetailModel1.HWorkerID = ClsPub.isLong(this.grdMain.Rows[i].Cells[11].Value);
-                    oDetailModel1.HWorkerNumber = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[12].Value);
-                    oDetailModel1.HQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[14].Value);
-                    oDetailModel1.HPlanBeginDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[15].Value);
-                    oDetailModel1.HPlanEndDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[16].Value);
-                    oDetailModel1.HPlanTimes = ClsPub.isSingle(this.grdMain.Rows[i].Cells[17].Value);
-                    oDetailModel1.HSeOrderInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[18].Value);
-                    oDetailModel1.HSeOrderEntryID = ClsPub.isLong(this.grdMain.Rows[i].Cells[19].Value);
-                    oDetailModel1.HSeOrderBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[20].Value);
-                    oDetailModel1.HICMOBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[21].Value);
-                    oDetailModel1.HICMOInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[22].Value);
-                    oDetailModel1.HProcPlanInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[23].Value);
-                    oDetailModel1.HProcPlanEntryID = ClsPub.isLong(this.grdMain.Rows[i].Cells[24].Value);
-                    oDetailModel1.HProcPlanBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[25].Value);
-                    oDetailModel1.HRemark = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[26].Value);
-                    oDetailModel1.HSourceInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[29].Value);
-                    oDetailModel1.HSourceEntryID = ClsPub.isLong(this.grdMain.Rows[i].Cells[30].Value);
-                    oDetailModel1.HSourceBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[31].Value);
-                    oDetailModel1.HSourceBillType = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[32].Value);
-                    oDetailModel1.HRelationQty= ClsPub.isDoule(this.grdMain.Rows[i].Cells[33].Value);
-                    oDetailModel1.HRelationMoney = ClsPub.isDoule(this.grdMain.Rows[i].Cells[34].Value);
+                    oDetailModel1.HProcID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HProcIDCol].Value);
+                    oDetailModel1.HProcNumber = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HProcNumberCol].Value);
+                    oDetailModel1.HGroupID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HGroupIDCol].Value);
+                    oDetailModel1.HGroupNumber = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HGroupNumberCol].Value);
+                    oDetailModel1.HSourceID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HSourceIDCol].Value);
+                    oDetailModel1.HSourceNumber = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HSourceNumberCol].Value);
+                    oDetailModel1.HWorkerID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HWorkerIDCol].Value);
+                    oDetailModel1.HWorkerNumber = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HWorkerNumberCol].Value);
+                    oDetailModel1.HQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HQtyCol].Value);
+                    oDetailModel1.HPlanBeginDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[HPlanBeginDateCol].Value);
+                    oDetailModel1.HPlanEndDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[HPlanEndDateCol].Value);
+                    oDetailModel1.HPlanTimes = ClsPub.isSingle(this.grdMain.Rows[i].Cells[HPlanTimesCol].Value);
+                    oDetailModel1.HSeOrderInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HSeOrderInterIDCol].Value);
+                    oDetailModel1.HSeOrderEntryID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HSeOrderEntryIDCol].Value);
+                    oDetailModel1.HSeOrderBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HSeOrderBillNoCol].Value);
+                    oDetailModel1.HICMOBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HICMOBillNoCol].Value);
+                    oDetailModel1.HICMOInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HICMOInterIDCol].Value);
+                    oDetailModel1.HProcPlanInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HProcPlanInterIDCol].Value);
+                    oDetailModel1.HProcPlanEntryID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HProcPlanEntryIDCol].Value);
+                    oDetailModel1.HProcPlanBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HProcPlanBillNoCol].Value);
+                    oDetailModel1.HRemark = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HRemarkCol].Value);
+                    oDetailModel1.HSourceInterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HSourceInterIDCol].Value);
+                    oDetailModel1.HSourceEntryID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HSourceEntryIDCol].Value);
+                    oDetailModel1.HSourceBillNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HSourceBillNoCol].Value);
+                    oDetailModel1.HSourceBillType = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HSourceBillTypeCol].Value);
+                    oDetailModel1.HRelationQty= ClsPub.isDoule(this.grdMain.Rows[i].Cells[HRelationQtyCol].Value);
+                    oDetailModel1.HRelationMoney = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HRelationMoneyCol].Value);
                     BillNew.DetailColl.Add(oDetailModel1);
                 }
             }
@@ -1130,8 +1130,8 @@ namespace WorkM
             // constants needs this raised.
             grdMain.ColumnCount = 37;
             Xt_BaseBillFun.initGridFst(grdMain, this.Name);
-            grdMain.Columns[1].HeaderText = "序号";
-            grdMain.Columns[26].HeaderText = "备注";
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
             //---------------------
             grdMain.Columns[HProcNumberCol].HeaderText = "工序代码";
             grdMain.Columns[HProcNameCol].HeaderText = "工序";
@@ -1495,7 +1495,7 @@ namespace WorkM
                {
                    i++;
                    grdMain.Rows.Add();
-                   grdMain.Rows[i].Cells[0].Value = "*";
+                   grdMain.Rows[i].Cells[HTagCol].Value = "*";
                    oStockBill = oCN.RunProcReturn("select * from h_v_Sc_ProcessPlanList where hmainid="+item.BillMainID+" and hsubid="+item.BillSubID, "h_v_Sc_ProcessPlanList");
                    //-----------------------------
                    Sub_WriteInForm(oStockBill.Tables[0], i);
@@ -1671,7 +1671,7 @@ namespace WorkM
         private void ReportFetchRecordByDataTable()
         {
             DataTable oTable = new DataTable();
-            BLL.Utility.FillRecordToReport(Report, grdMain, oTable, 0);
+            BLL.Utility.FillRecordToReport(Report, grdMain, oTable, HTagCol);
         }
 
         private void cmdHProcPlanBillNo_Click(object sender, EventArgs e)
