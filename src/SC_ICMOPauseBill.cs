@@ -820,7 +820,7 @@ namespace WorkM
             this.grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
             this.grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
 
-            // Column 0 holds the "*" changed-row marker set by CheckGridCell, and it is hidden.
+            // HTagCol holds the "*" changed-row marker set by CheckGridCell, and it is hidden.
             this.grdMain.Columns[HTagCol].Visible = false;
             Xt_BaseBillFun.initGridLast(HRemarkCol.ToString(), HRelationQtyCol.ToString(), this.oSumGrid);
         }
@@ -836,13 +836,13 @@ namespace WorkM
             if (Col == HSnoCol)
                 //序号不需验证
                 return false;
-            grdMain.Rows[Row].Cells[0].Value = "*";
+            grdMain.Rows[Row].Cells[HTagCol].Value = "*";
             this.oSumGrid.EditStatus = false;
             return true;
         }
         private bool IsNullRow(int Row)
         {
-            return Xt_BaseBillFun.IsNullRow(Row, 2, grdMain);
+            return Xt_BaseBillFun.IsNullRow(Row, HRemarkCol, grdMain);
         }
         private bool CheckGridRow(int Row)
         {
@@ -977,7 +977,7 @@ namespace WorkM
         {
             // The grid is copied into the report through grdPrint. grdPrint is a hidden grid that
             // exists only for this.
-            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, 2);
+            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, HRemarkCol);
         }
         private void cmdHSourceID_Click(object sender, EventArgs e)
         {

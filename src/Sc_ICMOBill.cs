@@ -387,7 +387,7 @@ namespace WorkM
 
             // This wires the sum helper to both grids in Load, before the first timer tick calls
             // initGrid and SetSumGrid.
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
 
@@ -1222,18 +1222,18 @@ namespace WorkM
             grdMain.ColumnCount = 9;
             DBUtility.Xt_BaseBillFun.initGridFst(grdMain, this.Name);
 
-            grdMain.Columns[1].HeaderText = "序号";
-            grdMain.Columns[2].HeaderText = "备注";
-            grdMain.Columns[3].HeaderText = "源单主内码";
-            grdMain.Columns[5].HeaderText = "源单单号";
-            grdMain.Columns[4].HeaderText = "源单子内码";
-            grdMain.Columns[6].HeaderText = "源单类型";
-            grdMain.Columns[7].HeaderText = "关联数量";
-            grdMain.Columns[8].HeaderText = "关联金额";
-            // Column 0 is the hidden change marker that CheckGridCell writes "*" into.
-            grdMain.Columns[0].Visible = false;
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
+            grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
+            grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
+            grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+            grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+            grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
+            // HTagCol is the hidden change marker that CheckGridCell writes "*" into.
+            grdMain.Columns[HTagCol].Visible = false;
 
-            DBUtility.Xt_BaseBillFun.initGridLast(Convert.ToString(2), Convert.ToString(7), oSumGrid);
+            DBUtility.Xt_BaseBillFun.initGridLast(HRemarkCol.ToString(), HRelationQtyCol.ToString(), oSumGrid);
 
         }
         
@@ -1247,13 +1247,13 @@ namespace WorkM
             int col = oCell.Col;
 
             // The serial-number column is never edited by hand. Any other edited cell marks its
-            // row as changed through column 0.
+            // row as changed through HTagCol.
             if (col == HSnoCol)
             {
                 return false;
             }
 
-            grdMain.Rows[Row].Cells[0].Value = "*";
+            grdMain.Rows[Row].Cells[HTagCol].Value = "*";
             oSumGrid.EditStatus = false;
             return true;
         }

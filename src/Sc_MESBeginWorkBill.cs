@@ -1815,12 +1815,12 @@ namespace WorkM
         {
             int row = oCell.Row;
             int col = oCell.Col;
-            // Column 1 is the serial-number column (HSnoCol), and edits there are rejected.
-            if (col == 1)
+            // Edits in the serial-number column are rejected.
+            if (col == HSnoCol)
             {
                 return false;
             }
-            this.grdMain.Rows[row].Cells[0].Value = "*";
+            this.grdMain.Rows[row].Cells[HTagCol].Value = "*";
             // A cell passing the check clears EditStatus, which Sub_GridKey sets again on the next
             // key in edit mode.
             this.oSumGrid.EditStatus = false;
@@ -1949,26 +1949,26 @@ namespace WorkM
             // column means raising this count first.
             this.grdMain.ColumnCount = 9;
             DBUtility.Xt_BaseBillFun.initGridFst(this.grdMain, this.Name);
-            this.grdMain.Columns[1].HeaderText = "序号";
-            this.grdMain.Columns[2].HeaderText = "备注";
-            this.grdMain.Columns[3].HeaderText = "源单主内码";
-            this.grdMain.Columns[5].HeaderText = "源单单号";
-            this.grdMain.Columns[4].HeaderText = "源单子内码";
-            this.grdMain.Columns[6].HeaderText = "源单类型";
-            this.grdMain.Columns[7].HeaderText = "关联数量";
-            this.grdMain.Columns[8].HeaderText = "关联金额";
-            // Column 0 is the hidden tag column. CheckGridCell writes "*" into it to mark a
+            this.grdMain.Columns[HSnoCol].HeaderText = "序号";
+            this.grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            this.grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
+            this.grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
+            this.grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
+            this.grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+            this.grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+            this.grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
+            // The tag column is hidden. CheckGridCell writes "*" into it to mark a
             // changed row.
-            this.grdMain.Columns[0].Visible = false;
-            string colWidth = 2.ToString();
-            string colNameList = 7.ToString();
+            this.grdMain.Columns[HTagCol].Visible = false;
+            string colWidth = HRemarkCol.ToString();
+            string colNameList = HRelationQtyCol.ToString();
             DBUtility.Xt_BaseBillFun.initGridLast(colWidth, colNameList, this.oSumGrid);
         }
 
         private bool IsNullRow(int Row)
         {
-            // A row counts as empty by looking at column 2, the remark column (HRemarkCol).
-            return DBUtility.Xt_BaseBillFun.IsNullRow(Row, 2, this.grdMain);
+            // A row counts as empty by looking at the remark column.
+            return DBUtility.Xt_BaseBillFun.IsNullRow(Row, HRemarkCol, this.grdMain);
         }
 
         private void mrlk_Click(object sender, EventArgs e)
@@ -2082,7 +2082,7 @@ namespace WorkM
             // A new form starts dated today until a loaded bill replaces the date.
             this.dtpHDate.Value = DateTime.Today;
             // NoCol matches HSnoCol, the column that holds the row serial number.
-            this.oSumGrid.NoCol = 1;
+            this.oSumGrid.NoCol = HSnoCol;
             this.oSumGrid.ogrdMain = this.grdMain;
             this.oSumGrid.oGridsum = this.grdSum;
             // The window title and the caption label both show ModCaption, replacing the
@@ -2880,7 +2880,7 @@ namespace WorkM
                 {
                     switch (sCol)
                     {
-                        case 1:
+                        case HSnoCol:
                             break;
                     }
                 }
@@ -2980,9 +2980,9 @@ namespace WorkM
 
         private void ReportFetchRecordByDataTable()
         {
-            // The printed detail rows come from grdMain through grdPrint, and the 2 here is passed
-            // on as the column argument.
-            BLL.Utility.FillRecordToReport(this.Report, this.grdMain, this.grdPrint, 2);
+            // The printed detail rows come from grdMain through grdPrint, and HRemarkCol is
+            // passed on as the column argument.
+            BLL.Utility.FillRecordToReport(this.Report, this.grdMain, this.grdPrint, HRemarkCol);
         }
 
         private void cmdHMaterID_Click(object sender, EventArgs e)

@@ -268,7 +268,7 @@ namespace WorkM
         {
             dtpHDate.Value = DateTime.Today;
             // NoCol matches HSnoCol, the sequence column.
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -1037,18 +1037,18 @@ namespace WorkM
             // HRelationMoneyCol.
             grdMain.ColumnCount = 9;
             Xt_BaseBillFun.initGridFst(grdMain, this.Name);
-            grdMain.Columns[1].HeaderText = "序号";
-            grdMain.Columns[2].HeaderText = "备注";
-            grdMain.Columns[3].HeaderText = "源单主内码";
-            grdMain.Columns[5].HeaderText = "源单单号";
-            grdMain.Columns[4].HeaderText = "源单子内码";
-            grdMain.Columns[6].HeaderText = "源单类型";
-            grdMain.Columns[7].HeaderText = "关联数量";
-            grdMain.Columns[8].HeaderText = "关联金额";
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
+            grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
+            grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
+            grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+            grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+            grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
             
 
             //主表隐藏行
-            grdMain.Columns[0].Visible = false;
+            grdMain.Columns[HTagCol].Visible = false;
 
             string sColInt, sColMoney;
             sColInt = ((Int16)ClsPub.Enum_dec.Int).ToString();
@@ -1279,7 +1279,7 @@ namespace WorkM
         private void ReportFetchRecordByDataTable()
         {
            
-            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, 2);
+            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, HRemarkCol);
 
         }
 

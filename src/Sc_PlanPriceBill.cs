@@ -226,7 +226,7 @@ namespace WorkM
         {
             dtpHDate.Value = System.DateTime.Today;
 
-            oSumGrid.NoCol = 1;         //当前速查编码列
+            oSumGrid.NoCol = HSnoCol;         //当前速查编码列
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -982,16 +982,16 @@ namespace WorkM
             this.grdMain.ColumnCount = 9;
             DBUtility.Xt_BaseBillFun.initGridFst(grdMain, this.Name);
 
-            grdMain.Columns[1].HeaderText = "序号";
-            grdMain.Columns[2].HeaderText = "备注";
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
 
-            grdMain.Columns[3].HeaderText = "源单主内码";
-            grdMain.Columns[5].HeaderText = "源单单号";
-            grdMain.Columns[4].HeaderText = "源单子内码";
-            grdMain.Columns[6].HeaderText = "源单类型";
-            grdMain.Columns[7].HeaderText = "关联数量";
-            grdMain.Columns[8].HeaderText = "关联金额";
-            grdMain.Columns[0].Visible = false;
+            grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
+            grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
+            grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
+            grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+            grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+            grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
+            grdMain.Columns[HTagCol].Visible = false;
 
             string sNoCol, sBaseCol;
             // The remark column is passed as the column that decides whether a row is empty, and
@@ -1183,7 +1183,7 @@ namespace WorkM
         {
             // The grid rows are copied into the report's records by way of the hidden grdPrint
             // grid.
-            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, 2);
+            BLL.Utility.FillRecordToReport(Report, grdMain, grdPrint, HRemarkCol);
         }
 
         private void cmdHMaterID_Click(object sender, EventArgs e)

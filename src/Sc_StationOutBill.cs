@@ -269,9 +269,9 @@ namespace WorkM
         private void Sc_StationOutBill_Load(object sender, EventArgs e)
         {
             this.dtpHDate.Value = System.DateTime.Today;
-            // Column 1 is the row-number column, the same as HSnoCol. The sum grid links are set
-            // here so that SetSumGrid in the first timer tick has both grids.
-            oSumGrid.NoCol = 1;
+            // The sum grid links are set here so that SetSumGrid in the first timer tick has both
+            // grids.
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = this.grdMain;
             oSumGrid.oGridsum = this.grdSum;
 
@@ -1033,17 +1033,17 @@ namespace WorkM
             // The column count is set before initGridFst runs and before the headers are written.
             this.grdMain.ColumnCount = 9;
             Xt_BaseBillFun.initGridFst(grdMain, this.Name);
-            grdMain.Columns[1].HeaderText = "序号";
-            grdMain.Columns[2].HeaderText = "备注";
-            grdMain.Columns[3].HeaderText = "源单主内码";
-            grdMain.Columns[5].HeaderText = "源单单号";
-            grdMain.Columns[4].HeaderText = "源单子内码";
-            grdMain.Columns[6].HeaderText = "源单类型";
-            grdMain.Columns[7].HeaderText = "关联数量";
-            grdMain.Columns[8].HeaderText = "关联金额";
+            grdMain.Columns[HSnoCol].HeaderText = "序号";
+            grdMain.Columns[HRemarkCol].HeaderText = "备注";
+            grdMain.Columns[HSourceInterIDCol].HeaderText = "源单主内码";
+            grdMain.Columns[HSourceBillNoCol].HeaderText = "源单单号";
+            grdMain.Columns[HSourceEntryIDCol].HeaderText = "源单子内码";
+            grdMain.Columns[HSourceBillTypeCol].HeaderText = "源单类型";
+            grdMain.Columns[HRelationQtyCol].HeaderText = "关联数量";
+            grdMain.Columns[HRelationMoneyCol].HeaderText = "关联金额";
 
-            // Column 0 carries the edit marker that CheckGridCell writes and is never shown.
-            grdMain.Columns[0].Visible = false;
+            // HTagCol carries the edit marker that CheckGridCell writes and is never shown.
+            grdMain.Columns[HTagCol].Visible = false;
 
             string xx, icol; short sx;
             sx = (short)2;
@@ -1065,17 +1065,17 @@ namespace WorkM
             int j = oCell.Col;
             switch (j)
             {
-                // Column 1 holds the row number (HSnoCol), and a check on it always returns false.
-                case 1:
+                // A check on the row-number column always returns false.
+                case HSnoCol:
                     return false;
-                case 2:
+                case HRemarkCol:
                     break;
                 default:
                     break;
             }
             
-            // A "*" in the hidden column 0 (HTagCol) marks the row as edited.
-            grdMain.Rows[i].Cells[0].Value = "*";
+            // A "*" in the hidden HTagCol marks the row as edited.
+            grdMain.Rows[i].Cells[HTagCol].Value = "*";
             oSumGrid.EditStatus = false;
 
             return true;
@@ -1087,8 +1087,8 @@ namespace WorkM
         /// <returns></returns>
         private bool IsNullRow(int Row)
         {
-            // Whether a row is empty is judged from column 2, the remark column.
-            return Xt_BaseBillFun.IsNullRow(Row, 2, grdMain);
+            // Whether a row is empty is judged from the remark column.
+            return Xt_BaseBillFun.IsNullRow(Row, HRemarkCol, grdMain);
         }
         /// <summary>
         /// 检查表行中主体部分的数据，不允许为空
@@ -1272,7 +1272,7 @@ namespace WorkM
 
         private void ReportFetchRecordByDataTable()
         {
-            BLL.Utility.FillRecordToReport(this.Report, this.grdMain, this.grdPrint, 2);
+            BLL.Utility.FillRecordToReport(this.Report, this.grdMain, this.grdPrint, HRemarkCol);
         }
 
         private void cmdHMaterID_Click(object sender, EventArgs e)
