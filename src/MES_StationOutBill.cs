@@ -339,7 +339,7 @@ namespace WorkM
 
         /// <summary>
         /// Handles keys typed into a grdSub cell. F7 in the employee-code column opens the employee
-        /// picker. Column layout: 2 code, 3 number, 4 name, 6 employee ID.
+        /// picker, which fills HEmpNumberCol, HEmpIDCol and columns 3 (number) and 4 (name).
         /// </summary>
         private void Sub_GridKey_Sub(int sKeyCode, int sRow, int sCol, System.Windows.Forms.DataGridViewTextBoxEditingControl oEdit)
         {
@@ -354,14 +354,14 @@ namespace WorkM
                 case (int)System.Windows.Forms.Keys.F7:
                     switch (sCol)
                     {
-                        case 2://员工代码
+                        case HEmpNumberCol://员工代码
                             if (oView.RefreshView())
                             {
                                 if (oView.GetInfoByID(oView.oModel.HItemID))
                                 {
                                     oEdit.Text = oView.omodel.HNumber;
-                                    grdSub.Rows[sRow].Cells[2].Value = oView.oModel.HNumber;
-                                    grdSub.Rows[sRow].Cells[6].Value = oView.oModel.HItemID;
+                                    grdSub.Rows[sRow].Cells[HEmpNumberCol].Value = oView.oModel.HNumber;
+                                    grdSub.Rows[sRow].Cells[HEmpIDCol].Value = oView.oModel.HItemID;
                                     grdSub.Rows[sRow].Cells[3].Value = oView.oModel.HNumber;
                                     grdSub.Rows[sRow].Cells[4].Value = oView.oModel.HName;
                                 }
@@ -369,8 +369,8 @@ namespace WorkM
                                 {
                                     // A lookup that fails after picking clears all four employee
                                     // cells, so no ID is left beside an empty code.
-                                    grdSub.Rows[sRow].Cells[2].Value = "";
-                                    grdSub.Rows[sRow].Cells[6].Value = "";
+                                    grdSub.Rows[sRow].Cells[HEmpNumberCol].Value = "";
+                                    grdSub.Rows[sRow].Cells[HEmpIDCol].Value = "";
                                     grdSub.Rows[sRow].Cells[3].Value = "";
                                     grdSub.Rows[sRow].Cells[4].Value = "";
                                 }
@@ -379,8 +379,8 @@ namespace WorkM
                             else
                             {
                                 // Cancelling the picker also clears the row's employee cells.
-                                grdSub.Rows[sRow].Cells[2].Value = "";
-                                grdSub.Rows[sRow].Cells[6].Value = "";
+                                grdSub.Rows[sRow].Cells[HEmpNumberCol].Value = "";
+                                grdSub.Rows[sRow].Cells[HEmpIDCol].Value = "";
                                 grdSub.Rows[sRow].Cells[3].Value = "";
                                 grdSub.Rows[sRow].Cells[4].Value = "";
 
@@ -391,7 +391,7 @@ namespace WorkM
                 case (int)System.Windows.Forms.Keys.F6:
                     switch (sCol)
                     {
-                        case 0:
+                        case HTagCol:
                             break;
                     }
                     break;
@@ -1021,7 +1021,7 @@ namespace WorkM
                         enterkey = true;
                         // Outside the employee-code column, Enter in edit mode is swallowed:
                         // returning true keeps the cell in edit and the current row unchanged.
-                        if (grdSub.CurrentCell.ColumnIndex != 2)
+                        if (grdSub.CurrentCell.ColumnIndex != HEmpNumberCol)
                         {
                             return true;
                         }
@@ -1031,15 +1031,15 @@ namespace WorkM
                         string sNUm = ClsPub.isStrNull(grdSub.Rows[grdSub.CurrentRow.Index].Cells[grdSub.CurrentCell.ColumnIndex].Value);
                         switch (grdSub.CurrentCell.ColumnIndex)
                         {
-                            case 2: 
+                            case HEmpNumberCol: 
                                     string NUM = sNUm;
                                     if (oView.GetInfoByNumber(NUM) == true)
                                     {
                                         
-                                            grdSub.Rows[grdSub.CurrentRow.Index].Cells[6].Value = oView.omodel.HItemID;
+                                            grdSub.Rows[grdSub.CurrentRow.Index].Cells[HEmpIDCol].Value = oView.omodel.HItemID;
                                             grdSub.Rows[grdSub.CurrentRow.Index].Cells[4].Value = oView.omodel.HName;
                                             grdSub.Rows[grdSub.CurrentRow.Index].Cells[3].Value = oView.omodel.HNumber;
-                                            grdSub.Rows[grdSub.CurrentRow.Index].Cells[2].Value = oView.omodel.HNumber;
+                                            grdSub.Rows[grdSub.CurrentRow.Index].Cells[HEmpNumberCol].Value = oView.omodel.HNumber;
                                             this.EditingControl_Sub.Text = oView.omodel.HNumber;
                                             // SendKeys only queues the keystrokes; they run after
                                             // this method returns true, moving the current cell
@@ -1056,7 +1056,7 @@ namespace WorkM
                                         // stays in edit for the code to be typed again.
                                         this.EditingControl_Sub.Text = "";
                                         grdSub.Rows[grdSub.CurrentRow.Index].Cells[3].Value = "";
-                                        grdSub.Rows[grdSub.CurrentRow.Index].Cells[6].Value = "";
+                                        grdSub.Rows[grdSub.CurrentRow.Index].Cells[HEmpIDCol].Value = "";
                                         grdSub.Rows[grdSub.CurrentRow.Index].Cells[4].Value = "";
                                         MessageBox.Show("员工工号错误，请重新输入！");
                                     }

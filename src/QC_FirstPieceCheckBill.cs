@@ -285,9 +285,8 @@ namespace WorkM
 
         private void QC_FirstPieceCheckBill_Load(object sender, EventArgs e)
         {
-            // NoCol 1 equals HSnoCol. The grids are linked here before any Xt_BaseBillFun helper
-            // uses oSumGrid.
-            this.oSumGrid.NoCol = 1;
+            // The grids are linked here before any Xt_BaseBillFun helper uses oSumGrid.
+            this.oSumGrid.NoCol = HSnoCol;
             this.oSumGrid.ogrdMain = grdMain;
             this.oSumGrid.oGridsum = grdSum;
 
@@ -1178,9 +1177,7 @@ namespace WorkM
             grdMain.Columns[HTagCol].Visible = false;//选择标志
             grdMain.Columns[HQCCheckItemIDCol].Visible = false;//检验项目ID
             grdMain.Columns[HQCCheckItemNumberCol].Visible = false;//检验项目代码
-            // These index lists are literal numbers, not the constants above. Renumbering a column
-            // does not update them.
-            DBUtility.Xt_BaseBillFun.initGridLast("3,5,6,7,8,9,10,11,12", "11", oSumGrid);
+            DBUtility.Xt_BaseBillFun.initGridLast(HQCCheckItemNameCol + "," + HQCStdCol + "," + HUnitCol + "," + HQCNoteCol + "," + HResultCol + "," + HMaxCol + "," + HMinCol + "," + HAvgCol + "," + HRemarkCol, HAvgCol.ToString(), oSumGrid);
         }
 
         private void RowCount(int sRow , int sTag )

@@ -140,8 +140,7 @@ namespace WorkM
 
         private void QC_NoPassProdCheckBill_Load(object sender, EventArgs e)
         {
-            // Column 1 is HSnoCol, the sequence-number column the sum-grid helper fills.
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -1770,7 +1769,7 @@ namespace WorkM
                     // Each accepted line adds a grid row marked "*", but all of them write into
                     // the same header fields. With several lines selected, the header ends up
                     // showing the last one.
-                    grdMain.Rows[i].Cells[0].Value = "*";
+                    grdMain.Rows[i].Cells[HTagCol].Value = "*";
                     sDs = mClsCN.RunProcReturn("select * from h_v_Sc_ProcessExchangeBillList where hmainid=" + oTmp.BillMainID.ToString() + " and hsubid=" + oTmp.BillSubID.ToString(), "h_v_Sc_ProcessExchangeBillList");
                     Sub_WriteInForm(sDs.Tables[0], i);
                 }

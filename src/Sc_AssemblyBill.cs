@@ -710,7 +710,7 @@ namespace WorkM
                 }
                 // The "*" in the hidden Tag column marks the row as filled, the same marker
                 // CheckGridCell sets on an edit.
-                grdMain.Rows[iRow].Cells[0].Value = "*";
+                grdMain.Rows[iRow].Cells[HTagCol].Value = "*";
                 //物料
                 grdMain.Rows[iRow].Cells[HMaterIDCol].Value = ClsPub.isLong(ds.Tables[0].Rows[iRow]["HMaterID"]);
                 if (oMater.GetInfoByID(ClsPub.isLong(ds.Tables[0].Rows[iRow]["HMaterID"])))

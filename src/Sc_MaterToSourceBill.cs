@@ -28,8 +28,8 @@ namespace WorkM
 
         #region
         /// <summary>
-        /// Grid column index map. Sub_SaveBill, Sub_WriteInForm and the ColumnCount of 25 in
-        /// initGrid use the same positions as literal numbers.
+        /// Grid column index map, used by Sub_SaveBill, Sub_WriteInForm and initGrid, whose
+        /// ColumnCount of 25 covers them.
         /// </summary>
         public const short HTagCol = 0;
         public const short HSnoCol = 1;
@@ -288,9 +288,9 @@ namespace WorkM
 
         private void Sc_MaterToSourceBill_Load(object sender, EventArgs e)
         {
-            // NoCol 1 is HSnoCol. The sum grid helper is tied to grdMain and grdSum here, before
-            // any grid call uses it.
-            oSumGrid.NoCol = 1;
+            // The sum grid helper is tied to grdMain and grdSum here, before any grid call
+            // uses it.
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             this.Text = ModCaption;
@@ -1063,9 +1063,9 @@ namespace WorkM
             for (int i = 0; i <= grdMain.RowCount - 1; i++)
             {
                 #region 首先判断是否是空行，只有不是空行的才能添加到集合里面
-                // A row is kept only when its material ID (column 2, HMaterIDCol) is non-zero.
+                // A row is kept only when its material ID (HMaterIDCol) is non-zero.
                 // Rows with no material are skipped silently and are not stored.
-                if (ClsPub.isLong(this.grdMain.Rows[i].Cells[2].Value) != 0)
+                if (ClsPub.isLong(this.grdMain.Rows[i].Cells[HMaterIDCol].Value) != 0)
                 {
                     Model.ClsSc_MaterToSourceBillSub omodelSubI = new Model.ClsSc_MaterToSourceBillSub();
                     // The entry ID is the grid position plus one, so skipped blank rows leave
@@ -1073,26 +1073,23 @@ namespace WorkM
                     // entry IDs are 1 and 3.
                     omodelSubI.HEntryID = i + 1;
                     omodelSubI.HBillNo_bak = txtHBillNo.Text.Trim();
-                    // These literal cell indexes must stay in step with the H...Col constants at
-                    // the top of the class. For example, 14 is HRemarkCol and 19 is
-                    // HRelationQtyCol.
-                    omodelSubI.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[14].Value);
+                    omodelSubI.HRemark = ClsPub.isStrNull(grdMain.Rows[i].Cells[HRemarkCol].Value);
                     //源单主内码
-                    omodelSubI.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[15].Value);
+                    omodelSubI.HSourceInterID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceInterIDCol].Value);
                     //源单子内码
-                    omodelSubI.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[16].Value);
+                    omodelSubI.HSourceEntryID = ClsPub.isLong(grdMain.Rows[i].Cells[HSourceEntryIDCol].Value);
                     //源单类型
-                    omodelSubI.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[18].Value);
+                    omodelSubI.HSourceBillType = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillTypeCol].Value);
                     //源单单号
-                    omodelSubI.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[17].Value);
-                    omodelSubI.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[19].Value);
-                    omodelSubI.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[20].Value);
-                    omodelSubI.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[21].Value);
-                    omodelSubI.HEntryCloseDate = ClsPub.isDate(grdMain.Rows[i].Cells[22].Value);
-                    omodelSubI.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[23].Value);
-                    omodelSubI.HMaterID = ClsPub.isLong(grdMain.Rows[i].Cells[2].Value);
-                    omodelSubI.HUnitID = ClsPub.isLong(grdMain.Rows[i].Cells[6].Value);
-                    omodelSubI.HQty = ClsPub.isSingle(grdMain.Rows[i].Cells[9].Value);
+                    omodelSubI.HSourceBillNo = ClsPub.isStrNull(grdMain.Rows[i].Cells[HSourceBillNoCol].Value);
+                    omodelSubI.HRelationQty = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationQtyCol].Value);
+                    omodelSubI.HRelationMoney = ClsPub.isDoule(grdMain.Rows[i].Cells[HRelationMoneyCol].Value);
+                    omodelSubI.HCloseMan = ClsPub.isStrNull(grdMain.Rows[i].Cells[HCloseManCol].Value);
+                    omodelSubI.HEntryCloseDate = ClsPub.isDate(grdMain.Rows[i].Cells[HEntryCloseDateCol].Value);
+                    omodelSubI.HCloseType = ClsPub.isBool(grdMain.Rows[i].Cells[HCloseTypeCol].Value);
+                    omodelSubI.HMaterID = ClsPub.isLong(grdMain.Rows[i].Cells[HMaterIDCol].Value);
+                    omodelSubI.HUnitID = ClsPub.isLong(grdMain.Rows[i].Cells[HUnitIDCol].Value);
+                    omodelSubI.HQty = ClsPub.isSingle(grdMain.Rows[i].Cells[HQtyCol].Value);
                     // The first line with a quantity of zero or less stops the whole save and
                     // reports its 1-based row number. Nothing has been sent to AddBill or
                     // ModifyBill yet, so no part of the bill is stored.
@@ -1101,10 +1098,10 @@ namespace WorkM
                         MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，数量不能为0或者小于0");
                         return false;
                     }
-                    omodelSubI.HPieceQty = ClsPub.isSingle(grdMain.Rows[i].Cells[10].Value);
-                    omodelSubI.HScanDate = ClsPub.isDate(grdMain.Rows[i].Cells[11].Value);
-                    omodelSubI.HBarCode = ClsPub.isStrNull(grdMain.Rows[i].Cells[12].Value);
-                    omodelSubI.HBarCode_Pack = ClsPub.isStrNull(grdMain.Rows[i].Cells[13].Value);
+                    omodelSubI.HPieceQty = ClsPub.isSingle(grdMain.Rows[i].Cells[HPieceQtyCol].Value);
+                    omodelSubI.HScanDate = ClsPub.isDate(grdMain.Rows[i].Cells[HScanDateCol].Value);
+                    omodelSubI.HBarCode = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBarCodeCol].Value);
+                    omodelSubI.HBarCode_Pack = ClsPub.isStrNull(grdMain.Rows[i].Cells[HBarCode_PackCol].Value);
                     //将每一个明细行添加到明细集合里面
                     BillNew.DetailColl.Add(omodelSubI);
                     #endregion
@@ -1194,12 +1191,12 @@ namespace WorkM
             grdMain.Columns[HUnitIDCol].Visible = false;
             grdMain.Columns[HEntryIDCol].Visible = false;
             string sPara, ColNumberSum;
-            // Lists, by index, the quantity, material code, unit code, piece quantity, scan date,
+            // Lists the quantity, material code, unit code, piece quantity, scan date,
             // both barcodes and remark columns.
-            sPara = "9," + "3," + "7," + "10," + "11," + "12," + "13," + "14";
-            // Quantity (9) and piece quantity (10) are the columns passed as totals to the sum
+            sPara = HQtyCol + "," + HMaterNumberCol + "," + HUnitNumberCol + "," + HPieceQtyCol + "," + HScanDateCol + "," + HBarCodeCol + "," + HBarCode_PackCol + "," + HRemarkCol;
+            // Quantity and piece quantity are the columns passed as totals to the sum
             // grid.
-            ColNumberSum = "9" + "," + "10";
+            ColNumberSum = HQtyCol + "," + HPieceQtyCol;
             Xt_BaseBillFun.initGridLast(sPara, ColNumberSum, oSumGrid);
         }
         #endregion
@@ -1484,7 +1481,7 @@ namespace WorkM
         private void ReportFetchRecordByDataTable()
         {
             // The detail rows reach the report through grdMain and the hidden grdPrint grid.
-            Utility.FillRecordToReport(Report, grdMain, grdPrint, 2);
+            Utility.FillRecordToReport(Report, grdMain, grdPrint, HMaterIDCol);
 
         }
         #endregion
@@ -1603,16 +1600,16 @@ namespace WorkM
             txtHICMOBillNo.Text = oTable.Rows[0]["单据号"].ToString();
 
             //表体
-            grdMain.Rows[i].Cells[2].Value = oTable.Rows[0]["HMaterID"].ToString();
+            grdMain.Rows[i].Cells[HMaterIDCol].Value = oTable.Rows[0]["HMaterID"].ToString();
             // Only the first row of the table is read, so the query must return at least one
-            // record. The planned quantity is written to the quantity column, column 9.
-            grdMain.Rows[i].Cells[3].Value = oTable.Rows[0]["产品代码"].ToString();
-            grdMain.Rows[i].Cells[4].Value = oTable.Rows[0]["产品名称"].ToString();
-            grdMain.Rows[i].Cells[5].Value = oTable.Rows[0]["规格型号"].ToString();
-            grdMain.Rows[i].Cells[6].Value = oTable.Rows[0]["HUnitID"].ToString();
-            grdMain.Rows[i].Cells[7].Value = oTable.Rows[0]["计量单位代码"].ToString();
-            grdMain.Rows[i].Cells[8].Value = oTable.Rows[0]["计量单位"].ToString();
-            grdMain.Rows[i].Cells[9].Value = oTable.Rows[0]["计划生产数量"].ToString();
+            // record. The planned quantity is written to the quantity column.
+            grdMain.Rows[i].Cells[HMaterNumberCol].Value = oTable.Rows[0]["产品代码"].ToString();
+            grdMain.Rows[i].Cells[HMaterNameCol].Value = oTable.Rows[0]["产品名称"].ToString();
+            grdMain.Rows[i].Cells[HMaterModelCol].Value = oTable.Rows[0]["规格型号"].ToString();
+            grdMain.Rows[i].Cells[HUnitIDCol].Value = oTable.Rows[0]["HUnitID"].ToString();
+            grdMain.Rows[i].Cells[HUnitNumberCol].Value = oTable.Rows[0]["计量单位代码"].ToString();
+            grdMain.Rows[i].Cells[HUnitNameCol].Value = oTable.Rows[0]["计量单位"].ToString();
+            grdMain.Rows[i].Cells[HQtyCol].Value = oTable.Rows[0]["计划生产数量"].ToString();
         }
         #endregion
         #region 生产资源查询框

@@ -353,8 +353,8 @@ namespace WorkM
             this.txtHUnitID.Tag = oTable.Rows[0]["HUnitID"].ToString();
             this.txtHUnitID.Text = oTable.Rows[0]["计量单位"].ToString();
 
-            // Column 0 (HTagCol) holds "*" to mark a filled row.
-            grdMain.Rows[i].Cells[0].Value = "*";
+            // HTagCol holds "*" to mark a filled row.
+            grdMain.Rows[i].Cells[HTagCol].Value = "*";
             grdMain.Rows[i].Cells[HMaterIDCol].Value = oTable.Rows[0]["HMaterID"].ToString();
             grdMain.Rows[i].Cells[HMaterNumberCol].Value = oTable.Rows[0]["产品代码"].ToString();
             grdMain.Rows[i].Cells[HMaterNameCol].Value = oTable.Rows[0]["产品名称"].ToString();

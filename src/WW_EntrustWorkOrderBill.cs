@@ -465,11 +465,11 @@ namespace WorkM
 
         /// <summary>
         /// Binds the sum helper to both grids before timer1 fires. initGrid and SetSumGrid both go
-        /// through oSumGrid. NoCol 1 is the HSnoCol sequence column.
+        /// through oSumGrid. NoCol is the HSnoCol sequence column.
         /// </summary>
         private void WW_EntrustWorkOrderBill_Load(object sender, EventArgs e)
         {
-            oSumGrid.NoCol = 1;
+            oSumGrid.NoCol = HSnoCol;
             oSumGrid.ogrdMain = grdMain;
             oSumGrid.oGridsum = grdSum;
             Text = ModCaption;
@@ -1799,7 +1799,7 @@ namespace WorkM
                     J = J + 1;
                     sRow = sRow + 1;
                     grdMain.Rows.Add();
-                    grdMain.Rows[J].Cells[0].Value = "*"; //串选时添加按钮已勾选
+                    grdMain.Rows[J].Cells[HTagCol].Value = "*"; //串选时添加按钮已勾选
                     DetailSet = cn.RunProcReturn(
                         "select * from h_v_Sc_ProcessExchangeBillList where hmainid=" +
                         obillSelect.BillMainID.ToString() + " and hsubid=" + 
@@ -1824,7 +1824,7 @@ namespace WorkM
         private void Sub_WriteInFormByProcExch(DataTable oTable, int i)
         {
             DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
-             grdMain.Rows[i].Cells[0].Value = "*"; //串选时添加按钮已勾选
+             grdMain.Rows[i].Cells[HTagCol].Value = "*"; //串选时添加按钮已勾选
             grdMain.Rows[i].Cells[HOrderBillNoCol].Value = oTable.Rows[0]["订单跟踪号"].ToString();
             grdMain.Rows[i].Cells[HMaterNumberCol].Value = oTable.Rows[0]["产品代码"].ToString();
             grdMain.Rows[i].Cells[HMaterIDCol].Value = oTable.Rows[0]["HMaterID"].ToString();
@@ -1862,7 +1862,7 @@ namespace WorkM
         /// </summary>
         private void Sub_WriteInForm(DataTable oTable, int i)
         {
-            grdMain.Rows[i].Cells[0].Value = "*"; //串选时添加按钮已勾选
+            grdMain.Rows[i].Cells[HTagCol].Value = "*"; //串选时添加按钮已勾选
             grdMain.Rows[i].Cells[HOrderBillNoCol].Value = oTable.Rows[0]["订单跟踪号"].ToString();
             grdMain.Rows[i].Cells[HMaterLenModelCol].Value = oTable.Rows[0]["下料尺寸"].ToString();
             grdMain.Rows[i].Cells[HMaterQtyCol].Value = oTable.Rows[0]["数量（张）"].ToString();

@@ -289,8 +289,7 @@ namespace PayM
 
         private void Sc_MouldReportBill_Load(object sender, EventArgs e)
         {
-            // Column 1 is HSnoCol, the sequence-number column the sum grid keeps numbered.
-            this.oSumGrid.NoCol = 1;
+            this.oSumGrid.NoCol = HSnoCol;
             this.oSumGrid.ogrdMain = this.grdMain;
             this.oSumGrid.oGridsum = this.grdSum;
 
@@ -1011,21 +1010,17 @@ namespace PayM
                     DetailColl.HEntryCloseDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HEntryCloseDateCol].Value);
                     DetailColl.HCloseType = ClsPub.isBool(this.grdMain.Rows[i].Cells[Sc_MouldReportBill.HCloseTypeCol].Value);
 
-                    // These literal indices must equal the column constants: 2 is HMaterIDCol, 6
-                    // HPropertyIDCol, 9 HSecUnitIDCol, 12 HSecUnitRateCol, 13 HUnitIDCol, 16
-                    // HBatchNoCol, 22 HEmpIDCol and 25 HSourceIDCol. If a column constant is
-                    // inserted or moved, these numbers have to move with it.
-                    DetailColl.HMaterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[2].Value);
-                    DetailColl.HPropertyID = ClsPub.isLong(this.grdMain.Rows[i].Cells[6].Value);
-                    DetailColl.HSecUnitID = ClsPub.isLong(this.grdMain.Rows[i].Cells[9].Value);
-                    DetailColl.HSecUnitRate = ClsPub.isSingle(this.grdMain.Rows[i].Cells[12].Value);
-                    DetailColl.HUnitID = ClsPub.isLong(this.grdMain.Rows[i].Cells[13].Value);
-                    DetailColl.HSourceID = ClsPub.isLong(this.grdMain.Rows[i].Cells[25].Value);
-                    DetailColl.HEmpID = ClsPub.isLong(this.grdMain.Rows[i].Cells[22].Value);
-                    DetailColl.HBatchNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[16].Value);
-                    // Index 31 is HQtyCol. Its value is checked before the remaining fields are
-                    // read, so a row with zero or empty quantity stops the whole save here.
-                    DetailColl.HQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[31].Value);
+                    DetailColl.HMaterID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HMaterIDCol].Value);
+                    DetailColl.HPropertyID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HPropertyIDCol].Value);
+                    DetailColl.HSecUnitID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HSecUnitIDCol].Value);
+                    DetailColl.HSecUnitRate = ClsPub.isSingle(this.grdMain.Rows[i].Cells[HSecUnitRateCol].Value);
+                    DetailColl.HUnitID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HUnitIDCol].Value);
+                    DetailColl.HSourceID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HSourceIDCol].Value);
+                    DetailColl.HEmpID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HEmpIDCol].Value);
+                    DetailColl.HBatchNo = ClsPub.isStrNull(this.grdMain.Rows[i].Cells[HBatchNoCol].Value);
+                    // The quantity is checked before the remaining fields are read, so a row with
+                    // zero or empty quantity stops the whole save here.
+                    DetailColl.HQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HQtyCol].Value);
                     // Each failure message carries the 1-based row number. The first failing row
                     // aborts the save before AddBill or ModifyBill runs, so nothing is written.
                     if (DetailColl.HQty <= 0)
@@ -1033,28 +1028,24 @@ namespace PayM
                         MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，实做数量必须大于0！");
                         return false;
                     }
-                    // Indices 36 and 37 are HPriceCol and HMoneyCol. The next lines use 20/21 for
-                    // design and remaining life, 28/29 for the actual start and end dates, 32 for
-                    // passed quantity, 30 for time, 33 to 35 for the bad and scrap counts, 38 for
-                    // HCheckEmpIDCol and 17 for HProcIDCol.
-                    DetailColl.HPrice = ClsPub.isDoule(this.grdMain.Rows[i].Cells[36].Value);
-                    DetailColl.HMoney = ClsPub.isDoule(this.grdMain.Rows[i].Cells[37].Value);
-                    DetailColl.HDesignLife = ClsPub.isLong(this.grdMain.Rows[i].Cells[20].Value);
-                    DetailColl.HLeaveLife = ClsPub.isLong(this.grdMain.Rows[i].Cells[21].Value);
-                    DetailColl.HRelBeginDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[28].Value);
-                    DetailColl.HRelEndDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[29].Value);
-                    DetailColl.HCheckQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[32].Value);
-                    DetailColl.HTimes = ClsPub.isLong(this.grdMain.Rows[i].Cells[30].Value);
+                    DetailColl.HPrice = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HPriceCol].Value);
+                    DetailColl.HMoney = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HMoneyCol].Value);
+                    DetailColl.HDesignLife = ClsPub.isLong(this.grdMain.Rows[i].Cells[HDesignLifeCol].Value);
+                    DetailColl.HLeaveLife = ClsPub.isLong(this.grdMain.Rows[i].Cells[HLeaveLifeCol].Value);
+                    DetailColl.HRelBeginDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[HRelBeginDateCol].Value);
+                    DetailColl.HRelEndDate = ClsPub.isDate(this.grdMain.Rows[i].Cells[HRelEndDateCol].Value);
+                    DetailColl.HCheckQty = ClsPub.isDoule(this.grdMain.Rows[i].Cells[HCheckQtyCol].Value);
+                    DetailColl.HTimes = ClsPub.isLong(this.grdMain.Rows[i].Cells[HTimesCol].Value);
                     if (DetailColl.HTimes <= 0)
                     {
                         MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，实做时间必须大于0！");
                         return false;
                     }
-                    DetailColl.HBadCount = ClsPub.isLong(this.grdMain.Rows[i].Cells[33].Value);
-                    DetailColl.HWasterQty = ClsPub.isLong(this.grdMain.Rows[i].Cells[34].Value);
-                    DetailColl.HWasterQty2 = ClsPub.isLong(this.grdMain.Rows[i].Cells[35].Value);
-                    DetailColl.HCheckEmpID = ClsPub.isLong(this.grdMain.Rows[i].Cells[38].Value);
-                    DetailColl.HProcID = ClsPub.isLong(this.grdMain.Rows[i].Cells[17].Value);
+                    DetailColl.HBadCount = ClsPub.isLong(this.grdMain.Rows[i].Cells[HBadCountCol].Value);
+                    DetailColl.HWasterQty = ClsPub.isLong(this.grdMain.Rows[i].Cells[HWasterQtyCol].Value);
+                    DetailColl.HWasterQty2 = ClsPub.isLong(this.grdMain.Rows[i].Cells[HWasterQty2Col].Value);
+                    DetailColl.HCheckEmpID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HCheckEmpIDCol].Value);
+                    DetailColl.HProcID = ClsPub.isLong(this.grdMain.Rows[i].Cells[HProcIDCol].Value);
                     if (DetailColl.HProcID == 0)
                     {
                         MessageBox.Show("第" + ClsPub.isStrNull(i + 1) + "行，工序没有选择！");
@@ -1199,18 +1190,17 @@ namespace PayM
             if (sTag == 0)
             {
                 double RefDouble = 0;
-                // Column 36 is HPriceCol and column 31 is HQtyCol; the result goes to column 37,
-                // HMoneyCol. For example, a price of 2.5 and a quantity of 40 store "100". A zero
-                // or empty price blanks the amount instead of storing 0.
-                if (!((ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[36].Value) == 0) & (ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[36].Value) == 0)))
+                // The amount is price times quantity. For example, a price of 2.5 and a quantity
+                // of 40 store "100". A zero or empty price blanks the amount instead of storing 0.
+                if (!((ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[HPriceCol].Value) == 0) & (ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[HPriceCol].Value) == 0)))
                 {
                     //'如果【加工费】不为0,计件金额=实做数量*加工费
-                    RefDouble = (ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[36].Value) * ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[31].Value));
-                    this.grdMain.Rows[sRow].Cells[37].Value = RefDouble.ToString();
+                    RefDouble = (ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[HPriceCol].Value) * ClsPub.isDoule(this.grdMain.Rows[sRow].Cells[HQtyCol].Value));
+                    this.grdMain.Rows[sRow].Cells[HMoneyCol].Value = RefDouble.ToString();
                 }
                 else
                 {
-                    this.grdMain.Rows[sRow].Cells[37].Value = "";
+                    this.grdMain.Rows[sRow].Cells[HMoneyCol].Value = "";
                 }
             }
         }
@@ -1513,7 +1503,7 @@ namespace PayM
 
         private void ReportFetchRecordByDataTable()
         {
-            BLL.Utility.FillRecordToReport(Report, this.grdMain, this.grdPrint, 22);
+            BLL.Utility.FillRecordToReport(Report, this.grdMain, this.grdPrint, HEmpIDCol);
         }
 
         private void set_Click(object sender, EventArgs e)

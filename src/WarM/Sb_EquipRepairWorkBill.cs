@@ -329,7 +329,7 @@ namespace WarM
         {
             // Links the helper to grdMain and the totals grid grdSum. The timer and grid events
             // that fire later all use oSumGrid, so this must run first.
-            this.oSumGrid.NoCol = 1;
+            this.oSumGrid.NoCol = HSnoCol;
             this.oSumGrid.ogrdMain = this.grdMain;
             this.oSumGrid.oGridsum = this.grdSum;
             this.Text = ModCaption;
@@ -1105,8 +1105,8 @@ namespace WarM
             BillNew.DetailColl = new List<ClsSb_EquipRepairWorkBillSub>();
             for (int i = 0; i <= this.grdMain.RowCount-1; i++)
             {
-                // Column 2 is HEmpIDCol. Rows with no employee ID are skipped without notice.
-                if (ClsPub.isLong(this.grdMain.Rows[i].Cells[2].Value) != 0)
+                // Rows with no employee ID are skipped without notice.
+                if (ClsPub.isLong(this.grdMain.Rows[i].Cells[HEmpIDCol].Value) != 0)
                 {
                     oMainSub = new ClsSb_EquipRepairWorkBillSub();
                     // The entry number is the grid row index plus one. When rows are skipped there
@@ -1200,11 +1200,10 @@ namespace WarM
             grdMain.Columns[HCloseTypeCol].HeaderText = "手工关闭";
 
 
-            // Columns 0, 2 and 5 are HTagCol, HEmpIDCol and HRepairIDCol, given by number here.
-            this.grdMain.Columns[0].Visible = false;
+            this.grdMain.Columns[HTagCol].Visible = false;
             this.grdMain.Columns[HEntryIDCol].Visible = false;
-            this.grdMain.Columns[2].Visible = false;
-            this.grdMain.Columns[5].Visible = false;
+            this.grdMain.Columns[HEmpIDCol].Visible = false;
+            this.grdMain.Columns[HRepairIDCol].Visible = false;
             this.grdMain.Columns[HRestFlagCol].Visible = false;
             this.grdMain.Columns[HRestTimesCol].Visible = false;
 
@@ -1555,8 +1554,8 @@ namespace WarM
             txtHDeptID.Tag = oTable.Rows[0]["HDeptID"].ToString();
             txtHDeptID.Text = oTable.Rows[0]["部门名称"].ToString();
 
-            // Column 0 is HTagCol. "*" marks the row as filled from a source bill.
-            this.grdMain.Rows[i].Cells[0].Value = "*";
+            // A "*" in HTagCol marks the row as filled from a source bill.
+            this.grdMain.Rows[i].Cells[HTagCol].Value = "*";
             this.grdMain.Rows[i].Cells[HEmpIDCol].Value = oTable.Rows[0]["HEmpID"].ToString();
             this.grdMain.Rows[i].Cells[HEmpNumberCol].Value = oTable.Rows[0]["职员代码"].ToString();
             this.grdMain.Rows[i].Cells[HEmpNameCol].Value = oTable.Rows[0]["职员名称"].ToString();
