@@ -1344,9 +1344,9 @@ namespace WorkM
                 oSumGrid.EditStatus = true;
                 switch (sKeyCode)
                 {
-                    // 118 is the key value of F7. Only the columns listed below open a picker; the
+                    // For F7, only the columns listed below open a picker; the
                     // other columns ignore the key.
-                    case 118://F7.
+                    case (int)Keys.F7://F7.
                         switch (sCol)
                         {
                             case HEmpNumberCol://责任人
@@ -1431,8 +1431,8 @@ namespace WorkM
                                 break;
                         }
                         break;
-                    // 117 is the key value of F6. No column handles it.
-                    case 117://F6.
+                    // No column handles F6.
+                    case (int)Keys.F6://F6.
                         int j;
                         switch ((j = sCol))
                         {

@@ -1102,8 +1102,7 @@ namespace WorkM
             oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                // 118 and 117 are the KeyValue codes of F7 and F6.
-                case 118:
+                case (int)Keys.F7:
                     //F7
                     switch (sCol)
                     {
@@ -1127,7 +1126,7 @@ namespace WorkM
                             
                     }
                     break;
-                case 117:
+                case (int)Keys.F6:
                     //F6
                     break;
             }

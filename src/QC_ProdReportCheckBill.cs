@@ -1270,9 +1270,9 @@ namespace WorkM
             oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                // 118 is the key code of F7 and 117 of F6. F7 opens a picker only on the three
+                // F7 opens a picker only on the three
                 // name columns. The picker writes the ID, number and name cells of the row.
-                case 118:         //F7
+                case (int)Keys.F7:         //F7
                     switch (sCol)
                     {
                         //检验项目
@@ -1297,7 +1297,7 @@ namespace WorkM
                             break;
                     }
                     break;
-                case 117:               //F6
+                case (int)Keys.F6:               //F6
                     int i = sCol;
                     i = sCol;
                     break;

@@ -860,9 +860,9 @@ namespace WorkM
             this.oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                case 117: //F6
+                case (int)Keys.F6: //F6
                     break;
-                case 118: //F7
+                case (int)Keys.F7: //F7
                     break;
             }
 

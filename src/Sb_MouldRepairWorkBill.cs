@@ -1086,9 +1086,9 @@ namespace WorkM
 
             switch (sKeyCode)
             {
-                // Key value 118 is F7, the lookup key in the grid. Only the repair item code and
+                // F7 is the lookup key in the grid. Only the repair item code and
                 // manager code columns react to it.
-                case 118:          //F7 		
+                case (int)Keys.F7:          //F7 		
                     switch (sCol)
                     {
                         case HRepairNumberCol:

@@ -1177,7 +1177,7 @@ namespace WorkM
 
             switch (sKeyCode)
             {
-                case 118: // F7
+                case (int)Keys.F7: // F7
                     switch (sCol)
                     {
                         case HDateCol://碎料日期
@@ -1212,7 +1212,7 @@ namespace WorkM
                             break;
                     }
                    break;
-                case 117://F6 
+                case (int)Keys.F6://F6 
                     int iCol = sCol;
                     break;
             }

@@ -980,8 +980,8 @@ using DAL;
 
             switch (sKeyCode)
             {
-                // 117 is the F6 key code and 118 is F7; no column has a handler for either yet.
-                case 117:
+                // No column has a handler for F6 or F7 yet.
+                case (int)Keys.F6:
                     switch (sCol)//vkF6
                     {
 
@@ -989,7 +989,7 @@ using DAL;
                             break;
                     }
                     break;
-                case 118:
+                case (int)Keys.F7:
                     switch (sCol)
                     {
 

@@ -2876,7 +2876,7 @@ namespace WorkM
             if (this.grdStatus)
             {
                 this.oSumGrid.EditStatus = true;
-                if (sKeyCode == 0x76)
+                if (sKeyCode == (int)Keys.F7)
                 {
                     switch (sCol)
                     {
@@ -2884,7 +2884,7 @@ namespace WorkM
                             break;
                     }
                 }
-                else if (sKeyCode == 0x75)
+                else if (sKeyCode == (int)Keys.F6)
                 {
                 }
             }

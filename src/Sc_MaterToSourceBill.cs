@@ -1265,7 +1265,7 @@ namespace WorkM
             switch (sKeyCode)
             {
                 // F7 opens a full selector for the material code, unit code and scan date columns.
-                case 118://KeyCode F7
+                case (int)Keys.F7://KeyCode F7
 
                     switch (sCol)
                     {
@@ -1289,8 +1289,8 @@ namespace WorkM
                             break;
                     }
                     break;
-                // 117 (F6) is accepted and does nothing.
-                case 117:
+                // F6 is accepted and does nothing.
+                case (int)Keys.F6:
                     break;
             }
 

@@ -2616,9 +2616,9 @@ namespace WorkM
             this.oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                case 117:
+                case (int)Keys.F6:
                     break;
-                case 118:
+                case (int)Keys.F7:
                     if (sCol == HEmpNumberCol)
                     {
                         oEmpView.WherePart = "";

@@ -1467,8 +1467,8 @@ namespace WorkM
             {
                
                 #region F7键
-                // Key code 118 is F7, which opens the lookup for the current column.
-                case 118:
+                // F7 opens the lookup for the current column.
+                case (int)Keys.F7:
                     {
                         switch (sCol)
                         {

@@ -2374,8 +2374,8 @@ namespace WorkM
 				return;
 			}
 			this.oSumGrid.EditStatus = true;
-			// 118 is the F7 key code; every other key only marks the grid as being edited.
-			if (sKeyCode != 118)
+			// Every key other than F7 only marks the grid as being edited.
+			if (sKeyCode != (int)Keys.F7)
 			{
 				return;
 			}

@@ -1221,8 +1221,8 @@ namespace WorkM
             oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                // Key code 118 is F7, which opens the lookup for the current column.
-                case 118://【F7】F7功能键
+                // F7 opens the lookup for the current column.
+                case (int)Keys.F7://【F7】F7功能键
                     switch (sCol)
                     {
                         case HMaterNumberCol:

@@ -1287,7 +1287,7 @@ namespace WorkM
         }
 
         /// <summary>
-        /// Grid lookups for the text-box editor. Key code 118 opens the selector for the column
+        /// Grid lookups for the text-box editor. F7 opens the selector for the column
         /// being edited. A chosen item fills the id, number and name cells, and the editor text is
         /// set too, so the number is what stays in the cell when the edit ends. Cancelling clears
         /// all three, and a material id of 0 makes the save skip the row. Nothing happens outside
@@ -1309,7 +1309,7 @@ namespace WorkM
 
             switch (sKeyCode)
             {
-                case 118:
+                case (int)Keys.F7:
                     switch (sCol)
                     {
                         case HMaterNumberCol:
@@ -1416,7 +1416,7 @@ namespace WorkM
                             break;
                     }
                     break;
-                case 117:
+                case (int)Keys.F6:
                     int l = sCol;
                     break;
           

@@ -1059,7 +1059,7 @@ namespace WorkM
             return true;
         }
         /// <summary>
-        /// Handles keys in the grid's editing box. Only key code 118, which is F7, opens a lookup,
+        /// Handles keys in the grid's editing box. Only F7 opens a lookup,
         /// and only while grdStatus is true.
         /// </summary>
         private void Sub_GridKey(int sKeyCode, int sRow, int sCol, DataGridViewTextBoxEditingControl oEdit)
@@ -1078,7 +1078,7 @@ namespace WorkM
             oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                case 118:
+                case (int)Keys.F7:
                     switch (sCol)
                     {
                         case HMaterNumberCol:

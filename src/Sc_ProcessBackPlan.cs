@@ -1398,9 +1398,8 @@ namespace WorkM
             //F7事件
             switch (sKeyCode)
             {
-                // 118 is Keys.F7 and 117 is Keys.F6. Every key pressed in a cell editor arrives
-                // here, and only these two are handled.
-                case 118:
+                // Every key pressed in a cell editor arrives here, and only F7 and F6 are handled.
+                case (int)Keys.F7:
 
                     switch (sCol)
                     {
@@ -1611,7 +1610,7 @@ namespace WorkM
                     }
 
                     break;
-                case 117://F6
+                case (int)Keys.F6://F6
                     int sF6Col;
                     sF6Col = sCol;
 

@@ -1423,9 +1423,9 @@ namespace WorkM {
         oSumGrid.EditStatus = true;
         switch (sKeyCode)
             {
-                // 118 is Keys.F7. It opens the lookup that belongs to the current column; columns
+                // F7 opens the lookup that belongs to the current column; columns
                 // without a case ignore it.
-                case 118:
+                case (int)Keys.F7:
                     switch (sCol)
                     {
                         case HProcNumberCol:
@@ -1658,7 +1658,7 @@ namespace WorkM {
                             break;
                     }
                     break;
-                case 117:
+                case (int)Keys.F6:
                     int irow = sCol;
                     break;
             }

@@ -318,9 +318,8 @@ namespace WorkM
 			switch (sKeyCode)
 			{
 
-				// 118 is the key code of F7. Only F7 opens lookups; F6 (117) is handled but does
-				// nothing.
-				case 118://F7
+				// Only F7 opens lookups; F6 is handled but does nothing.
+				case (int)Keys.F7://F7
 					// Each lookup writes a triple of ID, code and name into adjacent columns. The
 					// ID column is one of those hidden in initGrid.
 					if (sCol == HProcNumberCol)     //工序数据
@@ -558,7 +557,7 @@ namespace WorkM
                         }
                     }
 				    break;
-				case 117://F6
+				case (int)Keys.F6://F6
 					break;
 
 			}

@@ -1381,9 +1381,8 @@ namespace WorkM
 
             switch (sKeyCode)
             {
-                // 118 is the key code of F7, which opens a lookup for the column being edited; 117
-                // (F6) does nothing.
-                case 118://F7
+                // F7 opens a lookup for the column being edited; F6 does nothing.
+                case (int)Keys.F7://F7
                     switch (sCol)
                     { 
                         case HProcNumberCol:
@@ -1569,7 +1568,7 @@ namespace WorkM
 
                     }
                     break;
-                case 117:
+                case (int)Keys.F6:
                     break;
             }
 

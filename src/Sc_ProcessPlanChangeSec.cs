@@ -1250,9 +1250,9 @@ namespace WorkM
             //***************************************************************
             switch (sKeyCode)
             {
-                // 118 is the F7 key code. It opens a lookup for the current column. A cancelled
+                // F7 opens a lookup for the current column. A cancelled
                 // lookup clears the ID, number and name cells together.
-                case 118:
+                case (int)Keys.F7:
                     //'F7
                     switch (sCol)
                     {

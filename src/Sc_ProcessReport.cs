@@ -1439,10 +1439,10 @@ namespace WorkM
             oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                // Key value 118 is F7. It opens a lookup for the employee, inspector, process,
+                // F7 opens a lookup for the employee, inspector, process,
                 // material or resource column under the cursor, and a cancelled lookup clears the
-                // id, code and name cells of that column. Key 117, F6, does nothing.
-                case 118:
+                // id, code and name cells of that column. F6 does nothing.
+                case (int)Keys.F7:
                     switch (sCol)
                     {                   
                         case HEmpNumberCol:
@@ -1522,7 +1522,7 @@ namespace WorkM
                             break;
                     }
                     break;
-                case 117:
+                case (int)Keys.F6:
                     break;
             }
         }

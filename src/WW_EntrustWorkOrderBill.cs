@@ -1488,7 +1488,7 @@ namespace WorkM
         #region 选择了grdMain表格某列所要调用的过程
 
         /// <summary>
-        /// Handles the lookup keys inside a grid editor. KeyValue 118 is F7 and 117 is F6. Nothing
+        /// Handles the lookup keys F7 and F6 inside a grid editor. Nothing
         /// happens unless the bill is in add or edit mode.
         /// </summary>
         private void Sub_GridKey(int sKeyCode, int sRow, int sCol, System.Windows.Forms.DataGridViewTextBoxEditingControl oEdit)
@@ -1499,7 +1499,7 @@ namespace WorkM
 
             switch (sKeyCode)
             {
-                case 118: //"F7"
+                case (int)Keys.F7: //"F7"
                     switch (sCol)
                     {
                         case HMaterNumberCol:
@@ -1539,7 +1539,7 @@ namespace WorkM
                             break;
                     }
                     break;
-                case 117: // F6 
+                case (int)Keys.F6: // F6 
                     switch (sCol)
                     {
                         case HInDateCol:

@@ -1121,9 +1121,9 @@ namespace OAM
             this.oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                // 118 is the Windows key code for F7. Pressing F7 in an editable cell opens the
+                // Pressing F7 in an editable cell opens the
                 // lookup that matches the current column; other keys fall through with no action.
-                case 118:
+                case (int)Keys.F7:
                     //物料
                     if (sCol == HMaterNumberCol)
                     {

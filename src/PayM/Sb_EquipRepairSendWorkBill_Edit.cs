@@ -1114,11 +1114,11 @@ namespace PayM
             oSumGrid.EditStatus = true;
             switch (sKeyCode)
             {
-                // Key 118 is F7. It opens a lookup on the repair-number or manager-number column;
+                // F7 opens a lookup on the repair-number or manager-number column;
                 // on a pick, the hidden ID, code, name and the open editor text are filled in. On
                 // cancel, all three cells are cleared and the ID is set to 0, which removes the
                 // row from the save.
-                case 118://F7 
+                case (int)Keys.F7://F7 
                     switch (sCol)
                     {
                         case HRepairNumberCol:

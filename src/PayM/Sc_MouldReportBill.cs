@@ -1237,9 +1237,9 @@ namespace PayM
             //'如果没按的是F7，则退出。其他情况下，如果当前按的列未找到，则也是退出。
             switch (sKeyCode)
             {
-                // 0x76 is the key code of F7. Other keys, and F7 on a column without a case below,
+                // Other keys, and F7 on a column without a case below,
                 // leave the row untouched.
-                case 0x76:
+                case (int)Keys.F7:
                     //'F7
                     switch (sCol)
                     {

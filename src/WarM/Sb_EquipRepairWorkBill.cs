@@ -1272,7 +1272,7 @@ namespace WarM
             oSumGrid.EditStatus = true;
             switch (sKeyCode)
 	        {
-                case 118:
+                case (int)Keys.F7:
                     switch (sCol)
                     {
                         case HEmpNumberCol:
