@@ -1055,7 +1055,6 @@ namespace WorkM
             // Only an edit carries the old key over to the new object. For a new bill, the key
             // stays at whatever a fresh ClsQC_ProdReportCheckBill holds.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == ClsPub.Enum_BillStatus.Edit) BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             
             string sMsg = "";
             int iYear = 0, iPeriod = 0;

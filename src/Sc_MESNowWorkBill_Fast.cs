@@ -2744,10 +2744,6 @@ namespace WorkM
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
-            {
-                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            }
 
 
             #region 单据头

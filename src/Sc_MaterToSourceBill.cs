@@ -1019,8 +1019,6 @@ namespace WorkM
             // Add state the fresh BillNew keeps whatever ID it was created with.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
-                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             int Year = 0, Period = 0;
             string sPara = "";

@@ -2478,10 +2478,6 @@ namespace WorkM
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
-            {
-                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            }
 
             // The year and period are derived from the bill date. If that date falls in a period
             // Fun_AllowYearPeriod rejects, the save stops here and nothing is written.

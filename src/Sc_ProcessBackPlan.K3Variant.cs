@@ -937,10 +937,6 @@ namespace WorkM
             {
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
             }
-            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
-            {
-                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            }
             int i;
             bool isSucced;
             string StrMsg = "";

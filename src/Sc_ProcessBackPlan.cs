@@ -1011,10 +1011,6 @@ namespace WorkM
             // record. A new bill gets no ID here.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
             { BillNew.omodel.HInterID = BillOld.omodel.HInterID; }
-            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
-            {
-                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            }
 
             //////////获取年期//////////
             string sErrInfo = "";

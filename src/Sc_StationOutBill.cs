@@ -928,8 +928,6 @@ namespace WorkM
             // the ID its constructor gave it, and AddBill is called instead of ModifyBill.
             if (BillStatus == ClsPub.Enum_BillStatus.Edit)
                 BillNew.omodel.HInterID = BillOld.omodel.HInterID;
-            else if (BillStatus == ClsPub.Enum_BillStatus.Edit)
-                BillNew.omodel.HInterID = BillOld.omodel.HInterID;
 
             int iYear = 0;
             int iPeriod = 0;
