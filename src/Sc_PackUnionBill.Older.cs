@@ -186,6 +186,7 @@ namespace WorkM
                     MessageBox.Show("删除失败,原因:" + Pub_Class.ClsPub.sExeReturnInfo, "提示");
                     return;
                 }
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 // After a successful delete, BillOld is replaced. Sub_Next still reads the deleted
                 // bill's number from txtHBillNo, so it lands on the bill after it. If there is
