@@ -1466,10 +1466,10 @@ namespace WorkM
             int row = -1;
             foreach (BillSelect oSelect in oList)
             {
-                row = row + 1;
                 // Only selections of bill type "3715" add a grid row.
                 if (oSelect.BillType == "3715")
                 {
+                    row = row + 1;
                     grdMain.Rows.Add();
                     grdMain.Rows[row].Cells[0].Value = "*";
                     // One view row per selection, keyed by source main and sub ID. Only the first
