@@ -297,6 +297,7 @@ namespace WorkM
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName) == false) return;
             Int64 iInterID = 0;
             if (grdMain.CurrentRow == null) return;
             iInterID = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);

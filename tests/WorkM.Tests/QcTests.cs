@@ -291,5 +291,21 @@ namespace WorkM.Tests
             Ui.Call(oQuery, "btnOK_Click");
             Assert.Equal(0, grd.RowCount);
         }
+
+        [Fact]
+        public void ReviewQueryDeletesAnUncheckedBillOnlyWithTheDeleteRight()
+        {
+            AddReviewBills();
+            Db.Exec("delete from Gy_UserRight where HRightName = 'QC_NoPassProdCheckBill_Delete'");
+            QC_NoPassProdCheckBillQuery oQuery = Open<QC_NoPassProdCheckBillQuery>();
+            DataGridView grd = Grid(oQuery);
+            grd.CurrentCell = grd.Rows[1].Cells[1];
+            Ui.Call(oQuery, "sc_Click");
+            Assert.Equal("您没有[QC_NoPassProdCheckBill_Delete]的权限！", Ui.Told.Last());
+            Db.Exec("insert into Gy_UserRight (HUserName, HRightName) values ('admin', 'QC_NoPassProdCheckBill_Delete')");
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oQuery, "sc_Click");
+            Assert.Equal("NP2", Rows("select HBillNo from QC_NoPassProdCheckBillMain"));
+        }
     }
 }
