@@ -226,6 +226,10 @@ namespace WorkM
 
         private void Sub_DeleteBill()
         {
+            if (!Pub_Class.ClsPub.Security_Log(ModRightNameDelete, 1, true, Pub_Class.ClsPub.CurUserName))
+            {
+                return;
+            }
             long lKeyID = 0;
             if (grdMain.CurrentRow == null) return;
             lKeyID = Pub_Class.ClsPub.isLong(this.grdMain.Rows[this.grdMain.CurrentRow.Index].Cells[this.Fun_GetCol("hmainid")].Value);

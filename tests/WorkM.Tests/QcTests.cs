@@ -267,6 +267,11 @@ namespace WorkM.Tests
 
             Ui.Call(oList, "qsh_Click");
             Assert.Equal("反审核成功!", Ui.Told.Last());
+            // deleting needs the delete right
+            Db.Exec("delete from Gy_UserRight where HRightName = 'QC_NoPassProdCheckBill_Delete'");
+            Ui.Call(oList, "sc_Click");
+            Assert.Equal("您没有[QC_NoPassProdCheckBill_Delete]的权限！", Ui.Told.Last());
+            Db.Exec("insert into Gy_UserRight (HUserName, HRightName) values ('admin', 'QC_NoPassProdCheckBill_Delete')");
             Ui.Answer(DialogResult.OK);
             Ui.Call(oList, "sc_Click");
             Assert.Equal(0, grd.RowCount);
