@@ -1529,7 +1529,7 @@ namespace WorkM
             if ((BillStatus == ClsPub.Enum_BillStatus.Add) || (BillStatus == ClsPub.Enum_BillStatus.Edit))
             {
                 if (MessageBox.Show("单据尚未保存,确定要更换红蓝字?", "提示",MessageBoxButtons.OKCancel) == DialogResult.Cancel)
-                { }
+                { return; }
                 Sub_AddBill();
             }
         }

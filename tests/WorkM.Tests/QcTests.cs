@@ -64,6 +64,9 @@ namespace WorkM.Tests
             Ui.Call(oForm, "xz_Click");
             Ui.Answer(DialogResult.OK);
             Ui.Call(oForm, "cmdHQCCheckProjectID_Click");
+            // a red/blue switch cancelled at the unsaved-bill prompt keeps the entry
+            Ui.Call(oForm, "redblue_Click");
+            Assert.Equal("单据尚未保存,确定要更换红蓝字?", Ui.Told.Last());
             DataGridView grd = Grid(oForm);
             Assert.Equal("首检方案", Text(oForm, "txtHQCCheckProjectID"));
             Assert.Equal(new object[] { "外径", "长度", null }, Enumerable.Range(0, 3).Select(i => grd.Rows[i].Cells[QC_FirstPieceCheckBill.HQCCheckItemNameCol].Value));
