@@ -1602,13 +1602,18 @@ namespace WorkM
 
   
         /// <summary>
-        /// Only the department is taken from the first result row, so each selected line overwrites
-        /// the header department and the added grid rows stay blank.
+        /// Writes the design plan line into grid row i; each selected line overwrites the header
+        /// department. A line no longer found leaves the row blank.
         /// </summary>
         private void Sub_WriteInForm(DataTable oTable,int i)
         {
+            if (oTable.Rows.Count == 0) return;
             txtHDeptID.Tag = oTable.Rows[0]["HDeptID"].ToString();
             txtHDeptID.Text = oTable.Rows[0]["申请部门名称"].ToString();
+            grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
+            grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
+            grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oTable.Rows[0]["单据号"].ToString();
+            grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = "3810";
         }
 
        

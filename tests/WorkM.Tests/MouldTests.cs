@@ -284,6 +284,15 @@ namespace WorkM.Tests
                 Assert.Equal("模具车间", Text(oForm, "txtHDeptID"));
                 Enter(oForm, sScreen, "");
             }
+            // the entrust-out plan's line keeps the design plan line it came from
+            string sPlan = Rows("select concat_ws('/',HInterID,1,HBillNo,'3810') from Sc_MouldDesignPlanBillMain");
+            Assert.Equal(sPlan, Rows("select HSourceInterID,HSourceEntryID,HSourceBillNo,HSourceBillType from Sc_MouldEntrustOutPlanBillSub"));
+            // a plan deleted while its picker is open is taken as nothing
+            oForm = Open("Sc_MouldEntrustOutPlanBill");
+            Ui.Get<ComboBox>(oForm, "cmbSourceBillType").Text = "模具设计计划单";
+            Ui.OnModal(f => { Db.Exec("delete from Sc_MouldDesignPlanBillSub"); f.DialogResult = DialogResult.OK; });
+            Ui.Call(oForm, "cmdSourceBillNo_Click");
+            Assert.Null(Grid(oForm).Rows[0].Cells[Sc_MouldEntrustOutPlanBill.HSourceBillNoCol].Value);
             Db.Exec("update Sc_MouldPlanBillSub set HPrice=3, HMoney=15, HEmpID=1, HUnitID=1; update Sc_MouldEntrustOutPlanBillSub set HEntrustPrice=4, HEntrustMoney=20, HUnitID=1");
             oForm = Open("PayM.Sc_MouldReportBill");
             TakeSource(oForm, "模具加工计划单");
