@@ -1856,9 +1856,15 @@ namespace WorkM
         private void Sub_WriteInForm(System.Data.DataTable oTable, int i)
         {
             // Each imported row sets the header workshop from the source row, so after the loop
-            // the workshop comes from the last imported row.
+            // the workshop comes from the last imported row. Row i keeps the design plan line it
+            // came from; a line no longer found leaves the row blank.
+            if (oTable.Rows.Count == 0) return;
             this.txtHDeptID.Tag = oTable.Rows[0]["HDeptID"].ToString();
             this.txtHDeptID.Text = oTable.Rows[0]["申请部门名称"].ToString();
+            this.grdMain.Rows[i].Cells[HSourceInterIDCol].Value = oTable.Rows[0]["hmainid"].ToString();
+            this.grdMain.Rows[i].Cells[HSourceEntryIDCol].Value = oTable.Rows[0]["hsubid"].ToString();
+            this.grdMain.Rows[i].Cells[HSourceBillNoCol].Value = oTable.Rows[0]["单据号"].ToString();
+            this.grdMain.Rows[i].Cells[HSourceBillTypeCol].Value = "3810";
 
         }
 

@@ -284,8 +284,9 @@ namespace WorkM.Tests
                 Assert.Equal("模具车间", Text(oForm, "txtHDeptID"));
                 Enter(oForm, sScreen, "");
             }
-            // the entrust-out plan's line keeps the design plan line it came from
+            // each plan's line keeps the design plan line it came from
             string sPlan = Rows("select concat_ws('/',HInterID,1,HBillNo,'3810') from Sc_MouldDesignPlanBillMain");
+            Assert.Equal(sPlan, Rows("select HSourceInterID,HSourceEntryID,HSourceBillNo,HSourceBillType from Sc_MouldPlanBillSub"));
             Assert.Equal(sPlan, Rows("select HSourceInterID,HSourceEntryID,HSourceBillNo,HSourceBillType from Sc_MouldEntrustOutPlanBillSub"));
             // a plan deleted while its picker is open is taken as nothing
             oForm = Open("Sc_MouldEntrustOutPlanBill");
