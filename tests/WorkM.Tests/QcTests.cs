@@ -64,6 +64,9 @@ namespace WorkM.Tests
             Ui.Call(oForm, "xz_Click");
             Ui.Answer(DialogResult.OK);
             Ui.Call(oForm, "cmdHQCCheckProjectID_Click");
+            // a red/blue switch cancelled at the unsaved-bill prompt keeps the entry
+            Ui.Call(oForm, "redblue_Click");
+            Assert.Equal("单据尚未保存,确定要更换红蓝字?", Ui.Told.Last());
             DataGridView grd = Grid(oForm);
             Assert.Equal("首检方案", Text(oForm, "txtHQCCheckProjectID"));
             Assert.Equal(new object[] { "外径", "长度", null }, Enumerable.Range(0, 3).Select(i => grd.Rows[i].Cells[QC_FirstPieceCheckBill.HQCCheckItemNameCol].Value));
@@ -267,6 +270,11 @@ namespace WorkM.Tests
 
             Ui.Call(oList, "qsh_Click");
             Assert.Equal("反审核成功!", Ui.Told.Last());
+            // deleting needs the delete right
+            Db.Exec("delete from Gy_UserRight where HRightName = 'QC_NoPassProdCheckBill_Delete'");
+            Ui.Call(oList, "sc_Click");
+            Assert.Equal("您没有[QC_NoPassProdCheckBill_Delete]的权限！", Ui.Told.Last());
+            Db.Exec("insert into Gy_UserRight (HUserName, HRightName) values ('admin', 'QC_NoPassProdCheckBill_Delete')");
             Ui.Answer(DialogResult.OK);
             Ui.Call(oList, "sc_Click");
             Assert.Equal(0, grd.RowCount);
@@ -290,6 +298,22 @@ namespace WorkM.Tests
             Ui.Get<ComboBox>(oQuery, "cmbHStatus").Text = "未审核";
             Ui.Call(oQuery, "btnOK_Click");
             Assert.Equal(0, grd.RowCount);
+        }
+
+        [Fact]
+        public void ReviewQueryDeletesAnUncheckedBillOnlyWithTheDeleteRight()
+        {
+            AddReviewBills();
+            Db.Exec("delete from Gy_UserRight where HRightName = 'QC_NoPassProdCheckBill_Delete'");
+            QC_NoPassProdCheckBillQuery oQuery = Open<QC_NoPassProdCheckBillQuery>();
+            DataGridView grd = Grid(oQuery);
+            grd.CurrentCell = grd.Rows[1].Cells[1];
+            Ui.Call(oQuery, "sc_Click");
+            Assert.Equal("您没有[QC_NoPassProdCheckBill_Delete]的权限！", Ui.Told.Last());
+            Db.Exec("insert into Gy_UserRight (HUserName, HRightName) values ('admin', 'QC_NoPassProdCheckBill_Delete')");
+            Ui.Answer(DialogResult.OK);
+            Ui.Call(oQuery, "sc_Click");
+            Assert.Equal("NP2", Rows("select HBillNo from QC_NoPassProdCheckBillMain"));
         }
     }
 }
