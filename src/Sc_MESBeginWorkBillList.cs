@@ -276,11 +276,15 @@ namespace WorkM
         }
 
         /// <summary>
-        /// A bill is deleted only when it is found, its HBillStatus is 1 or lower, and it has no
-        /// checker. The user must also confirm.
+        /// A bill is deleted only with the delete right, when it is found, its HBillStatus is 1 or
+        /// lower, and it has no checker. The user must also confirm.
         /// </summary>
         private void Sub_DeleteBill()
         {
+            if (ClsPub.Security_Log(ModRightNameDelete, Pub_Class.ClsPub.Security_Type.Normal, true, Pub_Class.ClsPub.CurUserName) == false)
+            {
+                return;
+            }
 
             long sInterId = 0;
 

@@ -290,6 +290,10 @@ namespace WorkM
         }
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, Pub_Class.ClsPub.enum_AccStatus.TOneNormal, true, ClsPub.CurUserName))
+            {
+                return;
+            }
             long hMainId = 0;
 
             if (grdMain.CurrentRow == null) return;

@@ -316,6 +316,7 @@ namespace WorkM
         //删除单据
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName)) return;
             Int64 hmainid = 0;
             if (grdMain.CurrentRow == null) return;
             hmainid = ClsPub.isLong(grdMain.Rows[grdMain.CurrentRow.Index].Cells[Fun_GetCol("hmainid")].Value);

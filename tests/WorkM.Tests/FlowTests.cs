@@ -147,6 +147,11 @@ namespace WorkM.Tests
             Ui.Call(oList, "dj_Click");
             Assert.Equal("改", Db.Scalar("select HRemark from Sc_ProcessExchangeBillMain where HBillNo='LZK-5'"));
             Assert.True(Ui.Get<Timer>(oList, "timer1").Enabled);
+            // deleting from the list needs the delete right
+            Db.Exec("delete from Gy_UserRight where HRightName='Sc_ProcessExchangeBill_Delete'");
+            Ui.Call(oList, "sc_Click");
+            Assert.Equal("您没有[Sc_ProcessExchangeBill_Delete]的权限！", Ui.Told.Last());
+            Db.Exec("insert into Gy_UserRight (HUserName,HRightName) values ('admin','Sc_ProcessExchangeBill_Delete')");
 
             InModal(f =>
             {

@@ -327,6 +327,10 @@ namespace WorkM.Tests
             Assert.True(Ui.Get<Timer>(oList, "timer1").Enabled);
             Ui.Call(oList, "timer1_Tick");
             Assert.Equal("改/admin", Cell(grd, 0, "备注") + "/" + Cell(grd, 0, "审核人"));
+            // deleting from the list needs the delete right
+            Db.Exec("delete from Gy_UserRight where HRightName='Sc_MESBeginWorkBill_Delete'");
+            Ui.Call(oList, "sc_Click");
+            Assert.Equal("您没有[Sc_MESBeginWorkBill_Delete]的权限！", Ui.Told.Last());
             Filter(oList, "txtHBillNo", "无此任务单");
             Assert.Equal(0, grd.RowCount);
             // the condition dialog queries the view
@@ -370,6 +374,10 @@ namespace WorkM.Tests
             CallOpening(oList, "dj_Click");
             Ui.Call(oList, "timer1_Tick");
             Assert.Equal(6m, Convert.ToDecimal(grd.Rows[0].Cells["汇报数量"].Value));
+            // deleting from the list needs the delete right
+            Db.Exec("delete from Gy_UserRight where HRightName='Sc_ProcExchReport_Delete'");
+            Ui.Call(oList, "sc_Click");
+            Assert.Equal("您没有[Sc_ProcExchReport_Delete]的权限！", Ui.Told.Last());
             Assert.Equal(6m, Ui.Get<DataGridView>(oList, "grdSum").Rows[0].Cells[grd.Columns["汇报数量"].Index].Value);
 
             // print writes the list's rows; export writes them to the file chosen
