@@ -976,7 +976,9 @@ namespace WorkM
             DAL.ClsSc_ProcessExchangeBill BilDn = new ClsSc_ProcessExchangeBill();
             // These positional indexes must match the column order of oXT.Tables[0]: 0 task inter
             // id, 1 task number, 2 workshop, 5 material, 10 work type, 12 unit, 15 plan quantity,
-            // 19/20 plan dates. Row 0 is read, so oXT must hold at least one row before saving.
+            // 19/20 plan dates. Row 0 is read, so oXT must hold at least one row before saving;
+            // with no task chosen in the source selection oXT is null and the save is refused.
+            if (this.oXT == null) { MessageBox.Show("单据未找到"); return false; }
             long icmointerid = ClsPub.isLong(this.oXT.Tables[0].Rows[0][0]);
             string hicmobillno = ClsPub.isStrNull(this.oXT.Tables[0].Rows[0][1]);
             long hmaterid = ClsPub.isLong(this.oXT.Tables[0].Rows[0][5]);

@@ -183,6 +183,9 @@ namespace WorkM.Tests
             Db.Exec("insert into Sc_ProcessPlanSub (HInterID,HEntryID,HICMOInterID,HProcNo,HProcID,HCenterID) values (1,1,7,10,1,1),(1,2,7,20,2,1)");
             Sc_ProcessExchangeBillback oForm = Session.Open<Sc_ProcessExchangeBillback>();
             Ui.Call(oForm, "timer1_Tick");
+            // saved before a task order is chosen: refused, no card
+            Ui.Call(oForm, "bc_Click");
+            Assert.Equal("单据未找到", Ui.Told.Last());
             Ui.OnModal(f => f.DialogResult = DialogResult.OK);   // the task-order picker: its first row
             Ui.Get<Button>(oForm, "cmdSourceBillNo").PerformClick();
             Assert.Equal("88-15-001", Ui.Get<TextBox>(oForm, "txtHBillNo").Text);
