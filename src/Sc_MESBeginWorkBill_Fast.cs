@@ -1255,9 +1255,9 @@ namespace WorkM
             }
             DataSet mds;
             SQLHelper.ClsCN oCN = new SQLHelper.ClsCN();
-            // The main ID is fixed here, so the scan always queries the same exchange bill,
-            // filtered only by the chosen process step.
-            long lngMainID = 19623;
+            // The exchange bill is the card whose hmainid the card scan left in txtHICMOBillNo.Tag;
+            // the query takes its row for the chosen process step.
+            long lngMainID = ClsPub.isLong(txtHICMOBillNo.Tag);
             mds = oCN.RunProcReturn("select * from h_v_Sc_ProcessExchangeBillList  where hmainid=" + lngMainID.ToString() + " and HProcID=" + txtHProcID.Tag, "h_v_Sc_ProcessExchangeBillList");
             if (mds == null || mds.Tables[0].Rows.Count == 0)
             {

@@ -336,6 +336,22 @@ namespace WorkM.Tests
             oList.Close();
         }
 
+        /// <summary>The quick bill's scan takes the chosen process of the card scanned in, not of another card.</summary>
+        [Fact]
+        public void QuickBillScanTakesTheChosenProcessOfTheScannedCard()
+        {
+            Db.Exec("insert into Gy_Department (HItemID,HNumber,HName) values (2,'D2','热处理车间');"
+                + "insert into Sc_ProcessExchangeBillMain (HInterID,HBillNo,HMaterID,HBatchNo,HPlanBeginDate,HPlanEndDate) values (5,'LZK5',1,'B5',now(),now()),(19623,'LZK9',1,'B9',now(),now());"
+                + "insert into Sc_ProcessExchangeBillSub (HInterID,HEntryID,HProcID,HProcNo,HDeptID) values (5,1,1,10,1),(5,2,2,20,2),(19623,1,2,20,1)");
+            Sc_MESBeginWorkBill_Fast oForm = Open<Sc_MESBeginWorkBill_Fast>();
+            Box(oForm, "txtHProcExchBillNo", "LZK5");
+            Ui.Call(oForm, "txtHProcExchBillNo_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Box(oForm, "txtHProcID", "磨削", "2");
+            Ui.Call(oForm, "cmdSM_Click");
+            Assert.Equal("LZK5/B5/热处理车间", Text(oForm, "txtHICMOBillNo") + "/" + Text(oForm, "txtHBatchNo") + "/" + Text(oForm, "txtHDeptID"));
+            oForm.Close();
+        }
+
         [Fact]
         public void OutputReportIsEnteredFromAFlowCardShownChangedPrintedAndExported()
         {
