@@ -270,6 +270,11 @@ namespace WorkM.Tests
 
             Ui.Call(oList, "qsh_Click");
             Assert.Equal("反审核成功!", Ui.Told.Last());
+            // voiding and unvoiding act on the review bill
+            Ui.Call(oList, "作废ToolStripMenuItem_Click");
+            Assert.Equal("admin", Rows("select HDeleteMan from QC_NoPassProdCheckBillMain where HBillNo='NP1'"));
+            Ui.Call(oList, "撤销作废ToolStripMenuItem_Click");
+            Assert.Equal("", Rows("select HDeleteMan from QC_NoPassProdCheckBillMain where HBillNo='NP1'"));
             // deleting needs the delete right
             Db.Exec("delete from Gy_UserRight where HRightName = 'QC_NoPassProdCheckBill_Delete'");
             Ui.Call(oList, "sc_Click");
@@ -311,6 +316,10 @@ namespace WorkM.Tests
             Ui.Call(oQuery, "sc_Click");
             Assert.Equal("您没有[QC_NoPassProdCheckBill_Delete]的权限！", Ui.Told.Last());
             Db.Exec("insert into Gy_UserRight (HUserName, HRightName) values ('admin', 'QC_NoPassProdCheckBill_Delete')");
+            Ui.Call(oQuery, "作废ToolStripMenuItem_Click");
+            Assert.Equal("admin", Rows("select HDeleteMan from QC_NoPassProdCheckBillMain where HBillNo='NP1'"));
+            Ui.Call(oQuery, "撤销作废ToolStripMenuItem_Click");
+            Assert.Equal("反作废成功!", Ui.Told.Last());
             Ui.Answer(DialogResult.OK);
             Ui.Call(oQuery, "sc_Click");
             Assert.Equal("NP2", Rows("select HBillNo from QC_NoPassProdCheckBillMain"));

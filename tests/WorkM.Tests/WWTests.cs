@@ -174,6 +174,11 @@ namespace WorkM.Tests
             Assert.Equal("单据列表已经发生变化,是否刷新", Ui.Told.Last());
             Ui.Call(f, "timer1_Tick");
             Assert.Equal("", Col(Grid(f), 0, "审核人"));
+            // voiding and unvoiding act on the work order
+            Ui.Call(f, "作废ToolStripMenuItem_Click");
+            Assert.Equal(Pub_Class.ClsPub.CurUserName, Db.Scalar("select HDeleteMan from WW_EntrustWorkOrderBillMain"));
+            Ui.Call(f, "撤销作废ToolStripMenuItem_Click");
+            Assert.Equal("", Db.Scalar("select HDeleteMan from WW_EntrustWorkOrderBillMain"));
             Ui.Answer(DialogResult.OK);
             Ui.Call(f, "sc_Click");
             Assert.Equal(0, Grid(f).Rows.Count);
@@ -213,6 +218,10 @@ namespace WorkM.Tests
             Assert.Equal("电镀", Col(Grid(f, "grdSub"), 0, "委外加工类型"));
             Assert.Contains("外协供应商=外协4", Printed(() => { Ui.Answer(DialogResult.OK); Ui.Call(f, "dy_Click"); }));
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("select HPrintQty from WW_EntrustWorkOrderBillMain")));
+            Ui.Call(f, "作废ToolStripMenuItem_Click");
+            Assert.Equal(Pub_Class.ClsPub.CurUserName, Db.Scalar("select HDeleteMan from WW_EntrustWorkOrderBillMain"));
+            Ui.Call(f, "撤销作废ToolStripMenuItem_Click");
+            Assert.Equal("反作废成功!", Ui.Told.Last());
             f.Close();
         }
 
